@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Xceed.SmartUI;
-using Xceed.SmartUI.Controls.ButtonItem;
 
 namespace CYLAVIK.Forms
 {

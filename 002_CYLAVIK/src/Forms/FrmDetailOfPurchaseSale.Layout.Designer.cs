@@ -1134,7 +1134,7 @@ namespace CYLAVIK.Forms
             this.Name = "FrmDetailOfPurchaseSale";
             this.Text = "Return Detail";
             this.Load += new System.EventHandler(this.FrmDetailOfPurchaseSale_Load);
-            this.Load += new System.EventHandler(this.TxtPurRegiDealerNVAt_Load);
+            this.TxtPurRegiDealerNVAt.Load += new System.EventHandler(this.TxtPurRegiDealerNVAt_Load);
             this.Activated += new System.EventHandler(this.FrmDetailOfPurchaseSale_Activated);
             this.TxtPurRegiDealer.Leave += new System.EventHandler(this.TxtPurRegiDealer_Leave);
             this.TxtPurRegiDealerNVAt.Leave += new System.EventHandler(this.TxtPurRegiDealerNVAt_Leave);
