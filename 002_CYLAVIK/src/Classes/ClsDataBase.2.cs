@@ -3,7 +3,6 @@ namespace CYLAVIK.Classes {
     using KDKWIN;
     using System;
     using Forms;
-    using Execute;
     using System.Data.Odbc;
     using ICSharpCode.SharpZipLib.Zip;
 

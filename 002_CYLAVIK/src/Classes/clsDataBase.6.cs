@@ -1,11 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using System.Data.OracleClient;
 using System.Data.SqlClient;
-using Excel = Microsoft.Office.Interop.Excel;
-using iTextSharp.text.pdf;
-using ICSharpCode.SharpZipLib.Zip;
 using System.Net.Mail;
 
 namespace CYLAVIK.Classes

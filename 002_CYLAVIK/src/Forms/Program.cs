@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using CYLAVIK.BackupRestore;
-using CYLAVIK.Class;
-using CYLAVIK.MPForms.TransReport;
 using System.IO;
 using System.Net;
 using System.Diagnostics;
@@ -17,6 +15,8 @@ namespace CYLAVIK.Forms
     static class Program
     {
         public static string LenString = "";
+        public static string cMessageBoxTitle = "CylaVik";
+        public static string cPrjTitle = "CylaVik";
         public static string SystemID = "";
         public static string vPName = "VATKDK111";
         public static string vLicKey = "";
@@ -459,7 +459,7 @@ namespace CYLAVIK.Forms
         /// </summary>
         public static bool CheckLock()
         {
-            CYLAVIK.Forms.DbConnection dbCon = new CYLAVIK.Forms.DbConnection();
+            CYLAVIK.DbConnection dbCon = new CYLAVIK.DbConnection();
             short AllowReturnId = Convert.ToInt16(dbCon.ExecuteResult("select ifnull(max(nReturnID),0) from tblreturnperiod where ncodeNo=" + nCodeNo + " and nFinYear='" + cFinYear + "' and nPeriod=" + nPeriod + ""));
             if (nReturnID < AllowReturnId)
             {

@@ -1,0 +1,36 @@
+// TEMPORARY placeholders until MDIMain (part start), FrmCustomerInfo (part masters), ClsBackupRestore and ClsZip (part tools) land; delete then.
+using System.Collections;
+using System.Windows.Forms;
+
+namespace CYLAVIK.Forms
+{
+    public partial class MDIMain : Form
+    {
+        public ToolStripStatusLabel tsClientName = new ToolStripStatusLabel();
+        public ToolStripStatusLabel tsFYear = new ToolStripStatusLabel();
+        public ToolStripStatusLabel tsPeriod = new ToolStripStatusLabel();
+        public ToolStripStatusLabel tsDealerType = new ToolStripStatusLabel();
+        public ToolStripStatusLabel tsRegistration = new ToolStripStatusLabel();
+        public StatusStrip statusStrip1 = new StatusStrip();
+        public void WhatsNew() { }
+        public void CheckRegistration() { }
+    }
+
+    public class FrmCustomerInfo : Form
+    {
+    }
+}
+
+namespace CYLAVIK.BackupRestore
+{
+    public class ClsBackupRestore
+    {
+        public void DeleteFiles(string Dir, string Pattern) { }
+        public bool GetFullBackup(string Dir, ProgressBar Pr) { return false; }
+    }
+
+    public class ClsZip
+    {
+        public void ZipFiles(string SrcDir, string ZipPath, string Password, string Pattern, ProgressBar Pr, Label Lb) { }
+    }
+}

@@ -1,0 +1,167 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using MySqlConnector;
+using NPOI.SS.UserModel;
+
+namespace CYLAVIK
+{
+    /// <summary>
+    /// The program's one way to its MySQL data. new DbConnection() opens the server, database,
+    /// user, password and port of Program.LenString (the config.lan line
+    /// UPVAT,database,user,server,datapath,1,password,port); the 5-argument form names them.
+    /// Errors of a statement are thrown to the caller.
+    /// </summary>
+    public class DbConnection
+    {
+        private MySqlConnection oConn;
+
+        public DbConnection()
+        {
+            string[] Con = Forms.Program.LenString.Split(',');
+            Open(Con[3], Con[1], Con[2], Con[6], Con[7]);
+        }
+
+        public DbConnection(string Server, string Database, string User, string Password, string Port)
+        {
+            Open(Server, Database, User, Password, Port);
+        }
+
+        private void Open(string Server, string Database, string User, string Password, string Port)
+        {
+            MySqlConnectionStringBuilder cs = new MySqlConnectionStringBuilder();
+            cs.Server = Server;
+            cs.Database = Database;
+            cs.UserID = User;
+            cs.Password = Password;
+            cs.Port = Port == "" ? 3306u : Convert.ToUInt32(Port);
+            cs.AllowUserVariables = true;
+            cs.AllowLoadLocalInfile = true;
+            cs.TreatTinyAsBoolean = false;
+            cs.ConvertZeroDateTime = true;
+            cs.CharacterSet = "utf8mb4";
+            cs.DefaultCommandTimeout = 0;
+            oConn = new MySqlConnection(cs.ConnectionString);
+        }
+
+        private MySqlCommand Command(string sql)
+        {
+            if (oConn.State != ConnectionState.Open)
+                oConn.Open();
+            return new MySqlCommand(sql, oConn);
+        }
+
+        public void Execute(string sql)
+        {
+            using (MySqlCommand cmd = Command(sql))
+                cmd.ExecuteNonQuery();
+        }
+
+        public DataTable Execute(string sql, string TableName)
+        {
+            DataTable dt = new DataTable(TableName);
+            using (MySqlCommand cmd = Command(sql))
+            using (MySqlDataAdapter da = new MySqlDataAdapter(cmd))
+                da.Fill(dt);
+            return dt;
+        }
+
+        /// <summary>The first value of the first row as text; "" when no row matches.</summary>
+        public string ExecuteResult(string sql)
+        {
+            using (MySqlCommand cmd = Command(sql))
+                return Convert.ToString(cmd.ExecuteScalar());
+        }
+
+        public void releaseConn()
+        {
+            oConn.Close();
+        }
+
+        /// <summary>
+        /// Reads the named sheet of an .xls/.xlsx import file: the first row gives the column
+        /// names, empty cells are null, and WhereString (SQL style, column names in backticks)
+        /// picks the rows. Shows the error and returns null when the file or sheet can't be read.
+        /// </summary>
+        public DataTable OpenExcelSheet(string FileName, string SheetName, string WhereString)
+        {
+            try
+            {
+                DataTable dt = new DataTable(SheetName);
+                IWorkbook wb;
+                using (FileStream fs = new FileStream(FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                    wb = WorkbookFactory.Create(fs);
+                ISheet sh = null;
+                for (int i = 0; i < wb.NumberOfSheets; i++)
+                    if (wb.GetSheetName(i).Trim().ToUpper() == SheetName.Trim().ToUpper())
+                        sh = wb.GetSheetAt(i);
+                if (sh == null)
+                    throw new Exception("'" + SheetName + "' is not a sheet of " + Path.GetFileName(FileName));
+                IRow head = sh.GetRow(sh.FirstRowNum);
+                if (head == null)
+                    return dt;
+                int nCols = head.LastCellNum;
+                for (int c = 0; c < nCols; c++)
+                {
+                    string name = CellText(head.GetCell(c)).Trim();
+                    if (name == "" || dt.Columns.Contains(name))
+                        name = "F" + (c + 1);
+                    dt.Columns.Add(name, typeof(string));
+                }
+                for (int r = sh.FirstRowNum + 1; r <= sh.LastRowNum; r++)
+                {
+                    IRow row = sh.GetRow(r);
+                    DataRow dr = dt.NewRow();
+                    bool blank = true;
+                    for (int c = 0; c < nCols; c++)
+                    {
+                        string v = row == null ? "" : CellText(row.GetCell(c));
+                        if (v != "")
+                        {
+                            dr[c] = v;
+                            blank = false;
+                        }
+                    }
+                    if (!blank)
+                        dt.Rows.Add(dr);
+                }
+                string filter = Regex.Replace(WhereString.Trim(), "^where\\s", "", RegexOptions.IgnoreCase);
+                filter = Regex.Replace(filter, "`([^`]*)`", m => "[" + m.Groups[1].Value.Replace("]", "\\]") + "]");
+                filter = Regex.Replace(filter, "<>\\s*null\\b", " IS NOT NULL", RegexOptions.IgnoreCase);
+                filter = Regex.Replace(filter, "(?<![<>])=\\s*null\\b", " IS NULL", RegexOptions.IgnoreCase);
+                if (filter.Trim() == "")
+                    return dt;
+                DataView dv = new DataView(dt);
+                dv.RowFilter = filter;
+                return dv.ToTable(SheetName);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "CylaVik", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return null;
+            }
+        }
+
+        private static string CellText(ICell cell)
+        {
+            if (cell == null)
+                return "";
+            CellType t = cell.CellType == CellType.Formula ? cell.CachedFormulaResultType : cell.CellType;
+            switch (t)
+            {
+                case CellType.String:
+                    return cell.StringCellValue;
+                case CellType.Numeric:
+                    if (DateUtil.IsCellDateFormatted(cell))
+                        return ((DateTime)cell.DateCellValue).ToString("dd/MM/yyyy");
+                    return cell.NumericCellValue.ToString();
+                case CellType.Boolean:
+                    return cell.BooleanCellValue.ToString();
+                default:
+                    return "";
+            }
+        }
+    }
+}
