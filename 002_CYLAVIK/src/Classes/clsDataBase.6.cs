@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Data.SqlClient;
+using ICSharpCode.SharpZipLib.Zip;
 using System.Net.Mail;
 
 namespace CYLAVIK.Classes
