@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using Microsoft.VisualBasic;
-using CYLAVIK.Excel;
 using CYLAVIK.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Data.SqlClient;

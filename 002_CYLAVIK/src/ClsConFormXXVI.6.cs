@@ -8,7 +8,7 @@ namespace CYLAVIK
 {
     partial class ClsConFormXXVI
     {
-        private void ANNEXUREXVI(int TbID, int Row, string RowID, DbConnection Con, GALNELIOWord.GALNELIOWord kd, string WhereString)
+        private void ANNEXUREXVI(int TbID, int Row, string RowID, DbConnection Con, KDKWord.KDKWord kd, string WhereString)
         {
 
             TID = Con.ExecuteResult("Select cName from tblListFill where cType ='Opt_Annual'");
@@ -51,7 +51,7 @@ namespace CYLAVIK
             }
         }
 
-        private void ANNEXUREXIX(int TbID, int Row, string RowID, DbConnection Con, GALNELIOWord.GALNELIOWord kd, string WhereString)
+        private void ANNEXUREXIX(int TbID, int Row, string RowID, DbConnection Con, KDKWord.KDKWord kd, string WhereString)
         {
 
             //Rule No:7(8) Annexure XIX Details of taxable goods for which the tax has not been paid or claimed
@@ -87,7 +87,7 @@ namespace CYLAVIK
         }
     
 
-        private void ANNEXUREXX(int TbID, int Row, string RowID, DbConnection Con, GALNELIOWord.GALNELIOWord kd, string WhereString)
+        private void ANNEXUREXX(int TbID, int Row, string RowID, DbConnection Con, KDKWord.KDKWord kd, string WhereString)
         {
 
             //Rule 7(8) Annexure XX Details of manufacturing processes in respect of which exemption of tax on packing    material is claimed
@@ -132,7 +132,7 @@ namespace CYLAVIK
             }
         }
 
-        private void ANNEXUREXXI(int TbID, int Row, string RowID, DbConnection Con, GALNELIOWord.GALNELIOWord kd, string WhereString)
+        private void ANNEXUREXXI(int TbID, int Row, string RowID, DbConnection Con, KDKWord.KDKWord kd, string WhereString)
         {
 
             //Details of capital goods in respect of which exemption is claimed in accordance with the provisions of sub-rule (2) of Rule 7 of the Orissa Value Added Tax Rules, 2005.
@@ -187,7 +187,7 @@ namespace CYLAVIK
             }
         }
 
-        private void ANNEXUREXXII(int TbID, int Row, string RowID, DbConnection Con, GALNELIOWord.GALNELIOWord kd, string WhereString)
+        private void ANNEXUREXXII(int TbID, int Row, string RowID, DbConnection Con, KDKWord.KDKWord kd, string WhereString)
         {
 
             //Details of capital goods in respect of which exemption is claimed in accordance with the provisions of sub-     rule (2) of Rule 7 of the Orissa Value Added Tax Rules, 2005.

@@ -7,7 +7,7 @@ namespace CYLAVIK
 
 	internal partial class ClsConFormXXVI
 	{
-		private void ANNEXUREXVIII(int TbID, int Row, string RowID, DbConnection Con, GALNELIOWord.GALNELIOWord kd, string WhereString)
+		private void ANNEXUREXVIII(int TbID, int Row, string RowID, DbConnection Con, KDKWord.KDKWord kd, string WhereString)
 		{
 			//''''''''''''''''''ANNEXURE-XVIII''''''''''''''''''
 			
@@ -127,7 +127,7 @@ namespace CYLAVIK
 			}
 		}
 
-		private void ANNEXUREXXIII(int TbID, int Row, string RowID, DbConnection Con, GALNELIOWord.GALNELIOWord kd, string WhereString)
+		private void ANNEXUREXXIII(int TbID, int Row, string RowID, DbConnection Con, KDKWord.KDKWord kd, string WhereString)
 		{
 			//''''''''''''''''''ANNEXURE-XXIII''''''''''''''''''
 			//1

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using TemplatePaneDemo;
 using TXTextControl;
 using Microsoft.Office.Interop.Excel;
 

@@ -11,9 +11,8 @@ namespace CYLAVIK
     /// Builds the commodity table of the annual annexure, table 124 of the document. It writes one
     /// row per commodity and then a total row.
     /// </summary>
-    class ClsConFormXXVIA
+    partial class ClsConFormXXVIA
     {
-        private string TID;
 
         #region ClsConFormXXVA
         /// <summary>

@@ -4,9 +4,8 @@ using System.Data;
 using CYLAVIK.Forms;
 namespace CYLAVIK
 {
-    class ClsConFormXXVIA
+    partial class ClsConFormXXVIA
     {
-        private string TID;
 
         /// <summary>
         /// Fills table 125 with a month-by-month comparison. TbID, Row and RowID are not used.

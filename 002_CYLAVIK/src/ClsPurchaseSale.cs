@@ -16,7 +16,7 @@ namespace CYLAVIK
 		} 
 		public double PurchaseRegisteredVAT(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double AgentPur = 0; 
 			double amt = 0; 
@@ -39,7 +39,7 @@ namespace CYLAVIK
 		} 
 		public double PurchaseRegisteredGVAT(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double amt = 0; 
 			dt = myConnection.Execute("Select if(nWTIncluded=1,nGPurchase,0) as `amt1` , if(nWTIncluded=0,nGPurchase,0) as `amt2`, round(if(a.nWTIncluded=1,(a.nAmt*b.cRate/(100+b.cAddRate+b.cRate)),0)) as `Tax`, round(if(a.nWTIncluded=1,(a.nAmt*b.cAddRate/(100+b.cRate+b.cAddRate)),0)) as `AddTax`  From tblpurunregister as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID Where  a.nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  a.nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and a.nPeriod = " + nPeriod + " and a.nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " and a.cTableId ='PURREGVATGOODS' " + WhereString + " ", "DATA"); 
@@ -68,7 +68,7 @@ namespace CYLAVIK
 		} 
 		public double PurchaseRegisteredRVAT(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double amt = 0; 
 			dt = myConnection.Execute("Select nRPurchase  From tblpurunregister as a  Where  a.nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  a.nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and a.nPeriod = " + nPeriod + " and a.nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " and a.cTableId ='PURREGVATGOODS' " + WhereString + " ", "DATA"); 
@@ -88,7 +88,7 @@ namespace CYLAVIK
 		} 
 		public double PurchaseRegisteredNonVAT(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double amt = 0; 
 			dt = myConnection.Execute("Select if(nWTIncluded=1,nAmt,0) as `amt1` , if(nWTIncluded=0,nAmt,0) as `amt2`, round(if(a.nWTIncluded=1,(a.nAmt*b.cRate/(100+b.cAddRate+b.cRate)),0)) as `Tax`, round(if(a.nWTIncluded=1,(a.nAmt*b.cAddRate/(100+b.cRate+b.cAddRate)),0)) as `AddTax`  From tblpurunregister as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID Where  a.nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  a.nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and a.nPeriod = " + nPeriod + " and a.nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " and a.cTableId ='PURREGNVATGOODS'" + WhereString + " ", "DATA"); 
@@ -108,7 +108,7 @@ namespace CYLAVIK
 		} 
 		public double PurchaseRegisteredGNonVAT(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double amt = 0; 
 			dt = myConnection.Execute("Select if(nWTIncluded=1,nGPurchase,0) as `amt1` , if(nWTIncluded=0,nGPurchase,0) as `amt2`, round(if(a.nWTIncluded=1,(a.nAmt*b.cRate/(100+b.cAddRate+b.cRate)),0)) as `Tax`, round(if(a.nWTIncluded=1,(a.nAmt*b.cAddRate/(100+b.cRate+b.cAddRate)),0)) as `AddTax`  From tblpurunregister as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID Where  a.nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  a.nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and a.nPeriod = " + nPeriod + " and a.nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " and a.cTableId ='PURREGNVATGOODS'" + WhereString + " ", "DATA"); 
@@ -128,7 +128,7 @@ namespace CYLAVIK
 		} 
 		public double PurchaseRegisteredRNonVAT(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double amt = 0; 
 			dt = myConnection.Execute("Select nRPurchase From tblpurunregister as a Where  a.nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  a.nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and a.nPeriod = " + nPeriod + " and a.nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " and a.cTableId ='PURREGNVATGOODS'" + WhereString + " ", "DATA"); 
@@ -148,7 +148,7 @@ namespace CYLAVIK
 		} 
 		public string InterStatePurchaseGVAT(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			string VAT = ""; 
 			VAT = myConnection.ExecuteResult("Select (nPurRByTr + nPurRPrin + nPurRImport +  nPurRExport + nPurRTaxable + nPurRAnyO + nPurREXUP) as `VAT` From tblpurinterstate  Where  nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and nPeriod = " + nPeriod + " " + WhereString + " "); 
 			return VAT; 
@@ -163,7 +163,7 @@ namespace CYLAVIK
 		} 
 		public string InterStatePurchaseRVAT(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			string VAT = ""; 
 			VAT = myConnection.ExecuteResult("Select (nPurRByTrN + nPurRPrinN + nPurRImportN +  nPurRExportN + nPurRTaxableN + nPurRAnyON + nPurREXUPN) as `VAT` From tblpurinterstate  Where  nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and nPeriod = " + nPeriod + " " + WhereString + " "); 
 			return VAT; 
@@ -178,7 +178,7 @@ namespace CYLAVIK
 		} 
 		public string InterStatePurchaseGVATN(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			string VAT = ""; 
 			VAT = myConnection.ExecuteResult("Select  IFNULL(SUM(nPurNByTr + nPurNPrin + nPurNImport +  nPurNExport + nPurNTaxable + nPurNAnyO + nPurNEXUP),0) as `VAT` From tblpurinterstate  Where  nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and nPeriod = " + nPeriod + " " + WhereString + " "); 
 			return VAT; 
@@ -193,7 +193,7 @@ namespace CYLAVIK
 		} 
 		public string InterStatePurchaseRVATN(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			string VAT = ""; 
 			VAT = myConnection.ExecuteResult("Select  IFNULL(SUM(nPurNByTrN + nPurNPrinN + nPurNImportN +  nPurNExportN + nPurNTaxableN + nPurNAnyON + nPurNEXUPN),0) as `VAT` From tblpurinterstate  Where  nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and nPeriod = " + nPeriod + " " + WhereString + " "); 
 			return VAT; 
@@ -208,7 +208,7 @@ namespace CYLAVIK
 		} 
 		public double PurchaseUnRegisteredVAT(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double AgentPur = 0; 
 			double amt = 0; 
@@ -231,7 +231,7 @@ namespace CYLAVIK
 		} 
 		public double PurchaseUnRegisteredGVAT(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double amt = 0; 
 			if (CYLAVIK.Forms.Program.nAutoCal == 1) 
@@ -260,7 +260,7 @@ namespace CYLAVIK
 		} 
 		public double PurchaseUnRegisteredRVAT(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double amt = 0; 
 			dt = myConnection.Execute("Select nRPurchase   From tblpurunregister as a  Where  a.nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  a.nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and a.nPeriod = " + nPeriod + " and a.nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " and a.cTableId ='PURUNREGVATGOODS' " + WhereString + " ", "DATA"); 
@@ -280,7 +280,7 @@ namespace CYLAVIK
 		} 
 		public double PurchasePrincipalAC(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double amt = 0; 
 			double amt1 = 0; 
@@ -303,7 +303,7 @@ namespace CYLAVIK
 		} 
 		public double PurchasePrincipalGAC(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double amt = 0; 
 			double amt1 = 0; 
@@ -326,7 +326,7 @@ namespace CYLAVIK
 		} 
 		public double PurchasePrincipalRAC(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double amt = 0; 
 			dt = myConnection.Execute("Select nRPurchase  From tblpurunregister as a  Where  a.nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  a.nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and a.nPeriod = " + nPeriod + " and a.nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " and a.cTableId ='PURPRINCIPALAC' and a.cGType = 'VAT' " + WhereString + " ", "DATA"); 
@@ -346,7 +346,7 @@ namespace CYLAVIK
 		} 
 		public double PurchasePrincipalACNONVAT(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double amt = 0; 
 			double amt1 = 0; 
@@ -369,7 +369,7 @@ namespace CYLAVIK
 		} 
 		public double PurchasePrincipalGACNONVAT(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double amt = 0; 
 			double amt1 = 0; 
@@ -392,7 +392,7 @@ namespace CYLAVIK
 		} 
 		public double PurchasePrincipalRACNONVAT(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double amt = 0; 
 			dt = myConnection.Execute("Select nRPurchase  From tblpurunregister as a  Where  a.nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  a.nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and a.nPeriod = " + nPeriod + " and a.nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " and a.cTableId ='PURPRINCIPALAC' and a.cGType = 'Non VAT' " + WhereString + " ", "DATA"); 
@@ -412,7 +412,7 @@ namespace CYLAVIK
 		} 
 		public double PurchaseUnRegisteredNonVAT(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double amt = 0; 
 			dt = myConnection.Execute("Select if(nWTIncluded=1,nAmt,0) as `amt1` , if(nWTIncluded=0,nAmt,0) as `amt2`, round(if(a.nWTIncluded=1,(a.nAmt*b.cRate/(100+b.cAddRate+b.cRate)),0)) as `Tax`, round(if(a.nWTIncluded=1,(a.nAmt*b.cAddRate/(100+b.cRate+b.cAddRate)),0)) as `AddTax`  From tblpurunregister as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID Where  a.nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  a.nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and a.nPeriod = " + nPeriod + " and a.nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " and a.cTableId ='PURUNREGNVATGOODS' " + WhereString + " ", "DATA"); 
@@ -432,7 +432,7 @@ namespace CYLAVIK
 		} 
 		public double PurchaseUnRegisteredGNonVAT(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double amt = 0; 
 			dt = myConnection.Execute("Select if(nWTIncluded=1,nGPurchase,0) as `amt1` , if(nWTIncluded=0,nGPurchase,0) as `amt2`, round(if(a.nWTIncluded=1,(a.nAmt*b.cRate/(100+b.cAddRate+b.cRate)),0)) as `Tax`, round(if(a.nWTIncluded=1,(a.nAmt*b.cAddRate/(100+b.cRate+b.cAddRate)),0)) as `AddTax`  From tblpurunregister as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID Where  a.nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  a.nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and a.nPeriod = " + nPeriod + " and a.nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " and a.cTableId ='PURUNREGNVATGOODS' " + WhereString + " ", "DATA"); 
@@ -452,7 +452,7 @@ namespace CYLAVIK
 		} 
 		public double PurchaseUnRegisteredRNonVAT(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double amt = 0; 
 			dt = myConnection.Execute("Select nRPurchase   From tblpurunregister as a  Where  a.nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  a.nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and a.nPeriod = " + nPeriod + " and a.nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " and a.cTableId ='PURUNREGNVATGOODS' " + WhereString + " ", "DATA"); 
@@ -472,7 +472,7 @@ namespace CYLAVIK
 		} 
 		public string InterStatePurchaseVAT(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			string VAT = ""; 
 			VAT = myConnection.ExecuteResult("Select (nPurByTr + nPurPrin + nPurImport +  nPurExport + nTaxable + nOther + nPurEx) as `VAT` From tblpurinterstate  Where  nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and nPeriod = " + nPeriod + " " + WhereString + " "); 
 			return VAT; 
@@ -487,7 +487,7 @@ namespace CYLAVIK
 		} 
 		public string InterStatePurchaseNONVAT(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			string VAT = ""; 
 			VAT = myConnection.ExecuteResult("Select sum(nPurByTrN + nPurPrinN + nPurImportN +  nPurExportN + nTaxableN + nOtherN + nPurExN) as `NONVAT` From tblpurinterstate  Where  nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and nPeriod = " + nPeriod + " and nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " " + WhereString + " "); 
 			return VAT; 
@@ -502,7 +502,7 @@ namespace CYLAVIK
 		} 
 		public double SalesAgTaxIncRegVAT(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double AgentSale = 0; 
 			double amt = 0; 
@@ -525,7 +525,7 @@ namespace CYLAVIK
 		} 
 		public double SalesAgTaxIncGRegVAT(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double amt = 0; 
 			if (CYLAVIK.Forms.Program.nAutoCal == 1) 
@@ -554,7 +554,7 @@ namespace CYLAVIK
 		} 
 		public double SalesAgTaxIncRRegVAT(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double amt = 0; 
 			dt = myConnection.Execute("Select nSaleReturn  From tbltaxinterstatesales as a  Where  a.nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  a.nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and a.nPeriod = " + nPeriod + " and a.nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " and a.cTableId ='SaleVatGoods' and a.cTraType ='Registered' " + WhereString + " ", "DATA"); 
@@ -574,7 +574,7 @@ namespace CYLAVIK
 		} 
 		public double SalesAgTaxIncRegNonVAT(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double amt = 0; 
 			dt = myConnection.Execute("Select if(nWTIncluded=1,nNetSale,0) as `amt1` , if(nWTIncluded=0,nNetSale,0) as `amt2`, round(if(a.nWTIncluded=1,(a.nNetSale*b.cRate/(100+b.cAddRate+b.cRate)),0)) as `Tax`, round(if(a.nWTIncluded=1,(a.nNetSale*b.cAddRate/(100+b.cRate+b.cAddRate)),0)) as `AddTax`  From tbltaxinterstatesales as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID Where  a.nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  a.nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and a.nPeriod = " + nPeriod + " and a.nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " and a.cTableId ='SaleVatGoods' and a.cTraType ='UnRegistered' " + WhereString + " ", "DATA"); 
@@ -594,7 +594,7 @@ namespace CYLAVIK
 		} 
 		public double SalesAgTaxIncRegGNonVAT(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double amt = 0; 
 			dt = myConnection.Execute("Select if(nWTIncluded=1,nSaleAmt,0) as `amt1` , if(nWTIncluded=0,nSaleAmt,0) as `amt2`, round(if(a.nWTIncluded=1,(a.nNetSale*b.cRate/(100+b.cAddRate+b.cRate)),0)) as `Tax`, round(if(a.nWTIncluded=1,(a.nNetSale*b.cAddRate/(100+b.cRate+b.cAddRate)),0)) as `AddTax`  From tbltaxinterstatesales as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID Where  a.nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  a.nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and a.nPeriod = " + nPeriod + " and a.nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " and a.cTableId ='SaleVatGoods' and a.cTraType ='UnRegistered' " + WhereString + " ", "DATA"); 
@@ -614,7 +614,7 @@ namespace CYLAVIK
 		} 
 		public double SalesAgTaxIncRegRNonVAT(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double amt = 0; 
 			dt = myConnection.Execute("Select  nSaleReturn  From tbltaxinterstatesales as a  Where  a.nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  a.nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and a.nPeriod = " + nPeriod + " and a.nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " and a.cTableId ='SaleVatGoods' and a.cTraType ='UnRegistered' " + WhereString + " ", "DATA"); 
@@ -634,7 +634,7 @@ namespace CYLAVIK
 		} 
 		public double SalesAgTaxIncUnRegVAT(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double amt = 0; 
 			dt = myConnection.Execute("Select if(nWTIncluded=1,nNetSale,0) as `amt1` , if(nWTIncluded=0,nNetSale,0) as `amt2`, round(if(a.nWTIncluded=1,(a.nNetSale*b.cRate/(100+b.cAddRate+b.cRate)),0)) as `Tax`, round(if(a.nWTIncluded=1,(a.nNetSale*b.cAddRate/(100+b.cRate+b.cAddRate)),0)) as `AddTax`  From tbltaxinterstatesales as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID Where  a.nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  a.nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and a.nPeriod = " + nPeriod + " and a.nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " and  a.cTableId ='SaleNonVatGoods' and a.cTraType ='Registered' " + WhereString + " ", "DATA"); 
@@ -654,7 +654,7 @@ namespace CYLAVIK
 		} 
 		public double SalesAgTaxIncUnGRegVAT(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double amt = 0; 
 			dt = myConnection.Execute("Select if(nWTIncluded=1,nSaleAmt,0) as `amt1` , if(nWTIncluded=0,nSaleAmt,0) as `amt2`, round(if(a.nWTIncluded=1,(a.nNetSale*b.cRate/(100+b.cAddRate+b.cRate)),0)) as `Tax`, round(if(a.nWTIncluded=1,(a.nNetSale*b.cAddRate/(100+b.cRate+b.cAddRate)),0)) as `AddTax`  From tbltaxinterstatesales as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID Where  a.nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  a.nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and a.nPeriod = " + nPeriod + " and a.nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " and  a.cTableId ='SaleNonVatGoods' and a.cTraType ='Registered' " + WhereString + " ", "DATA"); 
@@ -674,7 +674,7 @@ namespace CYLAVIK
 		} 
 		public double SalesAgTaxIncUnRRegVAT(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double amt = 0; 
 			dt = myConnection.Execute("Select  nSaleReturn   From tbltaxinterstatesales as a  Where  a.nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  a.nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and a.nPeriod = " + nPeriod + " and a.nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " and  a.cTableId ='SaleNonVatGoods' and a.cTraType ='Registered' " + WhereString + " ", "DATA"); 
@@ -694,7 +694,7 @@ namespace CYLAVIK
 		} 
 		public double SalesAgTaxIncUnRegNonVAT(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double amt = 0; 
 			dt = myConnection.Execute("Select if(nWTIncluded=1,nNetSale,0) as `amt1` , if(nWTIncluded=0,nNetSale,0) as `amt2`, round(if(a.nWTIncluded=1,(a.nNetSale*b.cRate/(100+b.cAddRate+b.cRate)),0)) as `Tax`, round(if(a.nWTIncluded=1,(a.nNetSale*b.cAddRate/(100+b.cRate+b.cAddRate)),0)) as `AddTax`  From tbltaxinterstatesales as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID Where  a.nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  a.nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and a.nPeriod = " + nPeriod + " and a.nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " and a.cTableId ='SaleNonVatGoods' and a.cTraType ='UnRegistered' " + WhereString + " ", "DATA"); 
@@ -714,7 +714,7 @@ namespace CYLAVIK
 		} 
 		public double SalesAgTaxIncUnGRegNonVAT(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double amt = 0; 
 			dt = myConnection.Execute("Select if(nWTIncluded=1,nSaleAmt,0) as `amt1` , if(nWTIncluded=0,nSaleAmt,0) as `amt2`, round(if(a.nWTIncluded=1,(a.nNetSale*b.cRate/(100+b.cAddRate+b.cRate)),0)) as `Tax`, round(if(a.nWTIncluded=1,(a.nNetSale*b.cAddRate/(100+b.cRate+b.cAddRate)),0)) as `AddTax`  From tbltaxinterstatesales as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID Where  a.nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  a.nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and a.nPeriod = " + nPeriod + " and a.nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " and a.cTableId ='SaleNonVatGoods' and a.cTraType ='UnRegistered' " + WhereString + " ", "DATA"); 
@@ -734,7 +734,7 @@ namespace CYLAVIK
 		} 
 		public double SalesAgTaxIncUnRRegNonVAT(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double amt = 0; 
 			dt = myConnection.Execute("Select  nSaleReturn  From tbltaxinterstatesales as a  Where  a.nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  a.nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and a.nPeriod = " + nPeriod + " and a.nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " and a.cTableId ='SaleNonVatGoods' and a.cTraType ='UnRegistered' " + WhereString + " ", "DATA"); 
@@ -750,7 +750,7 @@ namespace CYLAVIK
 		} 
 		public double TaxableInterStateSale(string WhereString) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double amt = 0; 
 			dt = myConnection.Execute("Select if(nWTIncluded=1,nSaleAmt,0) as `amt1` , if(nWTIncluded=0,nSaleAmt,0) as `amt2`, round(if(nWTIncluded=1,((nSaleAmt-nSaleReturn) *nRate/(100+nRate)),0)) as `Tax`  From tbltaxinterstatesales  Where  nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and nPeriod = " + CYLAVIK.Forms.Program.nPeriod + " and nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " and cTableId ='GrdTaxInStatesaleVAT' or nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and nPeriod = " + CYLAVIK.Forms.Program.nPeriod + " and nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " and cTableId ='GrdTaxInStatesaleNVAT' " + WhereString + " ", "DATA"); 
@@ -770,7 +770,7 @@ namespace CYLAVIK
 		} 
 		public double SaleInterStateVATGoods(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			string ExSale = ""; 
 			double amt = 0; 
@@ -794,7 +794,7 @@ namespace CYLAVIK
 		} 
 		public double SaleInterStateGVATGoods(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			string ExSaleG = ""; 
 			double amt = 0; 
@@ -818,7 +818,7 @@ namespace CYLAVIK
 		} 
 		public double SaleInterStateRVATGoods(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			string ExSaleR = ""; 
 			double amt = 0; 
@@ -842,7 +842,7 @@ namespace CYLAVIK
 		} 
 		public double SaleInterStateNonVATGoods(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double amt = 0; 
 			dt = myConnection.Execute("Select if(nWTIncluded=1,nSaleAmt,0) as `amt1` , if(nWTIncluded=0,nSaleAmt,0) as `amt2`, round(if(nWTIncluded=1,((nSaleAmt-nSaleReturn) *nRate/(100+nRate)),0)) as `Tax`  From tbltaxinterstatesales  Where  nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and nPeriod = " + nPeriod + " " + WhereString + " and  nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " and cTableId ='GrdTaxInStatesaleNVAT'", "DATA"); 
@@ -862,7 +862,7 @@ namespace CYLAVIK
 		} 
 		public double SaleInterStateGNonVATGoods(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double amt = 0; 
 			dt = myConnection.Execute("Select if(nWTIncluded=1,nNetSale,0) as `amt1` , if(nWTIncluded=0,nNetSale,0) as `amt2`, round(if(nWTIncluded=1,((nSaleAmt-nSaleReturn) *nRate/(100+nRate)),0)) as `Tax`  From tbltaxinterstatesales  Where  nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and nPeriod = " + nPeriod + " " + WhereString + " and  nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " and cTableId ='GrdTaxInStatesaleNVAT'", "DATA"); 
@@ -882,7 +882,7 @@ namespace CYLAVIK
 		} 
 		public double SaleInterStateRNonVATGoods(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double amt = 0; 
 			dt = myConnection.Execute("Select nSaleReturn  From tbltaxinterstatesales  Where  nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and nPeriod = " + nPeriod + " " + WhereString + " and  nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " and cTableId ='GrdTaxInStatesaleNVAT'", "DATA"); 
@@ -902,7 +902,7 @@ namespace CYLAVIK
 		} 
 		public double SalePrincipalGAC(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double amt = 0; 
 			double amt1 = 0; 
@@ -925,7 +925,7 @@ namespace CYLAVIK
 		} 
 		public double SalePrincipalRAC(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double amt = 0; 
 			dt = myConnection.Execute("Select nReturn  From tblsaleprincipal as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID Where  a.nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  a.nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and a.nPeriod = " + nPeriod + " and a.nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " and a.cGoodsType ='VAT' " + WhereString + " ", "DATA"); 
@@ -945,7 +945,7 @@ namespace CYLAVIK
 		} 
 		public double SalePrincipalNAC(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double amt = 0; 
 			double amt1 = 0; 
@@ -968,7 +968,7 @@ namespace CYLAVIK
 		} 
 		public double SalePrincipalGACNONVAT(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double amt = 0; 
 			double amt1 = 0; 
@@ -991,7 +991,7 @@ namespace CYLAVIK
 		} 
 		public double SalePrincipalRACNONVAT(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double amt = 0; 
 			dt = myConnection.Execute("Select nReturn  From tblsaleprincipal as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID Where  a.nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  a.nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and a.nPeriod = " + nPeriod + " and a.nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " and a.cGoodsType ='Non VAT' " + WhereString + " ", "DATA"); 
@@ -1011,7 +1011,7 @@ namespace CYLAVIK
 		} 
 		public double SalePrincipalNACNONVAT(string WhereString, int nPeriod) 
 		{ 
-			KVATData.DbConnection myConnection = new KVATData.DbConnection(); 
+			DbConnection myConnection = new DbConnection(); 
 			DataTable dt = new DataTable(); 
 			double amt = 0; 
 			double amt1 = 0; 

@@ -7,12 +7,8 @@ using ICSharpCode.SharpZipLib.Zip;
 using CYLAVIK.Forms;
 namespace CYLAVIK
 {
-    class ClsAuditReportImport
+    partial class ClsAuditReportImport
     {
-        DataTable DT;
-        DbConnection Con;
-
-        long AuditReturnID;
 
         public void ImportCommodity(DataGridView dataGridView2)
         {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using ClsLibBO;
 using System.Drawing.Printing;
 using System.Runtime.InteropServices;
 using Xceed.SmartUI;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.IO.Compression;
 
-using ZENBOND.LIBRARY;
 
 
 namespace CYLAVIK.Forms

@@ -1,10 +1,8 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using KP;
 using System.Windows.Forms;
 using System.Data;
-using KP.Classes;
 
 namespace CYLAVIK.Forms
 {

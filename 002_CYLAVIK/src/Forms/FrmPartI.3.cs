@@ -7,7 +7,6 @@ using Excel = Microsoft.Office.Interop.Excel;
 using System.Security.Cryptography;
 using KDKWIN;
 using System.Net.Mail;
-using KDKTaxationApp;
 using System.Security.Permissions;
 using iTextSharp.text;
 using iTextSharp.text.pdf;

@@ -2,11 +2,9 @@ using System;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using KDKWIN;
-using KDKTextEvent;
 using Xceed.SmartUI;
 using Xceed.SmartUI.Controls.TreeView;
 using Xceed.SmartUI.Controls.ExplorerTaskPane;
-using CYLAVIK.Report;
 
 namespace CYLAVIK.Forms
 {

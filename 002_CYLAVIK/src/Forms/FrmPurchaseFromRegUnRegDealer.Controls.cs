@@ -10,13 +10,9 @@ using Xceed.Grid;
 using Xceed.Grid.DataSources;
 using Xceed.Editors;
 using Xceed.Grid.RestoreState;
-using VATClientSWACCOUNT;
-using VATINVOICE.SystemFiles;
 using Xceed.Grid.Editors;
 using Microsoft.Office.Interop.Excel;
 using Microsoft.Win32;
-using CClasses;
-using CYLAVIK.CommonClasses;
 using System.Web;
 
 namespace CYLAVIK.Forms {
