@@ -320,11 +320,11 @@ namespace CYLAVIK.Classes
                 Con.Execute("Insert into tblListFill values('BANK',8,'Union Bank of India')");
                 Con.Execute("Insert into tblListFill values('BANK',9,'Central Bank of India')");
             }
-            // The list is appended only when there are fewer than 92 rows, and there is no delete.
-            // The block itself writes 80 rows: nID 59 and 79 are never used, and nID 40 is
-            // inserted twice. One run therefore leaves the count below 92 if the list started
-            // empty, and the check will be true again on the next call.
-            if (Convert.ToDouble(Con.ExecuteResult("Select count(*) from tblListFill where cType='BANKDDL24'")) < 92)
+            // The list is appended only when there are fewer than 91 rows, and there is no delete.
+            // The block itself writes 91 rows: nID 59 and 79 are never used, and nID 40 is
+            // inserted twice. The count literal must stay equal to the number of inserts, or the
+            // list is appended again on every call.
+            if (Convert.ToDouble(Con.ExecuteResult("Select count(*) from tblListFill where cType='BANKDDL24'")) < 91)
             {
 
                 Con.Execute("Insert into tblListFill values('BANKDDL24',1,'ABN AMRO BANK')");
