@@ -227,21 +227,27 @@ namespace KDKWord
             }
         }
 
+        // The pages as they will print, one under another, with a Print button.
         void Preview()
         {
-            try
+            using (Form f = new Form())
             {
-                using (PrintPreviewDialog dlg = new PrintPreviewDialog())
+                f.Text = "Print Preview - " + title;
+                f.Size = new System.Drawing.Size(860, 760);
+                f.StartPosition = FormStartPosition.CenterScreen;
+                Panel pages = new Panel { Dock = DockStyle.Fill, AutoScroll = true, BackColor = System.Drawing.Color.DimGray };
+                int y = 10;
+                foreach (System.Drawing.Bitmap page in ctl.PreviewPages())
                 {
-                    dlg.Document = ctl.CreatePrintDocument(title);
-                    dlg.Width = 800;
-                    dlg.Height = 700;
-                    dlg.ShowDialog();
+                    pages.Controls.Add(new PictureBox { Image = page, Size = page.Size, Location = new System.Drawing.Point(10, y) });
+                    y += page.Height + 10;
                 }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, "Print Preview", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ToolStrip tools = new ToolStrip();
+                tools.Items.Add(new ToolStripButton("Print", null, (s, e) => Print()) { Name = "Print" });
+                tools.Items.Add(new ToolStripButton("Close", null, (s, e) => f.Close()) { Name = "Close" });
+                f.Controls.Add(pages);
+                f.Controls.Add(tools);
+                f.ShowDialog();
             }
         }
     }

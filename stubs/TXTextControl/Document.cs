@@ -296,7 +296,7 @@ namespace TXTextControl
             {
                 if (twips > 0)
                 {
-                    using (Pen p = new Pen(Color.Black, Math.Max(1f, twips / 15f))) g.DrawLine(p, x1, y1, x2, y2);
+                    using (Pen p = new Pen(Color.Black, Math.Max(1f, twips / 20f))) g.DrawLine(p, x1, y1, x2, y2);
                 }
                 else if (GridLines)
                 {

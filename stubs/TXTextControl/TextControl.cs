@@ -121,20 +121,52 @@ namespace TXTextControl
                 g.ScaleTransform(scale, scale);
                 float width = m.Width / scale, height = m.Height / scale;
                 if (items == null) items = Main.Layout(g, width);
-                float y = 0;
-                foreach (Document.Item h in headerItems(g, width)) { h.Draw(g, 0, y); y += h.Height; }
-                if (y > 0) y += 8;
-                bool first = true;
-                while (next < items.Count && (first || y + items[next].Height <= height))
-                {
-                    items[next].Draw(g, 0, y);
-                    y += items[next].Height;
-                    next++;
-                    first = false;
-                }
+                next = DrawPage(g, width, height, items, next);
                 e.HasMorePages = next < items.Count;
             };
             return pd;
+        }
+
+        // Draws one page at the origin: the header, then the items from next on that fit in height
+        // (at least one). Returns the item the next page starts with.
+        int DrawPage(Graphics g, float width, float height, List<Document.Item> items, int next)
+        {
+            float y = 0;
+            foreach (Document.Item h in headerItems(g, width)) { h.Draw(g, 0, y); y += h.Height; }
+            if (y > 0) y += 8;
+            bool first = true;
+            while (next < items.Count && (first || y + items[next].Height <= height))
+            {
+                items[next].Draw(g, 0, y);
+                y += items[next].Height;
+                next++;
+                first = false;
+            }
+            return next;
+        }
+
+        // The printed pages as pictures (A4 at 96 dpi, one-inch margins), for a print preview that
+        // needs no printer.
+        internal List<Bitmap> PreviewPages()
+        {
+            const int w = 794, h = 1123, margin = 96;
+            List<Bitmap> pages = new List<Bitmap>();
+            List<Document.Item> items = null;
+            int next = 0;
+            do
+            {
+                Bitmap page = new Bitmap(w, h);
+                using (Graphics g = Graphics.FromImage(page))
+                {
+                    g.Clear(Color.White);
+                    g.TranslateTransform(margin, margin);
+                    if (items == null) items = Main.Layout(g, w - 2 * margin);
+                    next = DrawPage(g, w - 2 * margin, h - 2 * margin, items, next);
+                }
+                pages.Add(page);
+            }
+            while (next < items.Count);
+            return pages;
         }
     }
 
