@@ -59,8 +59,13 @@ namespace TXTextControl
             return i;
         }
 
+        int version;
+        int laidOut = -1;
+        List<Document.Item> screenItems;
+
         internal void DocumentChanged()
         {
+            version++;
             Invalidate();
         }
 
@@ -79,9 +84,14 @@ namespace TXTextControl
             Graphics g = e.Graphics;
             float z = zoom / 100f;
             float inner = PageWidth - 2 * Margin;
-            List<Document.Item> items = headerItems(g, inner);
-            if (items.Count > 0) items.Add(new Gap());
-            items.AddRange(Main.Layout(g, inner));
+            if (laidOut != version)
+            {
+                screenItems = headerItems(g, inner);
+                if (screenItems.Count > 0) screenItems.Add(new Gap());
+                screenItems.AddRange(Main.Layout(g, inner));
+                laidOut = version;
+            }
+            List<Document.Item> items = screenItems;
             float height = 2 * Margin;
             foreach (Document.Item i in items) height += i.Height;
             Size min = new Size((int)((PageWidth + 20) * z), (int)((height + 20) * z));
@@ -91,9 +101,10 @@ namespace TXTextControl
             g.ScaleTransform(z, z);
             g.FillRectangle(Brushes.White, left, 10, PageWidth, height);
             float y = 10 + Margin;
+            float top = -AutoScrollPosition.Y / z + e.ClipRectangle.Top / z, bottom = top + e.ClipRectangle.Height / z;
             foreach (Document.Item i in items)
             {
-                i.Draw(g, left + Margin, y);
+                if (y + i.Height >= top && y <= bottom) i.Draw(g, left + Margin, y);
                 y += i.Height;
             }
         }

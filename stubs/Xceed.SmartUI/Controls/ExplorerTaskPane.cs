@@ -54,6 +54,12 @@ namespace Xceed.SmartUI.Controls.ExplorerTaskPane
             Relayout();
         }
 
+        protected override void OnFontChanged(EventArgs e)
+        {
+            base.OnFontChanged(e);
+            Relayout();
+        }
+
         protected override void OnResize(EventArgs e)
         {
             base.OnResize(e);
