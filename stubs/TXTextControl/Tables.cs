@@ -28,8 +28,6 @@ namespace TXTextControl
 
         public Table this[int id] { get { return GetItem(id); } }
 
-        public int Count { get { int n = 0; foreach (Table t in All()) n++; return n; } }
-
         // Adds an empty table at the input position; false when the id is taken.
         public bool Add(int rows, int columns, int id)
         {
@@ -122,8 +120,6 @@ namespace TXTextControl
             return r[column - 1];
         }
 
-        public int Count { get { int n = 0; foreach (List<TableCell> r in table.RowList) n += r.Count; return n; } }
-
         public IEnumerator GetEnumerator()
         {
             foreach (List<TableCell> r in table.RowList)
@@ -153,7 +149,6 @@ namespace TXTextControl
         internal Table Table { get { return table; } }
 
         public int Row { get { return table.RowList.FindIndex(r => r.Contains(this)) + 1; } }
-        public int Column { get { List<TableCell> r = table.RowList[Row - 1]; return r.IndexOf(this) + 1; } }
 
         // 1-based character position of the cell's text in its part of the document.
         public int Start { get { return table.Doc == null ? 0 : table.Doc.StartOf(this) + 1; } }

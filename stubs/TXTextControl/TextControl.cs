@@ -9,9 +9,9 @@ using System.Windows.Forms;
 
 namespace TXTextControl
 {
-    public enum StringStreamType { PlainText, RichTextFormat }
+    public enum StringStreamType { RichTextFormat }
     public enum HeaderFooterType { Header }
-    [Flags] public enum FindOptions { None = 0, NoMessageBox = 1 }
+    public enum FindOptions { NoMessageBox }
 
     public class TextControlBase : ScrollableControl
     {
@@ -71,8 +71,8 @@ namespace TXTextControl
 
         internal HeaderFooter Header { get { return HeadersAndFooters.GetItem(HeaderFooterType.Header); } }
 
-        // The items of the header (if any) followed by the main text.
-        List<Document.Item> headerItems(Graphics g, float width)
+        // The laid-out header, or nothing when there is none.
+        List<Document.Item> HeaderItems(Graphics g, float width)
         {
             HeaderFooter h = Header;
             return h == null ? new List<Document.Item>() : h.Doc.Layout(g, width);
@@ -86,7 +86,7 @@ namespace TXTextControl
             float inner = PageWidth - 2 * Margin;
             if (laidOut != version)
             {
-                screenItems = headerItems(g, inner);
+                screenItems = HeaderItems(g, inner);
                 if (screenItems.Count > 0) screenItems.Add(new Gap());
                 screenItems.AddRange(Main.Layout(g, inner));
                 laidOut = version;
@@ -143,7 +143,7 @@ namespace TXTextControl
         int DrawPage(Graphics g, float width, float height, List<Document.Item> items, int next)
         {
             float y = 0;
-            foreach (Document.Item h in headerItems(g, width)) { h.Draw(g, 0, y); y += h.Height; }
+            foreach (Document.Item h in HeaderItems(g, width)) { h.Draw(g, 0, y); y += h.Height; }
             if (y > 0) y += 8;
             bool first = true;
             while (next < items.Count && (first || y + items[next].Height <= height))
@@ -212,7 +212,7 @@ namespace TXTextControl
         public void Load(string text, StringStreamType type)
         {
             text = text ?? "";
-            if (type == StringStreamType.RichTextFormat && text.TrimStart().StartsWith("{\\rtf"))
+            if (text.TrimStart().StartsWith("{\\rtf"))
             {
                 using (RichTextBox rtb = new RichTextBox())
                 {
@@ -252,12 +252,10 @@ namespace TXTextControl
         internal HeaderFooter(TextControlBase owner, HeaderFooterType type)
         {
             this.owner = owner;
-            Type = type;
             Doc = new Document(owner);
             Images = new ImageCollection(Doc);
         }
 
-        public HeaderFooterType Type { get; }
         public TableCollection Tables { get { return Doc.Tables; } }
         public Selection Selection { get { return Doc.Selection; } }
         public ImageCollection Images { get; }

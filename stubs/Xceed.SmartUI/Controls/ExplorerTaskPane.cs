@@ -70,11 +70,11 @@ namespace Xceed.SmartUI.Controls.ExplorerTaskPane
         bool pending;
         internal void Relayout()
         {
-            if (initializing) return;
+            if (initializing || IsDisposed) return;
             if (!IsHandleCreated) { Build(); return; }
             if (pending) return;
             pending = true;
-            BeginInvoke((MethodInvoker)delegate { pending = false; Build(); });
+            BeginInvoke((MethodInvoker)delegate { pending = false; if (!IsDisposed) Build(); });
         }
 
         void Build()
