@@ -1,4 +1,4 @@
-// TEMPORARY placeholders until MDIMain (part start), FrmCustomerInfo (part masters), ClsBackupRestore and ClsZip (part tools) land; delete then.
+// TEMPORARY placeholders until MDIMain (part start), FrmCustomerInfo (part masters) land; delete then.
 using System.Collections;
 using System.Windows.Forms;
 
@@ -21,16 +21,3 @@ namespace CYLAVIK.Forms
     }
 }
 
-namespace CYLAVIK.BackupRestore
-{
-    public class ClsBackupRestore
-    {
-        public void DeleteFiles(string Dir, string Pattern) { }
-        public bool GetFullBackup(string Dir, ProgressBar Pr) { return false; }
-    }
-
-    public class ClsZip
-    {
-        public void ZipFiles(string SrcDir, string ZipPath, string Password, string Pattern, ProgressBar Pr, Label Lb) { }
-    }
-}

@@ -4,7 +4,7 @@ using System.Data;
 using System.IO;
 using System.Windows.Forms;
 
-namespace CYLAVIK
+namespace CYLAVIK.BackupRestore
 {
     /// <summary>
     /// Backup and restore of the database: a backup writes every table of a database as one file

@@ -4,7 +4,7 @@ using System.IO;
 using System.Windows.Forms;
 using ICSharpCode.SharpZipLib.Zip;
 
-namespace CYLAVIK
+namespace CYLAVIK.BackupRestore
 {
     /// <summary>Packs the backup folder into a .UPV archive (a zip file) and unpacks it.</summary>
     public class ClsZip

@@ -56,11 +56,11 @@ namespace CYLAVIK.BackupRestore
                 ClsBackupRestore Res = new ClsBackupRestore();
                 // The temp folder is cleared before unzipping so files from an earlier run are not
                 // restored with this one.
-                Res.DeleteFiles("C:\\UPVATtemp", "*.*");
-                if (!System.IO.Directory.Exists("C:\\UPVATtemp")) System.IO.Directory.CreateDirectory("C:\\UPVATtemp");
+                Res.DeleteFiles("C:/UPVATtemp", "*.*");
+                if (!System.IO.Directory.Exists("C:/UPVATtemp")) System.IO.Directory.CreateDirectory("C:/UPVATtemp");
 
                 ClsZip Zip = new ClsZip();
-                System.Collections.ArrayList nArr = Zip.UnzipFile(TxtPath, "C:\\UPVATtemp", true, progressBar);
+                System.Collections.ArrayList nArr = Zip.UnzipFile(TxtPath, "C:/UPVATtemp", true, progressBar);
                 
                 lblstatus.Text = "Restore Starting...";
                 lblstatus.Refresh();
@@ -68,7 +68,7 @@ namespace CYLAVIK.BackupRestore
                 // lists clients from TMPBK, not from the working database.
                 DbConnection Con = CreateTempDatabase();
                 if (Res.GetFullRestore(Con, "C://UPVATtemp", nArr, progressBar))
-                    Res.DeleteFiles("C:\\UPVATtemp", "*.*");
+                    Res.DeleteFiles("C:/UPVATtemp", "*.*");
                 progressBar.Visible = false;
                 lblstatus.Visible = false;                
                 // Restore mode fills the grid from the temporary connection, so its nCodeNo values
@@ -140,14 +140,14 @@ namespace CYLAVIK.BackupRestore
                 // Copies the ticked clients from the working database into the fresh TMPBK before
                 // the temp folder is cleared and written.
                 BackRes.GetCustomBackup(Con, Con1, MyClientID, progressBar);
-                BackRes.DeleteFiles("C:\\UPVATtemp", "*.*"); 
-                if (!System.IO.Directory.Exists("C:\\UPVATtemp")) System.IO.Directory.CreateDirectory("C:\\UPVATtemp");
+                BackRes.DeleteFiles("C:/UPVATtemp", "*.*"); 
+                if (!System.IO.Directory.Exists("C:/UPVATtemp")) System.IO.Directory.CreateDirectory("C:/UPVATtemp");
                 lblstatus.Text = "Backup Starting...";
                 lblstatus.Visible = true;
                 lblstatus.Refresh();
                 // Only a successful backup reaches the zip and closes the form; either way the
                 // temp folder is cleared afterwards.
-                if (BackRes.GetFullBackup(Con1, "C:\\UPVATtemp", progressBar))
+                if (BackRes.GetFullBackup(Con1, "C:/UPVATtemp", progressBar))
                 {
                     //Zip Make from FOlder
                     lblstatus.Text = "Zip File Making...";
@@ -156,12 +156,12 @@ namespace CYLAVIK.BackupRestore
                     progressBar.Refresh();
                     lblstatus.Refresh();
                     ClsZip Zip = new ClsZip();
-                    Zip.ZipFiles("C:\\UPVATtemp", TxtPath,"","*.*",progressBar,lblstatus);
+                    Zip.ZipFiles("C:/UPVATtemp", TxtPath,"","*.*",progressBar,lblstatus);
                     lblstatus.Text = "Completed.";                    
                     MessageBox.Show("Backup successfully Completed.", "Backup", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.Close();
                 }
-                BackRes.DeleteFiles("C:\\UPVATtemp", "*.*");
+                BackRes.DeleteFiles("C:/UPVATtemp", "*.*");
                 progressBar.Visible = false;
                 lblstatus.Visible = false;                
             }

@@ -49,17 +49,17 @@ namespace CYLAVIK.BackupRestore
                 return;
             }
             ClsBackupRestore BackRes = new ClsBackupRestore();
-            BackRes.DeleteFiles("C:\\UPVATtemp", "*.*");
+            BackRes.DeleteFiles("C:/UPVATtemp", "*.*");
             progressBar.Visible = true;
             lblstatus.Visible = true;
             lblstatus.Text = "Backup Starting...";
             lblstatus.Refresh();
-            if (BackRes.GetFullBackup("C:\\UPVATtemp", progressBar))
+            if (BackRes.GetFullBackup("C:/UPVATtemp", progressBar))
             {
                 lblstatus.Text = "Zip File Making...";
                 lblstatus.Refresh();
-                new ClsZip().ZipFiles("C:\\UPVATtemp", TxtPath.Text, "", "*.*", progressBar, lblstatus);
-                BackRes.DeleteFiles("C:\\UPVATtemp", "*.*");
+                new ClsZip().ZipFiles("C:/UPVATtemp", TxtPath.Text, "", "*.*", progressBar, lblstatus);
+                BackRes.DeleteFiles("C:/UPVATtemp", "*.*");
                 MessageBox.Show("Backup successfully Completed.", "Backup", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.Close();
             }

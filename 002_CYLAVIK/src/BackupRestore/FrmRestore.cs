@@ -59,14 +59,14 @@ namespace CYLAVIK.BackupRestore
         public static void RestoreFull(string ZipPath, ProgressBar PB, Label LB)
         {
             ClsBackupRestore Res = new ClsBackupRestore();
-            Res.DeleteFiles("C:\\UPVATtemp", "*.*");
+            Res.DeleteFiles("C:/UPVATtemp", "*.*");
             PB.Visible = true;
             LB.Visible = true;
             LB.Text = "Restore Starting...";
             LB.Refresh();
-            System.Collections.ArrayList Files = new ClsZip().UnzipFile(ZipPath, "C:\\UPVATtemp", true, PB);
-            if (Res.GetFullRestore(new DbConnection(), "C:\\UPVATtemp", Files, PB))
-                Res.DeleteFiles("C:\\UPVATtemp", "*.*");
+            System.Collections.ArrayList Files = new ClsZip().UnzipFile(ZipPath, "C:/UPVATtemp", true, PB);
+            if (Res.GetFullRestore(new DbConnection(), "C:/UPVATtemp", Files, PB))
+                Res.DeleteFiles("C:/UPVATtemp", "*.*");
             PB.Visible = false;
             LB.Visible = false;
         }

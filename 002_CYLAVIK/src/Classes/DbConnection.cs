@@ -59,6 +59,17 @@ namespace CYLAVIK
                 cmd.ExecuteNonQuery();
         }
 
+        /// <summary>Runs a statement whose values stand as ? placeholders, bound in order from Values.</summary>
+        public void Execute(string sql, object[] Values)
+        {
+            using (MySqlCommand cmd = Command(sql))
+            {
+                foreach (object v in Values)
+                    cmd.Parameters.Add(new MySqlParameter { Value = v ?? DBNull.Value });
+                cmd.ExecuteNonQuery();
+            }
+        }
+
         public DataTable Execute(string sql, string TableName)
         {
             DataTable dt = new DataTable(TableName);
