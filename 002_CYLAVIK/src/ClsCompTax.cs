@@ -74,7 +74,7 @@ namespace CYLAVIK
             return TaxCalc;
         }
 
-        public double GetAdj(string cFinYear,Int16 nPeriod,string WWhere)
+        public double GetAdj(string cFinYear,Int16 nPeriod,string WWhere = "")
         {
             System.Data.DataTable dt = new System.Data.DataTable();
             double AdjAmt = 0;

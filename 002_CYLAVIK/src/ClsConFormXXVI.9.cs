@@ -10,7 +10,7 @@ using Xceed.SmartUI.Controls.RockStyle;
 
 namespace CYLAVIK
 {
-    class ClsConFormXXVI
+    partial class ClsConFormXXVI
     {
         ClsPurchaseSale ObPurchSale = new ClsPurchaseSale();
         DbConnection Con = new DbConnection();

@@ -11,9 +11,8 @@ namespace CYLAVIK
     /// Builds the commodity table of the annual annexure, table 124 of the document. It writes one
     /// row per commodity and then a total row.
     /// </summary>
-    class ClsConFormXXVIA
+    partial class ClsConFormXXVIA
     {
-        private string TID;
 
         #region ClsConFormXXVA
         /// <summary>
@@ -22,7 +21,7 @@ namespace CYLAVIK
         /// Program.cFinYear, Program.nReturnID and period 17. WhereString is appended as-is to each
         /// query, so it must be empty or begin with its own "and".
         /// </summary>
-        private void ANNEXUREI(int TbID, int Row, string RowID, DbConnection Con, KDKWord.KDKWord kd, string WhereString)
+        internal void ANNEXUREI(int TbID, int Row, string RowID, DbConnection Con, KDKWord.KDKWord kd, string WhereString)
         {
             // Tracks the row after the last commodity written. It starts at the first data row and
             // gains one per commodity, so after the loop it points at the total row. For three

@@ -4,14 +4,13 @@ using System.Data;
 using CYLAVIK.Forms;
 namespace CYLAVIK
 {
-    class ClsConFormXXVIA
+    partial class ClsConFormXXVIA
     {
-        private string TID;
 
         /// <summary>
         /// Fills table 125 with a month-by-month comparison. TbID, Row and RowID are not used.
         /// </summary>
-        void ANNEXUREII(int TbID, int Row, string RowID, DbConnection Con, KDKWord.KDKWord kd,string WhereString)
+        internal void ANNEXUREII(int TbID, int Row, string RowID, DbConnection Con, KDKWord.KDKWord kd,string WhereString)
         {
             DbConnection db = Con;
             // Fetches comparison figures per month for the current code number, financial year and
@@ -242,7 +241,7 @@ namespace CYLAVIK
         /// starting at row 3. The output follows the query's column order, so reordering the SELECT
         /// list moves values into other cells.
         /// </summary>
-        void ANNEXUREVI(int TbID, int Row, string RowID, DbConnection Con, KDKWord.KDKWord kd,string WhereString)
+        internal void ANNEXUREVI(int TbID, int Row, string RowID, DbConnection Con, KDKWord.KDKWord kd,string WhereString)
         {
             DbConnection db = Con;
             // The customer join is limited to cType 'CUST'. Because the joins are left joins, a
@@ -291,7 +290,7 @@ namespace CYLAVIK
         /// Lists credit notes in table 130, ordered by record id. Unlike the sales return list,
         /// nothing is written when there are no rows.
         /// </summary>
-        void ANNEXUREVII(int TbID, int Row, string RowID, DbConnection Con, KDKWord.KDKWord kd, string WhereString)
+        internal void ANNEXUREVII(int TbID, int Row, string RowID, DbConnection Con, KDKWord.KDKWord kd, string WhereString)
         {
             DbConnection db = Con;
             string Que = "Select concat_ws(', ',b.cName,cBldNo,cBldName,cStreet,cArea,cCity,cDistrict,cState) Address, cTin, concat_ws(',',nNo,cDate) NoDate, " +
