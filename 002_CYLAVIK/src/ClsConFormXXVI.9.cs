@@ -5,7 +5,6 @@ using KDKWord;
 using CYLAVIK.Forms;
 using TXTextControl;
 using System.Xml.Xsl;
-using Xceed.SmartUI.Controls.RockStyle;
 
 
 namespace CYLAVIK

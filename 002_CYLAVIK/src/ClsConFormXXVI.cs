@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using TXTextControl;
-using Microsoft.Office.Interop.Excel;
 
 namespace CYLAVIK
 {

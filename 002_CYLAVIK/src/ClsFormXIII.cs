@@ -2,9 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data;
-using Excel = Microsoft.Office.Interop.Excel;
 using TXTextControl;
-using TXTextControl.DocumentServer;
 using CYLAVIK.Forms;
 
 namespace CYLAVIK
