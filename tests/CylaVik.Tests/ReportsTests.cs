@@ -1,0 +1,246 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CYLAVIK;
+using CYLAVIK.Forms;
+using TXTextControl;
+using Xunit;
+
+namespace CylaVik.Tests
+{
+    // The filled statutory forms: each report class fills its template from the test database and
+    // shows it with ShowWord; the test reads the cells of the shown document and closes its window.
+    [Collection("Database")]
+    public class ReportsTests
+    {
+        public ReportsTests()
+        {
+            ReportsDb.Ready();
+        }
+
+        // Runs a report, finds the window ShowWord opened and hands its document to check, then closes the window.
+        static void Shown(Func<string> report, Action<TextControl> check)
+        {
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+            Assert.Equal("", report());
+            Form shown = Application.OpenForms.Cast<Form>().Single(f => !before.Contains(f));
+            try
+            {
+                check(shown.Controls.OfType<TextControl>().Single());
+            }
+            finally
+            {
+                shown.Close();
+                shown.Dispose();
+            }
+        }
+
+        static string Cell(TextControl ctl, int table, int row, int col)
+        {
+            return ctl.Tables.GetItem(table).Cells.GetItem(row, col).Text;
+        }
+
+        static void Challan(int recId, string type, short period, int payPeriod, string tcNo, double amount, double interest)
+        {
+            ReportsDb.Con.Execute("insert into tblvatcstpay (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cType,cTaxLiability,nPayPeriod,cBank,cBranch,cChallan,cTCNo,cDueDate,cDatePay,nIntAmount,nCSTVATAmt,cChallanType) values ("
+                + recId + ",1,'2009'," + period + ",0,0,'" + type + "','',"+ payPeriod + ",'State Bank','Lucknow','CH" + recId + "','" + tcNo + "','','15/05/2009'," + interest + "," + amount + ",'')");
+        }
+
+        [Fact]
+        public void VatComputationListsTheChallansOfThePeriodWithTheirTotal()
+        {
+            ReportsDb.Clear("tblvatcstpay");
+            Challan(1, "VAT", 1, 1, "TC101", 1500, 0);
+            Challan(2, "VAT", 1, 1, "TC102", 500, 0);
+            Challan(3, "CST", 1, 1, "TC103", 900, 0);
+            Shown(() => new ClsVAT().VATComputation(), ctl =>
+            {
+                Assert.Equal("STATE BANK,LUCKNOW", Cell(ctl, 115, 2, 1));
+                Assert.Equal("TC101", Cell(ctl, 115, 2, 2));
+                Assert.Equal("TC102", Cell(ctl, 115, 3, 2));
+                Assert.Equal("Total", Cell(ctl, 115, 4, 1));
+                Assert.Equal("2000", Cell(ctl, 115, 4, 4));
+            });
+        }
+
+        [Fact]
+        public void CstComputationListsOnlyTheCstChallans()
+        {
+            ReportsDb.Clear("tblvatcstpay");
+            Challan(1, "VAT", 1, 1, "TC201", 1500, 0);
+            Challan(2, "CST", 1, 1, "TC202", 900, 0);
+            Shown(() => new ClsCST().CSTComputation(), ctl =>
+            {
+                Assert.Equal("TC202", Cell(ctl, 111, 2, 2));
+                Assert.Equal("900", Cell(ctl, 111, 2, 4));
+                Assert.Equal("Total ", Cell(ctl, 111, 3, 1));
+                Assert.Equal("900", Cell(ctl, 111, 3, 4));
+            });
+        }
+
+        [Fact]
+        public void FormXxivListsTheVatChallansAndTheirTotalInWords()
+        {
+            ReportsDb.Clear("tblvatcstpay");
+            Challan(1, "VAT", 1, 1, "TC301", 1200, 0);
+            Shown(() => new ClsConFormXXIV().RptFormXXIV(""), ctl =>
+            {
+                int row = Enumerable.Range(1, ctl.Tables.GetItem(118).Rows.Count).First(r => Cell(ctl, 118, r, 2) == "TC301");
+                Assert.Equal("STATE BANK/LUCKNOW", Cell(ctl, 118, row, 1));
+                Assert.Equal("1200", Cell(ctl, 118, row, 4));
+                Assert.Equal("Total", Cell(ctl, 118, row + 1, 1));
+                Assert.Equal("1200", Cell(ctl, 118, row + 1, 4));
+                Assert.Equal(ClsCommon.No_To_Word(1200) + " Only", Cell(ctl, 119, 1, 3));
+            });
+        }
+
+        [Fact]
+        public void FormXxviShowsTheDealerAndTheYearsTaxDepositsInAnnexureIx()
+        {
+            ReportsDb.Clear("tblvatcstpay");
+            Challan(1, "VAT", 17, 1, "TC401", 700, 30);
+            Challan(2, "VAT", 17, 2, "TC402", 300, 0);
+            Shown(() => new ClsConFormXXVI().ReportXXVI(""), ctl =>
+            {
+                Assert.Equal("DEMO CLIENT", Cell(ctl, 128, 2, 2));
+                Assert.Equal("1", Cell(ctl, 139, 4, 1));
+                Assert.Equal("STATE BANK, LUCKNOW", Cell(ctl, 139, 4, 2));
+                Assert.Equal("CH1", Cell(ctl, 139, 4, 3));
+                Assert.Equal("700", Cell(ctl, 139, 4, 5));
+                Assert.Equal("CH2", Cell(ctl, 139, 5, 3));
+                Assert.Equal("TOTAL", Cell(ctl, 139, 6, 2));
+                Assert.Equal("1000", Cell(ctl, 139, 6, 5));
+                Assert.Equal("30", Cell(ctl, 139, 6, 6));
+            });
+        }
+
+        [Fact]
+        public void FormXxviAPutsEachChallanInTheRowOfItsPayPeriod()
+        {
+            ReportsDb.Clear("tblvatcstpay");
+            Challan(1, "VAT", 17, 1, "TC501", 100, 20);
+            Challan(2, "VAT", 17, 2, "TC502", 250, 0);
+            Shown(() => new ClsConFormXXVIA().ReportXXVIA(""), ctl =>
+            {
+                Assert.Equal("120", Cell(ctl, 118, 3, 3));
+                Assert.Equal("TC501", Cell(ctl, 118, 3, 4).Trim());
+                Assert.Equal("250", Cell(ctl, 118, 4, 3));
+            });
+        }
+
+        [Fact]
+        public void FormIListsTheCstPaymentsWithTheAmountInBoxes()
+        {
+            ReportsDb.Clear("tblvatcstpay");
+            Challan(1, "CST", 1, 1, "TC601", 4321, 12);
+            Shown(() => new ClsConForm1().Form1("", "Form1.ZEN"), ctl =>
+            {
+                Assert.Equal("STATE BANK", Cell(ctl, 124, 1, 1));
+                Assert.Equal("TC601", Cell(ctl, 124, 1, 2));
+                Assert.Equal("4321", string.Concat(Enumerable.Range(4, 4).Select(c => Cell(ctl, 124, 1, c))));
+                Assert.Equal("12", Cell(ctl, 124, 1, 15));
+                Assert.Equal(ClsCommon.No_To_Word(4321) + " Only", Cell(ctl, 126, 1, 3));
+            });
+        }
+
+        [Fact]
+        public void FormXxiiiShowsTheDealerAndTheAuditPeriodInBoxes()
+        {
+            ReportsDb.Clear("tblarpart1");
+            ReportsDb.Con.Execute("insert into tblarpart1 (nRecID,nCodeNo,nFinYear,nFirmID,nConID,cEntiNo,cAuditReportDate,cPeriodFrom,cPeriodTo,nIsAct2008,nIsAct1956,nIsChBusiness,nIsChStock,nIsChSystem,nIsChOther,cOther) values (1,1,'2009',0,0,'E-77','30/09/2010','01/04/2009','31/03/2010',1,0,0,0,0,0,'')");
+            Shown(() => new ClsFormXXIII().RptFormXXIII(), ctl =>
+            {
+                Assert.Equal("DEMO CLIENT-INDIVIDUAL", Cell(ctl, 100, 2, 3));
+                Assert.Equal("E-77", Cell(ctl, 100, 5, 3));
+                Assert.Equal("01042009", string.Concat(Enumerable.Range(3, 8).Select(c => Cell(ctl, 103, 1, c))));
+                Assert.Equal("31032010", string.Concat(Enumerable.Range(12, 8).Select(c => Cell(ctl, 103, 1, c))));
+            });
+        }
+
+        [Theory]
+        [InlineData(0, 6)]   // a dealer of type 0 pays in row 6
+        [InlineData(1, 8)]   // any other dealer type in row 8
+        public void ChallanFormIPutsTheVatAmountInTheRowOfTheDealerType(int dealerType, int row)
+        {
+            ReportsDb.Clear("tblvatcstpay");
+            ReportsDb.Con.Execute("update tblreturnperiod set nDealerType=" + dealerType + " where nCodeNo=1");
+            Challan(7, "VAT", 1, 1, "TC701", 2500, 40);
+            Shown(() => new ClsFormIA().FormI("VAT", 7), ctl =>
+            {
+                foreach (int copy in new[] { 108, 208, 308, 408 })
+                    Assert.Equal("2500", Cell(ctl, copy, row, 17));
+                Assert.Equal("40", Cell(ctl, 108, 10, 17));
+                Assert.Equal("STATE BANK - LUCKNOW", string.Concat(Enumerable.Range(1, 20).Select(c => Cell(ctl, 102, 1, c))));
+            });
+        }
+
+        [Fact]
+        public void ChallanFormINShowsTheYearInEachCopy()
+        {
+            ReportsDb.Clear("tblvatcstpay");
+            Challan(8, "CST", 1, 1, "TC801", 640, 0);
+            Shown(() => new ClsFormNI().FormI("CST", 8, 0), ctl =>
+            {
+                foreach (int copy in new[] { 101, 107, 112, 118 })
+                    Assert.Equal("2009-2010", Cell(ctl, copy, 1, 2));
+            });
+        }
+    }
+
+    // The boxes of a statutory form (no database needed).
+    public class FillBlockTextTests
+    {
+        static string Cell(TextControl ctl, int table, int row, int col)
+        {
+            return ctl.Tables.GetItem(table).Cells.GetItem(row, col).Text;
+        }
+
+        // FillBlockText: one character per box, from the start column.
+        static TextControl Boxes(Action<KDKWord.KDKWord> fill)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "CylaVikBoxes" + Guid.NewGuid().ToString("N") + ".ZEN");
+            File.WriteAllText(file, "<zen title=\"Boxes\"><table id=\"100\" cols=\"8\"><row/><row/><row/></table></zen>");
+            try
+            {
+                KDKWord.KDKWord kd = ClsCommon.StartKDKWord(file);
+                fill(kd);
+                return kd.ctl;
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        static string Row(TextControl ctl, int row)
+        {
+            return string.Concat(Enumerable.Range(1, 8).Select(c => Cell(ctl, 100, row, c) == "" ? "." : Cell(ctl, 100, row, c)));
+        }
+
+        [Theory]
+        [InlineData("AB", false, false, "..AB....", "........")]          // short text from the start box
+        [InlineData("ABCDEFGH", false, false, "..ABCDE.", "........")]    // long text cut at the last box
+        [InlineData("ABCDEFGH", true, false, "..ABCDE.", "..FGH...")]     // multi-line: on in the next row
+        [InlineData("42", false, true, ".....42.", "........")]           // right-aligned amount ends in the last box
+        [InlineData("1234567", true, true, "..12345.", "..67....")]       // too long to right-align: as multi-line
+        public void FillBlockTextWritesOneCharacterPerBox(string text, bool multiLine, bool rightAlign, string row1, string row2)
+        {
+            TextControl ctl = Boxes(kd => ClsCommon.FillBlockText(kd, text, 100, 1, 3, 7, multiLine, rightAlign));
+            Assert.Equal(row1, Row(ctl, 1));
+            Assert.Equal(row2, Row(ctl, 2));
+        }
+
+        [Fact]
+        public void FillBlockTextWithoutARowWritesRowOneAndMultiLineStopsAtTheLastRow()
+        {
+            TextControl ctl = Boxes(kd =>
+            {
+                ClsCommon.FillBlockText(kd, "XY", 100, 2, 3);
+                ClsCommon.FillBlockText(kd, "ABCDEFGHIJ", 100, 3, 6, 8, true);
+            });
+            Assert.Equal(".XY.....", Row(ctl, 1));
+            Assert.Equal(".....ABC", Row(ctl, 3));
+        }
+    }
+}
