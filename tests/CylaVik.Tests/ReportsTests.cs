@@ -186,7 +186,40 @@ namespace CylaVik.Tests
                     Assert.Equal("2009-2010", Cell(ctl, copy, 1, 2));
             });
         }
+
+        [Theory]
+        [InlineData(true, true, true)]     // a register: the dealer, the shown columns, a total row
+        [InlineData(false, true, false)]   // the return MIS: no dealer, no total row
+        public void PrintReportPrintsTheGridAsARegister(bool clientHeader, bool visibleOnly, bool totals)
+        {
+            using (Form host = new Form())
+            {
+                DataGridView grd = new DataGridView();
+                host.Controls.Add(grd);
+                grd.Columns.Add("Sr", "Sr.No");
+                grd.Columns.Add("Party", "Name of Purchaser");
+                grd.Columns.Add("Amount", "Amount");
+                grd.Columns.Add("ID", "ID");
+                grd.Columns["Amount"].ValueType = typeof(double);
+                grd.Columns["ID"].Visible = false;
+                grd.Columns.Add(new DataGridViewButtonColumn() { Name = "Del", HeaderText = "Delete" });
+                grd.Rows.Add("1", "Ram Traders", 1000.0, "77");
+                grd.Rows.Add("2", "Shyam & Co", 250.5, "78");
+                host.Show();
+                Shown(() => { ClsCommon.PrintReport(ReportsDb.Con, grd, "Local Sale Register", clientHeader, visibleOnly, totals); return ""; }, ctl =>
+                {
+                    Table t = ctl.Tables.GetItem(100);
+                    Assert.Equal(3, t.Cells.Cast<TableCell>().Count(c => c.Row == 1));
+                    Assert.Equal("Name of Purchaser", Cell(ctl, 100, 1, 2));
+                    Assert.Equal("Shyam & Co", Cell(ctl, 100, 3, 2));
+                    Assert.Equal(totals ? 4 : 3, t.Rows.Count);
+                    if (totals) Assert.Equal("1250.5", Cell(ctl, 100, 4, 3));
+                    Assert.Equal(clientHeader, ctl.Find("DEMO CLIENT", 0, FindOptions.NoMessageBox) >= 0);
+                });
+            }
+        }
     }
+
 
     // The boxes of a statutory form (no database needed).
     public class FillBlockTextTests
