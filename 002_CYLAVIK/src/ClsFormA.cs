@@ -101,7 +101,7 @@ namespace CYLAVIK
 
             // concat_ws skips NULLs but not empty strings, so each unset flag still leaves a
             // comma; with only Retail and Exporter set, cAll reads ",Retail,,,,,,,Exporter,".
-            myDS.Merge(Con.Execute("select cDateOfCommOfBusiness,cDateOfFirstSale ,concat_ws(',', IF(nIsWholeseller=1,'Wholeseller','') ,IF(nIsRetail=1,'Retail',''),IF(nIsManufacturer=1,'Manufacturer',''),IF(nIsWorksContract=1,'Works Contract',''),IF(nIsHirePurchase=1,'Hire Purchase',''),IF(nIsImporter=1,'Importer',''),IF(nIsCommissionAgent=1,'Commission Agent',''),IF(nIsTRGoods=1,'Transfer of right to use Goods',''),IF(nIsExporter=1,'Exporter',''),IF(nIsOther=1,cOther,''))cAll from tbladdbusdetails where nCodeNo = '" + CYLAVIK.Forms.Program.nCodeNo + "'", "DATA3"));
+            myDS.Merge(Con.Execute("select cDateOfCommOfBusiness,cDateOfFirstSale ,concat_ws(',', IF(nIsWholeseller=1,'Wholeseller','') ,IF(nIsRetail=1,'Retail',''),IF(nIsManufacturer=1,'Manufacturer',''),IF(nIsWorksContract=1,'Works Contract',''),IF(nIsHirePurchase=1,'Hire Purchase',''),IF(nIsImporter=1,'Importer',''),IF(nIsCommissionAgent=1,'Commission Agent',''),IF(nIsTRGoods=1,'Transfer of right to use Goods',''),IF(nIsExporter=1,'Exporter',''),IF(nIsOther=1,cOther,''))`cAll` from tbladdbusdetails where nCodeNo = '" + CYLAVIK.Forms.Program.nCodeNo + "'", "DATA3"));
             if (myDS.Tables["DATA3"].Rows.Count > 0)
             {
                 iWord.TableText(101, 8, 3, myDS.Tables["DATA3"].Rows[0]["cAll"].ToString());
