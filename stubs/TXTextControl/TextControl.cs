@@ -9,9 +9,9 @@ using System.Windows.Forms;
 
 namespace TXTextControl
 {
-    public enum StringStreamType { PlainText, RichTextFormat }
+    public enum StringStreamType { RichTextFormat }
     public enum HeaderFooterType { Header }
-    [Flags] public enum FindOptions { None = 0, NoMessageBox = 1 }
+    public enum FindOptions { NoMessageBox }
 
     public class TextControlBase : ScrollableControl
     {
@@ -59,15 +59,20 @@ namespace TXTextControl
             return i;
         }
 
+        int version;
+        int laidOut = -1;
+        List<Document.Item> screenItems;
+
         internal void DocumentChanged()
         {
+            version++;
             Invalidate();
         }
 
         internal HeaderFooter Header { get { return HeadersAndFooters.GetItem(HeaderFooterType.Header); } }
 
-        // The items of the header (if any) followed by the main text.
-        List<Document.Item> headerItems(Graphics g, float width)
+        // The laid-out header, or nothing when there is none.
+        List<Document.Item> HeaderItems(Graphics g, float width)
         {
             HeaderFooter h = Header;
             return h == null ? new List<Document.Item>() : h.Doc.Layout(g, width);
@@ -79,9 +84,14 @@ namespace TXTextControl
             Graphics g = e.Graphics;
             float z = zoom / 100f;
             float inner = PageWidth - 2 * Margin;
-            List<Document.Item> items = headerItems(g, inner);
-            if (items.Count > 0) items.Add(new Gap());
-            items.AddRange(Main.Layout(g, inner));
+            if (laidOut != version)
+            {
+                screenItems = HeaderItems(g, inner);
+                if (screenItems.Count > 0) screenItems.Add(new Gap());
+                screenItems.AddRange(Main.Layout(g, inner));
+                laidOut = version;
+            }
+            List<Document.Item> items = screenItems;
             float height = 2 * Margin;
             foreach (Document.Item i in items) height += i.Height;
             Size min = new Size((int)((PageWidth + 20) * z), (int)((height + 20) * z));
@@ -91,9 +101,10 @@ namespace TXTextControl
             g.ScaleTransform(z, z);
             g.FillRectangle(Brushes.White, left, 10, PageWidth, height);
             float y = 10 + Margin;
+            float top = -AutoScrollPosition.Y / z + e.ClipRectangle.Top / z, bottom = top + e.ClipRectangle.Height / z;
             foreach (Document.Item i in items)
             {
-                i.Draw(g, left + Margin, y);
+                if (y + i.Height >= top && y <= bottom) i.Draw(g, left + Margin, y);
                 y += i.Height;
             }
         }
@@ -121,20 +132,52 @@ namespace TXTextControl
                 g.ScaleTransform(scale, scale);
                 float width = m.Width / scale, height = m.Height / scale;
                 if (items == null) items = Main.Layout(g, width);
-                float y = 0;
-                foreach (Document.Item h in headerItems(g, width)) { h.Draw(g, 0, y); y += h.Height; }
-                if (y > 0) y += 8;
-                bool first = true;
-                while (next < items.Count && (first || y + items[next].Height <= height))
-                {
-                    items[next].Draw(g, 0, y);
-                    y += items[next].Height;
-                    next++;
-                    first = false;
-                }
+                next = DrawPage(g, width, height, items, next);
                 e.HasMorePages = next < items.Count;
             };
             return pd;
+        }
+
+        // Draws one page at the origin: the header, then the items from next on that fit in height
+        // (at least one). Returns the item the next page starts with.
+        int DrawPage(Graphics g, float width, float height, List<Document.Item> items, int next)
+        {
+            float y = 0;
+            foreach (Document.Item h in HeaderItems(g, width)) { h.Draw(g, 0, y); y += h.Height; }
+            if (y > 0) y += 8;
+            bool first = true;
+            while (next < items.Count && (first || y + items[next].Height <= height))
+            {
+                items[next].Draw(g, 0, y);
+                y += items[next].Height;
+                next++;
+                first = false;
+            }
+            return next;
+        }
+
+        // The printed pages as pictures (A4 at 96 dpi, one-inch margins), for a print preview that
+        // needs no printer.
+        internal List<Bitmap> PreviewPages()
+        {
+            const int w = 794, h = 1123, margin = 96;
+            List<Bitmap> pages = new List<Bitmap>();
+            List<Document.Item> items = null;
+            int next = 0;
+            do
+            {
+                Bitmap page = new Bitmap(w, h);
+                using (Graphics g = Graphics.FromImage(page))
+                {
+                    g.Clear(Color.White);
+                    g.TranslateTransform(margin, margin);
+                    if (items == null) items = Main.Layout(g, w - 2 * margin);
+                    next = DrawPage(g, w - 2 * margin, h - 2 * margin, items, next);
+                }
+                pages.Add(page);
+            }
+            while (next < items.Count);
+            return pages;
         }
     }
 
@@ -169,7 +212,7 @@ namespace TXTextControl
         public void Load(string text, StringStreamType type)
         {
             text = text ?? "";
-            if (type == StringStreamType.RichTextFormat && text.TrimStart().StartsWith("{\\rtf"))
+            if (text.TrimStart().StartsWith("{\\rtf"))
             {
                 using (RichTextBox rtb = new RichTextBox())
                 {
@@ -209,12 +252,10 @@ namespace TXTextControl
         internal HeaderFooter(TextControlBase owner, HeaderFooterType type)
         {
             this.owner = owner;
-            Type = type;
             Doc = new Document(owner);
             Images = new ImageCollection(Doc);
         }
 
-        public HeaderFooterType Type { get; }
         public TableCollection Tables { get { return Doc.Tables; } }
         public Selection Selection { get { return Doc.Selection; } }
         public ImageCollection Images { get; }
