@@ -11,7 +11,6 @@ namespace CylaVik.Tests
 {
     // The filled statutory forms: each report class fills its template from the test database and
     // shows it with ShowWord; the test reads the cells of the shown document and closes its window.
-    [Collection("Database")]
     public class ReportsTests
     {
         public ReportsTests()
