@@ -220,6 +220,37 @@ namespace CylaVik.Tests
     }
 
 
+    // Reports > Blank Forms: each item opens its template, named as MDIMain names it, and shows it empty.
+    public class BlankFormsTests
+    {
+        [Theory]
+        [InlineData("\\Reports\\FormVII.ZEN", "FORM VII")]
+        [InlineData("\\Reports\\FormVIIG.ZEN", "FORM VII G")]
+        [InlineData("\\Reports\\FormXXIII.ZEN", "FORM XXIII")]
+        [InlineData("\\Reports\\Form24.zen", "FORM XXIV")]
+        [InlineData("\\Reports\\Form24A.zen", "FORM XXIV A")]
+        [InlineData("\\Reports\\Form26N.ZEN", "FORM XXVI")]
+        [InlineData("\\Reports\\Form26AN.ZEN", "FORM XXVI A")]
+        [InlineData("\\Reports\\Form24N.ZEN", "FORM XXIV (NEW)")]
+        [InlineData("\\Reports\\Form1.ZEN", "FORM I")]
+        [InlineData("\\Reports\\Form-A.ZEN", "FORM A")]
+        [InlineData("\\BlankReports\\Blank Form12.ZEN", "FORM XII")]
+        [InlineData("\\BlankReports\\Blank Form25.ZEN", "FORM XXV")]
+        [InlineData("\\BlankReports\\Blank Form27.ZEN", "FORM XXVII")]
+        [InlineData("\\BlankReports\\Blank Form29.ZEN", "FORM XXIX")]
+        [InlineData("\\BlankReports\\Blank Form31.ZEN", "FORM XXXI")]
+        [InlineData("\\BlankReports\\Blank Form32.ZEN", "FORM XXXII")]
+        [InlineData("\\BlankReports\\Blank Form34.ZEN", "FORM XXXIV")]
+        [InlineData("\\BlankReports\\FormXXIVC.zen", "FORM XXIV C")]
+        public void BlankFormShowsItsTemplate(string file, string title)
+        {
+            Program.vDataPath = TestDb.DataPath;
+            KDKWord.KDKWord kd = ClsCommon.StartKDKWord(Program.vDataPath + file);
+            Assert.Equal(0, kd.ctl.Find(title, 0, FindOptions.NoMessageBox));
+            Assert.NotNull(kd.ctl.Tables.Cast<Table>().FirstOrDefault());
+        }
+    }
+
     // The boxes of a statutory form (no database needed).
     public class FillBlockTextTests
     {
