@@ -3,22 +3,11 @@ using System.Data;
 using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using PosDataAccess;
 
 namespace CYLAVIK.Forms
 {
 	public partial class FrmDetailOfInterstatePurchase : System.Windows.Forms.Form
 	{
-		/// <summary>
-		/// Builds a value for a single-quoted SQL literal: each backslash becomes two and each
-		/// single quote becomes two, so a name such as O'Brien is stored as typed. Convert.ToString
-		/// turns null or DBNull into an empty string.
-		/// </summary>
-		private static string SqlText(object value)
-		{
-			return Convert.ToString(value).Replace("\\", "\\\\").Replace("'", "''");
-		}
-
 		private void cmdimport_Click(	object 	sender,	EventArgs	e)
 		{
 			if (!Program.CheckLock())	return;

@@ -9,11 +9,6 @@ namespace CYLAVIK.Forms
 	{
 
 		#region Excel_Upload
-		private static string SqlText(string cValue)
-		{
-			return cValue.Replace("'", "''");
-		}
-
 		private void CmdBusyImport_Click(object sender, System.EventArgs e)
 		{
 			ClsCommon Cls=new ClsCommon();

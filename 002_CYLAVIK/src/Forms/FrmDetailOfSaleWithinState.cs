@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms; 
 using System.Linq;
-using BELTAREN;
 
 
 namespace CYLAVIK.Forms

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Data.Common ;
 using System.Data.SqlClient;
 
 namespace CYLAVIK.Forms

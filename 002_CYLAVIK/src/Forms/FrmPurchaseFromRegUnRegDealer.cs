@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
-using ZEN;
-using ZEN.Classes;
 using Xceed.SmartUI;
 namespace CYLAVIK.Forms
 {

@@ -355,7 +355,7 @@ namespace CYLAVIK.Forms
             this.TxtChallanNo.ReadOnly = false;
             this.TxtChallanNo.Size = new System.Drawing.Size(199, 20);
             this.TxtChallanNo.TabIndex = 5;
-            this.TxtChallanNo.TextType = KDKWordNet.enTextType.typText;
+            this.TxtChallanNo.TextType = CYLAVIK.enTextType.typText;
             this.TxtChallanNo.TextValue = "";
             // 
             // label5
@@ -381,7 +381,7 @@ namespace CYLAVIK.Forms
             this.TxtPayDate.ReadOnly = false;
             this.TxtPayDate.Size = new System.Drawing.Size(203, 21);
             this.TxtPayDate.TabIndex = 8;
-            this.TxtPayDate.TextType = KDKWordNet.enTextType.typDate;
+            this.TxtPayDate.TextType = CYLAVIK.enTextType.typDate;
             this.TxtPayDate.TextValue = "";
             // 
             // label6
@@ -407,7 +407,7 @@ namespace CYLAVIK.Forms
             this.TxtDueDate.ReadOnly = false;
             this.TxtDueDate.Size = new System.Drawing.Size(201, 21);
             this.TxtDueDate.TabIndex = 7;
-            this.TxtDueDate.TextType = KDKWordNet.enTextType.typDate;
+            this.TxtDueDate.TextType = CYLAVIK.enTextType.typDate;
             this.TxtDueDate.TextValue = "";
             // 
             // label7
@@ -434,7 +434,7 @@ namespace CYLAVIK.Forms
             this.TxtTCNo.ReadOnly = false;
             this.TxtTCNo.Size = new System.Drawing.Size(201, 20);
             this.TxtTCNo.TabIndex = 6;
-            this.TxtTCNo.TextType = KDKWordNet.enTextType.typText;
+            this.TxtTCNo.TextType = CYLAVIK.enTextType.typText;
             this.TxtTCNo.TextValue = "";
             // 
             // TxtDistrict
@@ -450,7 +450,7 @@ namespace CYLAVIK.Forms
             this.TxtDistrict.ReadOnly = false;
             this.TxtDistrict.Size = new System.Drawing.Size(201, 20);
             this.TxtDistrict.TabIndex = 4;
-            this.TxtDistrict.TextType = KDKWordNet.enTextType.typText;
+            this.TxtDistrict.TextType = CYLAVIK.enTextType.typText;
             this.TxtDistrict.TextValue = "";
             // 
             // label8
@@ -497,7 +497,7 @@ namespace CYLAVIK.Forms
             this.TxtAmtOfCST.ReadOnly = false;
             this.TxtAmtOfCST.Size = new System.Drawing.Size(201, 22);
             this.TxtAmtOfCST.TabIndex = 9;
-            this.TxtAmtOfCST.TextType = KDKWordNet.enTextType.typSingedInt;
+            this.TxtAmtOfCST.TextType = CYLAVIK.enTextType.typSingedInt;
             this.TxtAmtOfCST.TextValue = "0";
             // 
             // label11
@@ -523,7 +523,7 @@ namespace CYLAVIK.Forms
             this.TxtTotal.ReadOnly = false;
             this.TxtTotal.Size = new System.Drawing.Size(203, 22);
             this.TxtTotal.TabIndex = 11;
-            this.TxtTotal.TextType = KDKWordNet.enTextType.typSingedInt;
+            this.TxtTotal.TextType = CYLAVIK.enTextType.typSingedInt;
             this.TxtTotal.TextValue = "0";
             // 
             // TxtIntrestAmt
@@ -538,7 +538,7 @@ namespace CYLAVIK.Forms
             this.TxtIntrestAmt.ReadOnly = false;
             this.TxtIntrestAmt.Size = new System.Drawing.Size(203, 22);
             this.TxtIntrestAmt.TabIndex = 10;
-            this.TxtIntrestAmt.TextType = KDKWordNet.enTextType.typSingedInt;
+            this.TxtIntrestAmt.TextType = CYLAVIK.enTextType.typSingedInt;
             this.TxtIntrestAmt.TextValue = "0";
             // 
             // label9
@@ -576,7 +576,7 @@ namespace CYLAVIK.Forms
             this.txtBankCode.ReadOnly = false;
             this.txtBankCode.Size = new System.Drawing.Size(201, 22);
             this.txtBankCode.TabIndex = 23;
-            this.txtBankCode.TextType = KDKWordNet.enTextType.typText;
+            this.txtBankCode.TextType = CYLAVIK.enTextType.typText;
             this.txtBankCode.TextValue = "";
             // 
             // GrdVATPayDtl

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Xceed.SmartUI;
 using Xceed.SmartUI.Controls.ExplorerTaskPane;
-using Xceed.SmartUI.Controls.OutlookBar;
 using TXTextControl;
 using KDKWIN;
 using System.Data;
