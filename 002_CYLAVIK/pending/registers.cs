@@ -24,6 +24,7 @@ namespace CYLAVIK
 {
     class ClsFormNI
     {
+        public string FormI(string vType, int Form1N) { return ""; }
         public string FormI(string vType, short nRecID, int Form1N) { return ""; }
     }
 

@@ -13,6 +13,7 @@ namespace CYLAVIK.Forms
         double nRecid = 0;
         string Var = "TaskTDSDeposited";
         String GrpName1 = "GrpTDSDe";
+        public static string vPayType = "TDS";
         public FrmWCTDSDetail()
         {
             InitializeComponent();
