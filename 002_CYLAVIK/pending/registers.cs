@@ -1,4 +1,4 @@
-// TEMPORARY placeholders until FrmDtlCustomerSupplier, FrmCommodityDetail, FrmCommdityMapping (part masters), ClsFormNI, ClsFormIA, ClsForm25, ClsForm27, DetailOfDeclarationForm (part reports) and ClsAuditReport (part audit) land; delete then.
+// TEMPORARY placeholders until FrmDetailofPurReceiptIntolocalarea (part retdetail), ClsFormAEntryTax, ClsFormCETax, ClsETFormF (part reports), FrmDtlCustomerSupplier, FrmCommodityDetail, FrmCommdityMapping (part masters), ClsFormNI, ClsFormIA, ClsForm25, ClsForm27, DetailOfDeclarationForm (part reports) and ClsAuditReport (part audit) land; delete then.
 using System.Windows.Forms;
 
 namespace CYLAVIK.Forms
@@ -17,6 +17,11 @@ namespace CYLAVIK.Forms
 
     public class FrmCommdityMapping : Form
     {
+    }
+
+    public class FrmDetailofPurReceiptIntolocalarea : Form
+    {
+        public FrmDetailofPurReceiptIntolocalarea(int nValue) { }
     }
 }
 
@@ -53,6 +58,21 @@ namespace CYLAVIK
         public void FormH(DataGridView dataGridView1) { }
         public void FormXXI(DataGridView dataGridView1) { }
         public void FormXXXVIII(DataGridView dataGridView1) { }
+    }
+
+    class ClsFormAEntryTax
+    {
+        public string FormAET(string WhereString) { return ""; }
+    }
+
+    class ClsFormCETax
+    {
+        public string FormCET(string WhereString) { return ""; }
+    }
+
+    class ClsETFormF
+    {
+        public string FormFET(string WhereString) { return ""; }
     }
 
     internal partial class ClsAuditReport

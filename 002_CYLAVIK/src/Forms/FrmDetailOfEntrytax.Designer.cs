@@ -1,0 +1,206 @@
+// The view of FrmDetailOfEntrytax, plainly laid out.
+namespace CYLAVIK.Forms
+{
+    partial class FrmDetailOfEntrytax
+    {
+        private System.Windows.Forms.Button CmdExit;
+        private System.Windows.Forms.GroupBox GrpRegistration;
+        private System.Windows.Forms.Label lblName1;
+        private CYLAVIK.KDKText TxtName1;
+        private System.Windows.Forms.Label lblName2;
+        private CYLAVIK.KDKText TxtName2;
+        private System.Windows.Forms.Label lblName3;
+        private CYLAVIK.KDKText TxtName3;
+        private System.Windows.Forms.Label lblRPeriod;
+        private System.Windows.Forms.ComboBox cmbPeriod;
+        private System.Windows.Forms.Label lblPeriods;
+        private System.Windows.Forms.CheckedListBox ChkPeriods;
+        private System.Windows.Forms.Button CmdSave;
+        private System.Windows.Forms.Button CmdFormA;
+        private System.Windows.Forms.GroupBox GrpReturnDetail;
+        private System.Windows.Forms.Label lblSPeriod;
+        private System.Windows.Forms.ComboBox CmbSPeriod;
+        private System.Windows.Forms.Button CmdPurReceipt;
+        private System.Windows.Forms.Button CmdCompTax;
+        private System.Windows.Forms.Button CmdDeductions;
+        private System.Windows.Forms.Button CmdFormC;
+        private System.Windows.Forms.Button CmdFormF;
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.CmdExit = new System.Windows.Forms.Button();
+            this.GrpRegistration = new System.Windows.Forms.GroupBox();
+            this.lblName1 = new System.Windows.Forms.Label();
+            this.TxtName1 = new CYLAVIK.KDKText();
+            this.lblName2 = new System.Windows.Forms.Label();
+            this.TxtName2 = new CYLAVIK.KDKText();
+            this.lblName3 = new System.Windows.Forms.Label();
+            this.TxtName3 = new CYLAVIK.KDKText();
+            this.lblRPeriod = new System.Windows.Forms.Label();
+            this.cmbPeriod = new System.Windows.Forms.ComboBox();
+            this.lblPeriods = new System.Windows.Forms.Label();
+            this.ChkPeriods = new System.Windows.Forms.CheckedListBox();
+            this.CmdSave = new System.Windows.Forms.Button();
+            this.CmdFormA = new System.Windows.Forms.Button();
+            this.GrpReturnDetail = new System.Windows.Forms.GroupBox();
+            this.lblSPeriod = new System.Windows.Forms.Label();
+            this.CmbSPeriod = new System.Windows.Forms.ComboBox();
+            this.CmdPurReceipt = new System.Windows.Forms.Button();
+            this.CmdCompTax = new System.Windows.Forms.Button();
+            this.CmdDeductions = new System.Windows.Forms.Button();
+            this.CmdFormC = new System.Windows.Forms.Button();
+            this.CmdFormF = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            this.CmdExit.Name = "CmdExit";
+            this.CmdExit.Text = "E&xit";
+            this.CmdExit.TabIndex = 0;
+            this.CmdExit.Click += new System.EventHandler(this.CmdExit_Click);
+            this.Controls.Add(this.CmdExit);
+            this.CmdExit.Location = new System.Drawing.Point(8, 8);
+            this.CmdExit.Size = new System.Drawing.Size(100, 26);
+            this.lblName1.Name = "lblName1";
+            this.lblName1.Text = "Name (1)";
+            this.GrpRegistration.Controls.Add(this.lblName1);
+            this.lblName1.Location = new System.Drawing.Point(8, 20);
+            this.lblName1.Size = new System.Drawing.Size(150, 20);
+            this.TxtName1.Name = "TxtName1";
+            this.TxtName1.TabIndex = 1;
+            this.GrpRegistration.Controls.Add(this.TxtName1);
+            this.TxtName1.Location = new System.Drawing.Point(166, 20);
+            this.TxtName1.Size = new System.Drawing.Size(170, 22);
+            this.lblName2.Name = "lblName2";
+            this.lblName2.Text = "Name (2)";
+            this.GrpRegistration.Controls.Add(this.lblName2);
+            this.lblName2.Location = new System.Drawing.Point(344, 20);
+            this.lblName2.Size = new System.Drawing.Size(150, 20);
+            this.TxtName2.Name = "TxtName2";
+            this.TxtName2.TabIndex = 2;
+            this.GrpRegistration.Controls.Add(this.TxtName2);
+            this.TxtName2.Location = new System.Drawing.Point(8, 48);
+            this.TxtName2.Size = new System.Drawing.Size(170, 22);
+            this.lblName3.Name = "lblName3";
+            this.lblName3.Text = "Name (3)";
+            this.GrpRegistration.Controls.Add(this.lblName3);
+            this.lblName3.Location = new System.Drawing.Point(186, 48);
+            this.lblName3.Size = new System.Drawing.Size(150, 20);
+            this.TxtName3.Name = "TxtName3";
+            this.TxtName3.TabIndex = 3;
+            this.GrpRegistration.Controls.Add(this.TxtName3);
+            this.TxtName3.Location = new System.Drawing.Point(344, 48);
+            this.TxtName3.Size = new System.Drawing.Size(170, 22);
+            this.lblRPeriod.Name = "lblRPeriod";
+            this.lblRPeriod.Text = "Return Periodicity";
+            this.GrpRegistration.Controls.Add(this.lblRPeriod);
+            this.lblRPeriod.Location = new System.Drawing.Point(8, 76);
+            this.lblRPeriod.Size = new System.Drawing.Size(150, 20);
+            this.cmbPeriod.Name = "cmbPeriod";
+            this.cmbPeriod.FormattingEnabled = true;
+            this.cmbPeriod.TabIndex = 4;
+            this.cmbPeriod.SelectedIndexChanged += new System.EventHandler(this.cmbPeriod_SelectedIndexChanged);
+            this.GrpRegistration.Controls.Add(this.cmbPeriod);
+            this.cmbPeriod.Location = new System.Drawing.Point(166, 76);
+            this.cmbPeriod.Size = new System.Drawing.Size(170, 22);
+            this.lblPeriods.Name = "lblPeriods";
+            this.lblPeriods.Text = "Return Periods";
+            this.GrpRegistration.Controls.Add(this.lblPeriods);
+            this.lblPeriods.Location = new System.Drawing.Point(344, 76);
+            this.lblPeriods.Size = new System.Drawing.Size(150, 20);
+            this.ChkPeriods.Name = "ChkPeriods";
+            this.ChkPeriods.TabIndex = 5;
+            this.GrpRegistration.Controls.Add(this.ChkPeriods);
+            this.ChkPeriods.Location = new System.Drawing.Point(8, 104);
+            this.ChkPeriods.Size = new System.Drawing.Size(300, 120);
+            this.CmdSave.Name = "CmdSave";
+            this.CmdSave.Text = "&Save";
+            this.CmdSave.TabIndex = 6;
+            this.CmdSave.Click += new System.EventHandler(this.CmdSave_Click);
+            this.GrpRegistration.Controls.Add(this.CmdSave);
+            this.CmdSave.Location = new System.Drawing.Point(316, 104);
+            this.CmdSave.Size = new System.Drawing.Size(100, 26);
+            this.CmdFormA.Name = "CmdFormA";
+            this.CmdFormA.Text = "Form A";
+            this.CmdFormA.TabIndex = 7;
+            this.CmdFormA.Click += new System.EventHandler(this.CmdFormA_Click);
+            this.GrpRegistration.Controls.Add(this.CmdFormA);
+            this.CmdFormA.Location = new System.Drawing.Point(424, 104);
+            this.CmdFormA.Size = new System.Drawing.Size(100, 26);
+            this.GrpRegistration.Name = "GrpRegistration";
+            this.GrpRegistration.Text = "Registration";
+            this.GrpRegistration.Location = new System.Drawing.Point(8, 40);
+            this.GrpRegistration.Size = new System.Drawing.Size(544, 240);
+            this.GrpRegistration.TabIndex = 8;
+            this.Controls.Add(this.GrpRegistration);
+            this.lblSPeriod.Name = "lblSPeriod";
+            this.lblSPeriod.Text = "Return Period";
+            this.GrpReturnDetail.Controls.Add(this.lblSPeriod);
+            this.lblSPeriod.Location = new System.Drawing.Point(8, 20);
+            this.lblSPeriod.Size = new System.Drawing.Size(150, 20);
+            this.CmbSPeriod.Name = "CmbSPeriod";
+            this.CmbSPeriod.FormattingEnabled = true;
+            this.CmbSPeriod.TabIndex = 9;
+            this.GrpReturnDetail.Controls.Add(this.CmbSPeriod);
+            this.CmbSPeriod.Location = new System.Drawing.Point(166, 20);
+            this.CmbSPeriod.Size = new System.Drawing.Size(170, 22);
+            this.CmdPurReceipt.Name = "CmdPurReceipt";
+            this.CmdPurReceipt.Text = "Purchase / Receipt into Local Area";
+            this.CmdPurReceipt.TabIndex = 10;
+            this.CmdPurReceipt.Click += new System.EventHandler(this.CmdPurReceipt_Click);
+            this.GrpReturnDetail.Controls.Add(this.CmdPurReceipt);
+            this.CmdPurReceipt.Location = new System.Drawing.Point(8, 48);
+            this.CmdPurReceipt.Size = new System.Drawing.Size(220, 26);
+            this.CmdCompTax.Name = "CmdCompTax";
+            this.CmdCompTax.Text = "Computation of Tax";
+            this.CmdCompTax.TabIndex = 11;
+            this.CmdCompTax.Click += new System.EventHandler(this.CmdCompTax_Click);
+            this.GrpReturnDetail.Controls.Add(this.CmdCompTax);
+            this.CmdCompTax.Location = new System.Drawing.Point(236, 48);
+            this.CmdCompTax.Size = new System.Drawing.Size(150, 26);
+            this.CmdDeductions.Name = "CmdDeductions";
+            this.CmdDeductions.Text = "Deductions";
+            this.CmdDeductions.TabIndex = 12;
+            this.CmdDeductions.Click += new System.EventHandler(this.CmdDeductions_Click);
+            this.GrpReturnDetail.Controls.Add(this.CmdDeductions);
+            this.CmdDeductions.Location = new System.Drawing.Point(394, 48);
+            this.CmdDeductions.Size = new System.Drawing.Size(100, 26);
+            this.CmdFormC.Name = "CmdFormC";
+            this.CmdFormC.Text = "Form C";
+            this.CmdFormC.TabIndex = 13;
+            this.CmdFormC.Click += new System.EventHandler(this.CmdFormC_Click);
+            this.GrpReturnDetail.Controls.Add(this.CmdFormC);
+            this.CmdFormC.Location = new System.Drawing.Point(8, 80);
+            this.CmdFormC.Size = new System.Drawing.Size(100, 26);
+            this.CmdFormF.Name = "CmdFormF";
+            this.CmdFormF.Text = "Form F";
+            this.CmdFormF.TabIndex = 14;
+            this.CmdFormF.Click += new System.EventHandler(this.CmdFormF_Click);
+            this.GrpReturnDetail.Controls.Add(this.CmdFormF);
+            this.CmdFormF.Location = new System.Drawing.Point(116, 80);
+            this.CmdFormF.Size = new System.Drawing.Size(100, 26);
+            this.GrpReturnDetail.Name = "GrpReturnDetail";
+            this.GrpReturnDetail.Text = "Return Detail";
+            this.GrpReturnDetail.Location = new System.Drawing.Point(8, 40);
+            this.GrpReturnDetail.Size = new System.Drawing.Size(544, 122);
+            this.GrpReturnDetail.TabIndex = 15;
+            this.Controls.Add(this.GrpReturnDetail);
+
+            this.AutoScroll = true;
+            this.ClientSize = new System.Drawing.Size(560, 424);
+            this.Name = "FrmDetailOfEntrytax";
+            this.Text = "Detail of Entry Tax";
+            this.Load += new System.EventHandler(this.FrmDetailOfEntrytax_Load);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+    }
+}
