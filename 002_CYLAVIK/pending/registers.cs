@@ -1,4 +1,4 @@
-// TEMPORARY placeholders until FrmDetailofPurReceiptIntolocalarea (part retdetail), ClsFormAEntryTax, ClsFormCETax, ClsETFormF (part reports), FrmDtlCustomerSupplier, FrmCommodityDetail, FrmCommdityMapping (part masters), ClsFormNI, ClsFormIA, ClsForm25, ClsForm27, DetailOfDeclarationForm (part reports) and ClsAuditReport (part audit) land; delete then.
+// TEMPORARY placeholders until FrmDetailofPurReceiptIntolocalarea (part retdetail), ClsFormAEntryTax, ClsFormCETax, ClsETFormF, ClsFormXIII (part reports), FrmDtlCustomerSupplier, FrmCommodityDetail, FrmCommdityMapping (part masters), ClsFormNI, ClsFormIA, ClsForm25, ClsForm27, DetailOfDeclarationForm (part reports) and ClsAuditReport (part audit) land; delete then.
 using System.Windows.Forms;
 
 namespace CYLAVIK.Forms
@@ -58,6 +58,11 @@ namespace CYLAVIK
         public void FormH(DataGridView dataGridView1) { }
         public void FormXXI(DataGridView dataGridView1) { }
         public void FormXXXVIII(DataGridView dataGridView1) { }
+    }
+
+    class ClsFormXIII
+    {
+        public string FormXIII() { return ""; }
     }
 
     class ClsFormAEntryTax
