@@ -81,20 +81,12 @@ namespace CYLAVIK.Forms
 					// A stored nWTIncluded of 1 passes 0 to CalcTax and anything else passes 1.
 					// This must match the mapping in Calculation, or a loaded entry and an edited
 					// one give different tax.
-<<<<<<< HEAD
-					this.TxtTaxAmt.Text = Convert.ToString(Program.CalcTax(ClsCommon.val(rsColl.Rows[0]["nRate"].ToString()), Convert.ToDouble(rsColl.Rows[0]["nSaleAmount"]), Convert.ToInt16(rsColl.Rows[0]["nWTIncluded"]) == 1 ? 0 : 1));
-=======
 					this.TxtTaxAmt.Text = Convert.ToString(Program.CalcTax(CYLAVIK.ClsCommon.val(rsColl.Rows[0]["nRate"].ToString()), Convert.ToDouble(rsColl.Rows[0]["nSaleAmount"]), Convert.ToInt16(rsColl.Rows[0]["nWTIncluded"]) == 1 ? 0 : 1));
->>>>>>> core
 					this.CmbUnits.Text = rsColl.Rows[0]["cUnit"].ToString();
 					this.CmbFName.Text = rsColl.Rows[0]["cFormType"].ToString();
 					this.TxtCerNo.Text = rsColl.Rows[0]["cCertificateNo"].ToString();
 					this.TxtSNOF.Text = rsColl.Rows[0]["S.NO.of Form 38"].ToString();
-<<<<<<< HEAD
-					this.CmbPurpose.SelectedIndex = Convert.ToInt16(ClsCommon.val(rsColl.Rows[0]["nPURID"].ToString()));
-=======
 					this.CmbPurpose.SelectedIndex = Convert.ToInt16(CYLAVIK.ClsCommon.val(rsColl.Rows[0]["nPURID"].ToString()));
->>>>>>> core
 					this.TxtPurOrderNo.Text = rsColl.Rows[0]["cPOrderNo"].ToString();
 					this.TxtPurOrderDate.Text = rsColl.Rows[0]["cPOrderDate"].ToString();
 					this.TxtOrderNoofForg.Text = rsColl.Rows[0]["cFOrderNo"].ToString();
@@ -121,11 +113,7 @@ namespace CYLAVIK.Forms
 				// Index 1 of the tax-included combo maps to 0 for CalcTax and every other index
 				// maps to 1.
 				nWTIncl = CmbWTaxIncluded.SelectedIndex == 1 ? 0 : 1;
-<<<<<<< HEAD
-				TxtTaxAmt.Text = Convert.ToString(Program.CalcTax(ClsCommon.val(CmbRateofTax.Text.ToString()), Convert.ToDouble(TxtTaxableAmt.Text), nWTIncl));
-=======
 				TxtTaxAmt.Text = Convert.ToString(Program.CalcTax(CYLAVIK.ClsCommon.val(CmbRateofTax.Text.ToString()), Convert.ToDouble(TxtTaxableAmt.Text), nWTIncl));
->>>>>>> core
 			}
 		}
 
