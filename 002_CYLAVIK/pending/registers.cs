@@ -1,4 +1,4 @@
-// TEMPORARY placeholders until FrmDetailofPurReceiptIntolocalarea (part retdetail), ClsFormAEntryTax, ClsFormCETax, ClsETFormF, ClsFormXIII (part reports), FrmDtlCustomerSupplier, FrmCommodityDetail, FrmCommdityMapping (part masters), ClsFormNI, ClsFormIA, ClsForm25, ClsForm27, DetailOfDeclarationForm (part reports) and ClsAuditReport (part audit) land; delete then.
+// TEMPORARY placeholders until FrmDetailofPurReceiptIntolocalarea (part retdetail), ClsFormAEntryTax, ClsFormCETax, ClsETFormF, ClsFormXIII, ClsCommon.PrintReport (part reports), FrmDtlCustomerSupplier, FrmCommodityDetail, FrmCommdityMapping (part masters), ClsFormNI, ClsFormIA, ClsForm25, ClsForm27, DetailOfDeclarationForm (part reports) and ClsAuditReport (part audit) land; delete then.
 using System.Windows.Forms;
 
 namespace CYLAVIK.Forms
@@ -27,6 +27,11 @@ namespace CYLAVIK.Forms
 
 namespace CYLAVIK
 {
+    public partial class ClsCommon
+    {
+        public static void PrintReport(DbConnection Con, DataGridView grd, string title, bool clientHeader, bool visibleOnly, bool totals) { }
+    }
+
     class ClsFormNI
     {
         public string FormI(string vType, int Form1N) { return ""; }

@@ -3,15 +3,7 @@ using System.Windows.Forms;
 using System.Data.Odbc;
 using Xceed.SmartUI;
 using Xceed.SmartUI.Controls;
-using Xceed.SmartUI.Controls.Slider;
-using Xceed.SmartUI.Controls.BubbleMessage;
 using System.Data.SqlClient;
-using Xceed.Grid;
-using Xceed.Grid.DataSources;
-using Xceed.Editors;
-using Xceed.Grid.RestoreState;
-using Xceed.Grid.Editors;
-using Microsoft.Office.Interop.Excel;
 using Microsoft.Win32;
 using System.Web;
 
