@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -23,10 +22,7 @@ namespace CylaVik.Tests
 
         public RegistersDb()
         {
-            new DbConnection("localhost", "mysql", "galnelio", "", "3306").Execute("create database if not exists `" + Name + "`; create database if not exists ZenUtility");
-            Program.LenString = "UPVAT," + Name + ",galnelio,localhost," + AppDomain.CurrentDomain.BaseDirectory + ",1,,3306";
-            Program.vDataPath = AppDomain.CurrentDomain.BaseDirectory;
-            new CYLAVIK.Classes.clsDataBase().CreatDB();
+            TestDb.Init();
             UseDemoReturn();
             DbConnection Con = new DbConnection();
             foreach (string t in new[] { "tblsalestatedetails", "tblinterstatedetails", "tblpurreg", "tblintpur", "tblcustomer", "tblcommoditydetails", "tblEntryTaxDetail", "tblRPEntryTax", "tblsuretymaster", "TblStateComExported" })
@@ -49,32 +45,9 @@ namespace CylaVik.Tests
     [CollectionDefinition("Registers")]
     public class RegistersCollection : ICollectionFixture<RegistersDb> { }
 
-    /// <summary>Drives forms the way a user would, answering the program's message boxes.</summary>
+    /// <summary>Drives forms the way a user would.</summary>
     public static class Ui
     {
-        /// <summary>
-        /// Runs act while a timer answers every message box that opens with answer; returns the
-        /// texts of the boxes answered.
-        /// </summary>
-        public static List<string> Answering(DialogResult answer, Action act)
-        {
-            List<string> texts = new List<string>();
-            Timer t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (!f.GetType().Name.Contains("MessageBox")) continue;
-                    texts.Add(string.Join("|", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f) as string).Where(x => x != null)));
-                    f.DialogResult = answer;
-                }
-            };
-            t.Start();
-            try { act(); }
-            finally { t.Stop(); t.Dispose(); }
-            return texts;
-        }
-
         public static T Open<T>(T f) where T : Form
         {
             f.Show();
@@ -142,7 +115,7 @@ namespace CylaVik.Tests
                 Assert.Equal("2000", RegistersDb.Result("select nTaxableAmt from tblsalestatedetails where nCodeNo=1"));
 
                 Ui.Click(fm, "CmdEdit");
-                Ui.Answering(DialogResult.Yes, () => Ui.Click(fm, "CmdDelete"));
+                TestDb.AnswerMessageBoxes(() => Ui.Click(fm, "CmdDelete"), DialogResult.Yes);
                 Assert.Equal("0", RegistersDb.Result("select count(*) from tblsalestatedetails where nCodeNo=1"));
             }
         }

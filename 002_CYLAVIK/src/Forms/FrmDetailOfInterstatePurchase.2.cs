@@ -17,7 +17,8 @@ namespace CYLAVIK.Forms
 
             // The record id is read from the grid's first column and must fit in Int16, or
             // Convert.ToInt16 throws OverflowException.
-            nRecid = Convert.ToInt16(this.GrdDetailInPurchase[0, RowIndex].Value);
+            // The empty register's total row has no id (NULL): it reads as 0, no record.
+            nRecid = Convert.ToInt16(ClsCommon.val(this.GrdDetailInPurchase[0, RowIndex].Value + ""));
 
 			// These four link ids tie the entry to its from-state, to-state, export-commodity and
 			// form records, which are read back in GetdataFromGrid and deleted with the entry.

@@ -94,7 +94,8 @@ namespace CYLAVIK.Forms
             if (RowIndex >= 0)
             {
                 CmdEdit.Enabled = !(RowIndex == GrdDetailOfInstateSale.Rows.Count - 1);
-                nRecid = Convert.ToInt16(GrdDetailOfInstateSale[0, RowIndex].Value);
+                // The empty register's total row has no id (NULL): it reads as 0, no record.
+                nRecid = Convert.ToInt16(ClsCommon.val(GrdDetailOfInstateSale[0, RowIndex].Value + ""));
                 GetdataFromGrid();
                 Calculation();
             }

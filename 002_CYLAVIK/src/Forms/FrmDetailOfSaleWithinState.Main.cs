@@ -249,7 +249,8 @@ namespace CYLAVIK.Forms
             {
                 // The last row is the total, which cannot be edited.
                 CmdEdit.Enabled = RowIndex != (GrdPurFromDealer.Rows.Count - 1);
-                nRecid = Convert.ToInt64(GrdPurFromDealer[0, RowIndex].Value);
+                // The empty register's total row has no id (NULL): it reads as 0, no record.
+                nRecid = Convert.ToInt64(ClsCommon.val(GrdPurFromDealer[0, RowIndex].Value + ""));
                 GetdataFromGrid();
             }
         }

@@ -394,7 +394,8 @@ namespace CYLAVIK.Forms
                 // is selected.
                 CmdEdit.Enabled = RowIndex != (GrdPurFromDealer.Rows.Count - 1);
                 // The first grid column holds the record id that getdatafromgrid uses.
-                nRecid = Convert.ToInt64(GrdPurFromDealer[0, RowIndex].Value);
+                // The empty register's total row has no id (NULL): it reads as 0, no record.
+                nRecid = Convert.ToInt64(ClsCommon.val(GrdPurFromDealer[0, RowIndex].Value + ""));
                 getdatafromgrid();
             }
         }
