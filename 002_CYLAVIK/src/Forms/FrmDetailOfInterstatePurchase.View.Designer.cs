@@ -157,6 +157,7 @@ namespace CYLAVIK.Forms
             this.label1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label1, 0, 0);
             this.TxtTaxAmt.Name = "TxtTaxAmt";
+            this.TxtTaxAmt.TextType = CYLAVIK.enTextType.typSingedReal;
             this.TxtTaxAmt.TabIndex = 3;
             this.TxtTaxAmt.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtTaxAmt, 1, 0);
@@ -255,6 +256,7 @@ namespace CYLAVIK.Forms
             this.label9.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label9, 0, 5);
             this.TxtInvoiceDate.Name = "TxtInvoiceDate";
+            this.TxtInvoiceDate.TextType = CYLAVIK.enTextType.typDate;
             this.TxtInvoiceDate.TabIndex = 13;
             this.TxtInvoiceDate.Leave += new System.EventHandler(this.TxtInvoiceDate_Leave);
             this.TxtInvoiceDate.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -264,6 +266,7 @@ namespace CYLAVIK.Forms
             this.label10.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label10, 2, 5);
             this.TxtTaxableAmt.Name = "TxtTaxableAmt";
+            this.TxtTaxableAmt.TextType = CYLAVIK.enTextType.typSingedReal;
             this.TxtTaxableAmt.TabIndex = 14;
             this.TxtTaxableAmt.Leave += new System.EventHandler(this.TxtTaxableAmt_Leave);
             this.TxtTaxableAmt.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -317,6 +320,7 @@ namespace CYLAVIK.Forms
             this.label15.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label15, 2, 8);
             this.TxtBal38.Name = "TxtBal38";
+            this.TxtBal38.TextType = CYLAVIK.enTextType.typSingedReal;
             this.TxtBal38.TabIndex = 20;
             this.TxtBal38.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtBal38, 3, 8);
@@ -342,6 +346,7 @@ namespace CYLAVIK.Forms
             this.lblPurDate.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.lblPurDate, 0, 10);
             this.TxtPurOrderDate.Name = "TxtPurOrderDate";
+            this.TxtPurOrderDate.TextType = CYLAVIK.enTextType.typDate;
             this.TxtPurOrderDate.TabIndex = 23;
             this.TxtPurOrderDate.Leave += new System.EventHandler(this.TxtPurOrderDate_Leave_1);
             this.TxtPurOrderDate.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -367,6 +372,7 @@ namespace CYLAVIK.Forms
             this.label22.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label22, 2, 11);
             this.TxtOrderDateofForg.Name = "TxtOrderDateofForg";
+            this.TxtOrderDateofForg.TextType = CYLAVIK.enTextType.typDate;
             this.TxtOrderDateofForg.TabIndex = 26;
             this.TxtOrderDateofForg.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtOrderDateofForg, 3, 11);
@@ -407,6 +413,7 @@ namespace CYLAVIK.Forms
             this.label28.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label28, 0, 14);
             this.TxtTransDocuDate.Name = "TxtTransDocuDate";
+            this.TxtTransDocuDate.TextType = CYLAVIK.enTextType.typDate;
             this.TxtTransDocuDate.TabIndex = 31;
             this.TxtTransDocuDate.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtTransDocuDate, 1, 14);
@@ -431,6 +438,7 @@ namespace CYLAVIK.Forms
             this.label30.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label30, 2, 15);
             this.TxtDateofGoods.Name = "TxtDateofGoods";
+            this.TxtDateofGoods.TextType = CYLAVIK.enTextType.typDate;
             this.TxtDateofGoods.TabIndex = 34;
             this.TxtDateofGoods.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtDateofGoods, 3, 15);

@@ -136,6 +136,7 @@ namespace CYLAVIK.Forms
             this.label9.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label9, 0, 0);
             this.TxtInvoiceDate.Name = "TxtInvoiceDate";
+            this.TxtInvoiceDate.TextType = CYLAVIK.enTextType.typDate;
             this.TxtInvoiceDate.TabIndex = 3;
             this.TxtInvoiceDate.Leave += new System.EventHandler(this.TxtInvoiceDate_Leave);
             this.TxtInvoiceDate.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -177,6 +178,7 @@ namespace CYLAVIK.Forms
             this.label5.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label5, 0, 2);
             this.TxtGrossAmt.Name = "TxtGrossAmt";
+            this.TxtGrossAmt.TextType = CYLAVIK.enTextType.typSingedReal;
             this.TxtGrossAmt.TabIndex = 7;
             this.TxtGrossAmt.Leave += new System.EventHandler(this.TxtGrossAmt_Leave);
             this.TxtGrossAmt.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -194,6 +196,7 @@ namespace CYLAVIK.Forms
             this.label3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label3, 0, 3);
             this.TxtTaxAmount.Name = "TxtTaxAmount";
+            this.TxtTaxAmount.TextType = CYLAVIK.enTextType.typSingedReal;
             this.TxtTaxAmount.TabIndex = 9;
             this.TxtTaxAmount.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtTaxAmount, 1, 3);
@@ -211,6 +214,7 @@ namespace CYLAVIK.Forms
             this.label1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label1, 0, 4);
             this.TxtTaxableAmt.Name = "TxtTaxableAmt";
+            this.TxtTaxableAmt.TextType = CYLAVIK.enTextType.typSingedReal;
             this.TxtTaxableAmt.TabIndex = 11;
             this.TxtTaxableAmt.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtTaxableAmt, 1, 4);
@@ -219,6 +223,7 @@ namespace CYLAVIK.Forms
             this.label16.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label16, 2, 4);
             this.TxtPrinted.Name = "TxtPrinted";
+            this.TxtPrinted.TextType = CYLAVIK.enTextType.typSingedReal;
             this.TxtPrinted.TabIndex = 12;
             this.TxtPrinted.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtPrinted, 3, 4);
@@ -297,6 +302,7 @@ namespace CYLAVIK.Forms
             this.lblCstCollected.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.lblCstCollected, 2, 8);
             this.TxtCstCollected.Name = "TxtCstCollected";
+            this.TxtCstCollected.TextType = CYLAVIK.enTextType.typSingedReal;
             this.TxtCstCollected.TabIndex = 20;
             this.TxtCstCollected.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtCstCollected, 3, 8);
@@ -313,6 +319,7 @@ namespace CYLAVIK.Forms
             this.lblBal21.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.lblBal21, 2, 9);
             this.TxtBal21.Name = "TxtBal21";
+            this.TxtBal21.TextType = CYLAVIK.enTextType.typSingedReal;
             this.TxtBal21.TabIndex = 22;
             this.TxtBal21.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtBal21, 3, 9);

@@ -269,6 +269,7 @@ namespace CYLAVIK.Forms
             this.lblInvoiceDate.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.lblInvoiceDate, 0, 4);
             this.TxtInvoiceDate.Name = "TxtInvoiceDate";
+            this.TxtInvoiceDate.TextType = CYLAVIK.enTextType.typDate;
             this.TxtInvoiceDate.TabIndex = 11;
             this.TxtInvoiceDate.Leave += new System.EventHandler(this.TxtInvoiceDate_Leave);
             this.TxtInvoiceDate.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -296,6 +297,7 @@ namespace CYLAVIK.Forms
             this.lblGrossAmt.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.lblGrossAmt, 2, 5);
             this.TxtGrossAmt.Name = "TxtGrossAmt";
+            this.TxtGrossAmt.TextType = CYLAVIK.enTextType.typSingedReal;
             this.TxtGrossAmt.TabIndex = 14;
             this.TxtGrossAmt.Leave += new System.EventHandler(this.TxtGrossAmt_Leave);
             this.TxtGrossAmt.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -305,6 +307,7 @@ namespace CYLAVIK.Forms
             this.lblAnyOtherRed.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.lblAnyOtherRed, 0, 6);
             this.TxtAnyOtherRed.Name = "TxtAnyOtherRed";
+            this.TxtAnyOtherRed.TextType = CYLAVIK.enTextType.typSingedReal;
             this.TxtAnyOtherRed.TabIndex = 15;
             this.TxtAnyOtherRed.Leave += new System.EventHandler(this.TxtAnyOtherRed_Leave);
             this.TxtAnyOtherRed.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -314,6 +317,7 @@ namespace CYLAVIK.Forms
             this.lblTaxableAmt.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.lblTaxableAmt, 2, 6);
             this.TxtTaxableAmt.Name = "TxtTaxableAmt";
+            this.TxtTaxableAmt.TextType = CYLAVIK.enTextType.typSingedReal;
             this.TxtTaxableAmt.TabIndex = 16;
             this.TxtTaxableAmt.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtTaxableAmt, 3, 6);
@@ -322,6 +326,7 @@ namespace CYLAVIK.Forms
             this.lblTaxRate.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.lblTaxRate, 0, 7);
             this.TxtTaxRate.Name = "TxtTaxRate";
+            this.TxtTaxRate.TextType = CYLAVIK.enTextType.typSingedReal;
             this.TxtTaxRate.TabIndex = 17;
             this.TxtTaxRate.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtTaxRate, 1, 7);
@@ -330,6 +335,7 @@ namespace CYLAVIK.Forms
             this.lblAddRateTax.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.lblAddRateTax, 2, 7);
             this.TxtAddRateTax.Name = "TxtAddRateTax";
+            this.TxtAddRateTax.TextType = CYLAVIK.enTextType.typSingedReal;
             this.TxtAddRateTax.TabIndex = 18;
             this.TxtAddRateTax.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtAddRateTax, 3, 7);
@@ -348,6 +354,7 @@ namespace CYLAVIK.Forms
             this.lblTaxAmount.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.lblTaxAmount, 2, 8);
             this.TxtTaxAmount.Name = "TxtTaxAmount";
+            this.TxtTaxAmount.TextType = CYLAVIK.enTextType.typSingedReal;
             this.TxtTaxAmount.TabIndex = 20;
             this.TxtTaxAmount.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtTaxAmount, 3, 8);
@@ -356,6 +363,7 @@ namespace CYLAVIK.Forms
             this.lblAddTaxAmount.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.lblAddTaxAmount, 0, 9);
             this.TxtAddTaxAmount.Name = "TxtAddTaxAmount";
+            this.TxtAddTaxAmount.TextType = CYLAVIK.enTextType.typSingedReal;
             this.TxtAddTaxAmount.TabIndex = 21;
             this.TxtAddTaxAmount.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtAddTaxAmount, 1, 9);
@@ -364,6 +372,7 @@ namespace CYLAVIK.Forms
             this.lblTotalTax.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.lblTotalTax, 2, 9);
             this.TxtTotalTax.Name = "TxtTotalTax";
+            this.TxtTotalTax.TextType = CYLAVIK.enTextType.typSingedReal;
             this.TxtTotalTax.TabIndex = 22;
             this.TxtTotalTax.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtTotalTax, 3, 9);
@@ -372,6 +381,7 @@ namespace CYLAVIK.Forms
             this.lblTaxCollected.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.lblTaxCollected, 0, 10);
             this.TxtTaxCollected.Name = "TxtTaxCollected";
+            this.TxtTaxCollected.TextType = CYLAVIK.enTextType.typSingedReal;
             this.TxtTaxCollected.TabIndex = 23;
             this.TxtTaxCollected.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtTaxCollected, 1, 10);

@@ -141,6 +141,7 @@ namespace CYLAVIK.Forms
             this.label2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label2, 0, 0);
             this.TxtTaxAmount.Name = "TxtTaxAmount";
+            this.TxtTaxAmount.TextType = CYLAVIK.enTextType.typSingedReal;
             this.TxtTaxAmount.TabIndex = 3;
             this.TxtTaxAmount.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtTaxAmount, 1, 0);
@@ -149,6 +150,7 @@ namespace CYLAVIK.Forms
             this.label1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label1, 2, 0);
             this.TxtRateTax.Name = "TxtRateTax";
+            this.TxtRateTax.TextType = CYLAVIK.enTextType.typSingedReal;
             this.TxtRateTax.TabIndex = 4;
             this.TxtRateTax.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtRateTax, 3, 0);
@@ -174,6 +176,7 @@ namespace CYLAVIK.Forms
             this.label6.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label6, 0, 2);
             this.TxtInvoiceDate.Name = "TxtInvoiceDate";
+            this.TxtInvoiceDate.TextType = CYLAVIK.enTextType.typDate;
             this.TxtInvoiceDate.TabIndex = 7;
             this.TxtInvoiceDate.Leave += new System.EventHandler(this.TxtInvoiceDate_Leave);
             this.TxtInvoiceDate.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -183,6 +186,7 @@ namespace CYLAVIK.Forms
             this.label5.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label5, 2, 2);
             this.TxtDateofPurchase.Name = "TxtDateofPurchase";
+            this.TxtDateofPurchase.TextType = CYLAVIK.enTextType.typDate;
             this.TxtDateofPurchase.TabIndex = 8;
             this.TxtDateofPurchase.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtDateofPurchase, 3, 2);
@@ -258,6 +262,7 @@ namespace CYLAVIK.Forms
             this.label14.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label14, 2, 6);
             this.TxtAddTaxRate.Name = "TxtAddTaxRate";
+            this.TxtAddTaxRate.TextType = CYLAVIK.enTextType.typSingedReal;
             this.TxtAddTaxRate.TabIndex = 16;
             this.TxtAddTaxRate.Load += new System.EventHandler(this.TxtAddTaxRate_Load);
             this.TxtAddTaxRate.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -267,6 +272,7 @@ namespace CYLAVIK.Forms
             this.label15.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label15, 0, 7);
             this.TxtTaxableAmt.Name = "TxtTaxableAmt";
+            this.TxtTaxableAmt.TextType = CYLAVIK.enTextType.typSingedReal;
             this.TxtTaxableAmt.TabIndex = 17;
             this.TxtTaxableAmt.Leave += new System.EventHandler(this.TxtTaxableAmt_Leave);
             this.TxtTaxableAmt.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -276,6 +282,7 @@ namespace CYLAVIK.Forms
             this.label16.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label16, 2, 7);
             this.AddTaxRate.Name = "AddTaxRate";
+            this.AddTaxRate.TextType = CYLAVIK.enTextType.typSingedReal;
             this.AddTaxRate.TabIndex = 18;
             this.AddTaxRate.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.AddTaxRate, 3, 7);
@@ -284,6 +291,7 @@ namespace CYLAVIK.Forms
             this.label17.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label17, 0, 8);
             this.TxtTotalTax.Name = "TxtTotalTax";
+            this.TxtTotalTax.TextType = CYLAVIK.enTextType.typSingedReal;
             this.TxtTotalTax.TabIndex = 19;
             this.TxtTotalTax.Change += new System.EventHandler(this.TxtTotalTax_Change);
             this.TxtTotalTax.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -312,6 +320,7 @@ namespace CYLAVIK.Forms
             this.lblTaxpaid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.lblTaxpaid, 2, 9);
             this.TxtTaxPaid.Name = "TxtTaxPaid";
+            this.TxtTaxPaid.TextType = CYLAVIK.enTextType.typSingedReal;
             this.TxtTaxPaid.TabIndex = 22;
             this.TxtTaxPaid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtTaxPaid, 3, 9);
@@ -346,6 +355,7 @@ namespace CYLAVIK.Forms
             this.label21.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label21, 2, 11);
             this.TxtPurDate.Name = "TxtPurDate";
+            this.TxtPurDate.TextType = CYLAVIK.enTextType.typDate;
             this.TxtPurDate.TabIndex = 26;
             this.TxtPurDate.Leave += new System.EventHandler(this.TxtPurDate_Leave);
             this.TxtPurDate.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -281,6 +281,7 @@ namespace CYLAVIK.Forms
             this.lblSAmount.Location = new System.Drawing.Point(344, 232);
             this.lblSAmount.Size = new System.Drawing.Size(150, 20);
             this.TxtSAmount.Name = "TxtSAmount";
+            this.TxtSAmount.TextType = CYLAVIK.enTextType.typSingedReal;
             this.TxtSAmount.TabIndex = 17;
             this.Controls.Add(this.TxtSAmount);
             this.TxtSAmount.Location = new System.Drawing.Point(502, 232);
@@ -291,6 +292,7 @@ namespace CYLAVIK.Forms
             this.lblESAmount.Location = new System.Drawing.Point(8, 260);
             this.lblESAmount.Size = new System.Drawing.Size(150, 20);
             this.TxtESAmount.Name = "TxtESAmount";
+            this.TxtESAmount.TextType = CYLAVIK.enTextType.typSingedReal;
             this.TxtESAmount.TabIndex = 18;
             this.Controls.Add(this.TxtESAmount);
             this.TxtESAmount.Location = new System.Drawing.Point(166, 260);

@@ -352,6 +352,7 @@ namespace CYLAVIK.Forms
             this.lbl_TxtTDSAmt.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.lbl_TxtTDSAmt, 0, 1);
             this.TxtTDSAmt.Name = "TxtTDSAmt";
+            this.TxtTDSAmt.TextType = CYLAVIK.enTextType.typSingedReal;
             this.TxtTDSAmt.TabIndex = 13;
             this.TxtTDSAmt.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtTDSAmt, 1, 1);
@@ -360,6 +361,7 @@ namespace CYLAVIK.Forms
             this.lbl_TxtInterest.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.lbl_TxtInterest, 2, 1);
             this.TxtInterest.Name = "TxtInterest";
+            this.TxtInterest.TextType = CYLAVIK.enTextType.typSingedReal;
             this.TxtInterest.TabIndex = 14;
             this.TxtInterest.Change += new System.EventHandler(this.TxtInterest_Change);
             this.TxtInterest.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -369,6 +371,7 @@ namespace CYLAVIK.Forms
             this.lbl_TxtTotal.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.lbl_TxtTotal, 0, 2);
             this.TxtTotal.Name = "TxtTotal";
+            this.TxtTotal.TextType = CYLAVIK.enTextType.typSingedReal;
             this.TxtTotal.TabIndex = 15;
             this.TxtTotal.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtTotal, 1, 2);
@@ -385,6 +388,7 @@ namespace CYLAVIK.Forms
             this.lbl_TxtPayDate.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.lbl_TxtPayDate, 0, 3);
             this.TxtPayDate.Name = "TxtPayDate";
+            this.TxtPayDate.TextType = CYLAVIK.enTextType.typDate;
             this.TxtPayDate.TabIndex = 17;
             this.TxtPayDate.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtPayDate, 1, 3);
@@ -506,6 +510,7 @@ namespace CYLAVIK.Forms
             this.lbl_TxtBillDate.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TblLayoutAnnA.Controls.Add(this.lbl_TxtBillDate, 2, 2);
             this.TxtBillDate.Name = "TxtBillDate";
+            this.TxtBillDate.TextType = CYLAVIK.enTextType.typDate;
             this.TxtBillDate.TabIndex = 30;
             this.TxtBillDate.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TblLayoutAnnA.Controls.Add(this.TxtBillDate, 3, 2);
@@ -514,6 +519,7 @@ namespace CYLAVIK.Forms
             this.lbl_TxtGrossAmt.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TblLayoutAnnA.Controls.Add(this.lbl_TxtGrossAmt, 0, 3);
             this.TxtGrossAmt.Name = "TxtGrossAmt";
+            this.TxtGrossAmt.TextType = CYLAVIK.enTextType.typSingedReal;
             this.TxtGrossAmt.TabIndex = 31;
             this.TxtGrossAmt.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TblLayoutAnnA.Controls.Add(this.TxtGrossAmt, 1, 3);
@@ -532,6 +538,7 @@ namespace CYLAVIK.Forms
             this.lbl_TxtAmtVAT.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TblLayoutAnnA.Controls.Add(this.lbl_TxtAmtVAT, 0, 4);
             this.TxtAmtVAT.Name = "TxtAmtVAT";
+            this.TxtAmtVAT.TextType = CYLAVIK.enTextType.typSingedReal;
             this.TxtAmtVAT.TabIndex = 33;
             this.TxtAmtVAT.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TblLayoutAnnA.Controls.Add(this.TxtAmtVAT, 1, 4);
@@ -540,6 +547,7 @@ namespace CYLAVIK.Forms
             this.lbl_TxtDateofPay.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TblLayoutAnnA.Controls.Add(this.lbl_TxtDateofPay, 2, 4);
             this.TxtDateofPay.Name = "TxtDateofPay";
+            this.TxtDateofPay.TextType = CYLAVIK.enTextType.typDate;
             this.TxtDateofPay.TabIndex = 34;
             this.TxtDateofPay.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TblLayoutAnnA.Controls.Add(this.TxtDateofPay, 3, 4);
@@ -698,6 +706,7 @@ namespace CYLAVIK.Forms
             this.lbl_TxtSaleDateI.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TBLPanelAnnB.Controls.Add(this.lbl_TxtSaleDateI, 2, 3);
             this.TxtSaleDateI.Name = "TxtSaleDateI";
+            this.TxtSaleDateI.TextType = CYLAVIK.enTextType.typDate;
             this.TxtSaleDateI.TabIndex = 51;
             this.TxtSaleDateI.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TBLPanelAnnB.Controls.Add(this.TxtSaleDateI, 3, 3);
@@ -706,6 +715,7 @@ namespace CYLAVIK.Forms
             this.lbl_TxtAmount.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TBLPanelAnnB.Controls.Add(this.lbl_TxtAmount, 0, 4);
             this.TxtAmount.Name = "TxtAmount";
+            this.TxtAmount.TextType = CYLAVIK.enTextType.typSingedReal;
             this.TxtAmount.TabIndex = 52;
             this.TxtAmount.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TBLPanelAnnB.Controls.Add(this.TxtAmount, 1, 4);
@@ -714,6 +724,7 @@ namespace CYLAVIK.Forms
             this.lbl_TxtTDSRate.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TBLPanelAnnB.Controls.Add(this.lbl_TxtTDSRate, 2, 4);
             this.TxtTDSRate.Name = "TxtTDSRate";
+            this.TxtTDSRate.TextType = CYLAVIK.enTextType.typSingedReal;
             this.TxtTDSRate.TabIndex = 53;
             this.TxtTDSRate.Leave += new System.EventHandler(this.TxtTDSRate_Leave);
             this.TxtTDSRate.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -723,6 +734,7 @@ namespace CYLAVIK.Forms
             this.lbl_TxtAmountVAT.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TBLPanelAnnB.Controls.Add(this.lbl_TxtAmountVAT, 0, 5);
             this.TxtAmountVAT.Name = "TxtAmountVAT";
+            this.TxtAmountVAT.TextType = CYLAVIK.enTextType.typSingedReal;
             this.TxtAmountVAT.TabIndex = 54;
             this.TxtAmountVAT.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TBLPanelAnnB.Controls.Add(this.TxtAmountVAT, 1, 5);
@@ -731,6 +743,7 @@ namespace CYLAVIK.Forms
             this.lbl_TxtDateP.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TBLPanelAnnB.Controls.Add(this.lbl_TxtDateP, 2, 5);
             this.TxtDateP.Name = "TxtDateP";
+            this.TxtDateP.TextType = CYLAVIK.enTextType.typDate;
             this.TxtDateP.TabIndex = 55;
             this.TxtDateP.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TBLPanelAnnB.Controls.Add(this.TxtDateP, 3, 5);
