@@ -1,4 +1,4 @@
-// TEMPORARY placeholders until FrmDetailofPurReceiptIntolocalarea (part retdetail), ClsFormAEntryTax, ClsFormCETax, ClsETFormF, ClsFormXIII, ClsCommon.PrintReport (part reports), FrmDtlCustomerSupplier, FrmCommodityDetail, FrmCommdityMapping (part masters), ClsFormNI, ClsFormIA, ClsForm25, ClsForm27, DetailOfDeclarationForm (part reports) and ClsAuditReport (part audit) land; delete then.
+// TEMPORARY placeholders until ClsFormAEntryTax, ClsFormCETax, ClsETFormF, ClsFormXIII, ClsCommon.PrintReport (part reports), FrmDtlCustomerSupplier, FrmCommodityDetail, FrmCommdityMapping (part masters), ClsFormNI, ClsFormIA, ClsForm25, ClsForm27, DetailOfDeclarationForm (part reports) and ClsAuditReport (part audit) land; delete then.
 using System.Windows.Forms;
 
 namespace CYLAVIK.Forms
@@ -17,11 +17,6 @@ namespace CYLAVIK.Forms
 
     public class FrmCommdityMapping : Form
     {
-    }
-
-    public class FrmDetailofPurReceiptIntolocalarea : Form
-    {
-        public FrmDetailofPurReceiptIntolocalarea(int nValue) { }
     }
 }
 
