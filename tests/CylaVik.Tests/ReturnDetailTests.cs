@@ -15,18 +15,14 @@ namespace CylaVik.Tests
     /// Return Detail (FrmDetailOfPurchaseSale) and the forms it opens, driven as the program joins
     /// them, checked in the test database.
     /// </summary>
-    [Collection("Database")]
     public class ReturnDetailTests : IClassFixture<ReturnDetailTests.Db>
     {
+        /// <summary>The main window the detail forms open in, for the tests of this class.</summary>
         public class Db : IDisposable
         {
             public Db()
             {
-                string cName = Environment.GetEnvironmentVariable("CYLAVIK_TEST_DB") ?? "UPVAT_TEST_RETDETAIL";
-                new DbConnection("localhost", "mysql", "galnelio", "", "3306").Execute("DROP DATABASE IF EXISTS " + cName + "; CREATE DATABASE " + cName);
-                Program.vDataPath = AppDomain.CurrentDomain.BaseDirectory;
-                Program.LenString = "UPVAT," + cName + ",galnelio,localhost," + AppDomain.CurrentDomain.BaseDirectory + ",1,,3306";
-                new clsDataBase().CreatDB();
+                TestDb.Init();
                 Program.Fm = new MDIMain { IsMdiContainer = true };
                 Program.Fm.Show();
             }
@@ -67,34 +63,18 @@ namespace CylaVik.Tests
             f.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args);
         }
 
-        /// <summary>Runs act while a timer answers every message box with answer; returns the texts shown.</summary>
-        private static List<string> AnswerBoxes(DialogResult answer, Action act)
-        {
-            List<string> shown = new List<string>();
-            Timer t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().FullName.Contains("MessageBox")).ToList())
-                {
-                    // Mono's box paints its message itself: read it from the form's string fields.
-                    shown.Add(f.Text + " " + string.Join(" ", f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(fi => fi.FieldType == typeof(string)).Select(fi => (string)fi.GetValue(f))));
-                    f.DialogResult = answer;
-                    f.Close();
-                }
-            };
-            t.Start();
-            try { act(); }
-            finally { t.Stop(); t.Dispose(); }
-            return shown;
-        }
-
         private static FrmDetailOfPurchaseSale OpenReturnDetail()
         {
             FrmDetailOfPurchaseSale frm = new FrmDetailOfPurchaseSale();
             frm.MdiParent = Program.Fm;
             frm.Show();
-            Call(frm, "FrmDetailOfPurchaseSale_Activated", frm, EventArgs.Empty);
+            Activate(frm);
             return frm;
+        }
+
+        private static void Activate(FrmDetailOfPurchaseSale frm)
+        {
+            Call(frm, "FrmDetailOfPurchaseSale_Activated", frm, EventArgs.Empty);
         }
 
         private static void CloseAll()
@@ -121,14 +101,14 @@ namespace CylaVik.Tests
                 Ctl<KDKText>(inter, "TxtNExport").Text = "1000";
                 Ctl<KDKText>(inter, "TxtRExport").Text = "100";
                 Ctl<KDKText>(inter, "TxtNFormF").Text = "250";
-                List<string> boxes = AnswerBoxes(DialogResult.OK, () => Ctl<Button>(inter, "CmdSave").PerformClick());
+                List<string> boxes = TestDb.AnswerMessageBoxes(() => Ctl<Button>(inter, "CmdSave").PerformClick());
                 Assert.Contains(boxes, b => b.Contains("Save Successfully"));
                 Assert.Equal("1100", Con.ExecuteResult("Select nExport from tblinterstatesales where nCodeNo=" + Client + " and nPeriod=4"));
                 inter.Close();
 
                 // Back on Return Detail the interstate figures come from the register, the
                 // typed ones are totalled, and Save keeps them.
-                Call(frm, "FrmDetailOfPurchaseSale_Activated", frm, EventArgs.Empty);
+                Activate(frm);
                 Assert.Equal(1250, ClsCommon.val(Text(frm, "TxtTotalSale")));
                 Assert.Equal(1350, ClsCommon.val(Text(frm, "TxtGSalIn")));
                 Ctl<KDKText>(frm, "TxtConsignment").Text = "400";
@@ -137,7 +117,7 @@ namespace CylaVik.Tests
                 Call(frm, "CalculationAGross");
                 Assert.Equal(0 + 0 + 400 - 0 - 0 - 1250 + 2000, ClsCommon.val(Text(frm, "TxtSalesUnRegiDealerNVAT")));
                 Assert.Equal(300, ClsCommon.val(Text(frm, "TxtTotalPurVAT")));
-                boxes = AnswerBoxes(DialogResult.OK, () => Ctl<Button>(frm, "CmdSave").PerformClick());
+                boxes = TestDb.AnswerMessageBoxes(() => Ctl<Button>(frm, "CmdSave").PerformClick());
                 Assert.Contains(boxes, b => b.Contains("Save Successfully"));
                 Assert.Equal("2000", Con.ExecuteResult("Select nSalOth from tbldetailspurreg where nCodeNo=" + Client + " and nPeriod=4 and nReturnID=1"));
             }
@@ -149,7 +129,7 @@ namespace CylaVik.Tests
                 Assert.Equal(400, ClsCommon.val(Text(frm, "TxtConsignment")));
                 Assert.Equal(1150, ClsCommon.val(Text(frm, "TxtSalesUnRegiDealerNVAT")));
                 // A second save of the same period updates its one row.
-                AnswerBoxes(DialogResult.OK, () => Ctl<Button>(frm, "CmdSave").PerformClick());
+                TestDb.AnswerMessageBoxes(() => Ctl<Button>(frm, "CmdSave").PerformClick());
                 Assert.Equal("1", Con.ExecuteResult("Select count(*) from tbldetailspurreg where nCodeNo=" + Client + " and nPeriod=4"));
             }
             finally { CloseAll(); }
@@ -167,7 +147,7 @@ namespace CylaVik.Tests
                 Call(comp, "FrmComputationOfTax_Activated", comp, EventArgs.Empty);
                 Ctl<KDKText>(comp, "TxtCrdPre").Text = "150";
                 Ctl<KDKText>(comp, "TxtPayInsSch").Text = "75";
-                AnswerBoxes(DialogResult.OK, () => Ctl<Button>(comp, "CmdSave").PerformClick());
+                TestDb.AnswerMessageBoxes(() => Ctl<Button>(comp, "CmdSave").PerformClick());
                 Assert.Equal("150", Con.ExecuteResult("Select nCrdPre from tbltaxpaycredit where nCodeNo=" + Client + " and nPeriod=4"));
                 Assert.Equal("75", Con.ExecuteResult("Select nPayInsSch from tbltaxpaycredit where nCodeNo=" + Client + " and nPeriod=4"));
 
@@ -201,7 +181,7 @@ namespace CylaVik.Tests
                 Ctl<Button>(frm, "cmdImport").PerformClick();
                 Assert.True(Ctl<GroupBox>(frm, "groupImport").Visible);
                 Ctl<CheckBox>(frm, "checkBox1").Checked = true;
-                AnswerBoxes(DialogResult.Yes, () => Ctl<Button>(frm, "cmdOk").PerformClick());
+                TestDb.AnswerMessageBoxes(() => Ctl<Button>(frm, "cmdOk").PerformClick());
 
                 Assert.Equal("1400", Con.ExecuteResult("Select nSalOth from tbldetailspurreg where nCodeNo=" + Client + " and nPeriod=17"));
                 Assert.Equal("4", Con.ExecuteResult("Select nPurOth from tbldetailspurreg where nCodeNo=" + Client + " and nPeriod=17"));
@@ -224,7 +204,7 @@ namespace CylaVik.Tests
             try
             {
                 Ctl<Button>(frm, "cmdImport").PerformClick();
-                List<string> boxes = AnswerBoxes(DialogResult.OK, () => Ctl<Button>(frm, "cmdOk").PerformClick());
+                List<string> boxes = TestDb.AnswerMessageBoxes(() => Ctl<Button>(frm, "cmdOk").PerformClick());
                 Assert.Contains(boxes, b => b.Contains("select atleast one option"));
                 Assert.Equal("0", Con.ExecuteResult("Select count(*) from tbldetailspurreg where nCodeNo=" + Client + " and nPeriod=17"));
             }

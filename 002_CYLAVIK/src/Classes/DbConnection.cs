@@ -43,6 +43,10 @@ namespace CYLAVIK
             cs.ConvertZeroDateTime = true;
             cs.CharacterSet = "utf8mb4";
             cs.DefaultCommandTimeout = 0;
+            // Each statement hands its session back to the pool (a screen makes many
+            // DbConnections and keeps none); unreset, the same session comes back for the next
+            // statement, with its user variables (@a).
+            cs.ConnectionReset = false;
             oConn = new MySqlConnection(cs.ConnectionString);
         }
 
@@ -57,6 +61,7 @@ namespace CYLAVIK
         {
             using (MySqlCommand cmd = Command(sql))
                 cmd.ExecuteNonQuery();
+            oConn.Close();
         }
 
         /// <summary>Runs a statement whose values stand as ? placeholders, bound in order from Values.</summary>
@@ -68,6 +73,7 @@ namespace CYLAVIK
                     cmd.Parameters.Add(new MySqlParameter { Value = v ?? DBNull.Value });
                 cmd.ExecuteNonQuery();
             }
+            oConn.Close();
         }
 
         public DataTable Execute(string sql, string TableName)
@@ -76,14 +82,18 @@ namespace CYLAVIK
             using (MySqlCommand cmd = Command(sql))
             using (MySqlDataAdapter da = new MySqlDataAdapter(cmd))
                 da.Fill(dt);
+            oConn.Close();
             return dt;
         }
 
         /// <summary>The first value of the first row as text; "" when no row matches.</summary>
         public string ExecuteResult(string sql)
         {
+            string Result;
             using (MySqlCommand cmd = Command(sql))
-                return Convert.ToString(cmd.ExecuteScalar());
+                Result = Convert.ToString(cmd.ExecuteScalar());
+            oConn.Close();
+            return Result;
         }
 
         public void releaseConn()
