@@ -90,8 +90,8 @@ namespace CylaVik.Tests
         [Fact]
         public void ReturnDetail_FiguresFromDetailForm_TotalledSavedAndReopened()
         {
-            Con.Execute("Delete from tblinterstatesales where nCodeNo=" + Client);
-            Con.Execute("Delete from tbldetailspurreg where nCodeNo=" + Client);
+            foreach (string t in new[] { "tblinterstatesales", "tbldetailspurreg", "tblpurinterstate", "tblpurunregister" })
+                Con.Execute("Delete from " + t + " where nCodeNo=" + Client);
             FrmDetailOfPurchaseSale frm = OpenReturnDetail();
             try
             {
@@ -131,6 +131,40 @@ namespace CylaVik.Tests
                 // A second save of the same period updates its one row.
                 TestDb.AnswerMessageBoxes(() => Ctl<Button>(frm, "CmdSave").PerformClick());
                 Assert.Equal("1", Con.ExecuteResult("Select count(*) from tbldetailspurreg where nCodeNo=" + Client + " and nPeriod=4"));
+            }
+            finally { CloseAll(); }
+        }
+
+        [Fact]
+        public void PurchasesFromRegisteredDealers_EnteredInTheirForm_ShowInReturnDetail()
+        {
+            Con.Execute("Delete from tblpurunregister where nCodeNo=" + Client);
+            Con.Execute("Delete from tblcommoditydetails where nCodeNo=" + Client);
+            Con.Execute("Delete from tbldetailspurreg where nCodeNo=" + Client);
+            Con.Execute("Insert into tblcommoditydetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cAddRate) values (901," + Client + ",'2012',4,1,1,5,0)");
+            FrmDetailOfPurchaseSale frm = OpenReturnDetail();
+            try
+            {
+                Ctl<Button>(frm, "CmdDetails1").PerformClick();
+                Form reg = Program.Fm.MdiChildren.Single(f => f is FrmPurchaseFromRegistered);
+                DataGridView grd = Ctl<DataGridView>(reg, "GrdPurRegVatGoods");
+                grd.Rows.Add();
+                grd[2, 0].Value = "Other Than Capital Goods";
+                grd[3, 0].Value = "Same form";
+                grd[4, 0].Value = 901;
+                grd[5, 0].Value = "5";
+                grd[9, 0].Value = 200;
+                grd[10, 0].Value = 1000;
+                grd[11, 0].Value = "NO";
+                grd[17, 0].Value = "1";
+                Ctl<Button>(reg, "CmdSave").PerformClick();
+                Assert.Equal("1000", Con.ExecuteResult("Select nAmt from tblpurunregister where nCodeNo=" + Client + " and cTableID='PURREGVATGOODS' and nPeriod=4"));
+                reg.Close();
+
+                Activate(frm);
+                Assert.Equal(1000, ClsCommon.val(Text(frm, "TxtPurRegiDealer")));
+                Assert.Equal(200, ClsCommon.val(Text(frm, "TxtRPur")));
+                Assert.Equal(1000, ClsCommon.val(Text(frm, "TxtTotalPurVAT")));
             }
             finally { CloseAll(); }
         }
