@@ -179,5 +179,16 @@ namespace CylaVik.Tests
             Program.nPeriod = Period;
             Assert.Equal(Expected, new ClsCommon().IsValidPeriodDate(Date, false));
         }
+
+        [Fact]
+        public void IsValidPeriodDate_tells_the_user_the_bounds_of_the_period()
+        {
+            Program.cFinYear = "2012";
+            Program.nPeriod = 13;
+            bool ok = true;
+            var Shown = TestDb.AnswerMessageBoxes(() => ok = new ClsCommon().IsValidPeriodDate("01/07/2012"));
+            Assert.False(ok);
+            Assert.Equal(new[] { "Date must be within the return period 01/04/2012 to 30/06/2012." }, Shown);
+        }
     }
 }

@@ -24,7 +24,7 @@ namespace CYLAVIK.Classes
                     {
                         if (str[i].ToUpper().Substring(0, 5) == "UPVAT")
                         {
-                            s = str[i].ToUpper();
+                            s = str[i];
                             break;
                         }
                     }

@@ -33,11 +33,11 @@ namespace CYLAVIK.Forms
             StartPosition = FormStartPosition.CenterScreen;
             Show();
             lblStatus.Text = "Checking settings...";
-            Refresh();
+            Application.DoEvents();
             if (new LanSetting().CheckLanSetting())
             {
                 lblStatus.Text = "Preparing database...";
-                Refresh();
+                Application.DoEvents();
                 new clsDataBase().CreatDB();
             }
         }
