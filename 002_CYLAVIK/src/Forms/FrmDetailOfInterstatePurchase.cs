@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using KDKWIN;
-using KDKWordNet;
 
 namespace CYLAVIK.Forms
 {

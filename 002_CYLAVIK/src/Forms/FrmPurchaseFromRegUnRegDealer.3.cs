@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using System.Data.SqlClient;
 using Microsoft.Win32;
-using KDKWordNet;
 using System.Data.OleDb;
 
 #endregion
