@@ -12,10 +12,13 @@ namespace CYLAVIK
     /// The program's one way to its MySQL data. new DbConnection() opens the server, database,
     /// user, password and port of Program.LenString (the config.lan line
     /// UPVAT,database,user,server,datapath,1,password,port); the 5-argument form names them.
-    /// Errors of a statement are thrown to the caller.
+    /// Errors of a statement are thrown to the caller. All DbConnections to the same server and
+    /// database share one open session (the program runs on one thread), so the hundreds of
+    /// instances the forms create never exhaust the server's connections.
     /// </summary>
     public class DbConnection
     {
+        private static readonly System.Collections.Generic.Dictionary<string, MySqlConnection> Open_ = new System.Collections.Generic.Dictionary<string, MySqlConnection>();
         private MySqlConnection oConn;
 
         public DbConnection()
@@ -43,7 +46,10 @@ namespace CYLAVIK
             cs.ConvertZeroDateTime = true;
             cs.CharacterSet = "utf8mb4";
             cs.DefaultCommandTimeout = 0;
-            oConn = new MySqlConnection(cs.ConnectionString);
+            if (!Open_.TryGetValue(cs.ConnectionString, out oConn))
+                Open_[cs.ConnectionString] = oConn = new MySqlConnection(cs.ConnectionString);
+            else if (oConn.State == ConnectionState.Open)
+                oConn.ChangeDatabase(Database); // the database may have been dropped and made again since
         }
 
         private MySqlCommand Command(string sql)
