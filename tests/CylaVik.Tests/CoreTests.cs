@@ -53,10 +53,10 @@ namespace CylaVik.Tests
             wb.CreateSheet("Other").CreateRow(0).CreateCell(0).SetCellValue("x");
             ISheet sh = wb.CreateSheet("Sale Within state");
             string[][] Rows = {
-                new[] { "Name of Commodity", "Type of Goods", "Gross Amount", "Month*" },
-                new[] { "Cement", "VAT", "1000.5", "April" },
-                new[] { "", "VAT", "20", "May" },
-                new[] { "Sugar", "NVAT", "300", "" } };
+                new[] { "Name of Commodity", "Type of Goods", "Gross Amount", "Month*", "sale 4.50%", "Non Taxable Charges", "Non Taxable Charges" },
+                new[] { "Cement", "VAT", "1000.5", "April", "45", "1", "2" },
+                new[] { "", "VAT", "20", "May", "", "", "" },
+                new[] { "Sugar", "NVAT", "300", "", "", "", "" } };
             for (int r = 0; r < Rows.Length; r++)
                 for (int c = 0; c < Rows[r].Length; c++)
                     if (Rows[r][c] != "")
@@ -71,6 +71,7 @@ namespace CylaVik.Tests
             DataTable dt = Con.OpenExcelSheet(File, "Sale Within state", "where `name of commodity`<>'' and `Type of Goods`<>''");
             Assert.Equal(new[] { "Cement", "Sugar" }, new[] { dt.Rows[0]["Name of Commodity"], dt.Rows[1]["Name of Commodity"] });
             Assert.Equal(1000.5, ClsCommon.val(dt.Rows[0]["Gross Amount"].ToString()));
+            Assert.Equal(new object[] { "45", "1", "2" }, new[] { dt.Rows[0]["sale 4#50%"], dt.Rows[0]["Non Taxable Charges"], dt.Rows[0]["Non Taxable Charges1"] });
             dt = Con.OpenExcelSheet(File, "Sale Within state", "where `Month*`<>Null  and `Gross Amount` <> Null");
             Assert.Equal(2, dt.Rows.Count);
             Assert.Equal("May", dt.Rows[1]["Month*"]);

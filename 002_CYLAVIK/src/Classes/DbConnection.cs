@@ -120,12 +120,17 @@ namespace CYLAVIK
                 if (head == null)
                     return dt;
                 int nCols = head.LastCellNum;
+                // Column names as the sheet drivers give them: '.' becomes '#' ("sale 4.50%" is
+                // "sale 4#50%"), a repeated name gets 1, 2, ... added, a blank one is F<column>.
                 for (int c = 0; c < nCols; c++)
                 {
-                    string name = CellText(head.GetCell(c)).Trim();
-                    if (name == "" || dt.Columns.Contains(name))
+                    string name = CellText(head.GetCell(c)).Trim().Replace('.', '#');
+                    if (name == "")
                         name = "F" + (c + 1);
-                    dt.Columns.Add(name, typeof(string));
+                    string unique = name;
+                    for (int n = 1; dt.Columns.Contains(unique); n++)
+                        unique = name + n;
+                    dt.Columns.Add(unique, typeof(string));
                 }
                 for (int r = sh.FirstRowNum + 1; r <= sh.LastRowNum; r++)
                 {
