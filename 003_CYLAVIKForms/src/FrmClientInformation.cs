@@ -12,6 +12,7 @@ namespace CYLAVIK.Forms
     public partial class FrmClientInformation : Form
     {
 
+#if false // kept out of the build: FrmClientInformation.cs (002) declares these members in their newer form
         private System.ComponentModel.IContainer components = null;
         private DbConnection Con = new DbConnection();
 
@@ -64,6 +65,7 @@ namespace CYLAVIK.Forms
             this.FillGridData(false);
             SetButton(false, 0);
         }
+#endif
 
         private void FillGridData(bool Refresh)
         {
@@ -243,7 +245,7 @@ namespace CYLAVIK.Forms
                     txtcDesc.Text = dt.Rows[0]["cCHDes"].ToString();
                     txtChaNo.Text = dt.Rows[0]["cCHNo"].ToString();
                     txtChDate.Text = dt.Rows[0]["cCHDate"].ToString();
-                    txtBankName.Text = dt.Rows[0]["cCHBankName"].ToString();
+                    cmbBankName.Text = dt.Rows[0]["cCHBankName"].ToString();
                     txtBranchName.Text = dt.Rows[0]["cCHBranch"].ToString();
                     txtRegFee.Text = dt.Rows[0]["nCHRegFee"].ToString();
                     txtLateFee.Text = dt.Rows[0]["nCHLateFee"].ToString();
@@ -263,7 +265,7 @@ namespace CYLAVIK.Forms
                     txtcDesc.Text = "";
                     txtChaNo.Text = "";
                     txtChDate.Text = "";
-                    txtBankName.Text = "";
+                    cmbBankName.Text = "";
                     txtBranchName.Text = "";
                     txtRegFee.Text = "";
                     txtLateFee.Text = "";
@@ -638,6 +640,7 @@ namespace CYLAVIK.Forms
             }
         }
 
+#if false // kept out of the build: FrmClientInformation.2.cs (002) holds the newer SetButton (also toggles grpboxExceptUP)
         /// <summary>
         /// cVal true means entering edit mode. ButtonNo 0 is the initial browse state, 1 is New or
         /// Save, and 2 is Edit or Update. On detail tasks only cVal matters, and the buttons always
@@ -728,6 +731,7 @@ namespace CYLAVIK.Forms
                     smartExplorerTaskPane.Enabled = !tableLayoutPanel1.Enabled;
                 }
             }
+#endif
         }
     }
 }
