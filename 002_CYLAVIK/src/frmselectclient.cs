@@ -27,8 +27,8 @@ namespace CYLAVIK
             private DataGridView GrdClientList;
             private TableLayoutPanel tableLayoutPanel1;
             private TableLayoutPanel tbp3;
-            private GALNELIOText txtClientCode;
-            private GALNELIOText txtclientName;
+            private KDKText txtClientCode;
+            private KDKText txtclientName;
             private DbConnection Con = new DbConnection();
             private IContainer components = null;
 
@@ -262,8 +262,8 @@ namespace CYLAVIK
                 this.CmdExit = new Button();
                 this.CmdSelect = new Button();
                 this.GrdClientList = new DataGridView();
-                this.txtClientCode = new GALNELIOText();
-                this.txtclientName = new GALNELIOText();
+                this.txtClientCode = new KDKText();
+                this.txtclientName = new KDKText();
                 this.groupBox1.SuspendLayout();
                 this.tableLayoutPanel1.SuspendLayout();
                 ((ISupportInitialize)this.GrdClientList).BeginInit();
