@@ -731,7 +731,7 @@ namespace CYLAVIK.Forms
                     smartExplorerTaskPane.Enabled = !tableLayoutPanel1.Enabled;
                 }
             }
-#endif
         }
+#endif
     }
 }

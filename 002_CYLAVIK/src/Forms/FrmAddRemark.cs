@@ -6,8 +6,6 @@ using System.Drawing;
 using Xceed.SmartUI;
 using Xceed.SmartUI.Controls;
 using TXTextControl;
-using Xceed.SmartUI.Controls.GridControl;
-using Xceed.SmartUI.Controls.MaskedEdit;
 
 namespace CYLAVIK.Forms
 {

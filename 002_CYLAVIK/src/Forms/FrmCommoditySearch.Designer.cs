@@ -13,13 +13,13 @@ namespace CYLAVIK.Forms
         public static string vTypeC;
         private int vRecID = 0;
         private System.Windows.Forms.DataGridView DGrid;
-        private GALNELIOText TEXT1;
-        private GALNELIOText TEXT2;
+        private KDKText TEXT1;
+        private KDKText TEXT2;
         private System.Windows.Forms.Label lblHSNCode;
         private System.Windows.Forms.Label lblCommodityName;
         private System.Windows.Forms.DataGridView GrdCommoditySearch;
-        private GALNELIOText txtCommSearch;
-        private GALNELIOText txtHsnCode;
+        private KDKText txtCommSearch;
+        private KDKText txtHsnCode;
         private System.Windows.Forms.Button cmdcancel;
         private System.Windows.Forms.Button Cmdselect;
         private DbConnection Con = new DbConnection();
@@ -35,7 +35,7 @@ namespace CYLAVIK.Forms
             DGrid = dt;
         }
 
-        public FrmCommoditySearch(GALNELIOText T1, GALNELIOText T2)
+        public FrmCommoditySearch(KDKText T1, KDKText T2)
         {
             InitializeComponent();
             TEXT1 = T1;
@@ -270,8 +270,8 @@ namespace CYLAVIK.Forms
             this.GrdCommoditySearch = new System.Windows.Forms.DataGridView();
             this.cmdcancel = new System.Windows.Forms.Button();
             this.Cmdselect = new System.Windows.Forms.Button();
-            this.txtHsnCode = new global::CYLAVIK.Forms.GALNELIOText();
-            this.txtCommSearch = new global::CYLAVIK.Forms.GALNELIOText();
+            this.txtHsnCode = new global::CYLAVIK.KDKText();
+            this.txtCommSearch = new global::CYLAVIK.KDKText();
             ((System.ComponentModel.ISupportInitialize)(this.GrdCommoditySearch)).BeginInit();
             this.SuspendLayout();
             // 
@@ -341,7 +341,7 @@ namespace CYLAVIK.Forms
             this.txtHsnCode.ReadOnly = false;
             this.txtHsnCode.Size = new System.Drawing.Size(122, 20);
             this.txtHsnCode.TabIndex = 0;
-            this.txtHsnCode.TextType = global::CYLAVIK.Forms.enTextType.typText;
+            this.txtHsnCode.TextType = global::CYLAVIK.enTextType.typText;
             this.txtHsnCode.TextValue = "";
             this.txtHsnCode.Load += new System.EventHandler(this.txtHsnCode_Load);
             this.txtHsnCode.Change += new System.EventHandler(this.txtHsnCode_Change);
@@ -358,7 +358,7 @@ namespace CYLAVIK.Forms
             this.txtCommSearch.ReadOnly = false;
             this.txtCommSearch.Size = new System.Drawing.Size(302, 20);
             this.txtCommSearch.TabIndex = 1;
-            this.txtCommSearch.TextType = global::CYLAVIK.Forms.enTextType.typText;
+            this.txtCommSearch.TextType = global::CYLAVIK.enTextType.typText;
             this.txtCommSearch.TextValue = "";
             this.txtCommSearch.Change += new System.EventHandler(this.txtCommSearch_Change);
             // 

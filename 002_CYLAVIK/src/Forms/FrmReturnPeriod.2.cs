@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Xceed.SmartUI.Controls.ButtonStrip;
-using Xceed.SmartUI.Controls.Command;
 using Xceed.SmartUI;
 
 namespace CYLAVIK.Forms {

@@ -1,9 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using DBase;
-using cn;
-using MyGeneration;
 using KDKWIN;
 using Microsoft.Office.Interop.Excel;
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using KTDirectory = System.IO.Directory;
 using KTFile = System.IO.File;
 using Microsoft.VisualBasic;
-using CYLAVIK.Utility;
 using Microsoft.VisualBasic.CompilerServices;
 
 namespace CYLAVIK.Forms
