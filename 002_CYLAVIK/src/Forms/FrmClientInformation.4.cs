@@ -143,9 +143,9 @@ namespace CYLAVIK.Forms
             else if (Var == "taskRegistration")
             {
                 Con.Execute("delete from tblregistration where nCodeNo=" + ClientCode);
-                SqlSave("tblregistration", new[] { "nCodeNo", "nAppID", "nRegType", "cOtherType", "cIName", "cIStatus", "cITINNo", "cIFirmName", "CIAddress", "nIsJWDone", "nIsJWOuts", "cCHDes", "cCHNo", "cCHDate", "cCHBankName", "cCHBranch", "nCHRegFee", "nCHLateFee" },
+                SqlSave("tblregistration", new[] { "nCodeNo", "nAppID", "nRegType", "cOtherType", "cIName", "cIStatus", "cITINNo", "cIFirmName", "CIAddress", "nIsJWDone", "nIsJWOuts", "cCHDes", "cCHNo", "cCHDate", "cCHBankName", "cCHBranch", "nCHRegFee", "nCHLateFee", "nWACST" },
                     new[] { ClientCode.ToString(), ClsCommon.val(CmbSelectApp.SelectedValue + "").ToString(), OptOther.Checked ? "2" : (OptPermanent.Checked ? "1" : "0"), SqlText(TxtOther.Text), SqlText(TxtName.Text), SqlText(CmbRegStatus.Text), SqlText(TxtRegTinNo.Text), SqlText(TxtFirmName.Text), SqlText(TxtRegAddress.Text),
-                        CmbJobWorkToDone.Text == "YES" ? "1" : "0", CmbJobWorkToOutsourced.Text == "YES" ? "1" : "0", SqlText(txtcDesc.Text), SqlText(txtChaNo.Text), SqlText(txtChDate.Text), SqlText(cmbBankName.Text), SqlText(txtBranchName.Text), ClsCommon.val(txtRegFee.Text).ToString(), ClsCommon.val(txtLateFee.Text).ToString() }, "");
+                        CmbJobWorkToDone.Text == "YES" ? "1" : "0", CmbJobWorkToOutsourced.Text == "YES" ? "1" : "0", SqlText(txtcDesc.Text), SqlText(txtChaNo.Text), SqlText(txtChDate.Text), SqlText(cmbBankName.Text), SqlText(txtBranchName.Text), ClsCommon.val(txtRegFee.Text).ToString(), ClsCommon.val(txtLateFee.Text).ToString(), ChkWCST.Checked ? "1" : "0" }, "");
             }
             else if (Var == "taskChangeBusiness")
             {

@@ -73,7 +73,6 @@ namespace CYLAVIK.Forms
             this.ChkTRGoods = new System.Windows.Forms.CheckBox();
             this.ChkExporter = new System.Windows.Forms.CheckBox();
             this.ChkOther = new System.Windows.Forms.CheckBox();
-            this.ChkWCST = new System.Windows.Forms.CheckBox();
             this.TxtBussOther = new KDKText();
             this.TxtBABrief = new KDKText();
             this.TxtDateOfCommOfBusiness = new KDKText();
@@ -114,6 +113,7 @@ namespace CYLAVIK.Forms
             this.CmdOwnerdetail = new System.Windows.Forms.Button();
             this.CmdRegUnderAct = new System.Windows.Forms.Button();
             this.cmdChallan = new System.Windows.Forms.Button();
+            this.ChkWCST = new System.Windows.Forms.CheckBox();
             this.TxtDate = new KDKText();
             this.ChkA = new System.Windows.Forms.CheckBox();
             this.ChkB = new System.Windows.Forms.CheckBox();
@@ -509,11 +509,6 @@ namespace CYLAVIK.Forms
             this.ChkOther.Name = "ChkOther";
             this.ChkOther.Size = new System.Drawing.Size(185, 22);
             this.ChkOther.Text = "Other";
-            // ChkWCST
-            this.ChkWCST.Location = new System.Drawing.Point(390, 93);
-            this.ChkWCST.Name = "ChkWCST";
-            this.ChkWCST.Size = new System.Drawing.Size(185, 22);
-            this.ChkWCST.Text = "Works Contract under CST";
             this.ChkWSeller.Click += new System.EventHandler(this.ChkWSeller_Click);
             this.ChkRetail.Click += new System.EventHandler(this.ChkWSeller_Click);
             this.ChkManufacturer.Click += new System.EventHandler(this.ChkWSeller_Click);
@@ -526,7 +521,6 @@ namespace CYLAVIK.Forms
             this.ChkOther.Click += new System.EventHandler(this.ChkWSeller_Click);
             this.ChkOther.CheckedChanged += new System.EventHandler(this.ChkOther_CheckedChanged);
             this.ChkManufacturer.CheckedChanged += new System.EventHandler(this.ChkManufacturer_CheckedChanged);
-            this.ChkWCST.CheckedChanged += new System.EventHandler(this.ChkWCST_CheckedChanged);
             this.GrpBusDetail.Controls.Add(new System.Windows.Forms.Label { Text = "Other (specify)", Location = new System.Drawing.Point(10, 131), Size = new System.Drawing.Size(180, 18) });
             // TxtBussOther
             this.TxtBussOther.Location = new System.Drawing.Point(190, 128);
@@ -777,6 +771,12 @@ namespace CYLAVIK.Forms
             this.cmdChallan.Size = new System.Drawing.Size(180, 28);
             this.cmdChallan.Text = "Challan";
             this.cmdChallan.Click += new System.EventHandler(this.cmdChallan_Click);
+            // ChkWCST
+            this.ChkWCST.Location = new System.Drawing.Point(10, 352);
+            this.ChkWCST.Name = "ChkWCST";
+            this.ChkWCST.Size = new System.Drawing.Size(370, 22);
+            this.ChkWCST.Text = "Whether applying for CST Registration";
+            this.ChkWCST.CheckedChanged += new System.EventHandler(this.ChkWCST_CheckedChanged);
             this.GrpChangeBusi.Controls.Add(new System.Windows.Forms.Label { Text = "Date of Event", Location = new System.Drawing.Point(10, 23), Size = new System.Drawing.Size(130, 18) });
             // TxtDate
             this.TxtDate.Location = new System.Drawing.Point(140, 20);
@@ -889,7 +889,6 @@ namespace CYLAVIK.Forms
             this.GrpBusDetail.Controls.Add(this.ChkTRGoods);
             this.GrpBusDetail.Controls.Add(this.ChkExporter);
             this.GrpBusDetail.Controls.Add(this.ChkOther);
-            this.GrpBusDetail.Controls.Add(this.ChkWCST);
             this.GrpBusDetail.Controls.Add(this.TxtBussOther);
             this.GrpBusDetail.Controls.Add(this.TxtBABrief);
             this.GrpBusDetail.Controls.Add(this.TxtDateOfCommOfBusiness);
@@ -930,6 +929,7 @@ namespace CYLAVIK.Forms
             this.GrpReg.Controls.Add(this.CmdOwnerdetail);
             this.GrpReg.Controls.Add(this.CmdRegUnderAct);
             this.GrpReg.Controls.Add(this.cmdChallan);
+            this.GrpReg.Controls.Add(this.ChkWCST);
             this.GrpChangeBusi.Controls.Add(this.TxtDate);
             this.GrpChangeBusi.Controls.Add(this.ChkA);
             this.GrpChangeBusi.Controls.Add(this.ChkB);
