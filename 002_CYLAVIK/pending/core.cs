@@ -16,9 +16,6 @@ namespace CYLAVIK.Forms
         public void CheckRegistration() { }
     }
 
-    public class FrmCustomerInfo : Form
-    {
-    }
 }
 
 namespace CYLAVIK.BackupRestore
@@ -27,6 +24,7 @@ namespace CYLAVIK.BackupRestore
     {
         public void DeleteFiles(string Dir, string Pattern) { }
         public bool GetFullBackup(string Dir, ProgressBar Pr) { return false; }
+        public void DeleteClient(DbConnection Con, string CodeNo, ProgressBar Pr) { }
     }
 
     public class ClsZip

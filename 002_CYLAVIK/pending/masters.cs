@@ -1,4 +1,4 @@
-// TEMPORARY placeholders until FrmEFiling24 (part efiling), ClsBackupRestore (part tools), ClsChangeBusi/ClsFormIA (part reports) and ClsAuditReport (part audit) land; delete then.
+// TEMPORARY placeholders until FrmEFiling24 and the Excel stand-in (part efiling), ClsChangeBusi/ClsFormIA/ClsCommon.StartKDKWord (part reports) and ClsAuditReport (part audit) land; delete then.
 using System.Windows.Forms;
 
 namespace CYLAVIK.Forms
@@ -6,14 +6,6 @@ namespace CYLAVIK.Forms
     public class FrmEFiling24 : Form
     {
         public RadioButton rdbOnlineReg, rdbForm7;
-    }
-}
-
-namespace CYLAVIK.BackupRestore
-{
-    public class ClsBackupRestore
-    {
-        public void DeleteClient(DbConnection con, string codeNo, ProgressBar bar) { }
     }
 }
 
@@ -32,4 +24,16 @@ namespace CYLAVIK
     internal partial class ClsAuditReport
     {
     }
+
+    public partial class ClsCommon
+    {
+        public static KDKWord.KDKWord StartKDKWord() { return null; }
+        public static KDKWord.KDKWord StartKDKWord(string cPath) { return null; }
+    }
+}
+
+// FrmClientInformation.2.cs and FrmReturnPeriod.3.cs import the Excel interop namespace (the
+// efiling part's stand-in) without using it.
+namespace Microsoft.Office.Interop.Excel
+{
 }
