@@ -3,21 +3,7 @@ using System.Windows.Forms;
 
 namespace CYLAVIK.Forms
 {
-    public class FrmDtlCustomerSupplier : Form
-    {
-        public static string vType;
-        public FrmDtlCustomerSupplier() { }
-        public FrmDtlCustomerSupplier(ComboBox target) { }
-    }
 
-    public class FrmCommodityDetail : Form
-    {
-        public FrmCommodityDetail(ComboBox target) { }
-    }
-
-    public class FrmCommdityMapping : Form
-    {
-    }
 }
 
 namespace CYLAVIK
