@@ -6,7 +6,6 @@ using System.Data.OleDb;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.IO.Ports;
-using Xceed.SmartUI.Controls.ProgressControls;
 using KDKWIN;
 
 

@@ -10,8 +10,6 @@ using System.IO;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Xml;
 using System.Data.OleDb;
-using iTextSharp.text.pdf;
-using iTextSharp.text;
 
 
 #endregion
