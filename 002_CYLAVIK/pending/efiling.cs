@@ -1,4 +1,4 @@
-// TEMPORARY placeholders until ClsPurchaseSale (part retdetail), ClsCompTax and ClsConFormXXIV (part reports), ClsAuditReport (part audit) land; delete then.
+// TEMPORARY placeholders until ClsPurchaseSale (part retdetail), ClsCompTax, ClsConFormXXIV, ClsFormXXIV, ClsConForm1 and ClsConFormXXVI (part reports), ClsAuditReport (part audit) land; delete then.
 using System;
 
 namespace CYLAVIK
@@ -86,6 +86,28 @@ namespace CYLAVIK
         public double ConsignmentSale(string WhereString) { return 0; }
         public double AnyOtherSaleAmountNonVAT(string WhereString) { return 0; }
         public double AdjustValue(string WhereString) { return 0; }
+    }
+
+    class ClsFormXXIV
+    {
+        public double PurchExmptGoods() { return 0; }
+        public double PurchNonExmptGoods() { return 0; }
+        public double OtherPurch() { return 0; }
+        public double OtherNonPurch() { return 0; }
+        public double TurnOverSaleExGoodsVAT() { return 0; }
+        public double InterStateSaleAgWithFormC() { return 0; }
+        public double InterStateSaleAgWithoutFormC() { return 0; }
+        public double ConsignmentSale() { return 0; }
+        public double AnyOtherSaleAmountNonVAT() { return 0; }
+        public double AdjustValue() { return 0; }
+    }
+
+    class ClsConForm1
+    {
+    }
+
+    partial class ClsConFormXXVI
+    {
     }
 
     partial class ClsAuditReport
