@@ -18,7 +18,7 @@ namespace Microsoft.Office.Interop.Excel
 
         public void SaveCopyAs(object Filename)
         {
-            using (FileStream fs = new FileStream(Filename.ToString(), FileMode.Create, FileAccess.Write))
+            using (FileStream fs = new FileStream(Filename.ToString().Replace('\\', Path.DirectorySeparatorChar), FileMode.Create, FileAccess.Write))
                 Book.Write(fs, true);
         }
 

@@ -10,10 +10,11 @@ namespace Microsoft.Office.Interop.Excel
         private readonly List<Workbook> open = new List<Workbook>();
 
         // A new workbook based on the template: the template file itself is left unchanged.
+        // Paths written with \ (as on Windows) are taken with this system's separator.
         public Workbook Add(object Template)
         {
             HSSFWorkbook book;
-            using (FileStream fs = new FileStream(Template.ToString(), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (FileStream fs = new FileStream(Template.ToString().Replace('\\', Path.DirectorySeparatorChar), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 book = new HSSFWorkbook(fs);
             Workbook wb = new Workbook(book);
             open.Add(wb);

@@ -413,9 +413,9 @@ namespace CYLAVIK.Forms
                     vStr = vStr + "\\" + vArr[vInd];
                 }
 
-                if (!Directory.Exists(vStr))
+                if (!Directory.Exists(vStr.Replace('\\', Path.DirectorySeparatorChar)))
                 {
-                    Directory.CreateDirectory(vStr);
+                    Directory.CreateDirectory(vStr.Replace('\\', Path.DirectorySeparatorChar));
                 }
             }
         }

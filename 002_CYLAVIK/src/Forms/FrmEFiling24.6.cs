@@ -224,7 +224,7 @@ namespace CYLAVIK.Forms
                 }
                 else if (OptNewFrom24.Checked)
                 {
-                    Interaction.Shell(System.Windows.Forms.Application.StartupPath + "\\TooltoCheck\\RETURNDETAIL\\ReturnForm24.exe", AppWinStyle.NormalFocus, true, 1);
+                    Interaction.Shell((System.Windows.Forms.Application.StartupPath + "\\TooltoCheck\\RETURNDETAIL\\ReturnForm24.exe").Replace('\\', System.IO.Path.DirectorySeparatorChar), AppWinStyle.NormalFocus, true, 1);
                 }
                 else
                 {

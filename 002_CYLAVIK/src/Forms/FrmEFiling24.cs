@@ -98,7 +98,8 @@ namespace CYLAVIK.Forms
 
                 // Templates are read from the Excel folder under the data path. The trailing
                 // backslash is required because template names are appended directly.
-                string CTPath = Program.vDataPath + @"\Excel\";
+                // The paths are written with \ ; Replace turns it into this system's separator.
+                string CTPath = (Program.vDataPath + @"\Excel\").Replace('\\', Path.DirectorySeparatorChar);
 
                 LBLPROGRESS.Text = "Creating location of target...";
                 LBLPROGRESS.Refresh();
@@ -114,7 +115,7 @@ namespace CYLAVIK.Forms
                         LBLPROGRESS.Text = "Generating 24C Main File...";
                         LBLPROGRESS.Refresh();
 
-                        vFilePath = txtFolderName.Text + @"\Form24MainForm.xls";
+                        vFilePath = (txtFolderName.Text + @"\Form24MainForm.xls").Replace('\\', Path.DirectorySeparatorChar);
 
                         // Each generator returns true on failure. The click handler then returns
                         // at once, so the remaining sections are skipped and the progress label
@@ -128,7 +129,7 @@ namespace CYLAVIK.Forms
                         LBLPROGRESS.Text = "Generating 24C AnnexureAB File...";
                         LBLPROGRESS.Refresh();
 
-                        vFilePath = txtFolderName.Text + @"\Form24AnnexureAB.xls";
+                        vFilePath = (txtFolderName.Text + @"\Form24AnnexureAB.xls").Replace('\\', Path.DirectorySeparatorChar);
                         bool returnResult = this.Form24AnnexureAB(vFilePath, CTPath);
                         if (returnResult == true)
                             return;
@@ -139,7 +140,7 @@ namespace CYLAVIK.Forms
                         LBLPROGRESS.Text = "Generating 24C Bank Detail File...";
                         LBLPROGRESS.Refresh();
 
-                        vFilePath = txtFolderName.Text + @"\Form24BankDetail.xls";
+                        vFilePath = (txtFolderName.Text + @"\Form24BankDetail.xls").Replace('\\', Path.DirectorySeparatorChar);
 
                         bool returnResult = this.Form24BankDetail(vFilePath, CTPath);
 
@@ -152,7 +153,7 @@ namespace CYLAVIK.Forms
 
                         LBLPROGRESS.Text = "Generating 24C Tax Details File...";
                         LBLPROGRESS.Refresh();
-                        vFilePath = txtFolderName.Text + @"\Form24TaxDetail.xls";
+                        vFilePath = (txtFolderName.Text + @"\Form24TaxDetail.xls").Replace('\\', Path.DirectorySeparatorChar);
                         bool returnResult = this.Form24TaxDetail(vFilePath, CTPath);
 
                         if (returnResult == true)
@@ -164,7 +165,7 @@ namespace CYLAVIK.Forms
                         LBLPROGRESS.Text = "Generating 24C VAT Non VAT File...";
                         LBLPROGRESS.Refresh();
 
-                        vFilePath = txtFolderName.Text + @"\Form24VatNonVat.xls";
+                        vFilePath = (txtFolderName.Text + @"\Form24VatNonVat.xls").Replace('\\', Path.DirectorySeparatorChar);
                         bool returnResult = this.Form24VatNonVat(vFilePath, CTPath);
 
                         if (returnResult == true)
@@ -179,7 +180,7 @@ namespace CYLAVIK.Forms
 						LBLPROGRESS.Text = "Generating CST Main File...";
 						LBLPROGRESS.Refresh();
 
-						vFilePath = txtFolderName.Text + @"\FormCST.xls";
+						vFilePath = (txtFolderName.Text + @"\FormCST.xls").Replace('\\', Path.DirectorySeparatorChar);
 
 						bool returnResult = NewCST(vFilePath, CTPath);
                         if (returnResult == true)
@@ -194,7 +195,7 @@ namespace CYLAVIK.Forms
                         ClseFile24 Ob24CC = new ClseFile24();
                         LBLPROGRESS.Text = "Generating 24 (New)  File...";
                         LBLPROGRESS.Refresh();
-                        vFilePath = txtFolderName.Text + @"\ReturnForm24.xls";
+                        vFilePath = (txtFolderName.Text + @"\ReturnForm24.xls").Replace('\\', Path.DirectorySeparatorChar);
                         bool returnResult = Ob24CC.NEWFORM24(vFilePath, CTPath);
                         if (returnResult == true)
                             return;
