@@ -1,4 +1,4 @@
-// TEMPORARY placeholders until ClsPurchaseSale (part retdetail), ClsCompTax, ClsConFormXXIV, ClsFormXXIV, ClsConForm1 and ClsConFormXXVI (part reports), ClsAuditReport (part audit) land; delete then.
+// TEMPORARY placeholders until ClsPurchaseSale (part retdetail), ClsCompTax, ClsConFormXXIV, ClsFormXXIV, ClsConForm1 and ClsConFormXXVI (part reports), ClsAuditReport (part audit), ClsCommon.StartKDKWord (part reports) land; delete then.
 using System;
 
 namespace CYLAVIK
@@ -112,5 +112,10 @@ namespace CYLAVIK
 
     partial class ClsAuditReport
     {
+    }
+
+    public partial class ClsCommon
+    {
+        public static KDKWord.KDKWord StartKDKWord(string Template) { return null; }
     }
 }

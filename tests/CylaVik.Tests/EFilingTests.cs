@@ -17,13 +17,11 @@ using Xunit;
 namespace CylaVik.Tests
 {
     // The e-filing workbooks, the Tally import and the law library, run through their forms.
-    [Collection("Database")]
     public class EFilingTests : IDisposable
     {
         const string SettingApp = @"GALNELIO Software\Zen UP VAT";
         readonly string outDir;
         readonly string savedCount;
-        readonly List<string> boxes = new List<string>();
 
         public EFilingTests()
         {
@@ -53,28 +51,11 @@ namespace CylaVik.Tests
             form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
         }
 
-        // Runs a job whose end shows a message box: a timer closes each box and keeps its text.
+        List<string> boxes = new List<string>();
+
         void Run(Action job)
         {
-            var timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    if (f.Modal && f.GetType().Name.Contains("MessageBox"))
-                    {
-                        string text = f.Text;
-                        foreach (Control c in f.Controls)
-                            text += "|" + c.Text;
-                        boxes.Add(text);
-                        f.Close();
-                        break;
-                    }
-                }
-            };
-            timer.Start();
-            try { job(); }
-            finally { timer.Stop(); timer.Dispose(); }
+            boxes.AddRange(TestDb.AnswerMessageBoxes(job));
         }
 
         static ISheet Sheet(string file, int index)
@@ -178,24 +159,12 @@ namespace CylaVik.Tests
         }
     }
 
-    // A test database of this file's own, made by the program's own CreatDB.
+    // The client and period the e-filing tests work on, in the shared test database.
     static class EFilingDb
     {
-        static bool made;
-
         public static void Open()
         {
-            string db = Environment.GetEnvironmentVariable("CYLAVIK_TEST_DB") ?? "UPVAT_TEST";
-            string dataPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
-            Program.LenString = "UPVAT," + db + ",galnelio,localhost," + dataPath + ",1,,3306";
-            Program.vDataPath = dataPath;
-            if (!made)
-            {
-                new DbConnection("localhost", "mysql", "galnelio", "", "3306").Execute("Create database if not exists " + db);
-                new DbConnection("localhost", "mysql", "galnelio", "", "3306").Execute("Create database if not exists ZenUtility");
-                new clsDataBase().CreatDB();
-                made = true;
-            }
+            TestDb.Init();
             if (Program.Fm == null)
                 Program.Fm = new MDIMain();
             Program.nCodeNo = 1;
