@@ -79,6 +79,220 @@ namespace CylaVik.Tests
             return f;
         }
 
+        // A Tally 9 master export (ledgers with their groups and tax classifications) and a
+        // transaction export with one local sale in April 2010.
+        const string TallyMaster = @"<ENVELOPE>
+  <HEADER>
+    <TALLYREQUEST>Import Data</TALLYREQUEST>
+  </HEADER>
+  <BODY>
+    <IMPORTDATA>
+      <REQUESTDESC>
+        <REPORTNAME>All Masters</REPORTNAME>
+      </REQUESTDESC>
+      <REQUESTDATA>
+        <TALLYMESSAGE>
+          <LEDGER NAME=""Sales 12.5%"">
+            <PARENT>Sales Accounts</PARENT>
+            <TAXCLASSIFICATIONNAME>Output VAT @ 12.5%</TAXCLASSIFICATIONNAME>
+          </LEDGER>
+        </TALLYMESSAGE>
+        <TALLYMESSAGE>
+          <LEDGER NAME=""Purchase 4%"">
+            <PARENT>Purchase Accounts</PARENT>
+            <TAXCLASSIFICATIONNAME>Input VAT @ 4%</TAXCLASSIFICATIONNAME>
+          </LEDGER>
+        </TALLYMESSAGE>
+        <TALLYMESSAGE>
+          <LEDGER NAME=""CST Sales"">
+            <PARENT>Sales Accounts</PARENT>
+            <TAXCLASSIFICATIONNAME>Inter-State Sales</TAXCLASSIFICATIONNAME>
+          </LEDGER>
+        </TALLYMESSAGE>
+        <TALLYMESSAGE>
+          <LEDGER NAME=""Input Tax URD"">
+            <PARENT>Duties &amp; Taxes</PARENT>
+            <TAXCLASSIFICATIONNAME>Input VAT on Purchase from URDs</TAXCLASSIFICATIONNAME>
+          </LEDGER>
+        </TALLYMESSAGE>
+        <TALLYMESSAGE>
+          <LEDGER NAME=""Sales Liquor"">
+            <PARENT>Sales Accounts</PARENT>
+            <TAXCLASSIFICATIONNAME>Output Tax @ 21% (Non VATable)</TAXCLASSIFICATIONNAME>
+          </LEDGER>
+        </TALLYMESSAGE>
+        <TALLYMESSAGE>
+          <LEDGER NAME=""Sales Exempt"">
+            <PARENT>Sales Accounts</PARENT>
+            <TAXCLASSIFICATIONNAME>Sales Exempt</TAXCLASSIFICATIONNAME>
+          </LEDGER>
+        </TALLYMESSAGE>
+        <TALLYMESSAGE>
+          <LEDGER NAME=""Cash"">
+            <PARENT>Cash-in-hand</PARENT>
+          </LEDGER>
+        </TALLYMESSAGE>
+      </REQUESTDATA>
+    </IMPORTDATA>
+  </BODY>
+</ENVELOPE>
+";
+
+        const string TallySales = @"<ENVELOPE>
+  <HEADER>
+    <TALLYREQUEST>Import Data</TALLYREQUEST>
+  </HEADER>
+  <BODY>
+    <IMPORTDATA>
+      <REQUESTDESC>
+        <REPORTNAME>Vouchers</REPORTNAME>
+      </REQUESTDESC>
+      <REQUESTDATA>
+        <TALLYMESSAGE>
+          <VOUCHER VCHTYPE=""Sales"" ACTION=""Create"">
+            <DATE>20100415</DATE>
+            <EFFECTIVEDATE>20100415</EFFECTIVEDATE>
+            <REFERENCE>INV-1</REFERENCE>
+            <PARTYNAME>Ram Traders</PARTYNAME>
+            <BASICBUYERSSALESTAXNO>09876543210</BASICBUYERSSALESTAXNO>
+            <ALLINVENTORYENTRIES.LIST>
+              <STOCKITEMNAME>Steel Almirah</STOCKITEMNAME>
+              <ACTUALQTY> 10 Nos</ACTUALQTY>
+            </ALLINVENTORYENTRIES.LIST>
+            <LEDGERENTRIES.LIST>
+              <LEDGERNAME>Sales 12.5%</LEDGERNAME>
+              <TAXCLASSIFICATIONNAME>Output VAT @ 12.5%</TAXCLASSIFICATIONNAME>
+              <VATASSESSABLEVALUE>10000.00</VATASSESSABLEVALUE>
+              <AMOUNT>1250.00</AMOUNT>
+              <BASICRATEOFINVOICETAX.LIST>
+                <BASICRATEOFINVOICETAX>12.5</BASICRATEOFINVOICETAX>
+              </BASICRATEOFINVOICETAX.LIST>
+            </LEDGERENTRIES.LIST>
+          </VOUCHER>
+        </TALLYMESSAGE>
+      </REQUESTDATA>
+    </IMPORTDATA>
+  </BODY>
+</ENVELOPE>
+";
+
+        FrmTallyImport OpenTally(string master, string transactions)
+        {
+            string m = Path.Combine(outDir, "Master.xml"), t = Path.Combine(outDir, "Sales.xml");
+            File.WriteAllText(m, master);
+            File.WriteAllText(t, transactions);
+            var f = new FrmTallyImport();
+            f.Show();
+            Application.DoEvents();
+            Field<KDKText>(f, "TxtMaster").Text = m;
+            Field<KDKText>(f, "TxtTransaction").Text = t;
+            return f;
+        }
+
+        [Fact]
+        public void TallyExport_IsImportedIntoTheLocalSalesRegister()
+        {
+            EFilingDb.Period("2010", 1);
+            var f = OpenTally(TallyMaster, TallySales);
+            try
+            {
+                Run(() => Call(f, "CmdOk_Click", f, EventArgs.Empty));
+                DataGridView grid = Field<DataGridView>(f, "GrdTallyImport");
+                Assert.Equal("Steel Almirah", grid[1, 0].Value);
+                Assert.Equal("INV-1", grid[2, 0].Value);
+                Assert.Equal("15/04/2010", grid[3, 0].Value);
+                Assert.Equal("Ram Traders", grid[6, 0].Value);
+                Run(() => Call(f, "CmdImport_Click", f, EventArgs.Empty));
+            }
+            finally { f.Close(); }
+
+            Assert.Contains(boxes, b => b.Contains("1 Record Import Successfully"));
+            DataTable dt = new DbConnection().Execute("select s.cInvoiceNo, s.cInvoiceDate, s.nGAmount, s.nQty, c.cName, c.cTIN from tblsalestatedetails s join tblcustomer c on c.nRecID = s.nCustomerID where s.nCodeNo=1 and s.nFinYear='2010' and s.nPeriod=1", "S");
+            Assert.Equal(1, dt.Rows.Count);
+            Assert.Equal("INV-1", dt.Rows[0]["cInvoiceNo"].ToString());
+            Assert.Equal(10000, ClsCommon.val(dt.Rows[0]["nGAmount"].ToString()));
+            Assert.Equal(10, ClsCommon.val(dt.Rows[0]["nQty"].ToString()));
+            Assert.Equal("Ram Traders", dt.Rows[0]["cName"].ToString());
+            Assert.Equal("09876543210", dt.Rows[0]["cTIN"].ToString());
+        }
+
+        // How a master ledger is classified from its group and its tax classification.
+        [Theory]
+        [InlineData("Sales 12.5%", "SALE", "LOCAL", "REG", "VAT")]
+        [InlineData("Purchase 4%", "PURCHASE", "LOCAL", "REG", "VAT")]
+        [InlineData("CST Sales", "SALE", "INTERSTATE", "REG", "VAT")]
+        [InlineData("Input Tax URD", "PURCHASE", "LOCAL", "UNREG", "VAT")]
+        [InlineData("Sales Liquor", "SALE", "LOCAL", "REG", "NONVAT")]
+        [InlineData("Sales Exempt", "SALE", "LOCAL", "REG", "EXEMPT")]
+        [InlineData("Cash", null, null, null, null)]
+        public void TallyMasterLedger_IsClassifiedByGroupAndTaxClass(string ledger, string register, string place, string dealer, string goods)
+        {
+            EFilingDb.Period("2010", 1);
+            var f = OpenTally(TallyMaster, TallySales);
+            DataGridView dg;
+            try
+            {
+                Call(f, "GroupMasterSearch", Path.Combine(outDir, "Master.xml"), "", "");
+                dg = Field<DataGridView>(f, "DG");
+                DataGridViewRow row = null;
+                foreach (DataGridViewRow r in dg.Rows)
+                    if ((string)r.Cells[0].Value == ledger)
+                        row = r;
+                if (register == null)
+                {
+                    Assert.Null(row);
+                    return;
+                }
+                Assert.NotNull(row);
+                Assert.Equal(new[] { register, place, dealer, goods }, new[] { row.Cells[3].Value, row.Cells[4].Value, row.Cells[5].Value, row.Cells[6].Value });
+            }
+            finally { f.Close(); }
+        }
+
+        // The documents are opened from the folder of the running program (Application.StartupPath),
+        // which under the test host is not the build output: here the search keeps the sections
+        // whose title holds the words (case aside) and drops those whose document is not there.
+        [Fact]
+        public void Library_SearchKeepsTheSectionsWhoseTitleHoldsTheWords()
+        {
+            EFilingDb.Period("2010", 1);
+            var f = new FrmUPVATLib();
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                Assert.Equal("Acts", Field<ComboBox>(f, "CmbSearch").Text);
+                Field<KDKText>(f, "kdkTextSearch").Text = "definitions";
+                Call(f, "cmdSearch_Click", f, EventArgs.Empty);
+                DataGridView grid = Field<DataGridView>(f, "GrdRulesAct");
+                var found = new List<string>();
+                foreach (DataGridViewRow r in grid.Rows)
+                    if (!r.IsNewRow)
+                        found.Add(r.Cells[0].Value + " " + r.Cells[1].Value);
+                Assert.Equal(new[] { "2 Definitions" }, found);
+            }
+            finally { f.Close(); }
+        }
+
+        // The value cleaning the e-filing XML and the imports' SQL rest on.
+        [Theory]
+        [InlineData("  Ram & Sons <Agra>  ", "Ram &amp; Sons &lt;Agra&gt;")]
+        [InlineData("O'Neil \"Trading\"", "O&apos;Neil &quot;Trading&quot;")]
+        [InlineData(null, "")]
+        public void SetXmlVal_TrimsAndEscapesMarkup(string value, string expected)
+        {
+            Assert.Equal(expected, ClsCommon.SetXmlVal(value));
+        }
+
+        [Theory]
+        [InlineData(" D'Souza ", "D''Souza")]
+        [InlineData("C:\\Tally", "C:\\\\Tally")]
+        [InlineData(null, "")]
+        public void Txt_TrimsAndEscapesForSql(string value, string expected)
+        {
+            Assert.Equal(expected, ClsCommon.Txt(value));
+        }
+
         [Fact]
         public void NewForm24_WritesTheClientsFiguresIntoReturnForm24()
         {
