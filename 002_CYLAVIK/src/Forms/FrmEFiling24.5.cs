@@ -394,12 +394,13 @@ namespace CYLAVIK.Forms
             return vBankCode;
         }
         /// <summary>
-        /// Creates each folder level in turn, starting from the drive segment. Element 0 is kept as
-        /// the root, so a path with no backslash creates nothing.
+        /// Creates each folder level in turn, starting from the drive segment (or the root of a path
+        /// written with /). Element 0 is kept as the root, so a path with no separator creates
+        /// nothing.
         /// </summary>
         private void makeDirectory(string vStr)
         {
-            string[] vArr = vStr.Split('\\');
+            string[] vArr = vStr.Split('\\', '/');
             // The loop starts at 1 because vArr[0] is the drive, for example "C:", which cannot be
             // created.
             for (int vInd = 1; vInd < vArr.LongLength; vInd++)
