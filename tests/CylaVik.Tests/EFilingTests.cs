@@ -216,6 +216,33 @@ namespace CylaVik.Tests
             Assert.Equal("09876543210", dt.Rows[0]["cTIN"].ToString());
         }
 
+        // Tally settings: a changed tag is saved in tblTAGSeeting and the import reads it.
+        [Fact]
+        public void TallySettings_ChangedTagIsSavedAndUsedByTheImport()
+        {
+            EFilingDb.Period("2010", 1);
+            var set = new FrmTAGSeeting();
+            set.Show();
+            Application.DoEvents();
+            DataGridView tags = Field<DataGridView>(set, "GrdSeeting");
+            int row = -1;
+            for (int i = 0; i < tags.Rows.Count; i++)
+                if ((tags.Rows[i].Cells[0].Value + "") == "2")
+                    row = i;
+            tags.Rows[row].Cells[5].Value = "VOUCHERNUMBER";
+            Call(set, "GrdSeeting_CellEndEdit", tags, new DataGridViewCellEventArgs(5, row));
+            Call(set, "CmdUpdate_Click", set, EventArgs.Empty);
+            Assert.Equal("VOUCHERNUMBER", EFilingDb.Result("select cDefaultTag from tblTAGSeeting where nRecID=2 and cTallyVer='VER9'"));
+
+            var f = OpenTally(TallyMaster, TallySales.Replace("REFERENCE>", "VOUCHERNUMBER>"));
+            try
+            {
+                Run(() => Call(f, "CmdOk_Click", f, EventArgs.Empty));
+                Assert.Equal("INV-1", Field<DataGridView>(f, "GrdTallyImport")[2, 0].Value);
+            }
+            finally { f.Close(); }
+        }
+
         // How a master ledger is classified from its group and its tax classification.
         [Theory]
         [InlineData("Sales 12.5%", "SALE", "LOCAL", "REG", "VAT")]
@@ -388,6 +415,7 @@ namespace CylaVik.Tests
             Exec("update tblclientmaster set cTINNO=" + ClsSecurity.GFF("'09123456789'", "") + " where nCodeNo=1");
             foreach (string t in new[] { "tblvatcstpay", "tblsalestatedetails", "tblpurreg" })
                 Exec("delete from " + t + " where nCodeNo=1");
+            Exec("delete from tblTAGSeeting");
         }
 
         public static void Period(string year, short period)

@@ -120,7 +120,8 @@ namespace CYLAVIK.Forms
             // Widths are fractions of the grid width. For example, 0.20 * 591 = 118.2 becomes 118.
             // The fractions add up to more than 1, and column 4 is set to Fill afterwards, so only
             // column 4's share adjusts to the space that is left.
-            GRdTally9.Columns[0].Width = Convert.ToInt16(0.005 * this.GRdTally9.Width);
+            // The hidden serial column gets at least its minimum width (Mono refuses less).
+            GRdTally9.Columns[0].Width = Math.Max(GRdTally9.Columns[0].MinimumWidth, Convert.ToInt16(0.005 * this.GRdTally9.Width));
             GRdTally9.Columns[1].Width = Convert.ToInt16(0.20 * this.GRdTally9.Width);
             GRdTally9.Columns[2].Width = Convert.ToInt16(0.28 * this.GRdTally9.Width);
             GRdTally9.Columns[3].Width = Convert.ToInt16(0.28 * this.GRdTally9.Width);
@@ -212,7 +213,8 @@ namespace CYLAVIK.Forms
             ClsCommon.SetNonSort(GrdSeeting);
             ClsCommon.GrdReadOnlyRow(GrdSeeting, 9, true);
 
-            GrdSeeting.Columns[0].Width = Convert.ToInt16(0.005 * this.GrdSeeting.Width);
+            // The hidden serial column gets at least its minimum width (Mono refuses less).
+            GrdSeeting.Columns[0].Width = Math.Max(GrdSeeting.Columns[0].MinimumWidth, Convert.ToInt16(0.005 * this.GrdSeeting.Width));
             GrdSeeting.Columns[1].Width = Convert.ToInt16(0.20 * this.GrdSeeting.Width);
             GrdSeeting.Columns[2].Width = Convert.ToInt16(0.28 * this.GrdSeeting.Width);
             GrdSeeting.Columns[3].Width = Convert.ToInt16(0.28 * this.GrdSeeting.Width);
