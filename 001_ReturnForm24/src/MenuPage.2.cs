@@ -185,7 +185,7 @@ namespace ReturnForm24
 			bool flag = false;
 			try
 			{
-				System.Net.HttpWebRequest httpWebRequest = (System.Net.HttpWebRequest)System.Net.WebRequest.Create("http://www.google.com");
+				System.Net.HttpWebRequest httpWebRequest = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(MySettings.Default.InternetCheckUrl);
 				System.Net.HttpWebResponse httpWebResponse = (System.Net.HttpWebResponse)httpWebRequest.GetResponse();
 				httpWebRequest.Abort();
 				if (httpWebResponse.StatusCode == System.Net.HttpStatusCode.OK)

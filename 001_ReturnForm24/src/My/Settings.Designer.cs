@@ -66,12 +66,22 @@ namespace ReturnForm24.My
             }
         }
 
-        [ApplicationScopedSetting(), DebuggerNonUserCode(), SpecialSetting(SpecialSetting.WebServiceUrl), DefaultSettingValue("http://tax-upload.example/uploadxmlfile.asmx")]
+        [ApplicationScopedSetting(), DebuggerNonUserCode(), SpecialSetting(SpecialSetting.WebServiceUrl), DefaultSettingValue("http://127.0.0.1:8724/uploadxmlfile.asmx")]
         public string ReturnForm24_FileUpload_UploadXmlFile
         {
             get
             {
                 return Conversions.ToString(this["ReturnForm24_FileUpload_UploadXmlFile"]);
+            }
+        }
+
+        // The address the internet check asks (the upload service's own host here).
+        [ApplicationScopedSetting(), DebuggerNonUserCode(), DefaultSettingValue("http://127.0.0.1:8724/")]
+        public string InternetCheckUrl
+        {
+            get
+            {
+                return Conversions.ToString(this["InternetCheckUrl"]);
             }
         }
     }
