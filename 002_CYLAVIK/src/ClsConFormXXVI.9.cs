@@ -5,12 +5,11 @@ using KDKWord;
 using CYLAVIK.Forms;
 using TXTextControl;
 using System.Xml.Xsl;
-using Xceed.SmartUI.Controls.RockStyle;
 
 
 namespace CYLAVIK
 {
-    class ClsConFormXXVI
+    partial class ClsConFormXXVI
     {
         ClsPurchaseSale ObPurchSale = new ClsPurchaseSale();
         DbConnection Con = new DbConnection();

@@ -1,7 +1,5 @@
 using System.Windows.Forms;
-using TemplatePaneDemo;
 using TXTextControl;
-using Microsoft.Office.Interop.Excel;
 
 namespace CYLAVIK
 {

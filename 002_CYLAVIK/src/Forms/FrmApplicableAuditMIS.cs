@@ -3,11 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using CYLAVIK.Common;
-using CYLAVIK.Data;
-using CYLAVIK.Master;
 using Xceed.SmartUI;
-using iTextSharp.text.pdf;
 using TXTextControl;
 
 namespace CYLAVIK.Forms

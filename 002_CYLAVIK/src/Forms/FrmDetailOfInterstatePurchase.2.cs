@@ -3,7 +3,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using CYLAVIK.Class;
 
 #endregion
 namespace CYLAVIK.Forms
@@ -18,7 +17,8 @@ namespace CYLAVIK.Forms
 
             // The record id is read from the grid's first column and must fit in Int16, or
             // Convert.ToInt16 throws OverflowException.
-            nRecid = Convert.ToInt16(this.GrdDetailInPurchase[0, RowIndex].Value);
+            // The empty register's total row has no id (NULL): it reads as 0, no record.
+            nRecid = Convert.ToInt16(ClsCommon.val(this.GrdDetailInPurchase[0, RowIndex].Value + ""));
 
 			// These four link ids tie the entry to its from-state, to-state, export-commodity and
 			// form records, which are read back in GetdataFromGrid and deleted with the entry.
@@ -82,12 +82,12 @@ namespace CYLAVIK.Forms
 					// A stored nWTIncluded of 1 passes 0 to CalcTax and anything else passes 1.
 					// This must match the mapping in Calculation, or a loaded entry and an edited
 					// one give different tax.
-					this.TxtTaxAmt.Text = Convert.ToString(Program.CalcTax(CYLAVIK.Class.ClsCommon.val(rsColl.Rows[0]["nRate"].ToString()), Convert.ToDouble(rsColl.Rows[0]["nSaleAmount"]), Convert.ToInt16(rsColl.Rows[0]["nWTIncluded"]) == 1 ? 0 : 1));
+					this.TxtTaxAmt.Text = Convert.ToString(Program.CalcTax(CYLAVIK.ClsCommon.val(rsColl.Rows[0]["nRate"].ToString()), Convert.ToDouble(rsColl.Rows[0]["nSaleAmount"]), Convert.ToInt16(rsColl.Rows[0]["nWTIncluded"]) == 1 ? 0 : 1));
 					this.CmbUnits.Text = rsColl.Rows[0]["cUnit"].ToString();
 					this.CmbFName.Text = rsColl.Rows[0]["cFormType"].ToString();
 					this.TxtCerNo.Text = rsColl.Rows[0]["cCertificateNo"].ToString();
 					this.TxtSNOF.Text = rsColl.Rows[0]["S.NO.of Form 38"].ToString();
-					this.CmbPurpose.SelectedIndex = Convert.ToInt16(CYLAVIK.Class.ClsCommon.val(rsColl.Rows[0]["nPURID"].ToString()));
+					this.CmbPurpose.SelectedIndex = Convert.ToInt16(CYLAVIK.ClsCommon.val(rsColl.Rows[0]["nPURID"].ToString()));
 					this.TxtPurOrderNo.Text = rsColl.Rows[0]["cPOrderNo"].ToString();
 					this.TxtPurOrderDate.Text = rsColl.Rows[0]["cPOrderDate"].ToString();
 					this.TxtOrderNoofForg.Text = rsColl.Rows[0]["cFOrderNo"].ToString();
@@ -114,7 +114,7 @@ namespace CYLAVIK.Forms
 				// Index 1 of the tax-included combo maps to 0 for CalcTax and every other index
 				// maps to 1.
 				nWTIncl = CmbWTaxIncluded.SelectedIndex == 1 ? 0 : 1;
-				TxtTaxAmt.Text = Convert.ToString(Program.CalcTax(CYLAVIK.Class.ClsCommon.val(CmbRateofTax.Text.ToString()), Convert.ToDouble(TxtTaxableAmt.Text), nWTIncl));
+				TxtTaxAmt.Text = Convert.ToString(Program.CalcTax(CYLAVIK.ClsCommon.val(CmbRateofTax.Text.ToString()), ClsCommon.val(TxtTaxableAmt.Text), nWTIncl));
 			}
 		}
 
