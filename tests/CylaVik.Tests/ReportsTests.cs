@@ -95,13 +95,28 @@ namespace CylaVik.Tests
         }
 
         [Fact]
-        public void FormXxviShowsTheDealerAndTheYearsTaxDepositsInAnnexureIx()
+        public void FormXxviShowsTheDealerTheTaxableTurnoverAndTheTaxDepositsInItsAnnexures()
         {
             ReportsDb.Clear("tblvatcstpay");
             Challan(1, "VAT", 17, 1, "TC401", 700, 30);
             Challan(2, "VAT", 17, 2, "TC402", 300, 0);
+            ReportsDb.Clear("tblcommoditydetails");
+            ReportsDb.Clear("tblsalestatedetails");
+            ReportsDb.Con.Execute("delete from tblcommoditymaster where nRecID=-901");
+            ReportsDb.Con.Execute("insert into tblcommoditymaster (nRecID,cName,cCode,cOther,nImporter,nWS,nRetailer,nSC,nPA,nManufacturer,nExporter,nPC,nProcessor,nWC,nLesser,nDEE) values (-901,'Cement','','',0,0,0,0,0,0,0,0,0,0,0,0)");
+            ReportsDb.Con.Execute("insert into tblcommoditydetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cTrType,cGdsType,cCommNature,cTradeMark,cISIMark,cAddRate) values (901,1,'2009',17,0,-901,4,'','','','','',1)");
+            foreach (string sale in new[] { "1,'Taxable',1000,40", "2,'Taxable',500,20", "3,'Exempt',700,0" })
+                ReportsDb.Con.Execute("insert into tblsalestatedetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCommID,cGoodsType,nTaxableAmt,nTaxCollected,cDealerType,nCustomerID,cInvoiceNo,cInvoiceDate,nQty,nGAmount,nRate,nWTIncluded,nAnyOtherRed,cUnit,cSaleType,cCertificateNo) values ("
+                    + sale.Split(',')[0] + ",1,'2009',17,0,0,901," + sale.Substring(sale.IndexOf(',') + 1) + ",'Registered',0,'','','0',0,4,0,0,'','','')");
             Shown(() => new ClsConFormXXVI().ReportXXVI(""), ctl =>
             {
+                // Annexure III: the year's taxable sales by commodity, exempt goods left out
+                Assert.Equal("CEMENT", Cell(ctl, 126, 3, 2));
+                Assert.Equal("4+1", Cell(ctl, 126, 3, 3));
+                Assert.Equal("1500", Cell(ctl, 126, 3, 4));
+                Assert.Equal("60", Cell(ctl, 126, 3, 5));
+                Assert.Equal("TOTAL", Cell(ctl, 126, 4, 2));
+                Assert.Equal("1500", Cell(ctl, 126, 4, 4));
                 Assert.Equal("DEMO CLIENT", Cell(ctl, 128, 2, 2));
                 Assert.Equal("1", Cell(ctl, 139, 4, 1));
                 Assert.Equal("STATE BANK, LUCKNOW", Cell(ctl, 139, 4, 2));
