@@ -80,12 +80,11 @@ namespace CYLAVIK
             if (width <= 0) return;
             int col = fromCol;
             if (rightAlign && text.Length < width) col = toCol - text.Length + 1;
-            int rows = kd.ctl.Tables.GetItem(table).Rows.Count;
             foreach (char c in text)
             {
                 if (col > toCol)
                 {
-                    if (!multiLine || row + 1 > rows) return;
+                    if (!multiLine || row + 1 > kd.ctl.Tables.GetItem(table).Rows.Count) return;
                     row++;
                     col = fromCol;
                 }
