@@ -102,8 +102,7 @@ namespace CylaVik.Tests
             Challan(2, "VAT", 17, 2, "TC402", 300, 0);
             ReportsDb.Clear("tblcommoditydetails");
             ReportsDb.Clear("tblsalestatedetails");
-            ReportsDb.Con.Execute("delete from tblcommoditymaster where nRecID=-901");
-            ReportsDb.Con.Execute("insert into tblcommoditymaster (nRecID,cName,cCode,cOther,nImporter,nWS,nRetailer,nSC,nPA,nManufacturer,nExporter,nPC,nProcessor,nWC,nLesser,nDEE) values (-901,'Cement','','',0,0,0,0,0,0,0,0,0,0,0,0)");
+            ReportsDb.Commodity();
             ReportsDb.Con.Execute("insert into tblcommoditydetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cTrType,cGdsType,cCommNature,cTradeMark,cISIMark,cAddRate) values (901,1,'2009',17,0,-901,4,'','','','','',1)");
             foreach (string sale in new[] { "1,'Taxable',1000,40", "2,'Taxable',500,20", "3,'Exempt',700,0" })
                 ReportsDb.Con.Execute("insert into tblsalestatedetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCommID,cGoodsType,nTaxableAmt,nTaxCollected,cDealerType,nCustomerID,cInvoiceNo,cInvoiceDate,nQty,nGAmount,nRate,nWTIncluded,nAnyOtherRed,cUnit,cSaleType,cCertificateNo) values ("
@@ -201,39 +200,56 @@ namespace CylaVik.Tests
             });
         }
 
-        [Theory]
-        [InlineData(true, true, true)]     // a register: the dealer, the shown columns, a total row
-        [InlineData(false, true, false)]   // the return MIS: no dealer, no total row
-        public void PrintReportPrintsTheGridAsARegister(bool clientHeader, bool visibleOnly, bool totals)
+        [Fact]
+        public void SaleRegisterPrintsAsANumberedRegisterWithTheDealer()
+        {
+            foreach (string t in new[] { "tblsalestatedetails", "tblcommoditydetails", "tblcustomer" })
+                ReportsDb.Clear(t);
+            ReportsDb.Commodity();
+            ReportsDb.Con.Execute("insert into tblcommoditydetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cTrType,cGdsType,cCommNature,cTradeMark,cISIMark,cAddRate) values (901,1,'2009',1,0,-901,12.5,'Sale','VAT','','','',1)");
+            ReportsDb.Con.Execute("insert into tblcustomer (nRecID,nCodeNo,cType,cName,cTIN,cStatus,cState) values (901,1,'CUST','Ram Traders','09123456789','Individual','UTTAR PRADESH')");
+            ReportsDb.Con.Execute("insert into tblsalestatedetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCommID,cGoodsType,cDealerType,nCustomerID,cInvoiceNo,cInvoiceDate,nQty,nGAmount,nTaxableAmt,nTaxCollected,nRate,nWTIncluded,nAnyOtherRed,cUnit,cSaleType,cCertificateNo) values (1,1,'2009',1,0,0,901,'VAT','Registered',901,'S-7','15/04/2009','0',1000,1000,125,12.5,0,0,'','','')");
+            using (FrmDetailOfSaleWithinState fm = Ui.Open(new FrmDetailOfSaleWithinState()))
+            {
+                Shown(() => { Ui.Click(fm, "CmdReport"); return ""; }, ctl =>
+                {
+                    Assert.Equal(0, ctl.Find("Local Sale Register", 0, FindOptions.NoMessageBox));
+                    Assert.True(ctl.Find("DEMO CLIENT", 0, FindOptions.NoMessageBox) > 0);
+                    Assert.Equal("Sr.No.", Cell(ctl, 100, 1, 1));
+                    Assert.Equal("Tax Invoice No", Cell(ctl, 100, 1, 2));
+                    Assert.Equal("1", Cell(ctl, 100, 2, 1));
+                    Assert.Equal("S-7", Cell(ctl, 100, 2, 2));
+                    Assert.Equal("Ram Traders", Cell(ctl, 100, 2, 4));
+                    Assert.Equal("", Cell(ctl, 100, 3, 1));
+                    Assert.Equal("Total", Cell(ctl, 100, 3, 2));
+                });
+            }
+        }
+
+        [Fact]
+        public void PrintReportWithoutHeaderAndNumbersPrintsOnlyTheShownColumns()
         {
             using (Form host = new Form())
             {
                 DataGridView grd = new DataGridView();
                 host.Controls.Add(grd);
-                grd.Columns.Add("Sr", "Sr.No");
-                grd.Columns.Add("Party", "Name of Purchaser");
-                grd.Columns.Add("Amount", "Amount");
+                grd.Columns.Add("Sr", "Sr.No.");
+                grd.Columns.Add("Name", "Name Of Client");
                 grd.Columns.Add("ID", "ID");
-                grd.Columns["Amount"].ValueType = typeof(double);
                 grd.Columns["ID"].Visible = false;
-                grd.Columns.Add(new DataGridViewButtonColumn() { Name = "Del", HeaderText = "Delete" });
-                grd.Rows.Add("1", "Ram Traders", 1000.0, "77");
-                grd.Rows.Add("2", "Shyam & Co", 250.5, "78");
+                grd.Columns.Add(new DataGridViewButtonColumn() { Name = "Edit", HeaderText = "EDIT" });
+                grd.Rows.Add("1", "Demo Client", "77");
                 host.Show();
-                Shown(() => { ClsCommon.PrintReport(ReportsDb.Con, grd, "Local Sale Register", clientHeader, visibleOnly, totals); return ""; }, ctl =>
+                Shown(() => { ClsCommon.PrintReport(grd, "Return MIS\nFinancial Year \t: 2009-2010", false, true, false); return ""; }, ctl =>
                 {
-                    Table t = ctl.Tables.GetItem(100);
-                    Assert.Equal(3, t.Cells.Cast<TableCell>().Count(c => c.Row == 1));
-                    Assert.Equal("Name of Purchaser", Cell(ctl, 100, 1, 2));
-                    Assert.Equal("Shyam & Co", Cell(ctl, 100, 3, 2));
-                    Assert.Equal(totals ? 4 : 3, t.Rows.Count);
-                    if (totals) Assert.Equal("1250.5", Cell(ctl, 100, 4, 3));
-                    Assert.Equal(clientHeader, ctl.Find("DEMO CLIENT", 0, FindOptions.NoMessageBox) >= 0);
+                    Assert.Equal(2, ctl.Tables.GetItem(100).Cells.Cast<TableCell>().Count(c => c.Row == 1));
+                    Assert.Equal("Sr.No.", Cell(ctl, 100, 1, 1));
+                    Assert.Equal("Demo Client", Cell(ctl, 100, 2, 2));
+                    Assert.True(ctl.Find("Financial Year : 2009-2010", 0, FindOptions.NoMessageBox) > 0);
                 });
             }
         }
     }
-
 
     // Reports > Blank Forms: each item opens its template, named as MDIMain names it, and shows it empty.
     public class BlankFormsTests

@@ -94,18 +94,18 @@ namespace CYLAVIK
         }
 
         /// <summary>Prints a grid as a register (no client header).</summary>
-        public static void PrintReport(DataGridView grd, string title, bool clientHeader, bool visibleOnly, bool totals)
+        public static void PrintReport(DataGridView grd, string title, bool clientHeader, bool visibleOnly, bool serialNo)
         {
-            PrintReport(null, grd, title, clientHeader, visibleOnly, totals);
+            PrintReport(null, grd, title, clientHeader, visibleOnly, serialNo);
         }
 
         /// <summary>
         /// Prints a grid as a register through the KDKWord report window: the title lines, with
         /// clientHeader the current client's name, TIN and year, then a table of the grid's columns
-        /// (with visibleOnly only the shown text columns) and rows, and with totals a last row summing
-        /// the numeric columns.
+        /// (with visibleOnly only the shown text columns) and rows; serialNo puts a Sr.No. column
+        /// first (the registers have none; a grid's own Total row gets no number).
         /// </summary>
-        public static void PrintReport(DbConnection Con, DataGridView grd, string title, bool clientHeader, bool visibleOnly, bool totals)
+        public static void PrintReport(DbConnection Con, DataGridView grd, string title, bool clientHeader, bool visibleOnly, bool serialNo)
         {
             System.Collections.Generic.List<DataGridViewColumn> cols = new System.Collections.Generic.List<DataGridViewColumn>();
             foreach (DataGridViewColumn c in grd.Columns)
@@ -130,33 +130,19 @@ namespace CYLAVIK
                 }
                 x.Append("  <p>Financial Year : ").Append(Xml(Program.cFinYear + "-" + (val(Program.cFinYear) + 1))).Append("</p>\n");
             }
-            x.Append("  <table id=\"100\" cols=\"").Append(cols.Count).Append("\">\n    <row>");
+            x.Append("  <table id=\"100\" cols=\"").Append(cols.Count + (serialNo ? 1 : 0)).Append("\">\n    <row>");
+            if (serialNo) x.Append("<cell>Sr.No.</cell>");
             foreach (DataGridViewColumn c in cols) x.Append("<cell>").Append(Xml(c.HeaderText)).Append("</cell>");
             x.Append("</row>\n");
-            double[] sum = new double[cols.Count];
-            bool[] numeric = new bool[cols.Count];
+            int n = 0;
             foreach (DataGridViewRow r in grd.Rows)
             {
                 if (r.IsNewRow || (visibleOnly && !r.Visible)) continue;
                 x.Append("    <row>");
-                for (int i = 0; i < cols.Count; i++)
-                {
-                    string s = (r.Cells[cols[i].Index].FormattedValue ?? "").ToString();
-                    double d;
-                    if (s.Trim() != "" && double.TryParse(s, out d) && cols[i].ValueType != typeof(string))
-                    {
-                        sum[i] += d;
-                        numeric[i] = true;
-                    }
-                    x.Append("<cell>").Append(Xml(s)).Append("</cell>");
-                }
-                x.Append("</row>\n");
-            }
-            if (totals)
-            {
-                x.Append("    <row>");
-                for (int i = 0; i < cols.Count; i++)
-                    x.Append("<cell>").Append(i == 0 ? "Total" : numeric[i] ? sum[i].ToString() : "").Append("</cell>");
+                if (serialNo)
+                    x.Append("<cell>").Append((r.Cells[cols[0].Index].FormattedValue ?? "").ToString().Trim() == "Total" ? "" : (++n).ToString()).Append("</cell>");
+                foreach (DataGridViewColumn c in cols)
+                    x.Append("<cell>").Append(Xml((r.Cells[c.Index].FormattedValue ?? "").ToString())).Append("</cell>");
                 x.Append("</row>\n");
             }
             x.Append("  </table>\n</zen>\n");
