@@ -12,10 +12,13 @@ namespace CYLAVIK
     /// The program's one way to its MySQL data. new DbConnection() opens the server, database,
     /// user, password and port of Program.LenString (the config.lan line
     /// UPVAT,database,user,server,datapath,1,password,port); the 5-argument form names them.
-    /// Errors of a statement are thrown to the caller.
+    /// Errors of a statement are thrown to the caller. All DbConnections to the same server and
+    /// database share one open session (the program runs on one thread), so the hundreds of
+    /// instances the forms create never exhaust the server's connections.
     /// </summary>
     public class DbConnection
     {
+        private static readonly System.Collections.Generic.Dictionary<string, MySqlConnection> Open_ = new System.Collections.Generic.Dictionary<string, MySqlConnection>();
         private MySqlConnection oConn;
 
         public DbConnection()
@@ -43,11 +46,10 @@ namespace CYLAVIK
             cs.ConvertZeroDateTime = true;
             cs.CharacterSet = "utf8mb4";
             cs.DefaultCommandTimeout = 0;
-            // Each statement hands its session back to the pool (a screen makes many
-            // DbConnections and keeps none); unreset, the same session comes back for the next
-            // statement, with its user variables (@a).
-            cs.ConnectionReset = false;
-            oConn = new MySqlConnection(cs.ConnectionString);
+            if (!Open_.TryGetValue(cs.ConnectionString, out oConn))
+                Open_[cs.ConnectionString] = oConn = new MySqlConnection(cs.ConnectionString);
+            else if (oConn.State == ConnectionState.Open)
+                oConn.ChangeDatabase(Database); // the database may have been dropped and made again since
         }
 
         private MySqlCommand Command(string sql)
@@ -61,7 +63,6 @@ namespace CYLAVIK
         {
             using (MySqlCommand cmd = Command(sql))
                 cmd.ExecuteNonQuery();
-            oConn.Close();
         }
 
         /// <summary>Runs a statement whose values stand as ? placeholders, bound in order from Values.</summary>
@@ -73,7 +74,6 @@ namespace CYLAVIK
                     cmd.Parameters.Add(new MySqlParameter { Value = v ?? DBNull.Value });
                 cmd.ExecuteNonQuery();
             }
-            oConn.Close();
         }
 
         public DataTable Execute(string sql, string TableName)
@@ -82,18 +82,14 @@ namespace CYLAVIK
             using (MySqlCommand cmd = Command(sql))
             using (MySqlDataAdapter da = new MySqlDataAdapter(cmd))
                 da.Fill(dt);
-            oConn.Close();
             return dt;
         }
 
         /// <summary>The first value of the first row as text; "" when no row matches.</summary>
         public string ExecuteResult(string sql)
         {
-            string Result;
             using (MySqlCommand cmd = Command(sql))
-                Result = Convert.ToString(cmd.ExecuteScalar());
-            oConn.Close();
-            return Result;
+                return Convert.ToString(cmd.ExecuteScalar());
         }
 
         public void releaseConn()
@@ -124,12 +120,17 @@ namespace CYLAVIK
                 if (head == null)
                     return dt;
                 int nCols = head.LastCellNum;
+                // Column names as the sheet drivers give them: '.' becomes '#' ("sale 4.50%" is
+                // "sale 4#50%"), a repeated name gets 1, 2, ... added, a blank one is F<column>.
                 for (int c = 0; c < nCols; c++)
                 {
-                    string name = CellText(head.GetCell(c)).Trim();
-                    if (name == "" || dt.Columns.Contains(name))
+                    string name = CellText(head.GetCell(c)).Trim().Replace('.', '#');
+                    if (name == "")
                         name = "F" + (c + 1);
-                    dt.Columns.Add(name, typeof(string));
+                    string unique = name;
+                    for (int n = 1; dt.Columns.Contains(unique); n++)
+                        unique = name + n;
+                    dt.Columns.Add(unique, typeof(string));
                 }
                 for (int r = sh.FirstRowNum + 1; r <= sh.LastRowNum; r++)
                 {
