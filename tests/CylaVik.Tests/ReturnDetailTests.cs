@@ -31,6 +31,7 @@ namespace CylaVik.Tests
             {
                 Program.Fm.Close();
                 Program.Fm = null;
+                Program.nAutoCal = 0;
             }
         }
 
@@ -141,7 +142,7 @@ namespace CylaVik.Tests
             Con.Execute("Delete from tblpurunregister where nCodeNo=" + Client);
             Con.Execute("Delete from tblcommoditydetails where nCodeNo=" + Client);
             Con.Execute("Delete from tbldetailspurreg where nCodeNo=" + Client);
-            Con.Execute("Insert into tblcommoditydetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cAddRate) values (901," + Client + ",'2012',4,1,1,5,0)");
+            Con.Execute("Insert into tblcommoditydetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cAddRate) values (7901," + Client + ",'2012',4,1,1,5,0)");
             FrmDetailOfPurchaseSale frm = OpenReturnDetail();
             try
             {
@@ -151,7 +152,7 @@ namespace CylaVik.Tests
                 grd.Rows.Add();
                 grd[2, 0].Value = "Other Than Capital Goods";
                 grd[3, 0].Value = "Same form";
-                grd[4, 0].Value = 901;
+                grd[4, 0].Value = 7901;
                 grd[5, 0].Value = "5";
                 grd[9, 0].Value = 200;
                 grd[10, 0].Value = 1000;
