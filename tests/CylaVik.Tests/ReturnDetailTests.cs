@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CYLAVIK;
-using CYLAVIK.Classes;
 using CYLAVIK.Forms;
 using Xunit;
 
