@@ -22,6 +22,7 @@ namespace CylaVik.Tests
         const string SettingApp = @"GALNELIO Software\Zen UP VAT";
         readonly string outDir;
         readonly string savedCount;
+        readonly CultureInfo savedCulture = Thread.CurrentThread.CurrentCulture;
 
         public EFilingTests()
         {
@@ -38,6 +39,8 @@ namespace CylaVik.Tests
         public void Dispose()
         {
             Interaction.SaveSetting(SettingApp, "e filing", "Noofefile", savedCount);
+            Thread.CurrentThread.CurrentCulture = savedCulture;
+            EFilingDb.Clean();
             try { Directory.Delete(outDir, true); } catch (IOException) { }
         }
 
@@ -413,8 +416,18 @@ namespace CylaVik.Tests
             Program.nOfficeID = 0;
             Program.IsRegister = false;
             Exec("update tblclientmaster set cTINNO=" + ClsSecurity.GFF("'09123456789'", "") + " where nCodeNo=1");
-            foreach (string t in new[] { "tblvatcstpay", "tblsalestatedetails", "tblpurreg" })
-                Exec("delete from " + t + " where nCodeNo=1");
+            Clean();
+        }
+
+        // The rows these tests write: challans and sales of 2010, the imported party and
+        // commodity, the Tally settings.
+        public static void Clean()
+        {
+            Exec("delete from tblvatcstpay where nCodeNo=1 and nFinYear='2010'");
+            Exec("delete from tblsalestatedetails where nCodeNo=1 and nFinYear='2010'");
+            Exec("delete from tblcommoditydetails where nCodeNo=1 and nFinYear='2010'");
+            Exec("delete from tblcustomer where nCodeNo=1 and cName='Ram Traders'");
+            Exec("delete from tblcommoditymaster where cName='Steel Almirah'");
             Exec("delete from tblTAGSeeting");
         }
 
