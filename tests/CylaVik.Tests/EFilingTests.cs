@@ -357,6 +357,35 @@ namespace CylaVik.Tests
         }
 
         [Fact]
+        public void Form24Files_AreWrittenWithTheClientsFigures()
+        {
+            EFilingDb.Period("2010", 1);
+            EFilingDb.Exec("insert into tblvatcstpay (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cType,cTaxLiability,nPayPeriod,cBank,cBranch,cChallan,cTCNo,cDueDate,cDatePay,nIntAmount,nCSTVATAmt,cChallanType,cDistrict,cBankCode) values (1,1,'2010',1,0,0,'VAT','',1,'State Bank of India','Hazratganj','CH123','','','20/05/2010',50,4950,'','Lucknow','0001')");
+            var f = OpenEFiling();
+            try
+            {
+                Field<RadioButton>(f, "optForm24").Checked = true;
+                foreach (string c in new[] { "chkMainForm", "chkAnnexureAB", "chkBankDetail", "chkTD", "chkVATNonVAT" })
+                    Field<CheckBox>(f, c).Checked = true;
+                Field<TextBox>(f, "txtFolderName").Text = outDir;
+                Run(() => Call(f, "button1_Click", f, EventArgs.Empty));
+            }
+            finally { f.Close(); }
+
+            Assert.Contains(boxes, b => b.Contains("Form24VatNonVat.xls File Saved Successfully"));
+            foreach (string x in new[] { "Form24MainForm.xls", "Form24AnnexureAB.xls", "Form24BankDetail.xls", "Form24TaxDetail.xls", "Form24VatNonVat.xls" })
+                Assert.True(File.Exists(Path.Combine(outDir, x)), x);
+            ISheet main = Sheet(Path.Combine(outDir, "Form24MainForm.xls"), 0);
+            Assert.Equal("09123456789", Cell(main, 2, 2));
+            Assert.Equal("2010-2011", Cell(main, 3, 2));
+            ISheet bank = Sheet(Path.Combine(outDir, "Form24BankDetail.xls"), 0);
+            Assert.Equal("09123456789", Cell(bank, 2, 1));
+            Assert.Equal("0001", Cell(bank, 2, 6));
+            Assert.Equal("CH123", Cell(bank, 2, 9));
+            Assert.Equal("4950", Cell(bank, 2, 11));
+        }
+
+        [Fact]
         public void DemoCopy_RefusesTheFourthExport()
         {
             EFilingDb.Period("2010", 1);

@@ -43,7 +43,7 @@ namespace CYLAVIK.Forms
                 int i = 0, h;
                 //Purchase
 
-                aDT = dbConn.Execute("Select *,round(if(PUR.nWTIncluded=1,(nTaxableAmt*COM.cRate/(100+COM.cRate+COM.cAddRate)),nTaxableAmt*COM.cRate/100))+round(if(PUR.nWTIncluded=1,(nTaxableAmt*COM.cAddRate/(100+COM.cRate+COM.cAddRate)),nTaxableAmt*COM.cAddRate/100)) as `Total_Tax` From tblpurreg as PUR left join tblcommoditydetails as `COM` , tblcommoditymaster as `MAS` ON COM.nRecID=PUR.nCommID  Where MAS.nRecID=COM.cCommID  and PUR.nCodeno= " + Program.nCodeNo + " and  PUR.nFinYear=" + Program.cFinYear + " and PUR.nPeriod =" + Program.nPeriod + " and PUR.nReturnID=" + Program.nReturnID + " and nOfficeID = " + Program.nOfficeID + " and cGoodsType='VAT' and cDealerType='Registered' order By PUR.nRecid", "DATA");              
+                aDT = dbConn.Execute("Select *,round(if(PUR.nWTIncluded=1,(nTaxableAmt*COM.cRate/(100+COM.cRate+COM.cAddRate)),nTaxableAmt*COM.cRate/100))+round(if(PUR.nWTIncluded=1,(nTaxableAmt*COM.cAddRate/(100+COM.cRate+COM.cAddRate)),nTaxableAmt*COM.cAddRate/100)) as `Total_Tax` From tblpurreg as PUR left join (tblcommoditydetails as `COM` , tblcommoditymaster as `MAS`) ON COM.nRecID=PUR.nCommID  Where MAS.nRecID=COM.cCommID  and PUR.nCodeno= " + Program.nCodeNo + " and  PUR.nFinYear=" + Program.cFinYear + " and PUR.nPeriod =" + Program.nPeriod + " and PUR.nReturnID=" + Program.nReturnID + " and nOfficeID = " + Program.nOfficeID + " and cGoodsType='VAT' and cDealerType='Registered' order By PUR.nRecid", "DATA");              
 
                 for (i = 0; i < aDT.Rows.Count; i++)
                 {
