@@ -1,4 +1,4 @@
-// TEMPORARY placeholders until FrmPartI, FrmApplicableAuditMIS, FrmReturnMIS and FrmAuditReport (part audit) land; delete then.
+// TEMPORARY placeholders until FrmPartI, FrmApplicableAuditMIS, FrmReturnMIS, FrmAuditReport and ClsAuditReport (part audit) land; delete then.
 using System.Windows.Forms;
 
 namespace CYLAVIK.Forms
@@ -7,4 +7,9 @@ namespace CYLAVIK.Forms
     public class FrmApplicableAuditMIS : Form { }
     public class FrmReturnMIS : Form { }
     public class FrmAuditReport : Form { }
+}
+
+namespace CYLAVIK
+{
+    internal partial class ClsAuditReport { }
 }
