@@ -21,13 +21,15 @@ namespace CylaVik.Tests
             public Db()
             {
                 TestDb.Init();
-                Program.Fm = new MDIMain { IsMdiContainer = true };
-                Program.Fm.Show();
+                Program.Fm = new MDIMain();
+                // Its Load tells a demo copy that auto backup is not allowed.
+                TestDb.AnswerMessageBoxes(() => Program.Fm.Show());
             }
 
             public void Dispose()
             {
-                Program.Fm.Close();
+                // Its closing asks whether to exit.
+                TestDb.AnswerMessageBoxes(() => Program.Fm.Close());
                 Program.Fm = null;
                 Program.nAutoCal = 0;
             }
