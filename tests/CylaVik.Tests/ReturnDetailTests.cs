@@ -28,12 +28,12 @@ namespace CylaVik.Tests
                 Program.LenString = "UPVAT," + cName + ",galnelio,localhost," + AppDomain.CurrentDomain.BaseDirectory + ",1,,3306";
                 new clsDataBase().CreatDB();
                 Program.Fm = new MDIMain { IsMdiContainer = true };
-                Program.Fm.Show();
+                TestDb.AnswerMessageBoxes(() => Program.Fm.Show());
             }
 
             public void Dispose()
             {
-                Program.Fm.Close();
+                TestDb.AnswerMessageBoxes(() => Program.Fm.Close());
                 Program.Fm = null;
             }
         }
