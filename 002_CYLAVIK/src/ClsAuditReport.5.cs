@@ -1,11 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Xceed.SmartUI;
-using Xceed.SmartUI.Controls.TabNavigator;
-using Xceed.SmartUI.Controls.OutlookBar;
 using System.Data.SqlClient;
-using Xceed.SmartUI.Controls.SplitPane;
-using Xceed.SmartUI.Controls.Grid;
 
 namespace CYLAVIK
 {

@@ -1,4 +1,4 @@
-using System;using System.Collections.Generic;using System.Linq;using System.Text;using System.Data;using System.IO;using System.Windows.Forms;using Excel = Microsoft.Office.Interop.Excel;using System.Reflection;using System.Runtime.InteropServices;using System.Diagnostics;namespace CYLAVIK
+using System;using System.Collections.Generic;using System.Linq;using System.Text;using System.Data;using System.IO;using System.Windows.Forms;using System.Reflection;using System.Runtime.InteropServices;using System.Diagnostics;namespace CYLAVIK
 {internal partial class ClsAuditReport
 {
 public void VerOfPurITCRITC(DataGridView dataGridView2)

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Data;
 using Microsoft.VisualBasic;
 using CYLAVIK.Forms;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Data.SqlClient;
 
 namespace CYLAVIK

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Xceed.SmartUI;
-using iTextSharp.text.pdf;
 using TXTextControl;
 
 namespace CYLAVIK.Forms

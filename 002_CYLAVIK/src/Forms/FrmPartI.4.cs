@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
-using Microsoft.Office.Interop.Excel;
 using DataTable = System.Data.DataTable;
 using Application = System.Windows.Forms.Application;
 

@@ -63,8 +63,8 @@ namespace CYLAVIK.Forms
 		{
 			// The group box fills the form to the right of the task pane, with 10 pixels of gap on
 			// the left and 30 taken off the width for margins. The height is 800 pixels less than
-			// the form, so a form 800 pixels high or less gives zero or a negative height.
-			Grp.Height=this.Height-800;
+			// the form, but never less than the box's own height.
+			Grp.Height=Math.Max(Grp.Height,this.Height-800);
 			Grp.Width=this.Width-smartExplorerTaskPane1.Width-30;
 			Grp.Left=smartExplorerTaskPane1.Width+10;
 			Grp.Top=0;
