@@ -1,0 +1,287 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CYLAVIK;
+using CYLAVIK.Forms;
+using Xceed.SmartUI;
+using Xunit;
+
+namespace CylaVik.Tests
+{
+    /// <summary>
+    /// The audit part: Audit MIS, the audit report of the annual period (FrmPartI over
+    /// ClsAuditReport and ClsAuditReportImport), the new audit report and Return MIS, on a client
+    /// of its own with an annual period (17) of 2012.
+    /// </summary>
+    public class AuditTests
+    {
+        const short Code = 901;
+        readonly DbConnection Con;
+
+        public AuditTests()
+        {
+            TestDb.Init();
+            Con = new DbConnection();
+            if (Con.ExecuteResult("Select count(*) from tblclientmaster where nCodeNo=" + Code) == "0")
+                Con.Execute("insert into tblclientmaster (nCodeNo,nDisplayCodeNo,cClientName,cStatus,cTINNO) values (" + Code + "," + ClsSecurity.GFF("'A901'") + "," + ClsSecurity.GFF("'Audit Test Traders'") + "," + ClsSecurity.GFF("'Proprietor'") + "," + ClsSecurity.GFF("'09123456789'") + ")");
+            Con.Execute("Delete from tblreturnperiod where nCodeNo=" + Code);
+            Con.Execute("insert into tblreturnperiod (nCodeNo,nReturnID,nReturnPeriod,nPeriod,nFinYear,nDealerType) values (" + Code + ",0,2,17,'2012',0)");
+            Program.nCodeNo = Code;
+            Program.cFinYear = "2012";
+            Program.nPeriod = 17;
+            Program.nReturnID = 0;
+            Program.nOfficeID = 0;
+        }
+
+        static T Field<T>(object o, string Name)
+        {
+            return (T)o.GetType().GetField(Name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        static void Handler(object o, string Name, params object[] Args)
+        {
+            o.GetType().GetMethod(Name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, Args);
+        }
+
+        static void Pump()
+        {
+            for (int i = 0; i < 5; i++) Application.DoEvents();
+        }
+
+        // Types into a cell as a user does: the cell is made current, edited and left.
+        static void TypeInto(DataGridView Grd, int Row, int Col, string Text)
+        {
+            Grd.CurrentCell = Grd[Col, Row];
+            Grd.BeginEdit(true);
+            Grd.EditingControl.Text = Text;
+            Grd.EndEdit();
+        }
+
+        static int RowOfID(DataGridView Grd, string ID)
+        {
+            for (int i = 0; i < Grd.Rows.Count; i++)
+                if (Convert.ToString(Grd[4, i].Value) == ID) return i;
+            return -1;
+        }
+
+        void CstSales()
+        {
+            Con.Execute("Delete from tblinterstatesales where nCodeNo=" + Code);
+            Con.Execute("insert into tblinterstatesales (nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nUFormF,nOutside,nExport,nUFormH,nS56CEI,nS56CEII,nImport,nUFormI) values (" + Code + ",'2012',17,0,0,500,200,300,100,40,60,70,30)");
+            Con.Execute("insert into tblinterstatesales (nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nUFormF,nOutside,nExport,nUFormH,nS56CEI,nS56CEII,nImport,nUFormI) values (" + Code + ",'2012',17,0,0,25,0,0,0,0,0,0,0)");
+            // Another period and another client do not count.
+            Con.Execute("insert into tblinterstatesales (nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nUFormF) values (" + Code + ",'2012',3,0,0,9999)");
+        }
+
+        [Fact]
+        public void AuditMis_client_ticked_audit_applicable_is_saved_for_the_year()
+        {
+            Con.Execute("Delete from tblauditmis where nCodeNo=" + Code);
+            FrmApplicableAuditMIS f = new FrmApplicableAuditMIS();
+            try
+            {
+                f.Show();
+                Field<TextBox>(f, "TxtSearch").Text = "Audit Test";
+                Field<Button>(f, "CmdSearch").PerformClick();
+                DataGridView Grd = Field<DataGridView>(f, "GrdApplicableAudit");
+                Assert.Equal(1, Grd.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                Assert.Equal("Audit Test Traders", Grd[2, 0].Value);
+                Grd[3, 0].Value = true;
+                Handler(f, "GrdApplicableAudit_CellEndEdit", Grd, new DataGridViewCellEventArgs(3, 0));
+                TypeInto(Grd, 0, 8, "F-77");
+                Field<Button>(f, "CmdSave").PerformClick();
+            }
+            finally { f.Close(); }
+            Assert.Equal("1|F-77", Con.ExecuteResult("Select concat(nIsAudit,'|',cFileNo) from tblauditmis where nCodeNo=" + Code + " and nFinYear='2012'"));
+        }
+
+        [Fact]
+        public void AuditReport_CST_section_imported_from_the_return_changed_saved_and_reopened()
+        {
+            CstSales();
+            Con.Execute("Delete from tblvarification where nCodeNo=" + Code);
+            FrmPartI f = new FrmPartI();
+            DataGridView Grd;
+            try
+            {
+                f.Show();
+                Pump();
+                Field<SmartItem>(f, "VerOfReturnCST1956").PerformClick();
+                Grd = Field<DataGridView>(f, "dataGridView2");
+                Assert.True(Grd.Visible);
+                List(TestDb.AnswerMessageBoxes(() => Field<Button>(f, "CmdImport").PerformClick(), DialogResult.Yes));
+                Assert.Equal(525.0, ClsCommon.val(Convert.ToString(Grd[2, RowOfID(Grd, "7")].Value)));
+                Assert.Equal(200.0, ClsCommon.val(Convert.ToString(Grd[2, RowOfID(Grd, "17")].Value)));
+                TypeInto(Grd, RowOfID(Grd, "7"), 2, "550");
+                TypeInto(Grd, RowOfID(Grd, "8"), 3, "Forms seen");
+                Assert.Equal("&Cancel", Field<Button>(f, "CmdExit").Text);
+                Field<Button>(f, "CmdSave").PerformClick();
+                Assert.Equal("E&xit", Field<Button>(f, "CmdExit").Text);
+            }
+            finally { f.Close(); }
+            Assert.Equal("550", Con.ExecuteResult("Select nAmount from tblvarification where nCodeNo=" + Code + " and cTableID='VerOfReturnCST1956' and cRowID='7'"));
+
+            f = new FrmPartI();
+            try
+            {
+                f.Show();
+                Pump();
+                Field<SmartItem>(f, "VerOfReturnCST1956").PerformClick();
+                Grd = Field<DataGridView>(f, "dataGridView2");
+                Assert.Equal(550.0, ClsCommon.val(Convert.ToString(Grd[2, RowOfID(Grd, "7")].Value)));
+                Assert.Equal("Forms seen", Convert.ToString(Grd[3, RowOfID(Grd, "8")].Value));
+                Assert.Equal(300.0, ClsCommon.val(Convert.ToString(Grd[2, RowOfID(Grd, "19")].Value)));
+            }
+            finally { f.Close(); }
+        }
+
+        static void List(System.Collections.Generic.List<string> Shown)
+        {
+            Assert.Single(Shown);
+            Assert.Contains("Import", Shown[0]);
+        }
+
+        [Fact]
+        public void NewAuditReport_imported_as_per_audit_and_saved()
+        {
+            Con.Execute("Delete from tbltaxpaycredit where nCodeNo=" + Code);
+            Con.Execute("Delete from tblitcearned where nCodeNo=" + Code);
+            Con.Execute("Delete from tblauditreportnew where nCodeNo=" + Code);
+            Con.Execute("Delete from tblCAInfo where nCodeNo=" + Code);
+            Con.Execute("insert into tbltaxpaycredit (nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCrdPre,nCrdAdj,nCrdUS41,nCrdUS15) values (" + Code + ",'2012',17,0,0,1200,300,40,60)");
+            Con.Execute("insert into tblitcearned (nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nITCCommClaim,nITCDealerClaim) values (" + Code + ",'2012',17,0,0,150,50)");
+            FrmAuditReport f = new FrmAuditReport();
+            try
+            {
+                f.Show();
+                Field<Button>(f, "btnImport").PerformClick();
+                DataGridView Grd = Field<DataGridView>(f, "dgvAuditRpt");
+                Assert.Equal(200.0, ClsCommon.val(Convert.ToString(Grd[3, 1].Value)));
+                Assert.True(Field<Button>(f, "btnSave").Enabled);
+                Field<Button>(f, "btnSave").PerformClick();
+            }
+            finally { f.Close(); }
+            Assert.Equal("1200|200|300|100", Con.ExecuteResult("Select concat((Select nAuditAmt from tblauditreportnew where nCodeNo=" + Code + " and cTableID='T1' and nRecID=1),'|',(Select nAuditAmt from tblauditreportnew where nCodeNo=" + Code + " and cTableID='T1' and nRecID=2),'|',(Select nAuditAmt from tblauditreportnew where nCodeNo=" + Code + " and cTableID='T1' and nRecID=10),'|',(Select nAuditAmt from tblauditreportnew where nCodeNo=" + Code + " and cTableID='T1' and nRecID=21))"));
+            Assert.Equal("1", Con.ExecuteResult("Select count(*) from tblCAInfo where nCodeNo=" + Code + " and nPeriod=17"));
+        }
+
+        [Fact]
+        public void ReturnMis_annual_returns_displayed_and_efiling_saved()
+        {
+            Con.Execute("Delete from tblreturnmis where nCodeNo=" + Code);
+            FrmReturnMIS f = new FrmReturnMIS();
+            try
+            {
+                f.Show();
+                Field<ComboBox>(f, "CmbSelectPeriod").SelectedIndex = 2;
+                Field<ComboBox>(f, "CmbSearch").SelectedIndex = 0;
+                Field<KDKText>(f, "TxtSpecify").Text = "A901";
+                Field<Button>(f, "CmdDisplay").PerformClick();
+                DataGridView Grd = Field<DataGridView>(f, "GrdReturnMIS");
+                Assert.Equal(1, Grd.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                Assert.Equal("Audit Test Traders", Grd[2, 0].Value);
+                Assert.Equal("Form 26", Grd[6, 0].Value);
+                Assert.Equal("20/04/2013", Grd[7, 0].Value);
+                TypeInto(Grd, 0, 8, "15/04/2013");
+                TypeInto(Grd, 0, 10, "ACK123");
+                Field<Button>(f, "CmdSave").PerformClick();
+            }
+            finally { f.Close(); }
+            Assert.Equal("15/04/2013|ACK123|17", Con.ExecuteResult("Select concat(cEFileDate,'|',cAckNo,'|',nPeriod) from tblreturnmis where nCodeNo=" + Code + " and nFinYear='2012'"));
+        }
+
+        /// <summary>The verification import of the CST section: one sum per row over the annual period's inter-state sales.</summary>
+        [Theory]
+        [InlineData("7", 525)]   // transfers against Form F
+        [InlineData("17", 200)]  // sales outside the State
+        [InlineData("19", 300)]  // export
+        [InlineData("25", 100)]  // Form H
+        [InlineData("27", 100)]  // E-I + E-II
+        [InlineData("32", 100)]  // import + Form I
+        public void Verification_import_of_the_CST_section_sums_the_annual_interstate_sales(string RowID, double Expected)
+        {
+            CstSales();
+            ClsAuditReportImport AI = new ClsAuditReportImport();
+            AI.GrdType = "VerOfReturnCST1956";
+            TestDb.AnswerMessageBoxes(() => AI.ImportVerfication(new DataGridView()), DialogResult.Yes);
+            Assert.Equal(Expected, ClsCommon.val(Con.ExecuteResult("Select nAmount from tblvarification where nCodeNo=" + Code + " and cTableID='VerOfReturnCST1956' and cRowID='" + RowID + "'")));
+        }
+
+        [Fact]
+        public void Verification_import_answered_No_keeps_the_stored_figures()
+        {
+            CstSales();
+            Con.Execute("Delete from tblvarification where nCodeNo=" + Code);
+            ClsAuditReportImport AI = new ClsAuditReportImport();
+            AI.GrdType = "VerOfReturnCST1956";
+            TestDb.AnswerMessageBoxes(() => AI.ImportVerfication(new DataGridView()), DialogResult.No);
+            Assert.Equal("0", Con.ExecuteResult("Select count(*) from tblvarification where nCodeNo=" + Code));
+        }
+
+        /// <summary>
+        /// The verification grids: every row that carries an ID is an amount row (COL 2) or a
+        /// question row (COL 4), and no ID stands twice (they key tblvarification).
+        /// </summary>
+        [Theory]
+        [InlineData("VerOfReturn1956")]
+        [InlineData("VerOfSale")]
+        [InlineData("VerOfPurchase")]
+        [InlineData("VerOfPurITC")]
+        [InlineData("VerOfPurITCRITC")]
+        [InlineData("VerOpeningClocingStock")]
+        public void Verification_grid_rows_are_amount_rows_or_question_rows(string Layout)
+        {
+            DataGridView Grd = new DataGridView();
+            Form Host = new Form();
+            Host.Controls.Add(Grd);
+            try
+            {
+                Host.Show();
+                ClsAuditReport ClA = new ClsAuditReport();
+                typeof(ClsAuditReport).GetMethod(Layout).Invoke(ClA, new object[] { Grd });
+                int Ids = 0;
+                for (int i = 1; i < Grd.Rows.Count; i++)
+                {
+                    string ID = Convert.ToString(Grd[4, i].Value);
+                    if (ID == "") continue;
+                    Ids++;
+                    string Col = Convert.ToString(Grd[5, i].Value);
+                    Assert.True(Col == "2" || Col == "4", Layout + " row " + i);
+                }
+                Assert.True(Ids > 0);
+                Assert.Equal(Ids, Enumerable.Range(1, Grd.Rows.Count - 1).Select(i => Convert.ToString(Grd[4, i].Value)).Where(s => s != "").Distinct().Count());
+            }
+            finally { Host.Close(); }
+        }
+
+        [Theory]
+        [InlineData("1", true)]
+        [InlineData("3", true)]
+        [InlineData("4", false)]
+        [InlineData("9", false)]
+        [InlineData("16", false)]
+        [InlineData("27", true)]
+        [InlineData("29", false)]
+        [InlineData("36", true)]
+        [InlineData("47", false)]
+        [InlineData("48", true)]
+        public void VerOfReturn1956_row_kinds_follow_Form_XXIII(string RowID, bool IsAmount)
+        {
+            DataGridView Grd = new DataGridView();
+            Form Host = new Form();
+            Host.Controls.Add(Grd);
+            try
+            {
+                Host.Show();
+                new ClsAuditReport().VerOfReturn1956(Grd);
+                int Row = RowOfID(Grd, RowID);
+                Assert.True(Row > 0);
+                Assert.Equal(IsAmount ? "2" : "4", Grd[5, Row].Value);
+                Assert.Equal(IsAmount, Grd[3, Row].ReadOnly);
+            }
+            finally { Host.Close(); }
+        }
+    }
+}
