@@ -25,7 +25,7 @@ namespace CylaVik.Tests
             TestDb.Init();
             Con = new DbConnection();
             if (Con.ExecuteResult("Select count(*) from tblclientmaster where nCodeNo=" + Code) == "0")
-                Con.Execute("insert into tblclientmaster (nCodeNo,nDisplayCodeNo,cClientName,cStatus,cTINNO) values (" + Code + "," + ClsSecurity.GFF("'A901'") + "," + ClsSecurity.GFF("'Audit Test Traders'") + "," + ClsSecurity.GFF("'Proprietor'") + "," + ClsSecurity.GFF("'09123456789'") + ")");
+                Con.Execute("insert into tblclientmaster (nCodeNo,nDisplayCodeNo,cClientName,cStatus,cTINNO) values (" + Code + "," + ClsSecurity.GFF("'A901'", "") + "," + ClsSecurity.GFF("'Audit Test Traders'", "") + "," + ClsSecurity.GFF("'Proprietor'", "") + "," + ClsSecurity.GFF("'09123456789'", "") + ")");
             Con.Execute("Delete from tblreturnperiod where nCodeNo=" + Code);
             Con.Execute("insert into tblreturnperiod (nCodeNo,nReturnID,nReturnPeriod,nPeriod,nFinYear,nDealerType) values (" + Code + ",0,2,17,'2012',0)");
             Program.nCodeNo = Code;
