@@ -144,7 +144,7 @@ namespace CylaVik.Tests
         }
 
         [Fact]
-        public void NewAuditReport_imported_as_per_audit_and_saved()
+        public void NewAuditReport_imported_as_per_audit_saved_and_printed()
         {
             Con.Execute("Delete from tbltaxpaycredit where nCodeNo=" + Code);
             Con.Execute("Delete from tblitcearned where nCodeNo=" + Code);
@@ -161,6 +161,13 @@ namespace CylaVik.Tests
                 Assert.Equal(200.0, ClsCommon.val(Convert.ToString(Grd[3, 1].Value)));
                 Assert.True(Field<Button>(f, "btnSave").Enabled);
                 Field<Button>(f, "btnSave").PerformClick();
+                Form[] Before = Application.OpenForms.Cast<Form>().ToArray();
+                Field<Button>(f, "CmdReport").PerformClick();
+                Form Report = Application.OpenForms.Cast<Form>().Single(x => !Before.Contains(x));
+                TXTextControl.TextControl ctl = Report.Controls.OfType<TXTextControl.TextControl>().Single();
+                Report.Close();
+                Assert.Equal("1200", ctl.Tables.GetItem(101).Cells.GetItem(2, 4).Text);
+                Assert.Equal("200", ctl.Tables.GetItem(101).Cells.GetItem(3, 4).Text);
             }
             finally { f.Close(); }
             Assert.Equal("1200|200|300|100", Con.ExecuteResult("Select concat((Select nAuditAmt from tblauditreportnew where nCodeNo=" + Code + " and cTableID='T1' and nRecID=1),'|',(Select nAuditAmt from tblauditreportnew where nCodeNo=" + Code + " and cTableID='T1' and nRecID=2),'|',(Select nAuditAmt from tblauditreportnew where nCodeNo=" + Code + " and cTableID='T1' and nRecID=10),'|',(Select nAuditAmt from tblauditreportnew where nCodeNo=" + Code + " and cTableID='T1' and nRecID=21))"));
