@@ -48,13 +48,12 @@ namespace CYLAVIK.Forms
 			}
 			else if(GrdType=="FormIssuedByDepartment")
 			{
-				// Columns 0 and 1 hold labels, so only columns from 2 onward are totalled.
-				if(e.ColumnIndex>1)
+				// Columns 0 and 1 hold labels, so only columns from 2 onward are totalled; the
+				// total row itself is not an entry (Mono raises this event again for every write).
+				if(e.ColumnIndex>1 && e.RowIndex!=9)
 				{
 					double Sum=0;
 					// Rows 0 to 8 are data and row 9 holds the total. Values 10, 20 and 5 give 35.
-					// Writing the total fires this handler again for row 9, but the sum reads only
-					// rows 0 to 8, so the result stays the same.
 					for(int i=0;i<9;i++)
 					{
 						if(dataGridView2[e.ColumnIndex,i].Value!=null)
@@ -66,7 +65,7 @@ namespace CYLAVIK.Forms
 			}
 			else if(GrdType=="AmounCoveredByForm")
 			{
-				if(e.ColumnIndex>1)
+				if(e.ColumnIndex>1 && e.RowIndex!=10)
 				{
 					double Sum=0;
 					// In this grid, row 0 is skipped, rows 1 to 9 are summed, and the total goes
