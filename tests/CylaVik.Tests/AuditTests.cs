@@ -137,6 +137,40 @@ namespace CylaVik.Tests
             finally { f.Close(); }
         }
 
+        [Fact]
+        public void AuditReport_remark_picked_with_F5_is_saved_with_the_row()
+        {
+            Con.Execute("Delete from tblvarification where nCodeNo=" + Code);
+            Con.Execute("Delete from tbldescription where nCodeNo=" + Code);
+            Con.Execute("insert into tbldescription (nRecID,nCodeNo,nFinYear,cTableID,cDescription) values (9901," + Code + ",'2012','Remark','Verified with the books')");
+            FrmPartI f = new FrmPartI();
+            try
+            {
+                f.Show();
+                Pump();
+                Field<SmartItem>(f, "VerOfReturnCST1956").PerformClick();
+                DataGridView Grd = Field<DataGridView>(f, "dataGridView2");
+                Grd.CurrentCell = Grd[3, RowOfID(Grd, "11")];
+                // The remark list is modal: pick its first line from a timer, as a user would.
+                Timer t = new Timer();
+                t.Interval = 100;
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form x in Application.OpenForms.Cast<Form>().ToList())
+                        if (x is FrmAddRemark && x.Visible) Field<Button>(x, "CmdSelect").PerformClick();
+                };
+                t.Start();
+                Handler(f, "dataGridView2_KeyDown", Grd, new KeyEventArgs(Keys.F5));
+                t.Stop();
+                t.Dispose();
+                Assert.Equal("Verified with the books", Convert.ToString(Grd[3, RowOfID(Grd, "11")].Value));
+                Assert.Equal("&Cancel", Field<Button>(f, "CmdExit").Text);
+                Field<Button>(f, "CmdSave").PerformClick();
+            }
+            finally { f.Close(); }
+            Assert.Equal("Verified with the books", Con.ExecuteResult("Select cRemarks from tblvarification where nCodeNo=" + Code + " and cTableID='VerOfReturnCST1956' and cRowID='11'"));
+        }
+
         static void List(System.Collections.Generic.List<string> Shown)
         {
             Assert.Single(Shown);
