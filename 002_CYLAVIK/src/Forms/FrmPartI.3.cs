@@ -3,7 +3,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using TXTextControl;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Security.Cryptography;
 using KDKWIN;
 using System.Net.Mail;
