@@ -1,12 +1,14 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using EReturnService;
 using ReturnForm24.My;
 using Xunit;
 
 namespace ReturnForm24.Tests
 {
-    // The upload service's stand-in on this machine, at the port of the tool's URL setting.
+    // The upload service's stand-in on this machine.
     public sealed class ServiceFixture : IDisposable
     {
         public readonly string DataDir = Path.Combine(Path.GetTempPath(), "rf24service_" + Guid.NewGuid().ToString("N"));
@@ -17,7 +19,14 @@ namespace ReturnForm24.Tests
             Directory.CreateDirectory(DataDir);
             File.WriteAllText(Path.Combine(DataDir, "dealers.txt"), TestWorkbook.Tin + ",secret\n");
             File.WriteAllText(Path.Combine(DataDir, "returns.txt"), "240000001," + TestWorkbook.Tin + ",2023-2024,2,4,0\n");
-            server = new EReturnServer(new Uri(MySettings.Default.ReturnForm24_FileUpload_UploadXmlFile).Port, DataDir);
+            // A free port of this machine, set in the tool's two address settings for this run.
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            MySettings.Default["ReturnForm24_FileUpload_UploadXmlFile"] = "http://127.0.0.1:" + port + "/uploadxmlfile.asmx";
+            MySettings.Default["InternetCheckUrl"] = "http://127.0.0.1:" + port + "/";
+            server = new EReturnServer(port, DataDir);
             server.Start();
         }
 
@@ -37,12 +46,13 @@ namespace ReturnForm24.Tests
             this.service = service;
         }
 
-        // A workbook's Main_Form and Vat_Non_Vat checked, then the Proceed button: tab 2 with the XML folder.
+        // A workbook's Main_Form, Vat_Non_Vat and Form24_CommAgent checked, then the Proceed button: tab 2 with the XML folder.
         private static OpenMenuPage CheckedPage(string tin)
         {
             var page = new OpenMenuPage(TestWorkbook.Make(tin));
             page.Click("lnkMainform_LinkClicked");
             page.Click("lnkVatNonVat_LinkClicked");
+            page.Click("lnkcommAgent_LinkClicked");
             page.Form.Button1.PerformClick();
             return page;
         }
@@ -115,6 +125,7 @@ namespace ReturnForm24.Tests
 
                 Assert.Contains(">> Main Form : " + answer, page.Form.txtmsg1.Text);
                 Assert.Contains(">> Form-24 Vat Non-Vat : : " + answer, page.Form.txtmsg1.Text);
+                Assert.Contains(">> Form-24 CommAgent : " + answer, page.Form.txtmsg1.Text);
                 Assert.Equal(isValid, page.Form.lblIsValid.Text);
                 Assert.Equal(answer == "SUCCESS", File.Exists(Path.Combine(service.DataDir, "files", receipt, "Form24VatNonVat.xml")));
             }
