@@ -37,3 +37,33 @@ namespace ReturnForm24.Tests
         }
     }
 }
+
+namespace ReturnForm24.Tests
+{
+    // Before an upload (Proceed, and Upload on tab 3) the XML folder must hold one dealer's return.
+    public class ValidateXmlFolderTests
+    {
+        private const string Record = "<return_main><Record><tin>{0}</tin><assessment_year>2024-2025</assessment_year><tax_period>2</tax_period><month1>4</month1><quarter>0</quarter></Record></return_main>";
+
+        [Theory]
+        [InlineData(null, null, true, null)]
+        [InlineData("09999999999", null, false, "is of another dealer or tax period")]
+        [InlineData(null, "<return_main>", false, "Invalid XML file")]
+        [InlineData(null, "<return_main/>", false, "Invalid XML file")]
+        public void XmlFolder(string otherTin, string otherText, bool passes, string message)
+        {
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "rf24xml_" + System.Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(dir);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "FORM24MAINFORM.xml"), string.Format(Record, TestWorkbook.Tin));
+            if (otherTin != null || otherText != null)
+                System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "FORM24VATNONVAT.xml"), otherText ?? string.Format(Record, otherTin));
+
+            using (var boxes = new BoxCloser())
+            {
+                Assert.Equal(passes, ReturnForm24.Validate.ValidateExcelData(dir));
+                if (message != null)
+                    Assert.Contains(message, Assert.Single(boxes.Messages));
+            }
+        }
+    }
+}
