@@ -116,6 +116,8 @@ namespace ReturnForm24.Tests
         public readonly List<string> Messages = new List<string>();
         private readonly Timer timer = new Timer { Interval = 200 };
 
+        public DialogResult Answer = DialogResult.None;
+
         public BoxCloser()
         {
             timer.Tick += (s, e) =>
@@ -124,7 +126,10 @@ namespace ReturnForm24.Tests
                 {
                     FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     Messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
-                    f.Close();
+                    if (Answer != DialogResult.None)
+                        f.DialogResult = Answer;
+                    else
+                        f.Close();
                 }
             };
             timer.Start();

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Windows.Forms;
 using EReturnService;
 using ReturnForm24.My;
 using Xunit;
@@ -11,14 +12,17 @@ namespace ReturnForm24.Tests
     // The upload service's stand-in on this machine.
     public sealed class ServiceFixture : IDisposable
     {
+        // A dealer whose return for the workbook's period (2024-2025, month 4) has a receipt already.
+        public const string FiledTin = "09123456780";
+
         public readonly string DataDir = Path.Combine(Path.GetTempPath(), "rf24service_" + Guid.NewGuid().ToString("N"));
         private readonly EReturnServer server;
 
         public ServiceFixture()
         {
             Directory.CreateDirectory(DataDir);
-            File.WriteAllText(Path.Combine(DataDir, "dealers.txt"), TestWorkbook.Tin + ",secret\n");
-            File.WriteAllText(Path.Combine(DataDir, "returns.txt"), "240000001," + TestWorkbook.Tin + ",2023-2024,2,4,0\n");
+            File.WriteAllText(Path.Combine(DataDir, "dealers.txt"), TestWorkbook.Tin + ",secret\n" + FiledTin + ",secret\n");
+            File.WriteAllText(Path.Combine(DataDir, "returns.txt"), "240000001," + TestWorkbook.Tin + ",2023-2024,2,4,0\n240000002," + FiledTin + ",2024-2025,2,4,0\n");
             // A free port of this machine, set in the tool's two address settings for this run.
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -69,11 +73,35 @@ namespace ReturnForm24.Tests
                 page.Form.btnUpload.PerformClick();
 
                 string receipt = page.Form.lblRcpt.Text;
+                Assert.Empty(page.Boxes.Messages);
                 Assert.True(long.TryParse(receipt, out _), page.Form.lblRcptMsg.Text);
                 Assert.Contains(">> Main Form : Success", page.Form.lblRcptMsg.Text);
                 Assert.Contains(">> Form-24 Vat Non-Vat : SUCCESS", page.Form.lblRcptMsg.Text);
                 Assert.True(File.Exists(Path.Combine(service.DataDir, "files", receipt, "Form24Main.xml")));
                 Assert.True(File.Exists(Path.Combine(service.DataDir, "files", receipt, "Form24VatNonVat.xml")));
+            }
+        }
+
+        [Theory]
+        [InlineData(DialogResult.Yes)]
+        [InlineData(DialogResult.No)]
+        public void UploadFolder_ReturnOfThePeriodFiled_OntoItsReceiptOrANewOne(DialogResult answer)
+        {
+            using (var page = CheckedPage(ServiceFixture.FiledTin))
+            {
+                page.Form.txtPwd.Text = "secret";
+                page.Form.txtPan.Text = "ABCDE1234F";
+                page.Boxes.Answer = answer;
+
+                page.Form.btnUpload.PerformClick();
+
+                string asked = Assert.Single(page.Boxes.Messages);
+                Assert.StartsWith("Receipt Number ", asked);
+                string filed = asked.Split(' ')[2];
+                Assert.Equal(answer == DialogResult.Yes, page.Form.lblRcpt.Text == filed);
+                Assert.True(long.TryParse(page.Form.lblRcpt.Text, out _));
+                Assert.Contains(answer == DialogResult.Yes ? ">> Form-24 Main Form : SUCCESS" : ">> Main Form : Success", page.Form.lblRcptMsg.Text);
+                Assert.True(File.Exists(Path.Combine(service.DataDir, "files", page.Form.lblRcpt.Text, "Form24CommAgent.xml")));
             }
         }
 
