@@ -41,20 +41,20 @@ namespace ReturnForm24
         private void lnkBankDtl_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             ChkSheet("Vat_Bank_Detail", "vat_bank_detail", LinkLabel8,
-                new[] { "Char", "Char", "Char", "Char", "Char", "Number", "Char" }, new[] { "20", "100", "50", "20", "10", "18", "1" },
+                new[] { "Char", "Char", "Char", "Char", "Char", "Number", "Char" }, new[] { "20", "100", "50", "20", "25", "18", "1" },
                 new[] { "Bank Code", "Branch", "District", "Challan No", "Date of Deposit", "Amount", "VAT/CST" },
                 new[] { "bank_code", "branch", "district", "challan_no", "deposit_date", "amount", "tax_type" });
         }
 
         // Annexures A, A2 and B: invoice-wise purchases or sales.
         private static readonly string[] InvoiceTypes = { "Char", "Char", "Char", "Number", "Number", "Number", "Number", "Number", "Char", "Char", "Char" };
-        private static readonly string[] InvoiceLengths = { "30", "10", "20", "18", "18", "18", "18", "18", "11", "20", "1" };
+        private static readonly string[] InvoiceLengths = { "30", "25", "20", "18", "18", "18", "18", "18", "11", "20", "1" };
         private static readonly string[] InvoiceHeaders = { "Invoice No", "Invoice Date", "Commodity Code", "Quantity", "Taxable Amount", "Tax Amount", "Additional Tax", "Total Amount", "TIN of Dealer", "Unit", "Type" };
         private static readonly string[] InvoiceFields = { "invoice_no", "invoice_date", "commodity_code", "quantity", "taxable_amount", "tax_amount", "add_tax_amount", "total_amount", "dealer_tin", "unit", "type" };
 
         // Annexures A1 and B1: returns against credit and debit notes.
         private static readonly string[] ReturnTypes = { "Char", "Char", "Char", "Number", "Number", "Number", "Number", "Number", "Char", "Char", "Char", "Char", "Char", "Char", "Char" };
-        private static readonly string[] ReturnLengths = { "30", "10", "20", "18", "18", "18", "18", "18", "11", "20", "30", "10", "30", "10", "2" };
+        private static readonly string[] ReturnLengths = { "30", "25", "20", "18", "18", "18", "18", "18", "11", "20", "30", "25", "30", "25", "2" };
         private static readonly string[] ReturnHeaders = { "Invoice No", "Invoice Date", "Commodity Code", "Returned Quantity", "Taxable Amount", "Tax Amount", "Additional Tax", "Total Amount", "TIN of Dealer", "Unit", "Credit Note No", "Credit Note Date", "Debit Note No", "Debit Note Date", "Goods Type" };
         private static readonly string[] ReturnFields = { "invoice_no", "invoice_date", "commodity_code", "return_qty", "taxable_amount", "tax_amount", "add_tax_amount", "total_amount", "dealer_tin", "unit", "credit_note_no", "credit_note_date", "debit_note_no", "debit_note_date", "goods_type" };
 
@@ -86,7 +86,7 @@ namespace ReturnForm24
         private void lnkcommAgent_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             ChkSheet("Form24_CommAgent", "Form24CommAgent", LinkLabel14,
-                new[] { "Char", "Char", "Number", "Number", "Char" }, new[] { "30", "10", "18", "18", "1" },
+                new[] { "Char", "Char", "Number", "Number", "Char" }, new[] { "30", "25", "18", "18", "1" },
                 new[] { "Certificate No", "Certificate Date", "Net Amount", "Amount Paid", "Sale/Purchase" },
                 new[] { "certificate_no", "certificate_date", "net_amount", "amount_paid", "sale_purchase" });
         }
@@ -96,7 +96,7 @@ namespace ReturnForm24
         {
             ChkSheet("Form24_Annexure_C", "Form24AnnxC", LinkLabel13,
                 new[] { "Char", "Char", "Char", "Char", "Char", "Char", "Char", "Char", "Char", "Char", "Number", "Char", "Number", "Number", "Number", "Char" },
-                new[] { "11", "100", "200", "50", "30", "30", "10", "30", "10", "100", "18", "20", "18", "18", "18", "20" },
+                new[] { "11", "100", "200", "50", "30", "30", "25", "30", "25", "100", "18", "20", "18", "18", "18", "20" },
                 new[] { "TIN of Seller", "Name of Seller", "Address", "State", "S.No of Form 38", "Tax Invoice No", "Invoice Date", "Purchase Order No", "Purchase Order Date", "Name of Commodity", "Quantity", "Unit", "Taxable Amount", "Tax Amount", "Total Amount", "Purchase ID" },
                 new[] { "seller_tin", "seller_name", "address", "state", "form38_no", "invoice_no", "invoice_date", "order_no", "order_date", "commodity", "quantity", "unit", "taxable_amount", "tax_amount", "total_amount", "pur_id" });
         }
