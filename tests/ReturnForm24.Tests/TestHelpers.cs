@@ -65,6 +65,7 @@ namespace ReturnForm24.Tests
     {
         public readonly MenuPage Form = new MenuPage();
         public readonly BoxCloser Boxes = new BoxCloser();
+        private readonly string workbook;
 
         public OpenMenuPage(string workbook = null)
         {
@@ -85,6 +86,7 @@ namespace ReturnForm24.Tests
             };
             Form.Show();
             Application.DoEvents();
+            this.workbook = workbook;
             if (workbook != null)
             {
                 Form.OpenFileDialog1.FileName = workbook;
@@ -107,6 +109,8 @@ namespace ReturnForm24.Tests
             Form.Close();
             Form.Dispose();
             Boxes.Dispose();
+            if (workbook != null)
+                Directory.Delete(Path.GetDirectoryName(workbook), true);
         }
     }
 

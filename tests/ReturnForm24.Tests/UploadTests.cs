@@ -37,6 +37,7 @@ namespace ReturnForm24.Tests
         public void Dispose()
         {
             server.Stop();
+            Directory.Delete(DataDir, true);
         }
     }
 

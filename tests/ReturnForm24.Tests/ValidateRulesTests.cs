@@ -64,6 +64,7 @@ namespace ReturnForm24.Tests
                 if (message != null)
                     Assert.Contains(message, Assert.Single(boxes.Messages));
             }
+            System.IO.Directory.Delete(dir, true);
         }
     }
 }
