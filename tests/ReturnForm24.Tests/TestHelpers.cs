@@ -65,6 +65,7 @@ namespace ReturnForm24.Tests
     {
         public readonly MenuPage Form = new MenuPage();
         public readonly BoxCloser Boxes = new BoxCloser();
+        private readonly string workbook;
 
         public OpenMenuPage(string workbook = null)
         {
@@ -85,6 +86,7 @@ namespace ReturnForm24.Tests
             };
             Form.Show();
             Application.DoEvents();
+            this.workbook = workbook;
             if (workbook != null)
             {
                 Form.OpenFileDialog1.FileName = workbook;
@@ -107,6 +109,8 @@ namespace ReturnForm24.Tests
             Form.Close();
             Form.Dispose();
             Boxes.Dispose();
+            if (workbook != null)
+                Directory.Delete(Path.GetDirectoryName(workbook), true);
         }
     }
 
@@ -116,6 +120,8 @@ namespace ReturnForm24.Tests
         public readonly List<string> Messages = new List<string>();
         private readonly Timer timer = new Timer { Interval = 200 };
 
+        public DialogResult Answer = DialogResult.None;
+
         public BoxCloser()
         {
             timer.Tick += (s, e) =>
@@ -124,7 +130,10 @@ namespace ReturnForm24.Tests
                 {
                     FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     Messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
-                    f.Close();
+                    if (Answer != DialogResult.None)
+                        f.DialogResult = Answer;
+                    else
+                        f.Close();
                 }
             };
             timer.Start();
