@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -23,9 +24,13 @@ namespace CylaVik.Tests
         public RegistersDb()
         {
             TestDb.Init();
+            // The code reads and writes dd/MM/yyyy dates through the machine's culture (Indian Windows).
+            System.Globalization.CultureInfo.DefaultThreadCurrentCulture = new System.Globalization.CultureInfo("en-GB");
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.DefaultThreadCurrentCulture;
+            if (Program.Fm == null) Program.Fm = new MDIMain();
             UseDemoReturn();
             DbConnection Con = new DbConnection();
-            foreach (string t in new[] { "tblsalestatedetails", "tblinterstatedetails", "tblpurreg", "tblintpur", "tblcustomer", "tblcommoditydetails", "tblEntryTaxDetail", "tblRPEntryTax", "tblsuretymaster", "TblStateComExported" })
+            foreach (string t in new[] { "tblsalestatedetails", "tblinterstatedetails", "tblpurreg", "tblintpur", "tblcustomer", "tblcommoditydetails", "tblEntryTaxDetail", "tblRPEntryTax", "tblsuretymaster", "TblStateComExported", "tblvatcstpay", "tbltdsdeposited" })
                 Con.Execute("delete from " + t + " where nCodeNo=1");
             CommID = 901;
             Con.Execute("insert into tblcommoditydetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cTrType,cGdsType,cCommNature,cTradeMark,cISIMark,cAddRate) values (901,1,'2009',1,0,(select min(nRecID) from tblcommoditymaster where nRecID>0),12.5,'Sale','VAT','','','',1)");
@@ -48,6 +53,30 @@ namespace CylaVik.Tests
     /// <summary>Drives forms the way a user would.</summary>
     public static class Ui
     {
+        /// <summary>
+        /// Runs act while the file dialog it opens (dialog, a field of the form) is answered with
+        /// path, as a user choosing that file would.
+        /// </summary>
+        public static void ChoosingFile(FileDialog dialog, string path, Action act)
+        {
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                Form f = (Form)typeof(FileDialog).GetField("form", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+                if (f == null || !f.Visible) return;
+                ((Control)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = path;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
+            };
+            t.Start();
+            try { act(); }
+            finally { t.Stop(); t.Dispose(); }
+        }
+
+        public static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
         public static T Open<T>(T f) where T : Form
         {
             f.Show();
@@ -84,7 +113,12 @@ namespace CylaVik.Tests
     public class RegistersTests
     {
         private readonly RegistersDb Db;
-        public RegistersTests(RegistersDb db) { Db = db; RegistersDb.UseDemoReturn(); }
+        public RegistersTests(RegistersDb db)
+        {
+            Db = db;
+            RegistersDb.UseDemoReturn();
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+        }
 
         [Fact]
         public void LocalSaleRegister_InvoiceSavedEditedAndDeleted()
@@ -118,6 +152,212 @@ namespace CylaVik.Tests
                 TestDb.AnswerMessageBoxes(() => Ui.Click(fm, "CmdDelete"), DialogResult.Yes);
                 Assert.Equal("0", RegistersDb.Result("select count(*) from tblsalestatedetails where nCodeNo=1"));
             }
+        }
+
+        [Fact]
+        public void InterstateSaleRegister_MissingRateStopsTheSave_ThenTheInvoiceIsSaved()
+        {
+            RegistersDb.Result("delete from tblinterstatedetails where nCodeNo=1");
+            using (FrmDetailOfInterstateSale fm = Ui.Open(new FrmDetailOfInterstateSale()))
+            {
+                Ui.Click(fm, "CmdNew");
+                Ui.Get<ComboBox>(fm, "CmbNameOfCommodity").SelectedValue = Db.CommID;
+                Ui.Get<ComboBox>(fm, "CmbNamePurchaser").SelectedValue = Db.CustID;
+                Ui.Get<ComboBox>(fm, "CmbTypeGood").Text = "VAT";
+                Ui.Get<ComboBox>(fm, "CmbTypeofSale").Text = "Sales Against C Form";
+                Ui.Type(fm, "TxtTaxInvoiceNO", "I-1");
+                Ui.Type(fm, "TxtInvoiceDate", "20/04/2009");
+                Ui.Type(fm, "TxtGrossAmt", "1000");
+                Ui.Get<ComboBox>(fm, "CmbRate").SelectedIndex = -1;
+                List<string> shown = TestDb.AnswerMessageBoxes(() => Ui.Click(fm, "CmdNew"));
+                Assert.Contains(shown, m => m.Contains("Please Select Rate"));
+                Assert.Equal("0", RegistersDb.Result("select count(*) from tblinterstatedetails where nCodeNo=1"));
+
+                Ui.Get<ComboBox>(fm, "CmbWTaxIncluded").Text = "NO";
+                Ui.Get<ComboBox>(fm, "CmbRate").SelectedValue = "4%";
+                Assert.Equal("40", Ui.Get<Control>(fm, "TxtCstCollected").Text);
+                Ui.Click(fm, "CmdNew");
+                DataTable dt = RegistersDb.Rows("select * from tblinterstatedetails where nCodeNo=1");
+                Assert.Single(dt.Rows);
+                Assert.Equal(4.0, Convert.ToDouble(dt.Rows[0]["nRate"]));
+                Assert.Equal(1000.0, Convert.ToDouble(dt.Rows[0]["nGAmount"]));
+                Assert.Equal(40.0, Convert.ToDouble(dt.Rows[0]["nCSTCollected"]));
+            }
+        }
+
+        [Fact]
+        public void LocalPurchaseRegister_InvoiceSaved()
+        {
+            RegistersDb.Result("delete from tblpurreg where nCodeNo=1");
+            using (FrmPurchaseFromRegUnRegDealer fm = Ui.Open(new FrmPurchaseFromRegUnRegDealer()))
+            {
+                Ui.Click(fm, "CmdNew");
+                Ui.Get<ComboBox>(fm, "CmbNameCommodity").SelectedValue = Db.CommID;
+                Ui.Get<ComboBox>(fm, "CmbNameofSeller").SelectedValue = Db.SuppID;
+                Ui.Type(fm, "TxtInvoiceNO", "P-1");
+                Ui.Type(fm, "TxtInvoiceDate", "10/04/2009");
+                Ui.Type(fm, "TxtTaxableAmt", "1000");
+                Assert.Equal("125", Ui.Get<Control>(fm, "TxtTaxAmount").Text);
+                Assert.Equal("135", Ui.Get<Control>(fm, "TxtTotalTax").Text);
+                Ui.Click(fm, "CmdNew");
+                DataTable dt = RegistersDb.Rows("select * from tblpurreg where nCodeNo=1");
+                Assert.Single(dt.Rows);
+                Assert.Equal("P-1", dt.Rows[0]["cInvoiceNo"]);
+                Assert.Equal(12.5, Convert.ToDouble(dt.Rows[0]["nRate"]));
+                Assert.Equal(1000.0, Convert.ToDouble(dt.Rows[0]["nTaxableAmt"]));
+            }
+        }
+
+        [Fact]
+        public void InterstatePurchaseRegister_InvoiceSavedWithItsStateOfMovement()
+        {
+            RegistersDb.Result("delete from tblintpur where nCodeNo=1");
+            using (FrmDetailOfInterstatePurchase fm = Ui.Open(new FrmDetailOfInterstatePurchase()))
+            {
+                Ui.Click(fm, "CmdNew");
+                Ui.Get<ComboBox>(fm, "CmbNameOfCommodity").SelectedValue = Db.CommID;
+                Ui.Get<ComboBox>(fm, "CmbNameSeller").SelectedValue = Db.SuppID;
+                Ui.Get<ComboBox>(fm, "CmbSaleType").Text = "In The Course Of Interstate Trade Or Commerce";
+                Ui.Get<ComboBox>(fm, "CmbRateofTax").SelectedValue = "4%";
+                Ui.Get<ComboBox>(fm, "CmbFName").SelectedItem = "Form E1";
+                Ui.Type(fm, "TxtInvoiceNo", "IP-1");
+                Ui.Type(fm, "TxtInvoiceDate", "12/04/2009");
+                Ui.Type(fm, "TxtTaxableAmt", "500");
+                Assert.Equal("20", Ui.Get<Control>(fm, "TxtTaxAmt").Text);
+
+                // The state the goods moved from, kept by its own form and linked to the invoice.
+                Timer t = new Timer { Interval = 200 };
+                t.Tick += (s, e) =>
+                {
+                    FrmStateFromMovementofGoodsComExP st = Application.OpenForms.OfType<FrmStateFromMovementofGoodsComExP>().FirstOrDefault();
+                    if (st == null) return;
+                    t.Stop();
+                    Ui.Get<ComboBox>(st, "CmbState").Text = "DELHI";
+                    Ui.Click(st, "CmdSave");
+                };
+                t.Start();
+                Ui.Click(fm, "CmdStateFromW");
+                t.Dispose();
+                Assert.Equal("DELHI", Ui.Get<Control>(fm, "TxtStateFromW").Text);
+
+                Ui.Click(fm, "CmdNew");
+                DataTable dt = RegistersDb.Rows("select * from tblintpur where nCodeNo=1");
+                Assert.Single(dt.Rows);
+                Assert.Equal(500.0, Convert.ToDouble(dt.Rows[0]["nTaxableAmt"]));
+                Assert.Equal("Form E1", dt.Rows[0]["cFormType"]);
+                Assert.Equal("DELHI", RegistersDb.Result("select cState from TblStateComExported where nRecID=" + dt.Rows[0]["cRecoIDFrom"]));
+            }
+        }
+
+        [Fact]
+        public void LocalSaleRegister_ImportsTheRowsOfTheReturnPeriodFromAnExcelSheet()
+        {
+            RegistersDb.Result("delete from tblsalestatedetails where nCodeNo=1");
+            string file = Path.Combine(Path.GetTempPath(), "registers-sale.xls");
+            string[] cols = { "Name of Commodity", "HSN Code", "Type of Goods", "Type of Dealer", "Name of Purchaser", "TIN of Purchaser", "Building Name", "Building No", "Street", "Area", "City", "PINCode", "District", "Tax Invoice Number", "Invoice Date", "Measure/Quantity/Weight", "Units", "Gross Amount", "Any Other Reduction", "Taxable Amount", "Rate of Tax", "Additional Rate of Tax", "Total Tax", "Type of Sale", "Certificate Number" };
+            NPOI.HSSF.UserModel.HSSFWorkbook wb = new NPOI.HSSF.UserModel.HSSFWorkbook();
+            NPOI.SS.UserModel.ISheet sh = wb.CreateSheet("Sale Within state");
+            string[][] rows = {
+                cols,
+                new[] { "Bricks", "6901", "VAT", "Registered", "Gopal Stores", "09111111111", "", "", "", "", "Agra", "", "", "B-1", "25/04/2009", "10", "Nos.", "2000", "0", "2000", "5", "0", "100", "Sales Own A/C", "" },
+                new[] { "Bricks", "6901", "VAT", "Registered", "Gopal Stores", "09111111111", "", "", "", "", "Agra", "", "", "B-2", "25/06/2009", "10", "Nos.", "3000", "0", "3000", "5", "0", "150", "Sales Own A/C", "" },
+                new[] { "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "" } };
+            for (int r = 0; r < rows.Length; r++)
+            {
+                NPOI.SS.UserModel.IRow row = sh.CreateRow(r);
+                for (int c = 0; c < cols.Length; c++) row.CreateCell(c).SetCellValue(rows[r][c]);
+            }
+            using (FileStream fs = File.Create(file)) wb.Write(fs);
+
+            using (FrmDetailOfSaleWithinState fm = Ui.Open(new FrmDetailOfSaleWithinState()))
+            {
+                List<string> shown = TestDb.AnswerMessageBoxes(() => Ui.ChoosingFile(Ui.Field<OpenFileDialog>(fm, "openFileDialog1"), file, () => Ui.Click(fm, "cmdImport")));
+                Assert.Contains(shown, m => m.Contains("1 Record Import Successfully"));
+            }
+            // The June invoice is outside the return period (April 2009) and is left out.
+            DataTable dt = RegistersDb.Rows("select S.*, C.cName from tblsalestatedetails S join tblcustomer C on C.nRecID=S.nCustomerID where S.nCodeNo=1");
+            Assert.Single(dt.Rows);
+            Assert.Equal("B-1", dt.Rows[0]["cInvoiceNo"]);
+            Assert.Equal("Gopal Stores", dt.Rows[0]["cName"]);
+            Assert.Equal(2000.0, Convert.ToDouble(dt.Rows[0]["nTaxableAmt"]));
+        }
+
+        [Fact]
+        public void VATChallan_SavedWithTheInterestOfALatePayment()
+        {
+            RegistersDb.Result("delete from tblvatcstpay where nCodeNo=1");
+            FrmVATCSTPaymentDetail.vPayType = "VAT";
+            using (FrmVATCSTPaymentDetail fm = Ui.Open(new FrmVATCSTPaymentDetail()))
+            {
+                Ui.Click(fm, "CmdNew");
+                Ui.Get<ComboBox>(fm, "CmbTaxLiability").SelectedIndex = 0;
+                Ui.Get<ComboBox>(fm, "CmbSltPeriod").SelectedValue = 1;
+                Ui.Type(fm, "CmbSltPeriod", "April");
+                Assert.Equal("20/05/2009", Ui.Get<Control>(fm, "TxtDueDate").Text);
+                Ui.Get<ComboBox>(fm, "CmbBankName").Text = "State Bank of India";
+                Ui.Type(fm, "TxtChallanNo", "V-1");
+                Ui.Type(fm, "TxtPayDate", "30/05/2009");
+                Ui.Type(fm, "TxtAmtOfCST", "1000");
+                Ui.Click(fm, "CmdAuto");
+                Assert.Equal("4.11", Ui.Get<Control>(fm, "TxtIntrestAmt").Text);
+                Assert.Equal("1004.11", Ui.Get<Control>(fm, "TxtTotal").Text);
+                Ui.Click(fm, "CmdNew");
+            }
+            DataTable dt = RegistersDb.Rows("select * from tblvatcstpay where nCodeNo=1");
+            Assert.Single(dt.Rows);
+            Assert.Equal("VAT", dt.Rows[0]["cType"]);
+            Assert.Equal(4.11, Convert.ToDouble(dt.Rows[0]["nIntAmount"]));
+            Assert.Equal(1000.0, Convert.ToDouble(dt.Rows[0]["nCSTVATAmt"]));
+        }
+
+        [Fact]
+        public void TDSDeposited_ChallanSaved()
+        {
+            RegistersDb.Result("delete from tbltdsdeposited where nCodeNo=1");
+            using (FrmWCTDSDetail fm = Ui.Open(new FrmWCTDSDetail()))
+            {
+                Ui.Click(fm, "CmdNew");
+                Ui.Get<ComboBox>(fm, "CmbQuarter").SelectedIndex = 0;
+                Ui.Get<ComboBox>(fm, "CmbMonth").SelectedValue = 1;
+                Ui.Type(fm, "TxtTDSAmt", "100");
+                Ui.Type(fm, "TxtInterest", "5");
+                Assert.Equal("105", Ui.Get<Control>(fm, "TxtTotal").Text);
+                Ui.Type(fm, "TxtChallanNo", "T-1");
+                Ui.Type(fm, "TxtPayDate", "07/05/2009");
+                List<string> shown = TestDb.AnswerMessageBoxes(() => Ui.Click(fm, "CmdNew"));
+                Assert.Contains(shown, m => m.Contains("Record Saved Successfully"));
+            }
+            DataTable dt = RegistersDb.Rows("select * from tbltdsdeposited where nCodeNo=1");
+            Assert.Single(dt.Rows);
+            Assert.Equal("T-1", dt.Rows[0]["cChallanNo"]);
+            Assert.Equal(100.0, Convert.ToDouble(dt.Rows[0]["nTDSAmt"]));
+            Assert.Equal(5.0, Convert.ToDouble(dt.Rows[0]["nIntAmt"]));
+        }
+
+        [Fact]
+        public void EntryTaxRegistration_NamesAndReturnPeriodsSavedAndShownAgain()
+        {
+            FrmDetailOfEntrytax.vType = "ETax";
+            using (FrmDetailOfEntrytax fm = Ui.Open(new FrmDetailOfEntrytax()))
+            {
+                Ui.Get<ComboBox>(fm, "cmbPeriod").SelectedIndex = 1;
+                Ui.Type(fm, "TxtName1", "Ram Prasad");
+                CheckedListBox periods = Ui.Get<CheckedListBox>(fm, "ChkPeriods");
+                periods.SetItemChecked(0, true);
+                periods.SetItemChecked(2, true);
+                TestDb.AnswerMessageBoxes(() => Ui.Click(fm, "CmdSave"));
+            }
+            Assert.Equal("Ram Prasad", RegistersDb.Result("select cName1 from tblEntryTaxDetail where nCodeNo=1 and nFinYear='2009'"));
+            Assert.Equal("13,15", RegistersDb.Result("select group_concat(nPeriod order by nPeriod) from tblRPEntryTax where nCodeNo=1 and nFinYear='2009' and nRPeriod=1"));
+            using (FrmDetailOfEntrytax fm = Ui.Open(new FrmDetailOfEntrytax()))
+            {
+                Assert.Equal("Ram Prasad", Ui.Get<Control>(fm, "TxtName1").Text);
+                Assert.Equal(2, Ui.Get<CheckedListBox>(fm, "ChkPeriods").CheckedItems.Count);
+            }
+            // The return detail offers the periods registered.
+            FrmDetailOfEntrytax.vType = "RDetail";
+            using (FrmDetailOfEntrytax fm = Ui.Open(new FrmDetailOfEntrytax()))
+                Assert.Equal(2, Ui.Get<ComboBox>(fm, "CmbSPeriod").Items.Count);
         }
     }
 }

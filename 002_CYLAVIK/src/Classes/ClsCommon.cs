@@ -23,7 +23,9 @@ namespace CYLAVIK
             double d;
             if (double.TryParse((Value ?? "").Trim(), NumberStyles.Any, CultureInfo.InvariantCulture, out d))
                 return d;
-            return 0;
+            // Like Val, the number a text starts with: rates are read from their list text, e.g. "12.5%".
+            System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match((Value ?? "").Trim(), @"^[-+]?(\d+\.?\d*|\.\d+)");
+            return m.Success ? double.Parse(m.Value, CultureInfo.InvariantCulture) : 0;
         }
 
         /// <summary>Trimmed text made safe for a quoted SQL literal.</summary>
