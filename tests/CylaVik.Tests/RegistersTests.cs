@@ -30,7 +30,7 @@ namespace CylaVik.Tests
             if (Program.Fm == null) Program.Fm = new MDIMain();
             UseDemoReturn();
             DbConnection Con = new DbConnection();
-            foreach (string t in new[] { "tblsalestatedetails", "tblinterstatedetails", "tblpurreg", "tblintpur", "tblcustomer", "tblcommoditydetails", "tblEntryTaxDetail", "tblRPEntryTax", "tblsuretymaster", "TblStateComExported", "tblvatcstpay", "tbltdsdeposited" })
+            foreach (string t in new[] { "tblsalestatedetails", "tblinterstatedetails", "tblpurreg", "tblintpur", "tblcustomer", "tblcommoditydetails", "tblEntryTaxDetail", "tblRPEntryTax", "tblsuretymaster", "TblStateComExported", "tblvatcstpay", "tbltdsdeposited", "tblsaleretdet", "tbllistcredit" })
                 Con.Execute("delete from " + t + " where nCodeNo=1");
             CommID = 901;
             Con.Execute("insert into tblcommoditydetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cTrType,cGdsType,cCommNature,cTradeMark,cISIMark,cAddRate) values (901,1,'2009',1,0,(select min(nRecID) from tblcommoditymaster where nRecID>0),12.5,'Sale','VAT','','','',1)");
@@ -75,6 +75,16 @@ namespace CylaVik.Tests
         public static T Field<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        /// <summary>Types value into a grid cell and ends the edit, as the grid does for a user.</summary>
+        public static void EditCell(Form f, string grid, int row, int col, object value)
+        {
+            DataGridView g = Get<DataGridView>(f, grid);
+            MethodInfo begin = f.GetType().GetMethod(grid + "_CellBeginEdit", BindingFlags.Instance | BindingFlags.NonPublic);
+            if (begin != null) begin.Invoke(f, new object[] { g, new DataGridViewCellCancelEventArgs(col, row) });
+            g[col, row].Value = value;
+            f.GetType().GetMethod(grid + "_CellEndEdit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { g, new DataGridViewCellEventArgs(col, row) });
         }
 
         public static T Open<T>(T f) where T : Form
@@ -358,6 +368,150 @@ namespace CylaVik.Tests
             FrmDetailOfEntrytax.vType = "RDetail";
             using (FrmDetailOfEntrytax fm = Ui.Open(new FrmDetailOfEntrytax()))
                 Assert.Equal(2, Ui.Get<ComboBox>(fm, "CmbSPeriod").Items.Count);
+        }
+
+        [Fact]
+        public void SalesReturn_FoundFromTheRegisterAndSaved()
+        {
+            RegistersDb.Result("delete from tblsalestatedetails where nCodeNo=1");
+            RegistersDb.Result("insert into tblsalestatedetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCommID,cGoodsType,cDealerType,nCustomerID,cInvoiceNo,cInvoiceDate,nQty,nGAmount,nTaxableAmt,nTaxCollected,nRate,nWTIncluded,nAnyOtherRed,cUnit,cSaleType,cCertificateNo) values (950,1,'2009',1,0,0," + Db.CommID + ",'VAT','Registered'," + Db.CustID + ",'SR-1','05/04/2009','10',1000,1000,0,12.5,2,0,'Nos.','Sales Own A/C','')");
+            using (FrmSalesReturnDetail fm = Ui.Open(new FrmSalesReturnDetail()))
+            {
+                Ui.Click(fm, "CmdFind");
+                FrmSearchSalesReturn search = Application.OpenForms.OfType<FrmSearchSalesReturn>().Single();
+                DataGridView found = Ui.Get<DataGridView>(search, "GrdSearchSaleRtnDtl");
+                Assert.Equal("SR-1", Convert.ToString(found.Rows[0].Cells[1].Value));
+                found.Rows[0].Cells[0].Value = true;
+                Ui.Click(search, "CmdOk");
+                search.Close();
+
+                DataGridView grd = Ui.Get<DataGridView>(fm, "GrdSaleRtnDtl");
+                Assert.Equal("SR-1", Convert.ToString(grd[12, 0].Value));
+                Ui.EditCell(fm, "GrdSaleRtnDtl", 0, 2, "20/04/2009");
+                Ui.EditCell(fm, "GrdSaleRtnDtl", 0, 18, "4");
+                Ui.EditCell(fm, "GrdSaleRtnDtl", 0, 19, "400");
+                Ui.EditCell(fm, "GrdSaleRtnDtl", 0, 20, "50");
+                Assert.Equal(450.0, ClsCommon.val(Convert.ToString(grd[21, 0].Value)));
+                Ui.Click(fm, "CmdSave");
+            }
+            DataTable dt = RegistersDb.Rows("select * from tblsaleretdet where nCodeNo=1");
+            Assert.Single(dt.Rows);
+            Assert.Equal("SR-1", dt.Rows[0]["cInvoiceNo"]);
+            Assert.Equal(Db.CustID, Convert.ToInt32(dt.Rows[0]["nPurID"]));
+            Assert.Equal(400.0, Convert.ToDouble(dt.Rows[0]["nRTaxVal"]));
+            Assert.Equal("20/04/2009", dt.Rows[0]["cReturnDate"]);
+        }
+
+        [Fact]
+        public void CreditNote_EnteredInTheListAndSaved()
+        {
+            using (FrmListOfCerditNoteIssued fm = Ui.Open(new FrmListOfCerditNoteIssued()))
+            {
+                DataGridView grd = Ui.Get<DataGridView>(fm, "GrdListOfCreditNote");
+                int r = grd.Rows.Add();
+                Ui.EditCell(fm, "GrdListOfCreditNote", r, 2, "22-04-2009");
+                Ui.EditCell(fm, "GrdListOfCreditNote", r, 3, Db.CustID);
+                Assert.Equal("09123456789", Convert.ToString(grd[5, r].Value));
+                Ui.EditCell(fm, "GrdListOfCreditNote", r, 6, Db.CommID);
+                Ui.EditCell(fm, "GrdListOfCreditNote", r, 7, "7");
+                Ui.EditCell(fm, "GrdListOfCreditNote", r, 11, "200");
+                Ui.EditCell(fm, "GrdListOfCreditNote", r, 12, "25");
+                Ui.Click(fm, "CmdSave");
+            }
+            DataTable dt = RegistersDb.Rows("select * from tbllistcredit where nCodeNo=1");
+            Assert.Single(dt.Rows);
+            Assert.Equal("22/04/2009", dt.Rows[0]["cDate"]);
+            Assert.Equal(200.0, Convert.ToDouble(dt.Rows[0]["nAmountExTaxCr"]));
+            Assert.Equal(25.0, Convert.ToDouble(dt.Rows[0]["nAmountTaxCr"]));
+        }
+
+        // The rules the registers rest on.
+
+        [Theory]
+        [InlineData("1000", "0", "NO", "1000", "125", "10")]       // tax on top of the amount
+        [InlineData("1135", "0", "YES", "1135", "125", "10")]      // tax included in the amount
+        [InlineData("1200", "200", "NO", "1000", "125", "10")]     // other reductions come off the gross
+        [InlineData("100", "300", "NO", "0", "0", "0")]            // never a negative taxable amount
+        public void LocalSale_TaxableAmountAndTaxesFollowTheCommodityRates(string gross, string reduction, string taxIncluded, string taxable, string tax, string addTax)
+        {
+            using (FrmDetailOfSaleWithinState fm = Ui.Open(new FrmDetailOfSaleWithinState()))
+            {
+                Ui.Click(fm, "CmdNew");
+                Ui.Get<ComboBox>(fm, "CmbNameofCommodity").SelectedValue = Db.CommID;
+                Ui.Get<ComboBox>(fm, "CmbWhetherTax").Text = taxIncluded;
+                Ui.Type(fm, "TxtAnyOtherRed", reduction);
+                Ui.Type(fm, "TxtGrossAmt", gross);
+                Assert.Equal(taxable, Ui.Get<Control>(fm, "TxtTaxableAmt").Text);
+                Assert.Equal(tax, Ui.Get<Control>(fm, "TxtTaxAmount").Text);
+                Assert.Equal(addTax, Ui.Get<Control>(fm, "TxtAddTaxAmount").Text);
+            }
+        }
+
+        [Theory]
+        [InlineData("Gross Amount", "Gross Amount is mandatory")]
+        [InlineData("Rate of Tax", "Rate of Tax is mandatory")]
+        public void LocalSaleImport_ASheetMissingAMandatoryAmountImportsNothing(string blankColumn, string message)
+        {
+            RegistersDb.Result("delete from tblsalestatedetails where nCodeNo=1");
+            string file = Path.Combine(Path.GetTempPath(), "registers-sale-blank.xls");
+            string[] cols = { "Name of Commodity", "Type of Goods", "Name of Purchaser", "Invoice Date", "Gross Amount", "Rate of Tax" };
+            string[] vals = { "Bricks", "VAT", "Gopal Stores", "25/04/2009", "2000", "5" };
+            NPOI.HSSF.UserModel.HSSFWorkbook wb = new NPOI.HSSF.UserModel.HSSFWorkbook();
+            NPOI.SS.UserModel.ISheet sh = wb.CreateSheet("Sale Within state");
+            for (int c = 0; c < cols.Length; c++)
+            {
+                sh.CreateRow(0).CreateCell(c);
+            }
+            NPOI.SS.UserModel.IRow head = sh.CreateRow(0), row = sh.CreateRow(1);
+            for (int c = 0; c < cols.Length; c++)
+            {
+                head.CreateCell(c).SetCellValue(cols[c]);
+                row.CreateCell(c).SetCellValue(cols[c] == blankColumn ? "" : vals[c]);
+            }
+            using (FileStream fs = File.Create(file)) wb.Write(fs);
+            using (FrmDetailOfSaleWithinState fm = Ui.Open(new FrmDetailOfSaleWithinState()))
+            {
+                List<string> shown = TestDb.AnswerMessageBoxes(() => Ui.ChoosingFile(Ui.Field<OpenFileDialog>(fm, "openFileDialog1"), file, () => Ui.Click(fm, "cmdImport")));
+                Assert.Contains(shown, m => m.Contains(message));
+            }
+            Assert.Equal("0", RegistersDb.Result("select count(*) from tblsalestatedetails where nCodeNo=1"));
+        }
+
+        [Theory]
+        [InlineData("15/05/2009", "0", "1000")]          // paid before the due date (20/05/2009)
+        [InlineData("30/05/2009", "4.11", "1004.11")]    // 10 days late: 15% a year on the amount
+        [InlineData("20/06/2009", "12.74", "1012.74")]   // 31 days late
+        public void VATChallan_InterestRunsFromTheDueDateOfThePeriod(string payDate, string interest, string total)
+        {
+            FrmVATCSTPaymentDetail.vPayType = "VAT";
+            using (FrmVATCSTPaymentDetail fm = Ui.Open(new FrmVATCSTPaymentDetail()))
+            {
+                Ui.Click(fm, "CmdNew");
+                Ui.Get<ComboBox>(fm, "CmbTaxLiability").SelectedIndex = 0;
+                Ui.Get<ComboBox>(fm, "CmbSltPeriod").SelectedValue = 1;
+                Ui.Type(fm, "CmbSltPeriod", "April");
+                Ui.Type(fm, "TxtPayDate", payDate);
+                Ui.Type(fm, "TxtAmtOfCST", "1000");
+                Ui.Click(fm, "CmdAuto");
+                Assert.Equal(interest, Ui.Get<Control>(fm, "TxtIntrestAmt").Text);
+                Assert.Equal(total, Ui.Get<Control>(fm, "TxtTotal").Text);
+            }
+        }
+
+        [Theory]
+        [InlineData(0, 12, 1)]    // monthly: April to March
+        [InlineData(1, 4, 13)]    // quarterly
+        [InlineData(2, 1, 17)]    // annual
+        public void EntryTax_ThePeriodicityListsItsReturnPeriods(int periodicity, int count, int first)
+        {
+            FrmDetailOfEntrytax.vType = "ETax";
+            using (FrmDetailOfEntrytax fm = Ui.Open(new FrmDetailOfEntrytax()))
+            {
+                Ui.Get<ComboBox>(fm, "cmbPeriod").SelectedIndex = periodicity;
+                CheckedListBox periods = Ui.Get<CheckedListBox>(fm, "ChkPeriods");
+                Assert.Equal(count, periods.Items.Count);
+                Assert.Equal(first.ToString(), ((DataRowView)periods.Items[0])["nID"].ToString());
+            }
         }
     }
 }

@@ -87,7 +87,6 @@ namespace CYLAVIK.Forms
 
         private void ClearData()
         {
-            CmbNameofCommodity.SelectedIndex = -1;
             CmbTypeofGoods.SelectedIndex = -1;
             CmbTypeofDealer.SelectedIndex = -1;
             CmbNamePurchaser.SelectedIndex = -1;
@@ -108,6 +107,8 @@ namespace CYLAVIK.Forms
             TxtTotalTax.Text = "";
             TxtTaxCollected.Text = "";
             TxtCerNo.Text = "";
+            // Last: under Mono a bound combo set to -1 selects its first item, which fills the rates.
+            CmbNameofCommodity.SelectedIndex = -1;
         }
 
         private bool Validation()

@@ -247,7 +247,6 @@ namespace CYLAVIK.Forms
 
         private void ClearData()
         {
-            CmbNameCommodity.SelectedIndex = -1;
             CmbTypeOfGoods.SelectedIndex = -1;
             CmbTypeofDealer.SelectedIndex = -1;
             CmbNameofSeller.SelectedIndex = -1;
@@ -272,6 +271,8 @@ namespace CYLAVIK.Forms
             TxtCerNo.Text = "";
             TxtTaxPaid.Text = "";
             CmbInvoReceived.SelectedIndex = -1;
+            // Last: under Mono a bound combo set to -1 selects its first item, which fills the rates.
+            CmbNameCommodity.SelectedIndex = -1;
         }
 
         private void CmdNew_Click(object sender, System.EventArgs e)
