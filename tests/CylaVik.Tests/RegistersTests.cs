@@ -87,6 +87,31 @@ namespace CylaVik.Tests
             f.GetType().GetMethod(grid + "_CellEndEdit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { g, new DataGridViewCellEventArgs(col, row) });
         }
 
+        /// <summary>Runs act, which shows a report window; returns that window's document and closes it.</summary>
+        public static string[] ShownReport(Action act, int table)
+        {
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+            act();
+            Form shown = Application.OpenForms.Cast<Form>().Single(f => !before.Contains(f));
+            try
+            {
+                TXTextControl.Table t = shown.Controls.OfType<TXTextControl.TextControl>().Single().Tables.GetItem(table);
+                List<string> cells = new List<string>();
+                int row = 0, col = 0;
+                foreach (TXTextControl.TableCell c in t.Cells)
+                {
+                    if (c.Row != row) { row = c.Row; col = 0; }
+                    cells.Add(row + "," + (++col) + ":" + c.Text);
+                }
+                return cells.ToArray();
+            }
+            finally
+            {
+                shown.Close();
+                shown.Dispose();
+            }
+        }
+
         public static T Open<T>(T f) where T : Form
         {
             f.Show();
@@ -292,11 +317,13 @@ namespace CylaVik.Tests
             Assert.Equal(2000.0, Convert.ToDouble(dt.Rows[0]["nTaxableAmt"]));
         }
 
-        [Fact]
-        public void VATChallan_SavedWithTheInterestOfALatePayment()
+        [Theory]
+        [InlineData("VAT")]
+        [InlineData("CST")]
+        public void Challan_SavedWithTheInterestOfALatePayment(string payType)
         {
             RegistersDb.Result("delete from tblvatcstpay where nCodeNo=1");
-            FrmVATCSTPaymentDetail.vPayType = "VAT";
+            FrmVATCSTPaymentDetail.vPayType = payType;
             using (FrmVATCSTPaymentDetail fm = Ui.Open(new FrmVATCSTPaymentDetail()))
             {
                 Ui.Click(fm, "CmdNew");
@@ -315,7 +342,7 @@ namespace CylaVik.Tests
             }
             DataTable dt = RegistersDb.Rows("select * from tblvatcstpay where nCodeNo=1");
             Assert.Single(dt.Rows);
-            Assert.Equal("VAT", dt.Rows[0]["cType"]);
+            Assert.Equal(payType, dt.Rows[0]["cType"]);
             Assert.Equal(4.11, Convert.ToDouble(dt.Rows[0]["nIntAmount"]));
             Assert.Equal(1000.0, Convert.ToDouble(dt.Rows[0]["nCSTVATAmt"]));
         }
@@ -511,6 +538,54 @@ namespace CylaVik.Tests
                 CheckedListBox periods = Ui.Get<CheckedListBox>(fm, "ChkPeriods");
                 Assert.Equal(count, periods.Items.Count);
                 Assert.Equal(first.ToString(), ((DataRowView)periods.Items[0])["nID"].ToString());
+            }
+        }
+
+        [Fact]
+        public void LocalSaleRegister_PrintedAsARegister()
+        {
+            RegistersDb.Result("delete from tblsalestatedetails where nCodeNo=1");
+            RegistersDb.Result("insert into tblsalestatedetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCommID,cGoodsType,cDealerType,nCustomerID,cInvoiceNo,cInvoiceDate,nQty,nGAmount,nTaxableAmt,nTaxCollected,nRate,nWTIncluded,nAnyOtherRed,cUnit,cSaleType,cCertificateNo) values (960,1,'2009',1,0,0," + Db.CommID + ",'VAT','Registered'," + Db.CustID + ",'PR-1','06/04/2009','1',800,800,0,12.5,2,0,'','Sales Own A/C','')");
+            using (FrmDetailOfSaleWithinState fm = Ui.Open(new FrmDetailOfSaleWithinState()))
+            {
+                string[] cells = Ui.ShownReport(() => Ui.Click(fm, "CmdReport"), 100);
+                Assert.Contains(cells, c => c.EndsWith(":PR-1"));
+                Assert.Contains(cells, c => c.EndsWith(":Ram Traders"));
+                Assert.Contains(cells, c => c.EndsWith(":Total"));
+            }
+        }
+
+        [Fact]
+        public void EntryTax_FormAPrintsTheRegisteredNames()
+        {
+            FrmDetailOfEntrytax.vType = "ETax";
+            using (FrmDetailOfEntrytax fm = Ui.Open(new FrmDetailOfEntrytax()))
+            {
+                Ui.Type(fm, "TxtName1", "Ram Prasad");
+                Ui.Type(fm, "TxtName2", "Shyam Lal");
+                Ui.Get<CheckedListBox>(fm, "ChkPeriods").SetItemChecked(0, true);
+                TestDb.AnswerMessageBoxes(() => Ui.Click(fm, "CmdSave"));
+                string[] cells = Ui.ShownReport(() => Ui.Click(fm, "CmdFormA"), 101);
+                Assert.Contains("2,3:Ram Prasad", cells);
+                Assert.Contains("3,3:Shyam Lal", cells);
+            }
+        }
+
+        [Fact]
+        public void UndertakingFromSurety_SavedAndPrintedOnFormXIII()
+        {
+            using (FrmUndertakingSuretyForm fm = Ui.Open(new FrmUndertakingSuretyForm()))
+            {
+                Ui.Type(fm, "TxtName", "Mohan Das");
+                Ui.Type(fm, "TxtCity", "Kanpur");
+                Ui.Type(fm, "TxtSAmount", "50000");
+                Ui.Type(fm, "TxtDateBond", "01/04/2009");
+                TestDb.AnswerMessageBoxes(() => Ui.Click(fm, "CmdSave"));
+                Assert.Equal("Mohan Das", RegistersDb.Result("select cName from tblsuretymaster where nCodeNo=1"));
+                Assert.Equal("50000", RegistersDb.Result("select nSAmount from tblsuretymaster where nCodeNo=1"));
+                string[] cells = Ui.ShownReport(() => Ui.Click(fm, "CmdPrint"), 100);
+                Assert.Contains("1,2:M", cells);
+                Assert.Contains("1,3:o", cells);
             }
         }
     }
