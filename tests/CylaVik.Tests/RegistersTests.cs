@@ -588,5 +588,31 @@ namespace CylaVik.Tests
                 Assert.Contains("1,3:o", cells);
             }
         }
+
+        [Fact]
+        public void LocalSaleRegister_AnnualReturnImportsTheInvoicesOfThePeriodicReturns()
+        {
+            RegistersDb.Result("delete from tblsalestatedetails where nCodeNo=1");
+            RegistersDb.Result("delete from tblreturnperiod where nCodeNo=1 and nPeriod=17");
+            RegistersDb.Result("insert into tblreturnperiod (nCodeNo,nReturnID,nReturnPeriod,nPeriod,nFinYear,nDealerType,nReturnType,nIsReseller,nIsCivil,nIsElectrical,nIsOther,cOther,cAuthDesig,nAuthSignID) values (1,0,0,17,'2009',0,0,1,0,0,0,'','',0)");
+            RegistersDb.Result("insert into tblsalestatedetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCommID,cGoodsType,cDealerType,nCustomerID,cInvoiceNo,cInvoiceDate,nQty,nGAmount,nTaxableAmt,nTaxCollected,nRate,nWTIncluded,nAnyOtherRed,cUnit,cSaleType,cCertificateNo) values (970,1,'2009',1,0,0," + Db.CommID + ",'VAT','Registered'," + Db.CustID + ",'AP-1','07/04/2009','1',700,700,0,12.5,2,0,'','Sales Own A/C','')");
+            try
+            {
+                Program.nPeriod = 17;
+                using (FrmDetailOfSaleWithinState fm = Ui.Open(new FrmDetailOfSaleWithinState()))
+                    TestDb.AnswerMessageBoxes(() => Ui.Click(fm, "CmdImportP"), DialogResult.Yes);
+                DataTable dt = RegistersDb.Rows("select S.*, D.cRate from tblsalestatedetails S join tblcommoditydetails D on D.nRecID=S.nCommID where S.nCodeNo=1 and S.nPeriod=17");
+                Assert.Single(dt.Rows);
+                Assert.Equal("AP-1", dt.Rows[0]["cInvoiceNo"]);
+                // The commodity is mapped to the annual return's own commodity row, with its rate.
+                Assert.NotEqual(Db.CommID, Convert.ToInt32(dt.Rows[0]["nCommID"]));
+                Assert.Equal(12.5, Convert.ToDouble(dt.Rows[0]["cRate"]));
+            }
+            finally
+            {
+                RegistersDb.UseDemoReturn();
+                RegistersDb.Result("delete from tblsalestatedetails where nCodeNo=1 and nPeriod=17");
+            }
+        }
     }
 }
