@@ -493,7 +493,7 @@ namespace CYLAVIK.Forms
             this.label18.Text = "Enter the invoice details, then Save";
             this.groupBox1.Controls.Add(this.label18);
             this.label18.Location = new System.Drawing.Point(8, 562);
-            this.label18.Size = new System.Drawing.Size(150, 20);
+            this.label18.Size = new System.Drawing.Size(400, 20);
             this.CmdNew.Name = "CmdNew";
             this.CmdNew.Text = "&New";
             this.CmdNew.TabIndex = 43;

@@ -358,7 +358,7 @@ namespace CYLAVIK.Forms
             this.label18.Text = "Enter the invoice details, then Save";
             this.GrpInterState.Controls.Add(this.label18);
             this.label18.Location = new System.Drawing.Point(8, 394);
-            this.label18.Size = new System.Drawing.Size(150, 20);
+            this.label18.Size = new System.Drawing.Size(400, 20);
             this.CmdNew.Name = "CmdNew";
             this.CmdNew.Text = "&New";
             this.CmdNew.TabIndex = 28;

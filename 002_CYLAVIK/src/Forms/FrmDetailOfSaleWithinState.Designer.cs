@@ -406,7 +406,7 @@ namespace CYLAVIK.Forms
             this.label19.Text = "Enter the invoice details, then Save";
             this.groupBox1.Controls.Add(this.label19);
             this.label19.Location = new System.Drawing.Point(8, 366);
-            this.label19.Size = new System.Drawing.Size(150, 20);
+            this.label19.Size = new System.Drawing.Size(400, 20);
             this.CmdNew.Name = "CmdNew";
             this.CmdNew.Text = "&New";
             this.CmdNew.TabIndex = 27;

@@ -262,6 +262,8 @@ namespace CYLAVIK.Forms
             if (dtSel.Rows.Count > 0)
             {
                 CmbNameofCommodity.SelectedValue = dtSel.Rows[0]["nCommID"];
+                // The rates come with the commodity (also when it was already the selected one).
+                CmbNameofCommodity_SelectedIndexChanged(CmbNameofCommodity, EventArgs.Empty);
                 CmbTypeofGoods.Text = dtSel.Rows[0]["cGoodsType"].ToString();
                 CmbTypeofDealer.Text = dtSel.Rows[0]["cDealerType"].ToString();
                 CmbNamePurchaser.SelectedValue = dtSel.Rows[0]["nCustomerID"];
@@ -274,7 +276,7 @@ namespace CYLAVIK.Forms
                 CmbUnits.Text = dtSel.Rows[0]["cUnit"].ToString();
                 TxtGrossAmt.Text = dtSel.Rows[0]["nGAmount"].ToString();
                 TxtAnyOtherRed.Text = dtSel.Rows[0]["nAnyOtherRed"].ToString();
-                CmbWhetherTax.SelectedValue = dtSel.Rows[0]["nWTIncluded"].ToString();
+                CmbWhetherTax.SelectedValue = Convert.ToInt32(dtSel.Rows[0]["nWTIncluded"]);
                 TxtTaxCollected.Text = dtSel.Rows[0]["nTaxCollected"].ToString();
                 Calculation();
             }

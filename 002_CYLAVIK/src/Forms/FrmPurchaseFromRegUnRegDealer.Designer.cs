@@ -387,7 +387,7 @@ namespace CYLAVIK.Forms
             this.lblPrompt.Text = "Enter the invoice details, then Save";
             this.GrpPurchReg.Controls.Add(this.lblPrompt);
             this.lblPrompt.Location = new System.Drawing.Point(8, 422);
-            this.lblPrompt.Size = new System.Drawing.Size(150, 20);
+            this.lblPrompt.Size = new System.Drawing.Size(400, 20);
             this.CmdNew.Name = "CmdNew";
             this.CmdNew.Text = "&New";
             this.CmdNew.TabIndex = 31;
