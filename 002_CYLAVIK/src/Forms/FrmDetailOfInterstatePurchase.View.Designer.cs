@@ -153,7 +153,7 @@ namespace CYLAVIK.Forms
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
             this.label1.Name = "label1";
-            this.label1.Text = "Tax Amt";
+            this.label1.Text = "Tax Amount";
             this.label1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label1, 0, 0);
             this.TxtTaxAmt.Name = "TxtTaxAmt";
@@ -162,7 +162,7 @@ namespace CYLAVIK.Forms
             this.TxtTaxAmt.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtTaxAmt, 1, 0);
             this.label2.Name = "label2";
-            this.label2.Text = "W Tax Included";
+            this.label2.Text = "Whether Tax Included";
             this.label2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label2, 2, 0);
             this.CmbWTaxIncluded.Name = "CmbWTaxIncluded";
@@ -173,7 +173,7 @@ namespace CYLAVIK.Forms
             this.CmbWTaxIncluded.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.CmbWTaxIncluded, 3, 0);
             this.label3.Name = "label3";
-            this.label3.Text = "Typeof Goods";
+            this.label3.Text = "Type of Goods";
             this.label3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label3, 0, 1);
             this.CmbTypeofGoods.Name = "CmbTypeofGoods";
@@ -184,7 +184,7 @@ namespace CYLAVIK.Forms
             this.CmbTypeofGoods.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.CmbTypeofGoods, 1, 1);
             this.label4.Name = "label4";
-            this.label4.Text = "Name Seller";
+            this.label4.Text = "Name of Seller";
             this.label4.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label4, 2, 1);
             this.CmbNameSeller.Name = "CmbNameSeller";
@@ -195,7 +195,7 @@ namespace CYLAVIK.Forms
             this.CmbNameSeller.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.CmbNameSeller, 3, 1);
             this.label11.Name = "label11";
-            this.label11.Text = "MQW";
+            this.label11.Text = "Measure/Quantity/Weight";
             this.label11.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label11, 0, 2);
             this.TxtMQW.Name = "TxtMQW";
@@ -203,7 +203,7 @@ namespace CYLAVIK.Forms
             this.TxtMQW.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtMQW, 1, 2);
             this.label7.Name = "label7";
-            this.label7.Text = "Invoice No";
+            this.label7.Text = "Invoice No.";
             this.label7.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label7, 2, 2);
             this.TxtInvoiceNo.Name = "TxtInvoiceNo";
@@ -211,7 +211,7 @@ namespace CYLAVIK.Forms
             this.TxtInvoiceNo.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtInvoiceNo, 3, 2);
             this.label14.Name = "label14";
-            this.label14.Text = "Name Of Commodity";
+            this.label14.Text = "Name of Commodity";
             this.label14.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label14, 0, 3);
             this.CmbNameOfCommodity.Name = "CmbNameOfCommodity";
@@ -222,7 +222,7 @@ namespace CYLAVIK.Forms
             this.CmbNameOfCommodity.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.CmbNameOfCommodity, 1, 3);
             this.label12.Name = "label12";
-            this.label12.Text = "Sale Type";
+            this.label12.Text = "Type of Purchase";
             this.label12.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label12, 2, 3);
             this.CmbSaleType.Name = "CmbSaleType";
@@ -233,7 +233,7 @@ namespace CYLAVIK.Forms
             this.CmbSaleType.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.CmbSaleType, 3, 3);
             this.label13.Name = "label13";
-            this.label13.Text = "Rateof Tax";
+            this.label13.Text = "Rate of Tax";
             this.label13.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label13, 0, 4);
             this.CmbRateofTax.Name = "CmbRateofTax";
@@ -262,7 +262,7 @@ namespace CYLAVIK.Forms
             this.TxtInvoiceDate.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtInvoiceDate, 1, 5);
             this.label10.Name = "label10";
-            this.label10.Text = "Taxable Amt";
+            this.label10.Text = "Taxable Amount";
             this.label10.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label10, 2, 5);
             this.TxtTaxableAmt.Name = "TxtTaxableAmt";
@@ -282,7 +282,7 @@ namespace CYLAVIK.Forms
             this.CmbUnits.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.CmbUnits, 1, 6);
             this.label6.Name = "label6";
-            this.label6.Text = "F Name";
+            this.label6.Text = "Form Received";
             this.label6.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label6, 2, 6);
             this.CmbFName.Name = "CmbFName";
@@ -292,7 +292,7 @@ namespace CYLAVIK.Forms
             this.CmbFName.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.CmbFName, 3, 6);
             this.lblFName.Name = "lblFName";
-            this.lblFName.Text = "Cer No";
+            this.lblFName.Text = "Certificate No.";
             this.lblFName.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.lblFName, 0, 7);
             this.TxtCerNo.Name = "TxtCerNo";
@@ -300,7 +300,7 @@ namespace CYLAVIK.Forms
             this.TxtCerNo.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtCerNo, 1, 7);
             this.CerNo.Name = "CerNo";
-            this.CerNo.Text = "BA Form";
+            this.CerNo.Text = "Balance of Form";
             this.CerNo.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.CerNo, 2, 7);
             this.TxtBAForm.Name = "TxtBAForm";
@@ -308,7 +308,7 @@ namespace CYLAVIK.Forms
             this.TxtBAForm.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtBAForm, 3, 7);
             this.label17.Name = "label17";
-            this.label17.Text = "SNOF";
+            this.label17.Text = "S.No. of Form XXXVIII";
             this.label17.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label17, 0, 8);
             this.TxtSNOF.Name = "TxtSNOF";
@@ -316,7 +316,7 @@ namespace CYLAVIK.Forms
             this.TxtSNOF.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtSNOF, 1, 8);
             this.label15.Name = "label15";
-            this.label15.Text = "Bal38";
+            this.label15.Text = "Balance of Form XXXVIII";
             this.label15.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label15, 2, 8);
             this.TxtBal38.Name = "TxtBal38";
@@ -325,7 +325,7 @@ namespace CYLAVIK.Forms
             this.TxtBal38.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtBal38, 3, 8);
             this.label16.Name = "label16";
-            this.label16.Text = "Purpose";
+            this.label16.Text = "Purpose of Purchase";
             this.label16.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label16, 0, 9);
             this.CmbPurpose.Name = "CmbPurpose";
@@ -334,7 +334,7 @@ namespace CYLAVIK.Forms
             this.CmbPurpose.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.CmbPurpose, 1, 9);
             this.lblPOrderNo.Name = "lblPOrderNo";
-            this.lblPOrderNo.Text = "Pur Order No";
+            this.lblPOrderNo.Text = "Purchase Order No.";
             this.lblPOrderNo.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.lblPOrderNo, 2, 9);
             this.TxtPurOrderNo.Name = "TxtPurOrderNo";
@@ -342,7 +342,7 @@ namespace CYLAVIK.Forms
             this.TxtPurOrderNo.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtPurOrderNo, 3, 9);
             this.lblPurDate.Name = "lblPurDate";
-            this.lblPurDate.Text = "Pur Order Date";
+            this.lblPurDate.Text = "Purchase Order Date";
             this.lblPurDate.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.lblPurDate, 0, 10);
             this.TxtPurOrderDate.Name = "TxtPurOrderDate";
@@ -352,7 +352,7 @@ namespace CYLAVIK.Forms
             this.TxtPurOrderDate.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtPurOrderDate, 1, 10);
             this.LblStateFromW.Name = "LblStateFromW";
-            this.LblStateFromW.Text = "State From W";
+            this.LblStateFromW.Text = "State from which Moved";
             this.LblStateFromW.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.LblStateFromW, 2, 10);
             this.TxtStateFromW.Name = "TxtStateFromW";
@@ -360,7 +360,7 @@ namespace CYLAVIK.Forms
             this.TxtStateFromW.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtStateFromW, 3, 10);
             this.label21.Name = "label21";
-            this.label21.Text = "Order Noof Forg";
+            this.label21.Text = "Order No. of Foreign Buyer";
             this.label21.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label21, 0, 11);
             this.TxtOrderNoofForg.Name = "TxtOrderNoofForg";
@@ -368,7 +368,7 @@ namespace CYLAVIK.Forms
             this.TxtOrderNoofForg.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtOrderNoofForg, 1, 11);
             this.label22.Name = "label22";
-            this.label22.Text = "Order Dateof Forg";
+            this.label22.Text = "Order Date of Foreign Buyer";
             this.label22.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label22, 2, 11);
             this.TxtOrderDateofForg.Name = "TxtOrderDateofForg";
@@ -377,7 +377,7 @@ namespace CYLAVIK.Forms
             this.TxtOrderDateofForg.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtOrderDateofForg, 3, 11);
             this.label24.Name = "label24";
-            this.label24.Text = "State To W";
+            this.label24.Text = "State to which Consigned";
             this.label24.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label24, 0, 12);
             this.TxtStateToW.Name = "TxtStateToW";
@@ -385,7 +385,7 @@ namespace CYLAVIK.Forms
             this.TxtStateToW.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtStateToW, 1, 12);
             this.label25.Name = "label25";
-            this.label25.Text = "Airport Name";
+            this.label25.Text = "Name of Airport/Port";
             this.label25.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label25, 2, 12);
             this.TxtAirportName.Name = "TxtAirportName";
@@ -393,7 +393,7 @@ namespace CYLAVIK.Forms
             this.TxtAirportName.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtAirportName, 3, 12);
             this.label26.Name = "label26";
-            this.label26.Text = "Airline Name";
+            this.label26.Text = "Name of Airline/Ship";
             this.label26.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label26, 0, 13);
             this.TxtAirlineName.Name = "TxtAirlineName";
@@ -401,7 +401,7 @@ namespace CYLAVIK.Forms
             this.TxtAirlineName.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtAirlineName, 1, 13);
             this.label27.Name = "label27";
-            this.label27.Text = "Trans Docu No";
+            this.label27.Text = "Transport Document No.";
             this.label27.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label27, 2, 13);
             this.TxtTransDocuNo.Name = "TxtTransDocuNo";
@@ -409,7 +409,7 @@ namespace CYLAVIK.Forms
             this.TxtTransDocuNo.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtTransDocuNo, 3, 13);
             this.label28.Name = "label28";
-            this.label28.Text = "Trans Docu Date";
+            this.label28.Text = "Transport Document Date";
             this.label28.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label28, 0, 14);
             this.TxtTransDocuDate.Name = "TxtTransDocuDate";
@@ -418,7 +418,7 @@ namespace CYLAVIK.Forms
             this.TxtTransDocuDate.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtTransDocuDate, 1, 14);
             this.label23.Name = "label23";
-            this.label23.Text = "Export Comm";
+            this.label23.Text = "Commodity Exported";
             this.label23.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label23, 2, 14);
             this.TxtExportComm.Name = "TxtExportComm";
@@ -426,7 +426,7 @@ namespace CYLAVIK.Forms
             this.TxtExportComm.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtExportComm, 3, 14);
             this.label29.Name = "label29";
-            this.label29.Text = "C Form";
+            this.label29.Text = "C Form (against E1/E2)";
             this.label29.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label29, 0, 15);
             this.TxtCForm.Name = "TxtCForm";
@@ -434,7 +434,7 @@ namespace CYLAVIK.Forms
             this.TxtCForm.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtCForm, 1, 15);
             this.label30.Name = "label30";
-            this.label30.Text = "Dateof Goods";
+            this.label30.Text = "Date of Goods Movement";
             this.label30.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label30, 2, 15);
             this.TxtDateofGoods.Name = "TxtDateofGoods";

@@ -142,7 +142,7 @@ namespace CYLAVIK.Forms
             this.TxtInvoiceDate.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtInvoiceDate, 1, 0);
             this.label8.Name = "label8";
-            this.label8.Text = "Name Purchaser";
+            this.label8.Text = "Name of Purchaser";
             this.label8.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label8, 2, 0);
             this.CmbNamePurchaser.Name = "CmbNamePurchaser";
@@ -153,7 +153,7 @@ namespace CYLAVIK.Forms
             this.CmbNamePurchaser.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.CmbNamePurchaser, 3, 0);
             this.label7.Name = "label7";
-            this.label7.Text = "Type Of Dealer";
+            this.label7.Text = "Type of Dealer";
             this.label7.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label7, 0, 1);
             this.CmbTypeOfDealer.Name = "CmbTypeOfDealer";
@@ -163,7 +163,7 @@ namespace CYLAVIK.Forms
             this.CmbTypeOfDealer.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.CmbTypeOfDealer, 1, 1);
             this.label6.Name = "label6";
-            this.label6.Text = "Name Of Commodity";
+            this.label6.Text = "Name of Commodity";
             this.label6.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label6, 2, 1);
             this.CmbNameOfCommodity.Name = "CmbNameOfCommodity";
@@ -174,7 +174,7 @@ namespace CYLAVIK.Forms
             this.CmbNameOfCommodity.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.CmbNameOfCommodity, 3, 1);
             this.label5.Name = "label5";
-            this.label5.Text = "Gross Amt";
+            this.label5.Text = "Gross Amount";
             this.label5.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label5, 0, 2);
             this.TxtGrossAmt.Name = "TxtGrossAmt";
@@ -184,7 +184,7 @@ namespace CYLAVIK.Forms
             this.TxtGrossAmt.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtGrossAmt, 1, 2);
             this.label4.Name = "label4";
-            this.label4.Text = "MQW";
+            this.label4.Text = "Measure/Quantity/Weight";
             this.label4.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label4, 2, 2);
             this.TxtMQW.Name = "TxtMQW";
@@ -201,7 +201,7 @@ namespace CYLAVIK.Forms
             this.TxtTaxAmount.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtTaxAmount, 1, 3);
             this.label2.Name = "label2";
-            this.label2.Text = "Non Taxable";
+            this.label2.Text = "Non-taxable Charges";
             this.label2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label2, 2, 3);
             this.TxtNonTaxable.Name = "TxtNonTaxable";
@@ -210,7 +210,7 @@ namespace CYLAVIK.Forms
             this.TxtNonTaxable.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtNonTaxable, 3, 3);
             this.label1.Name = "label1";
-            this.label1.Text = "Taxable Amt";
+            this.label1.Text = "Taxable Amount";
             this.label1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label1, 0, 4);
             this.TxtTaxableAmt.Name = "TxtTaxableAmt";
@@ -219,7 +219,7 @@ namespace CYLAVIK.Forms
             this.TxtTaxableAmt.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtTaxableAmt, 1, 4);
             this.label16.Name = "label16";
-            this.label16.Text = "Printed";
+            this.label16.Text = "Printed Form No.";
             this.label16.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label16, 2, 4);
             this.TxtPrinted.Name = "TxtPrinted";
@@ -228,7 +228,7 @@ namespace CYLAVIK.Forms
             this.TxtPrinted.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtPrinted, 3, 4);
             this.label15.Name = "label15";
-            this.label15.Text = "Tax Invoice NO";
+            this.label15.Text = "Tax Invoice No.";
             this.label15.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label15, 0, 5);
             this.TxtTaxInvoiceNO.Name = "TxtTaxInvoiceNO";
@@ -244,7 +244,7 @@ namespace CYLAVIK.Forms
             this.TxtTIN.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtTIN, 3, 5);
             this.label13.Name = "label13";
-            this.label13.Text = "W Tax Included";
+            this.label13.Text = "Whether Tax Included";
             this.label13.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label13, 0, 6);
             this.CmbWTaxIncluded.Name = "CmbWTaxIncluded";
@@ -255,7 +255,7 @@ namespace CYLAVIK.Forms
             this.CmbWTaxIncluded.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.CmbWTaxIncluded, 1, 6);
             this.label12.Name = "label12";
-            this.label12.Text = "Type Good";
+            this.label12.Text = "Type of Goods";
             this.label12.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label12, 2, 6);
             this.CmbTypeGood.Name = "CmbTypeGood";
@@ -266,7 +266,7 @@ namespace CYLAVIK.Forms
             this.CmbTypeGood.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.CmbTypeGood, 3, 6);
             this.label11.Name = "label11";
-            this.label11.Text = "Typeof Sale";
+            this.label11.Text = "Type of Sale";
             this.label11.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label11, 0, 7);
             this.CmbTypeofSale.Name = "CmbTypeofSale";
@@ -277,7 +277,7 @@ namespace CYLAVIK.Forms
             this.CmbTypeofSale.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.CmbTypeofSale, 1, 7);
             this.label10.Name = "label10";
-            this.label10.Text = "Rate";
+            this.label10.Text = "Rate of Tax";
             this.label10.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label10, 2, 7);
             this.CmbRate.Name = "CmbRate";
@@ -298,7 +298,7 @@ namespace CYLAVIK.Forms
             this.CmbUnits.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.CmbUnits, 1, 8);
             this.lblCstCollected.Name = "lblCstCollected";
-            this.lblCstCollected.Text = "Cst Collected";
+            this.lblCstCollected.Text = "CST Collected";
             this.lblCstCollected.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.lblCstCollected, 2, 8);
             this.TxtCstCollected.Name = "TxtCstCollected";
@@ -307,7 +307,7 @@ namespace CYLAVIK.Forms
             this.TxtCstCollected.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtCstCollected, 3, 8);
             this.lbl21.Name = "lbl21";
-            this.lbl21.Text = "Cer No21";
+            this.lbl21.Text = "Certificate No. of Form 21";
             this.lbl21.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.lbl21, 0, 9);
             this.TxtCerNo21.Name = "TxtCerNo21";
@@ -315,7 +315,7 @@ namespace CYLAVIK.Forms
             this.TxtCerNo21.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtCerNo21, 1, 9);
             this.lblBal21.Name = "lblBal21";
-            this.lblBal21.Text = "Bal21";
+            this.lblBal21.Text = "Balance of Form 21";
             this.lblBal21.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.lblBal21, 2, 9);
             this.TxtBal21.Name = "TxtBal21";
@@ -324,7 +324,7 @@ namespace CYLAVIK.Forms
             this.TxtBal21.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtBal21, 3, 9);
             this.lblSnoC.Name = "lblSnoC";
-            this.lblSnoC.Text = "Sno C";
+            this.lblSnoC.Text = "S.No. of C Form";
             this.lblSnoC.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.lblSnoC, 0, 10);
             this.TxtSnoC.Name = "TxtSnoC";

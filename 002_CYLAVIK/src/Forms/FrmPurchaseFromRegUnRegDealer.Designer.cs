@@ -146,7 +146,7 @@ namespace CYLAVIK.Forms
             this.TxtTaxAmount.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtTaxAmount, 1, 0);
             this.label1.Name = "label1";
-            this.label1.Text = "Rate Tax";
+            this.label1.Text = "Rate of Tax";
             this.label1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label1, 2, 0);
             this.TxtRateTax.Name = "TxtRateTax";
@@ -155,7 +155,7 @@ namespace CYLAVIK.Forms
             this.TxtRateTax.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtRateTax, 3, 0);
             this.label8.Name = "label8";
-            this.label8.Text = "Invoice NO";
+            this.label8.Text = "Invoice No.";
             this.label8.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label8, 0, 1);
             this.TxtInvoiceNO.Name = "TxtInvoiceNO";
@@ -163,7 +163,7 @@ namespace CYLAVIK.Forms
             this.TxtInvoiceNO.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtInvoiceNO, 1, 1);
             this.label7.Name = "label7";
-            this.label7.Text = "MQW";
+            this.label7.Text = "Measure/Quantity/Weight";
             this.label7.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label7, 2, 1);
             this.TxtMQW.Name = "TxtMQW";
@@ -182,7 +182,7 @@ namespace CYLAVIK.Forms
             this.TxtInvoiceDate.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtInvoiceDate, 1, 2);
             this.label5.Name = "label5";
-            this.label5.Text = "Dateof Purchase";
+            this.label5.Text = "Date of Purchase";
             this.label5.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label5, 2, 2);
             this.TxtDateofPurchase.Name = "TxtDateofPurchase";
@@ -191,7 +191,7 @@ namespace CYLAVIK.Forms
             this.TxtDateofPurchase.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtDateofPurchase, 3, 2);
             this.label4.Name = "label4";
-            this.label4.Text = "TIN Selling";
+            this.label4.Text = "TIN of Selling Dealer";
             this.label4.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label4, 0, 3);
             this.TxtTINSelling.Name = "TxtTINSelling";
@@ -199,7 +199,7 @@ namespace CYLAVIK.Forms
             this.TxtTINSelling.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtTINSelling, 1, 3);
             this.label3.Name = "label3";
-            this.label3.Text = "Vat Goods Used";
+            this.label3.Text = "VAT Goods Used";
             this.label3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label3, 2, 3);
             this.CmbVatGoodsUsed.Name = "CmbVatGoodsUsed";
@@ -208,7 +208,7 @@ namespace CYLAVIK.Forms
             this.CmbVatGoodsUsed.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.CmbVatGoodsUsed, 3, 3);
             this.label13.Name = "label13";
-            this.label13.Text = "Whether Tax";
+            this.label13.Text = "Whether Tax Included";
             this.label13.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label13, 0, 4);
             this.CmbWhetherTax.Name = "CmbWhetherTax";
@@ -218,7 +218,7 @@ namespace CYLAVIK.Forms
             this.CmbWhetherTax.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.CmbWhetherTax, 1, 4);
             this.label12.Name = "label12";
-            this.label12.Text = "Nameof Seller";
+            this.label12.Text = "Name of Seller";
             this.label12.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label12, 2, 4);
             this.CmbNameofSeller.Name = "CmbNameofSeller";
@@ -228,7 +228,7 @@ namespace CYLAVIK.Forms
             this.CmbNameofSeller.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.CmbNameofSeller, 3, 4);
             this.label11.Name = "label11";
-            this.label11.Text = "Typeof Dealer";
+            this.label11.Text = "Type of Dealer";
             this.label11.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label11, 0, 5);
             this.CmbTypeofDealer.Name = "CmbTypeofDealer";
@@ -238,7 +238,7 @@ namespace CYLAVIK.Forms
             this.CmbTypeofDealer.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.CmbTypeofDealer, 1, 5);
             this.label10.Name = "label10";
-            this.label10.Text = "Type Of Goods";
+            this.label10.Text = "Type of Goods";
             this.label10.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label10, 2, 5);
             this.CmbTypeOfGoods.Name = "CmbTypeOfGoods";
@@ -247,7 +247,7 @@ namespace CYLAVIK.Forms
             this.CmbTypeOfGoods.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.CmbTypeOfGoods, 3, 5);
             this.label9.Name = "label9";
-            this.label9.Text = "Name Commodity";
+            this.label9.Text = "Name of Commodity";
             this.label9.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label9, 0, 6);
             this.CmbNameCommodity.Name = "CmbNameCommodity";
@@ -258,7 +258,7 @@ namespace CYLAVIK.Forms
             this.CmbNameCommodity.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.CmbNameCommodity, 1, 6);
             this.label14.Name = "label14";
-            this.label14.Text = "Add Tax Rate";
+            this.label14.Text = "Additional Rate of Tax";
             this.label14.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label14, 2, 6);
             this.TxtAddTaxRate.Name = "TxtAddTaxRate";
@@ -268,7 +268,7 @@ namespace CYLAVIK.Forms
             this.TxtAddTaxRate.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtAddTaxRate, 3, 6);
             this.label15.Name = "label15";
-            this.label15.Text = "Taxable Amt";
+            this.label15.Text = "Taxable Amount";
             this.label15.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label15, 0, 7);
             this.TxtTaxableAmt.Name = "TxtTaxableAmt";
@@ -278,7 +278,7 @@ namespace CYLAVIK.Forms
             this.TxtTaxableAmt.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtTaxableAmt, 1, 7);
             this.label16.Name = "label16";
-            this.label16.Text = "Add Tax Rate";
+            this.label16.Text = "Additional Tax Amount";
             this.label16.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label16, 2, 7);
             this.AddTaxRate.Name = "AddTaxRate";
@@ -307,7 +307,7 @@ namespace CYLAVIK.Forms
             this.CmbUnits.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.CmbUnits, 3, 8);
             this.lblInvoiceRecevied.Name = "lblInvoiceRecevied";
-            this.lblInvoiceRecevied.Text = "Invo Received";
+            this.lblInvoiceRecevied.Text = "Invoice Received";
             this.lblInvoiceRecevied.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.lblInvoiceRecevied, 0, 9);
             this.CmbInvoReceived.Name = "CmbInvoReceived";
@@ -325,7 +325,7 @@ namespace CYLAVIK.Forms
             this.TxtTaxPaid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtTaxPaid, 3, 9);
             this.lblTPurchase.Name = "lblTPurchase";
-            this.lblTPurchase.Text = "Type Pur";
+            this.lblTPurchase.Text = "Type of Purchase";
             this.lblTPurchase.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.lblTPurchase, 0, 10);
             this.CmbTypePur.Name = "CmbTypePur";
@@ -335,7 +335,7 @@ namespace CYLAVIK.Forms
             this.CmbTypePur.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.CmbTypePur, 1, 10);
             this.label18.Name = "label18";
-            this.label18.Text = "Cer No";
+            this.label18.Text = "Certificate No. of Form V";
             this.label18.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label18, 2, 10);
             this.TxtCerNo.Name = "TxtCerNo";
@@ -343,7 +343,7 @@ namespace CYLAVIK.Forms
             this.TxtCerNo.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtCerNo, 3, 10);
             this.label20.Name = "label20";
-            this.label20.Text = "Pur Order No";
+            this.label20.Text = "Purchase Order No.";
             this.label20.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label20, 0, 11);
             this.TxtPurOrderNo.Name = "TxtPurOrderNo";
@@ -351,7 +351,7 @@ namespace CYLAVIK.Forms
             this.TxtPurOrderNo.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtPurOrderNo, 1, 11);
             this.label21.Name = "label21";
-            this.label21.Text = "Pur Date";
+            this.label21.Text = "Purchase Order Date";
             this.label21.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label21, 2, 11);
             this.TxtPurDate.Name = "TxtPurDate";
