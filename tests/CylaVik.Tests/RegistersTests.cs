@@ -614,5 +614,36 @@ namespace CylaVik.Tests
                 RegistersDb.Result("delete from tblsalestatedetails where nCodeNo=1 and nPeriod=17");
             }
         }
+
+        [Theory]
+        [InlineData("FrmDetailOfInterstateSale", "cmdImport", "Interstate Sale", "tblinterstatedetails", "Name of Commodity|HSN Code|Type of Goods|Type of Dealer|Type of Sale|Name of Purchaser|TIN of Purchaser|Building Name|Building No|Street|Area|City|PINCode|District|Tax Invoice Number|Invoice Date|Measure/Quantity/Weight|Units|Print No of Form|Gross Amount|Non Taxable Charges|Rate of Tax|Tax Amount|Certificate Number of Form 21|S NO C Form")]
+        [InlineData("FrmPurchaseFromRegUnRegDealer", "cmdimport", "Purchase Within State", "tblpurreg", "Name of Commodity|HSN Code|Type of Goods|Type of Dealer|Type of Purchase|VAT Goods Used|Name of Seller|TIN of Selling Dealer|Building Name|Building No|Street|Area|City|PINCode|District|Tax Invoice Number|Invoice Date|Date of Purchase of Capital Goods|Measure/Quantity/Weight|Units|Taxable Amount|Rate of Tax|Additional Rate of Tax|Tax Paid|Certificate Number of From V|Purchase Order Number|Purchase Order Date")]
+        [InlineData("FrmDetailOfInterstatePurchase", "cmdimport", "Interstate Purchase", "tblintpur", "Name of Commodity|HSN Code|Type of Goods|Type of Purchase|Name of Seller|TIN of Selling Dealer|Building Name|Building No|Street|Area|City|PINCode|District|Tax Invoice No|Invoice Date|Measure/Quantity/Weight|Units|Taxable Amount|Rate of Tax|Form Name|Certificate Number|Serial Number of Form 38|Purpose|Purchase Order Number|Purchase Order Date|Order No of Foreign Buyer|Order Date of Foreign Buyer|Name of The Airport,Seaport,Land Custom|Name of Airline/Ship/Railway|Transportation Document No|Transportation Document Date|Date of Goods Received if Purchase Ag# F Form")]
+        public void Register_ImportsAnInvoiceFromItsExcelSheet(string form, string button, string sheet, string table, string columns)
+        {
+            RegistersDb.Result("delete from " + table + " where nCodeNo=1");
+            Dictionary<string, string> values = new Dictionary<string, string> {
+                { "Name of Commodity", "Tiles" }, { "Type of Goods", "VAT" }, { "Type of Dealer", "Registered" }, { "Type of Sale", "Sales Against C Form" },
+                { "Type of Purchase", "In The Course Of Interstate Trade Or Commerce" }, { "Name of Purchaser", "Gopal Stores" }, { "Name of Seller", "Gopal Stores" },
+                { "Tax Invoice Number", "X-1" }, { "Tax Invoice No", "X-1" }, { "Invoice Date", "26/04/2009" }, { "Gross Amount", "2000" }, { "Taxable Amount", "2000" },
+                { "Rate of Tax", "5" }, { "Measure/Quantity/Weight", "3" } };
+            string[] cols = columns.Split('|');
+            string file = Path.Combine(Path.GetTempPath(), "registers-" + table + ".xls");
+            NPOI.HSSF.UserModel.HSSFWorkbook wb = new NPOI.HSSF.UserModel.HSSFWorkbook();
+            NPOI.SS.UserModel.ISheet sh = wb.CreateSheet(sheet);
+            NPOI.SS.UserModel.IRow head = sh.CreateRow(0), row = sh.CreateRow(1);
+            for (int c = 0; c < cols.Length; c++)
+            {
+                head.CreateCell(c).SetCellValue(cols[c]);
+                row.CreateCell(c).SetCellValue(values.ContainsKey(cols[c]) ? values[cols[c]] : "");
+            }
+            using (FileStream fs = File.Create(file)) wb.Write(fs);
+            using (Form fm = Ui.Open((Form)Activator.CreateInstance(typeof(FrmDetailOfSaleWithinState).Assembly.GetType("CYLAVIK.Forms." + form))))
+            {
+                List<string> shown = TestDb.AnswerMessageBoxes(() => Ui.ChoosingFile(Ui.Field<OpenFileDialog>(fm, "openFileDialog1"), file, () => Ui.Click(fm, button)));
+                Assert.Contains(shown, m => m.Contains("1 Record"));
+            }
+            Assert.Equal("X-1", RegistersDb.Result("select group_concat(cInvoiceNo) from " + table + " where nCodeNo=1"));
+        }
     }
 }
