@@ -16,8 +16,5 @@ namespace CYLAVIK.Forms
         public void CheckRegistration() { }
     }
 
-    public class FrmCustomerInfo : Form
-    {
-    }
 }
 
