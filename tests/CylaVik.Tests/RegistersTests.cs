@@ -30,7 +30,7 @@ namespace CylaVik.Tests
             if (Program.Fm == null) Program.Fm = new MDIMain();
             UseDemoReturn();
             DbConnection Con = new DbConnection();
-            foreach (string t in new[] { "tblsalestatedetails", "tblinterstatedetails", "tblpurreg", "tblintpur", "tblcustomer", "tblcommoditydetails", "tblEntryTaxDetail", "tblRPEntryTax", "tblsuretymaster", "TblStateComExported", "tblvatcstpay", "tbltdsdeposited", "tblsaleretdet", "tbllistcredit" })
+            foreach (string t in new[] { "tblsalestatedetails", "tblinterstatedetails", "tblpurreg", "tblintpur", "tblcustomer", "tblcommoditydetails", "tblEntryTaxDetail", "tblRPEntryTax", "tblsuretymaster", "TblStateComExported", "tblvatcstpay", "tbltdsdeposited", "tblsaleretdet", "tbllistcredit", "tblformissued" })
                 Con.Execute("delete from " + t + " where nCodeNo=1");
             CommID = 901;
             Con.Execute("insert into tblcommoditydetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cTrType,cGdsType,cCommNature,cTradeMark,cISIMark,cAddRate) values (901,1,'2009',1,0,(select min(nRecID) from tblcommoditymaster where nRecID>0),12.5,'Sale','VAT','','','',1)");
@@ -644,6 +644,36 @@ namespace CylaVik.Tests
                 Assert.Contains(shown, m => m.Contains("1 Record"));
             }
             Assert.Equal("X-1", RegistersDb.Result("select group_concat(cInvoiceNo) from " + table + " where nCodeNo=1"));
+        }
+
+        [Fact]
+        public void DeclarationForms_IssuedFormsSavedAndTheirBalanceShownAgain()
+        {
+            using (FrmDeclarationForm fm = Ui.Open(new FrmDeclarationForm()))
+            {
+                DataGridView grd = Ui.Get<DataGridView>(fm, "dataGridView1");
+                int c = Enumerable.Range(0, grd.Rows.Count).Single(r => Convert.ToString(grd[1, r].Value) == "C");
+                Ui.EditCell(fm, "dataGridView1", c, 2, "10");
+                Ui.EditCell(fm, "dataGridView1", c, 3, "5");
+                Ui.EditCell(fm, "dataGridView1", c, 4, "3");
+                Assert.Equal(12.0, ClsCommon.val(Convert.ToString(grd[8, c].Value)));
+                Ui.Click(fm, "CmdSave");
+            }
+            Assert.Equal("12", RegistersDb.Result("select nClBalance from tblformissued where nCodeNo=1 and cFormType='taskPart1' and cFormName='C'"));
+            using (FrmDeclarationForm fm = Ui.Open(new FrmDeclarationForm()))
+            {
+                DataGridView grd = Ui.Get<DataGridView>(fm, "dataGridView1");
+                int c = Enumerable.Range(0, grd.Rows.Count).Single(r => Convert.ToString(grd[1, r].Value) == "C");
+                Assert.Equal(12.0, ClsCommon.val(Convert.ToString(grd[8, c].Value)));
+            }
+            // The interstate purchase register shows the balance of the form chosen for an invoice.
+            using (FrmDetailOfInterstatePurchase fm = Ui.Open(new FrmDetailOfInterstatePurchase()))
+            {
+                Ui.Click(fm, "CmdNew");
+                Ui.Get<ComboBox>(fm, "CmbFName").SelectedItem = "Form C";
+                Assert.Equal("12", Ui.Get<Control>(fm, "TxtBAForm").Text);
+                Ui.Click(fm, "CmdExit");
+            }
         }
     }
 }
