@@ -30,7 +30,7 @@ namespace CylaVik.Tests
             if (Program.Fm == null) Program.Fm = new MDIMain();
             UseDemoReturn();
             DbConnection Con = new DbConnection();
-            foreach (string t in new[] { "tblsalestatedetails", "tblinterstatedetails", "tblpurreg", "tblintpur", "tblcustomer", "tblcommoditydetails", "tblEntryTaxDetail", "tblRPEntryTax", "tblsuretymaster", "TblStateComExported", "tblvatcstpay", "tbltdsdeposited", "tblsaleretdet", "tbllistcredit", "tblformissued" })
+            foreach (string t in new[] { "tblsalestatedetails", "tblinterstatedetails", "tblpurreg", "tblintpur", "tblcustomer", "tblcommoditydetails", "tblEntryTaxDetail", "tblRPEntryTax", "tblsuretymaster", "TblStateComExported", "tblvatcstpay", "tbltdsdeposited", "tblsaleretdet", "tbllistcredit", "tblformissued", "tblquantitative" })
                 Con.Execute("delete from " + t + " where nCodeNo=1");
             CommID = 901;
             Con.Execute("insert into tblcommoditydetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cTrType,cGdsType,cCommNature,cTradeMark,cISIMark,cAddRate) values (901,1,'2009',1,0,(select min(nRecID) from tblcommoditymaster where nRecID>0),12.5,'Sale','VAT','','','',1)");
@@ -673,6 +673,31 @@ namespace CylaVik.Tests
                 Ui.Get<ComboBox>(fm, "CmbFName").SelectedItem = "Form C";
                 Assert.Equal("12", Ui.Get<Control>(fm, "TxtBAForm").Text);
                 Ui.Click(fm, "CmdExit");
+            }
+        }
+
+        [Fact]
+        public void QuantitativeTally_OpeningStockSavedAndShownAgain()
+        {
+            using (FrmQuantitativeTallyOfGoods fm = Ui.Open(new FrmQuantitativeTallyOfGoods()))
+            {
+                DataGridView grd = Ui.Get<DataGridView>(fm, "GrdQuantitativeTallyInTrading");
+                int r = grd.Rows.Add();
+                Ui.EditCell(fm, "GrdQuantitativeTallyInTrading", r, 2, Db.CommID);
+                Ui.EditCell(fm, "GrdQuantitativeTallyInTrading", r, 3, "Same Form");
+                Ui.EditCell(fm, "GrdQuantitativeTallyInTrading", r, 4, "10");
+                Ui.EditCell(fm, "GrdQuantitativeTallyInTrading", r, 5, "5000");
+                Ui.Click(fm, "CmdSave");
+            }
+            DataTable dt = RegistersDb.Rows("select * from tblquantitative where nCodeNo=1");
+            Assert.Single(dt.Rows);
+            Assert.Equal("QOP", dt.Rows[0]["cFieldType"]);
+            Assert.Equal(Db.CommID, Convert.ToInt32(dt.Rows[0]["nCommID"]));
+            Assert.Equal(5000.0, Convert.ToDouble(dt.Rows[0]["nValue"]));
+            using (FrmQuantitativeTallyOfGoods fm = Ui.Open(new FrmQuantitativeTallyOfGoods()))
+            {
+                DataGridView grd = Ui.Get<DataGridView>(fm, "GrdQuantitativeTallyInTrading");
+                Assert.Equal(5000.0, ClsCommon.val(Convert.ToString(grd[5, 0].Value)));
             }
         }
     }
