@@ -700,5 +700,30 @@ namespace CylaVik.Tests
                 Assert.Equal(5000.0, ClsCommon.val(Convert.ToString(grd[5, 0].Value)));
             }
         }
+
+        [Fact]
+        public void LocalSaleRegister_ANewUnitIsKeptWithTheInvoiceAndCanBeDeleted()
+        {
+            RegistersDb.Result("delete from tbllistfill where cType='Units' and cName='Crates'");
+            using (FrmDetailOfSaleWithinState fm = Ui.Open(new FrmDetailOfSaleWithinState()))
+            {
+                Ui.Click(fm, "CmdNew");
+                Ui.Get<ComboBox>(fm, "CmbNameofCommodity").SelectedValue = Db.CommID;
+                Ui.Get<ComboBox>(fm, "CmbNamePurchaser").SelectedValue = Db.CustID;
+                Ui.Get<ComboBox>(fm, "CmbUnits").Text = "Crates";
+                Ui.Type(fm, "TxtInvoiceNo", "U-1");
+                Ui.Type(fm, "TxtInvoiceDate", "16/04/2009");
+                Ui.Type(fm, "TxtGrossAmt", "100");
+                Ui.Click(fm, "CmdNew");
+                Assert.Equal("Crates", RegistersDb.Result("select cUnit from tblsalestatedetails where nCodeNo=1 and cInvoiceNo='U-1'"));
+                Assert.Equal("1", RegistersDb.Result("select count(*) from tbllistfill where cType='Units' and cName='Crates'"));
+
+                Ui.Click(fm, "CmdEdit");
+                Ui.Get<ComboBox>(fm, "CmbUnits").Text = "Crates";
+                TestDb.AnswerMessageBoxes(() => Ui.Click(fm, "CmdUDel"), DialogResult.Yes);
+                Assert.Equal("0", RegistersDb.Result("select count(*) from tbllistfill where cType='Units' and cName='Crates'"));
+                Ui.Click(fm, "CmdExit");
+            }
+        }
     }
 }
