@@ -1,7 +1,0 @@
-// TEMPORARY placeholders until ClsAuditReport (part audit) lands; delete then.
-namespace CYLAVIK
-{
-    partial class ClsAuditReport
-    {
-    }
-}
