@@ -431,10 +431,10 @@ namespace CYLAVIK.Forms
                 TxtAseMail.Text = dtbl.Rows[0]["cEmailR"].ToString();
                 TxtTDN.Text = dtbl.Rows[0]["cTDNNO"].ToString();
 
-                // SelectedValue is set from the stored id as a string. It only takes effect if the
-                // list's values match that text form; otherwise the previous selection may remain.
+                // SelectedValue takes the stored id in the list's own type: the office id is text
+                // (nOfcID), the location id a number (nLocationID).
                 ddlAppOfc.SelectedValue = dtbl.Rows[0]["nAppliedOfc"].ToString();
-                ddlLocation.SelectedValue = dtbl.Rows[0]["nLocation"].ToString();
+                ddlLocation.SelectedValue = Convert.ToInt32(ClsCommon.val(dtbl.Rows[0]["nLocation"].ToString()));
 
                 txtTehsil.Text = dtbl.Rows[0]["cTehsil"].ToString();
                 txtPostOffice.Text = dtbl.Rows[0]["cPostOffice"].ToString();

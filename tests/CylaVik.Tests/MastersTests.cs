@@ -1,0 +1,385 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CYLAVIK;
+using CYLAVIK.Forms;
+using Xunit;
+
+namespace CylaVik.Tests
+{
+    /// <summary>
+    /// The Master menu's jobs as the program joins them: client information, return periods and
+    /// their selection, customers/suppliers, consultants, contractors, remarks and letter heads;
+    /// then the rules they rest on.
+    /// </summary>
+    public class MastersTests
+    {
+        private readonly DbConnection Con;
+
+        public MastersTests()
+        {
+            TestDb.Init();
+            Con = new DbConnection();
+        }
+
+        private static T C<T>(object f, string Name)
+        {
+            for (Type t = f.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo fi = t.GetField(Name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (fi != null)
+                    return (T)fi.GetValue(f);
+            }
+            throw new ArgumentException(Name);
+        }
+
+        private static void Click(Form f, string Button)
+        {
+            C<Button>(f, Button).PerformClick();
+            Application.DoEvents();
+        }
+
+        private static List<string> Boxes(Action a, DialogResult Answer = DialogResult.OK)
+        {
+            return TestDb.AnswerMessageBoxes(() => { a(); Application.DoEvents(); }, Answer);
+        }
+
+        /// <summary>What typing in a detail field does (KeyPress -> txt_TextChange): Save is offered.</summary>
+        private static void Typed(Form fm)
+        {
+            fm.GetType().GetMethod("txt_TextChange", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fm, new object[] { fm, new KeyPressEventArgs('a') });
+        }
+
+        private static int Row(DataGridView g, int Col, string Value)
+        {
+            for (int i = 0; i < g.Rows.Count; i++)
+                if (g[Col, i].Value + "" == Value)
+                    return i;
+            return -1;
+        }
+
+        /// <summary>A new client form in entry mode with the required fields filled.</summary>
+        private static FrmClientInformation NewClient(string Code, string Name)
+        {
+            FrmClientInformation fm = new FrmClientInformation();
+            fm.Show();
+            Application.DoEvents();
+            Click(fm, "CmdNew");
+            C<KDKText>(fm, "TxtCCode").Text = Code;
+            C<KDKText>(fm, "TxtNameOfClient").Text = Name;
+            C<ComboBox>(fm, "CmbStatus").SelectedIndex = 1;
+            C<ComboBox>(fm, "ddlAppOfc").SelectedIndex = 1;
+            C<ComboBox>(fm, "ddlLocation").SelectedIndex = 0;
+            return fm;
+        }
+
+        private int ClientCodeOf(string Code)
+        {
+            return Convert.ToInt32(Con.ExecuteResult("select nCodeNo from tblclientmaster where nDisplayCodeNo='" + Code + "'"));
+        }
+
+        [Fact]
+        public void Client_is_created_with_two_addresses_saved_edited_and_reopened()
+        {
+            Con.Execute("delete from tblclientmaster where nDisplayCodeNo='M101'");
+            FrmClientInformation fm = NewClient("M101", "Shree Ram Traders");
+            C<KDKText>(fm, "TxtBuildName").Text = "Shiv Bhawan";
+            C<KDKText>(fm, "TxtCity").Text = "Lucknow";
+            C<KDKText>(fm, "TxtPin").Text = "226001";
+            C<KDKText>(fm, "TxtAsBuildName").Text = "Head Office";
+            C<KDKText>(fm, "TxtAsCity").Text = "Kanpur";
+            Assert.Empty(Boxes(() => Click(fm, "CmdNew")));
+            fm.Close();
+
+            DataTable dt = Con.Execute("select * from tblclientmaster where nDisplayCodeNo='M101'", "C");
+            Assert.Equal(1, dt.Rows.Count);
+            Assert.Equal("Shree Ram Traders", dt.Rows[0]["cClientName"]);
+            Assert.Equal("Shiv Bhawan", dt.Rows[0]["cBldName"]);
+            Assert.Equal("Lucknow", dt.Rows[0]["cCity"]);
+            Assert.Equal("Head Office", dt.Rows[0]["cBldNameR"]);
+            Assert.Equal("Kanpur", dt.Rows[0]["cCityR"]);
+
+            // Reopened as the menu does: the client's row is chosen, Edit, change, Update.
+            fm = new FrmClientInformation();
+            fm.Show();
+            Application.DoEvents();
+            fm.SetDefaultRecord(Row(fm.GrdClientMaster, 0, ClientCodeOf("M101").ToString()));
+            Assert.Equal("Shree Ram Traders", C<KDKText>(fm, "TxtNameOfClient").Text);
+            Assert.Equal("Kanpur", C<KDKText>(fm, "TxtAsCity").Text);
+            Click(fm, "CmdEdit");
+            C<KDKText>(fm, "TxtCity").Text = "Varanasi";
+            Assert.Empty(Boxes(() => Click(fm, "CmdEdit")));
+            fm.Close();
+            Assert.Equal("Varanasi", Con.ExecuteResult("select cCity from tblclientmaster where nDisplayCodeNo='M101'"));
+            Assert.Equal("1", Con.ExecuteResult("select count(*) from tblclientmaster where nDisplayCodeNo='M101'"));
+        }
+
+        [Fact]
+        public void Client_detail_tasks_save_places_business_registration_and_changes()
+        {
+            Program.cFinYear = "2009";
+            Con.Execute("delete from tblclientmaster where nDisplayCodeNo='M102'");
+            FrmClientInformation fm = NewClient("M102", "Ganga Steels");
+            Boxes(() => Click(fm, "CmdNew"));
+            int Code = ClientCodeOf("M102");
+            fm.SetDefaultRecord(Row(fm.GrdClientMaster, 0, Code.ToString()));
+
+            C<Xceed.SmartUI.Controls.ExplorerTaskPane.Task>(fm, "taskAdditional").PerformClick();
+            DataGridView g = C<DataGridView>(fm, "GrdAddPlaceOfBus");
+            int r = g.Rows.Add();
+            g[2, r].Value = Con.ExecuteResult("select cName from tbllistfill where cType='addplace' order by nID limit 1");
+            g[3, r].Value = "12, Station Road";
+            g[6, r].Value = "Agra";
+            Typed(fm);
+            Assert.Empty(Boxes(() => Click(fm, "CmdNew")));
+            Assert.Equal("Agra", Con.ExecuteResult("select cCity from tbladdbusplace where nCodeNo=" + Code));
+
+            C<Xceed.SmartUI.Controls.ExplorerTaskPane.Task>(fm, "taskBusinessDetail").PerformClick();
+            C<CheckBox>(fm, "ChkRetail").Checked = true;
+            C<KDKText>(fm, "TxtBABrief").Text = "Steel trading";
+            Typed(fm);
+            Assert.Empty(Boxes(() => Click(fm, "CmdNew")));
+            Assert.Equal("1", Con.ExecuteResult("select nIsRetail from tbladdbusdetails where nCodeNo=" + Code));
+
+            C<Xceed.SmartUI.Controls.ExplorerTaskPane.Task>(fm, "taskRegistration").PerformClick();
+            C<KDKText>(fm, "TxtName").Text = "Ravi Kumar";
+            C<KDKText>(fm, "txtChaNo").Text = "CH42";
+            C<KDKText>(fm, "txtRegFee").Text = "500";
+            Typed(fm);
+            Assert.Empty(Boxes(() => Click(fm, "CmdNew")));
+            Assert.Equal("CH42|500", Con.ExecuteResult("select concat(cCHNo,'|',nCHRegFee) from tblregistration where nCodeNo=" + Code));
+
+            C<Xceed.SmartUI.Controls.ExplorerTaskPane.Task>(fm, "taskChangeBusiness").PerformClick();
+            C<KDKText>(fm, "TxtDate").Text = "01/05/2009";
+            C<CheckBox>(fm, "ChkB").Checked = true;
+            Typed(fm);
+            Assert.Empty(Boxes(() => Click(fm, "CmdNew")));
+            Assert.Equal("01/05/2009|1", Con.ExecuteResult("select concat(cDateEvent,'|',nEventB) from tblbusinesschange where nCodeNo=" + Code));
+            fm.Close();
+        }
+
+        [Fact]
+        public void Periods_are_made_generated_and_one_is_selected()
+        {
+            Con.Execute("delete from tblclientmaster where nDisplayCodeNo='M103'");
+            FrmClientInformation fc = NewClient("M103", "Yamuna Oils");
+            Boxes(() => Click(fc, "CmdNew"));
+            fc.Close();
+            short Code = (short)ClientCodeOf("M103");
+            Con.Execute("delete from tblreturnperiod where nCodeNo=" + Code);
+            Program.nCodeNo = Code;
+            Program.cFinYear = "2009";
+
+            FrmReturnPeriod fm = new FrmReturnPeriod(Code);
+            fm.Show();
+            Application.DoEvents();
+            Click(fm, "CmdNew");
+            C<ComboBox>(fm, "CmbFinYear").SelectedIndex = 1;
+            C<ComboBox>(fm, "CmbRtnPeriod").SelectedIndex = 0;
+            C<ComboBox>(fm, "CmbPeriod").SelectedIndex = 0;
+            C<ComboBox>(fm, "CmbDealerType").SelectedIndex = 0;
+            C<ComboBox>(fm, "CmbRtnType").SelectedIndex = 0;
+            Boxes(() => Click(fm, "CmdNew"), DialogResult.Yes);
+            Assert.Equal("1", Con.ExecuteResult("select count(*) from tblreturnperiod where nCodeNo=" + Code));
+
+            // Auto generation fills the remaining months of the year.
+            Boxes(() => Click(fm, "CmdAutoG"), DialogResult.Yes);
+            fm.Close();
+            Assert.Equal("12", Con.ExecuteResult("select count(*) from tblreturnperiod where nCodeNo=" + Code + " and nFinYear='2009' and nPeriod between 1 and 12"));
+
+            FrmSelectPeriod sp = new FrmSelectPeriod(Code);
+            sp.Show();
+            Application.DoEvents();
+            sp.GrdPeriod.CurrentCell = sp.GrdPeriod[3, Row(sp.GrdPeriod, 1, "5")];
+            sp.CmdSelect.PerformClick();
+            Assert.Equal(Code, Program.nCodeNo);
+            Assert.Equal("2009", Program.cFinYear);
+            Assert.Equal(5, Program.nPeriod);
+            Assert.Equal(0, Program.nReturnID);
+        }
+
+        [Theory]
+        [InlineData("CUST")]
+        [InlineData("SUPP")]
+        public void Customer_or_supplier_is_added_and_offered_in_the_registers_combo(string Type)
+        {
+            Program.nCodeNo = 1;
+            Con.Execute("delete from tblcustomer where nCodeNo=1 and cName='Mehta " + Type + "'");
+            ComboBox Target = new ComboBox();
+            FrmDtlCustomerSupplier fm = new FrmDtlCustomerSupplier(Target);
+            FrmDtlCustomerSupplier.vType = Type;
+            fm.Show();
+            Application.DoEvents();
+            fm.CmdNew.PerformClick();
+            C<Dictionary<string, Control>>(fm, "Fld")["cName"].Text = "Mehta " + Type;
+            C<Dictionary<string, Control>>(fm, "Fld")["cTIN"].Text = "09123456789";
+            Assert.Empty(Boxes(() => fm.CmdNew.PerformClick()));
+            fm.Close();
+            Assert.Equal(Type, Con.ExecuteResult("select cType from tblcustomer where nCodeNo=1 and cName='Mehta " + Type + "'"));
+            Assert.Contains("Mehta " + Type, ((DataTable)Target.DataSource).Rows.Cast<DataRow>().Select(r => r["Name"].ToString()));
+        }
+
+        [Fact]
+        public void Consultant_with_member_and_contractor_are_saved_and_shown_again()
+        {
+            Program.nCodeNo = 1;
+            Con.Execute("delete from tblconsultant where cName='Sharma and Co.'");
+            FrmConsultantInformation fm = new FrmConsultantInformation();
+            fm.Show();
+            Application.DoEvents();
+            fm.CmdNew.PerformClick();
+            C<Dictionary<string, Control>>(fm, "Fld")["cName"].Text = "Sharma and Co.";
+            C<Dictionary<string, Control>>(fm, "Fld")["cCity"].Text = "Lucknow";
+            fm.GrdMember.Rows.Add("A. K. Sharma", "071234");
+            Assert.Empty(Boxes(() => fm.CmdNew.PerformClick()));
+            fm.Close();
+            string Id = Con.ExecuteResult("select nRecID from tblconsultant where cName='Sharma and Co.'");
+            Assert.Equal("071234", Con.ExecuteResult("select cMembershipNo from tblconsultantmem where nConID=" + Id));
+
+            fm = new FrmConsultantInformation();
+            fm.Show();
+            Application.DoEvents();
+            int r = Row(fm.GrdList, 0, Id);
+            fm.GrdList.CurrentCell = fm.GrdList[1, r];
+            typeof(FrmMasterBase).GetMethod("GrdList_CellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fm, new object[] { fm.GrdList, new DataGridViewCellEventArgs(1, r) });
+            Assert.Equal("Lucknow", C<Dictionary<string, Control>>(fm, "Fld")["cCity"].Text);
+            Assert.Equal("A. K. Sharma", fm.GrdMember[0, 0].Value);
+            fm.Close();
+
+            Con.Execute("delete from tblcontractormaster where cConName='Verma Builders'");
+            FrmContractorMaster fc = new FrmContractorMaster();
+            fc.Show();
+            Application.DoEvents();
+            fc.CmdNew.PerformClick();
+            C<Dictionary<string, Control>>(fc, "Fld")["cConName"].Text = "Verma Builders";
+            C<Dictionary<string, Control>>(fc, "Fld")["cConCode"].Text = "VB1";
+            Assert.Empty(Boxes(() => fc.CmdNew.PerformClick()));
+            Assert.Equal(1, fc.GrdList.Rows.Cast<DataGridViewRow>().Count(x => x.Cells[1].Value + "" == "Verma Builders"));
+            fc.Close();
+            Assert.Equal("VB1", Con.ExecuteResult("select cConCode from tblcontractormaster where nCodeNo=1 and cConName='Verma Builders'"));
+        }
+
+        [Fact]
+        public void Remark_is_saved_for_the_current_client_and_year()
+        {
+            Program.nCodeNo = 1;
+            Program.cFinYear = "2009";
+            Con.Execute("delete from tbldescription where nCodeNo=1 and cTableID='Remark'");
+            Form fm = new FrmRemarkMaster();
+            fm.Show();
+            Application.DoEvents();
+            DataGridView g = C<DataGridView>(fm, "GrdRemarkMaster");
+            g.CurrentCell = g[2, 0];
+            g.BeginEdit(true);
+            g.EditingControl.Text = "Books of account verified";
+            g.NotifyCurrentCellDirty(true);
+            g.EndEdit();
+            Click(fm, "CmdSave");
+            fm.Close();
+            Assert.Equal("Books of account verified", Con.ExecuteResult("select cDescription from tbldescription where nCodeNo=1 and nFinYear='2009' and cTableID='Remark'"));
+        }
+
+        [Fact]
+        public void Letter_head_is_saved_under_the_typed_name()
+        {
+            Program.nCodeNo = 1;
+            Program.cFinYear = "2009";
+            Con.Execute("delete from tblletterhead where cTempName='Office Pad'");
+            Form fm = new FrmLetterHeadMaster();
+            fm.Show();
+            Application.DoEvents();
+            Click(fm, "CmdNew");
+            C<Control>(fm, "Txt11").Text = "Sharma and Co., Lucknow";
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (InputBox ib in Application.OpenForms.OfType<InputBox>().ToList())
+                {
+                    C<KDKText>(ib, "txtValue").Text = "Office Pad";
+                    C<KDKText>(ib, "txtValue").TextValue = "Office Pad";
+                    ib.DialogResult = DialogResult.OK;
+                }
+            };
+            t.Start();
+            Boxes(() => Click(fm, "CmdNew"));
+            t.Stop();
+            fm.Close();
+            Assert.Contains("Sharma and Co., Lucknow", Con.ExecuteResult("select cTxt11 from tblletterhead where cTempName='Office Pad'"));
+        }
+
+        // ---- the rules the jobs rest on ----
+
+        [Theory]
+        [InlineData("", "Test Name", 1, 1, "Client Code can't empty")]
+        [InlineData("M150", "  ", 1, 1, "Client Name can't Blank")]
+        [InlineData("M150", "Test Name", -1, 1, "Please select Status")]
+        [InlineData("100", "Test Name", 1, 1, "Duplicate entry")]
+        [InlineData("M150", "Test Name", 1, 0, "Please select Applied Office")]
+        public void Client_save_stops_at_the_first_empty_or_duplicate_field_with_its_message(string Code, string Name, int Status, int Office, string Message)
+        {
+            FrmClientInformation fm = NewClient(Code, Name);
+            C<ComboBox>(fm, "CmbStatus").SelectedIndex = Status;
+            if (Status < 0)
+                C<ComboBox>(fm, "CmbStatus").SelectedIndex = -1;
+            C<ComboBox>(fm, "ddlAppOfc").SelectedIndex = Office;
+            List<string> Shown = Boxes(() => Click(fm, "CmdNew"));
+            fm.Close();
+            Assert.Single(Shown);
+            Assert.StartsWith(Message, Shown[0]);
+            Assert.Equal("0", Con.ExecuteResult("select count(*) from tblclientmaster where nDisplayCodeNo='M150'"));
+        }
+
+        [Theory]
+        [InlineData("TxtPin", "2260", "Invalid Business PIN Number")]
+        [InlineData("TxtMobileNo", "94150", "Invalid Business Mobile Number")]
+        [InlineData("TxtAsPin", "12", "Invalid Registered Office PIN Number")]
+        public void Client_save_refuses_an_invalid_pin_or_mobile(string Field, string Value, string Message)
+        {
+            FrmClientInformation fm = NewClient("M151", "Test Name");
+            C<KDKText>(fm, Field).Text = Value;
+            List<string> Shown = Boxes(() => Click(fm, "CmdNew"));
+            fm.Close();
+            Assert.StartsWith(Message, Assert.Single(Shown));
+        }
+
+        [Fact]
+        public void Deleting_the_active_client_is_refused()
+        {
+            FrmClientInformation fm = new FrmClientInformation();
+            fm.Show();
+            Application.DoEvents();
+            Program.nCodeNo = 1;
+            fm.SetDefaultRecord(Row(fm.GrdClientMaster, 0, "1"));
+            Click(fm, "CmdEdit");
+            List<string> Shown = Boxes(() => Click(fm, "CmdDelete"));
+            fm.Close();
+            Assert.Equal("Active Client can't Delete!!!", Assert.Single(Shown));
+            Assert.Equal("1", Con.ExecuteResult("select count(*) from tblclientmaster where nCodeNo=1"));
+        }
+
+        [Theory]
+        [InlineData(new short[0], "Please Filed AtLeast One Period", 0)]
+        [InlineData(new short[] { 17 }, "Last Period Already Formed?", 1)]
+        [InlineData(new short[] { 13 }, "Allow Period to from auto?", 4)]
+        public void Period_generation_needs_a_first_period_stops_at_annual_and_fills_the_quarters(short[] Existing, string Message, int Count)
+        {
+            Program.nCodeNo = 77;
+            Program.cFinYear = "2009";
+            Con.Execute("delete from tblreturnperiod where nCodeNo=77");
+            foreach (short p in Existing)
+                Con.Execute("insert into tblreturnperiod (nCodeNo,nReturnID,nReturnPeriod,nPeriod,nFinYear,nDealerType,nReturnType,nIsReseller,nIsCivil,nIsElectrical,nIsOther,cOther,cAuthDesig,nAuthSignID) values (77,0," + (p == 17 ? 2 : 1) + "," + p + ",'2009',0,0,0,0,0,0,'','',0)");
+            FrmReturnPeriod fm = new FrmReturnPeriod(77);
+            fm.Show();
+            Application.DoEvents();
+            C<ComboBox>(fm, "CmbRtnPeriod").SelectedIndex = 1;
+            C<ComboBox>(fm, "CmbRtnType").SelectedIndex = 0;
+            List<string> Shown = Boxes(() => Click(fm, "CmdAutoG"), DialogResult.Yes);
+            fm.Close();
+            Assert.StartsWith(Message, Shown[0]);
+            Assert.Equal(Count.ToString(), Con.ExecuteResult("select count(*) from tblreturnperiod where nCodeNo=77"));
+        }
+    }
+}
