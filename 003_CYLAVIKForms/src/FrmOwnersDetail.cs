@@ -280,7 +280,7 @@ namespace CYLAVIK.Forms
                     return false;
                 }
 
-                if (ClsCommon.ValidatEmail(TxtODeMail.Text) != "")
+                if (ClsCommon.ValidatEmail(TxtODeMail.Text) == "")
                 {
                     MessageBox.Show("Invalid eMail Address!!!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     TxtODeMail.Focus();
@@ -319,7 +319,7 @@ namespace CYLAVIK.Forms
                     return false;
                 }
 
-                if (ClsCommon.ValidatEmail(TxtAsODeMail.Text) != "")
+                if (ClsCommon.ValidatEmail(TxtAsODeMail.Text) == "")
                 {
                     MessageBox.Show("Invalid eMail Address!!!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     TxtAsODeMail.Focus();
@@ -389,7 +389,7 @@ namespace CYLAVIK.Forms
                         return false;
                     }
 
-                    if (ClsCommon.ValidatEmail(TxteMail.Text) != "")
+                    if (ClsCommon.ValidatEmail(TxteMail.Text) == "")
                     {
                         MessageBox.Show("Invalid eMail Address!!!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         TxteMail.Focus();
@@ -411,7 +411,7 @@ namespace CYLAVIK.Forms
                         return false;
                     }
 
-                    if (ClsCommon.ValidatEmail(TxtAseMail.Text) != "")
+                    if (ClsCommon.ValidatEmail(TxtAseMail.Text) == "")
                     {
                         MessageBox.Show("Invalid eMail Address!!!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         TxtAseMail.Focus();

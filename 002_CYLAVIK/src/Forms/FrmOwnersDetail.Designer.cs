@@ -333,68 +333,68 @@ namespace CYLAVIK.Forms
             // TxtODBuildName
             this.TxtODBuildName.Location = new System.Drawing.Point(83, 18);
             this.TxtODBuildName.Name = "TxtODBuildName";
-            this.TxtODBuildName.Size = new System.Drawing.Size(105, 20);
-            this.groupBox1.Controls.Add(new System.Windows.Forms.Label { Text = "Building No.", Location = new System.Drawing.Point(198, 21), Size = new System.Drawing.Size(75, 18) });
+            this.TxtODBuildName.Size = new System.Drawing.Size(95, 20);
+            this.groupBox1.Controls.Add(new System.Windows.Forms.Label { Text = "Building No.", Location = new System.Drawing.Point(188, 21), Size = new System.Drawing.Size(75, 18) });
             // TxtODBuildNo
-            this.TxtODBuildNo.Location = new System.Drawing.Point(273, 18);
+            this.TxtODBuildNo.Location = new System.Drawing.Point(263, 18);
             this.TxtODBuildNo.Name = "TxtODBuildNo";
-            this.TxtODBuildNo.Size = new System.Drawing.Size(105, 20);
+            this.TxtODBuildNo.Size = new System.Drawing.Size(95, 20);
             this.groupBox1.Controls.Add(new System.Windows.Forms.Label { Text = "Street", Location = new System.Drawing.Point(8, 46), Size = new System.Drawing.Size(75, 18) });
             // TxtODStreet
             this.TxtODStreet.Location = new System.Drawing.Point(83, 43);
             this.TxtODStreet.Name = "TxtODStreet";
-            this.TxtODStreet.Size = new System.Drawing.Size(105, 20);
-            this.groupBox1.Controls.Add(new System.Windows.Forms.Label { Text = "Area", Location = new System.Drawing.Point(198, 46), Size = new System.Drawing.Size(75, 18) });
+            this.TxtODStreet.Size = new System.Drawing.Size(95, 20);
+            this.groupBox1.Controls.Add(new System.Windows.Forms.Label { Text = "Area", Location = new System.Drawing.Point(188, 46), Size = new System.Drawing.Size(75, 18) });
             // TxtODArea
-            this.TxtODArea.Location = new System.Drawing.Point(273, 43);
+            this.TxtODArea.Location = new System.Drawing.Point(263, 43);
             this.TxtODArea.Name = "TxtODArea";
-            this.TxtODArea.Size = new System.Drawing.Size(105, 20);
+            this.TxtODArea.Size = new System.Drawing.Size(95, 20);
             this.groupBox1.Controls.Add(new System.Windows.Forms.Label { Text = "City", Location = new System.Drawing.Point(8, 71), Size = new System.Drawing.Size(75, 18) });
             // TxtODCity
             this.TxtODCity.Location = new System.Drawing.Point(83, 68);
             this.TxtODCity.Name = "TxtODCity";
-            this.TxtODCity.Size = new System.Drawing.Size(105, 20);
-            this.groupBox1.Controls.Add(new System.Windows.Forms.Label { Text = "PIN", Location = new System.Drawing.Point(198, 71), Size = new System.Drawing.Size(75, 18) });
+            this.TxtODCity.Size = new System.Drawing.Size(95, 20);
+            this.groupBox1.Controls.Add(new System.Windows.Forms.Label { Text = "PIN", Location = new System.Drawing.Point(188, 71), Size = new System.Drawing.Size(75, 18) });
             // TxtODPin
-            this.TxtODPin.Location = new System.Drawing.Point(273, 68);
+            this.TxtODPin.Location = new System.Drawing.Point(263, 68);
             this.TxtODPin.Name = "TxtODPin";
-            this.TxtODPin.Size = new System.Drawing.Size(105, 20);
+            this.TxtODPin.Size = new System.Drawing.Size(95, 20);
             this.groupBox1.Controls.Add(new System.Windows.Forms.Label { Text = "District", Location = new System.Drawing.Point(8, 96), Size = new System.Drawing.Size(75, 18) });
             // TxtODDistrict
             this.TxtODDistrict.Location = new System.Drawing.Point(83, 93);
             this.TxtODDistrict.Name = "TxtODDistrict";
-            this.TxtODDistrict.Size = new System.Drawing.Size(105, 20);
-            this.groupBox1.Controls.Add(new System.Windows.Forms.Label { Text = "State", Location = new System.Drawing.Point(198, 96), Size = new System.Drawing.Size(75, 18) });
+            this.TxtODDistrict.Size = new System.Drawing.Size(95, 20);
+            this.groupBox1.Controls.Add(new System.Windows.Forms.Label { Text = "State", Location = new System.Drawing.Point(188, 96), Size = new System.Drawing.Size(75, 18) });
             // CmbODState
-            this.CmbODState.Location = new System.Drawing.Point(273, 93);
+            this.CmbODState.Location = new System.Drawing.Point(263, 93);
             this.CmbODState.Name = "CmbODState";
-            this.CmbODState.Size = new System.Drawing.Size(105, 20);
+            this.CmbODState.Size = new System.Drawing.Size(95, 20);
             this.CmbODState.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.groupBox1.Controls.Add(new System.Windows.Forms.Label { Text = "Mobile No.", Location = new System.Drawing.Point(8, 121), Size = new System.Drawing.Size(75, 18) });
             // TxtODMobileNo
             this.TxtODMobileNo.Location = new System.Drawing.Point(83, 118);
             this.TxtODMobileNo.Name = "TxtODMobileNo";
-            this.TxtODMobileNo.Size = new System.Drawing.Size(105, 20);
-            this.groupBox1.Controls.Add(new System.Windows.Forms.Label { Text = "STD Code", Location = new System.Drawing.Point(198, 121), Size = new System.Drawing.Size(75, 18) });
+            this.TxtODMobileNo.Size = new System.Drawing.Size(95, 20);
+            this.groupBox1.Controls.Add(new System.Windows.Forms.Label { Text = "STD Code", Location = new System.Drawing.Point(188, 121), Size = new System.Drawing.Size(75, 18) });
             // TxtODStdCode
-            this.TxtODStdCode.Location = new System.Drawing.Point(273, 118);
+            this.TxtODStdCode.Location = new System.Drawing.Point(263, 118);
             this.TxtODStdCode.Name = "TxtODStdCode";
-            this.TxtODStdCode.Size = new System.Drawing.Size(105, 20);
+            this.TxtODStdCode.Size = new System.Drawing.Size(95, 20);
             this.groupBox1.Controls.Add(new System.Windows.Forms.Label { Text = "Phone", Location = new System.Drawing.Point(8, 146), Size = new System.Drawing.Size(75, 18) });
             // TxtODPhone
             this.TxtODPhone.Location = new System.Drawing.Point(83, 143);
             this.TxtODPhone.Name = "TxtODPhone";
-            this.TxtODPhone.Size = new System.Drawing.Size(105, 20);
-            this.groupBox1.Controls.Add(new System.Windows.Forms.Label { Text = "Fax", Location = new System.Drawing.Point(198, 146), Size = new System.Drawing.Size(75, 18) });
+            this.TxtODPhone.Size = new System.Drawing.Size(95, 20);
+            this.groupBox1.Controls.Add(new System.Windows.Forms.Label { Text = "Fax", Location = new System.Drawing.Point(188, 146), Size = new System.Drawing.Size(75, 18) });
             // TxtODFaxNo
-            this.TxtODFaxNo.Location = new System.Drawing.Point(273, 143);
+            this.TxtODFaxNo.Location = new System.Drawing.Point(263, 143);
             this.TxtODFaxNo.Name = "TxtODFaxNo";
-            this.TxtODFaxNo.Size = new System.Drawing.Size(105, 20);
+            this.TxtODFaxNo.Size = new System.Drawing.Size(95, 20);
             this.groupBox1.Controls.Add(new System.Windows.Forms.Label { Text = "E-mail", Location = new System.Drawing.Point(8, 171), Size = new System.Drawing.Size(75, 18) });
             // TxtODeMail
             this.TxtODeMail.Location = new System.Drawing.Point(83, 168);
             this.TxtODeMail.Name = "TxtODeMail";
-            this.TxtODeMail.Size = new System.Drawing.Size(105, 20);
+            this.TxtODeMail.Size = new System.Drawing.Size(95, 20);
             // groupBox2
             this.groupBox2.Location = new System.Drawing.Point(395, 155);
             this.groupBox2.Name = "groupBox2";
@@ -404,68 +404,68 @@ namespace CYLAVIK.Forms
             // TxtAsODBuildName
             this.TxtAsODBuildName.Location = new System.Drawing.Point(83, 18);
             this.TxtAsODBuildName.Name = "TxtAsODBuildName";
-            this.TxtAsODBuildName.Size = new System.Drawing.Size(105, 20);
-            this.groupBox2.Controls.Add(new System.Windows.Forms.Label { Text = "Building No.", Location = new System.Drawing.Point(198, 21), Size = new System.Drawing.Size(75, 18) });
+            this.TxtAsODBuildName.Size = new System.Drawing.Size(95, 20);
+            this.groupBox2.Controls.Add(new System.Windows.Forms.Label { Text = "Building No.", Location = new System.Drawing.Point(188, 21), Size = new System.Drawing.Size(75, 18) });
             // TxtAsODBuildNo
-            this.TxtAsODBuildNo.Location = new System.Drawing.Point(273, 18);
+            this.TxtAsODBuildNo.Location = new System.Drawing.Point(263, 18);
             this.TxtAsODBuildNo.Name = "TxtAsODBuildNo";
-            this.TxtAsODBuildNo.Size = new System.Drawing.Size(105, 20);
+            this.TxtAsODBuildNo.Size = new System.Drawing.Size(95, 20);
             this.groupBox2.Controls.Add(new System.Windows.Forms.Label { Text = "Street", Location = new System.Drawing.Point(8, 46), Size = new System.Drawing.Size(75, 18) });
             // TxtAsODStreet
             this.TxtAsODStreet.Location = new System.Drawing.Point(83, 43);
             this.TxtAsODStreet.Name = "TxtAsODStreet";
-            this.TxtAsODStreet.Size = new System.Drawing.Size(105, 20);
-            this.groupBox2.Controls.Add(new System.Windows.Forms.Label { Text = "Area", Location = new System.Drawing.Point(198, 46), Size = new System.Drawing.Size(75, 18) });
+            this.TxtAsODStreet.Size = new System.Drawing.Size(95, 20);
+            this.groupBox2.Controls.Add(new System.Windows.Forms.Label { Text = "Area", Location = new System.Drawing.Point(188, 46), Size = new System.Drawing.Size(75, 18) });
             // TxtAsODArea
-            this.TxtAsODArea.Location = new System.Drawing.Point(273, 43);
+            this.TxtAsODArea.Location = new System.Drawing.Point(263, 43);
             this.TxtAsODArea.Name = "TxtAsODArea";
-            this.TxtAsODArea.Size = new System.Drawing.Size(105, 20);
+            this.TxtAsODArea.Size = new System.Drawing.Size(95, 20);
             this.groupBox2.Controls.Add(new System.Windows.Forms.Label { Text = "City", Location = new System.Drawing.Point(8, 71), Size = new System.Drawing.Size(75, 18) });
             // TxtAsODCity
             this.TxtAsODCity.Location = new System.Drawing.Point(83, 68);
             this.TxtAsODCity.Name = "TxtAsODCity";
-            this.TxtAsODCity.Size = new System.Drawing.Size(105, 20);
-            this.groupBox2.Controls.Add(new System.Windows.Forms.Label { Text = "PIN", Location = new System.Drawing.Point(198, 71), Size = new System.Drawing.Size(75, 18) });
+            this.TxtAsODCity.Size = new System.Drawing.Size(95, 20);
+            this.groupBox2.Controls.Add(new System.Windows.Forms.Label { Text = "PIN", Location = new System.Drawing.Point(188, 71), Size = new System.Drawing.Size(75, 18) });
             // TxtAsODPin
-            this.TxtAsODPin.Location = new System.Drawing.Point(273, 68);
+            this.TxtAsODPin.Location = new System.Drawing.Point(263, 68);
             this.TxtAsODPin.Name = "TxtAsODPin";
-            this.TxtAsODPin.Size = new System.Drawing.Size(105, 20);
+            this.TxtAsODPin.Size = new System.Drawing.Size(95, 20);
             this.groupBox2.Controls.Add(new System.Windows.Forms.Label { Text = "District", Location = new System.Drawing.Point(8, 96), Size = new System.Drawing.Size(75, 18) });
             // TxtAsODDistrict
             this.TxtAsODDistrict.Location = new System.Drawing.Point(83, 93);
             this.TxtAsODDistrict.Name = "TxtAsODDistrict";
-            this.TxtAsODDistrict.Size = new System.Drawing.Size(105, 20);
-            this.groupBox2.Controls.Add(new System.Windows.Forms.Label { Text = "State", Location = new System.Drawing.Point(198, 96), Size = new System.Drawing.Size(75, 18) });
+            this.TxtAsODDistrict.Size = new System.Drawing.Size(95, 20);
+            this.groupBox2.Controls.Add(new System.Windows.Forms.Label { Text = "State", Location = new System.Drawing.Point(188, 96), Size = new System.Drawing.Size(75, 18) });
             // CmbAsODState
-            this.CmbAsODState.Location = new System.Drawing.Point(273, 93);
+            this.CmbAsODState.Location = new System.Drawing.Point(263, 93);
             this.CmbAsODState.Name = "CmbAsODState";
-            this.CmbAsODState.Size = new System.Drawing.Size(105, 20);
+            this.CmbAsODState.Size = new System.Drawing.Size(95, 20);
             this.CmbAsODState.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.groupBox2.Controls.Add(new System.Windows.Forms.Label { Text = "Mobile No.", Location = new System.Drawing.Point(8, 121), Size = new System.Drawing.Size(75, 18) });
             // TxtAsODMobileNo
             this.TxtAsODMobileNo.Location = new System.Drawing.Point(83, 118);
             this.TxtAsODMobileNo.Name = "TxtAsODMobileNo";
-            this.TxtAsODMobileNo.Size = new System.Drawing.Size(105, 20);
-            this.groupBox2.Controls.Add(new System.Windows.Forms.Label { Text = "STD Code", Location = new System.Drawing.Point(198, 121), Size = new System.Drawing.Size(75, 18) });
+            this.TxtAsODMobileNo.Size = new System.Drawing.Size(95, 20);
+            this.groupBox2.Controls.Add(new System.Windows.Forms.Label { Text = "STD Code", Location = new System.Drawing.Point(188, 121), Size = new System.Drawing.Size(75, 18) });
             // TxtAsODStdCode
-            this.TxtAsODStdCode.Location = new System.Drawing.Point(273, 118);
+            this.TxtAsODStdCode.Location = new System.Drawing.Point(263, 118);
             this.TxtAsODStdCode.Name = "TxtAsODStdCode";
-            this.TxtAsODStdCode.Size = new System.Drawing.Size(105, 20);
+            this.TxtAsODStdCode.Size = new System.Drawing.Size(95, 20);
             this.groupBox2.Controls.Add(new System.Windows.Forms.Label { Text = "Phone", Location = new System.Drawing.Point(8, 146), Size = new System.Drawing.Size(75, 18) });
             // TxtAsODPhone
             this.TxtAsODPhone.Location = new System.Drawing.Point(83, 143);
             this.TxtAsODPhone.Name = "TxtAsODPhone";
-            this.TxtAsODPhone.Size = new System.Drawing.Size(105, 20);
-            this.groupBox2.Controls.Add(new System.Windows.Forms.Label { Text = "Fax", Location = new System.Drawing.Point(198, 146), Size = new System.Drawing.Size(75, 18) });
+            this.TxtAsODPhone.Size = new System.Drawing.Size(95, 20);
+            this.groupBox2.Controls.Add(new System.Windows.Forms.Label { Text = "Fax", Location = new System.Drawing.Point(188, 146), Size = new System.Drawing.Size(75, 18) });
             // TxtAsODFaxNo
-            this.TxtAsODFaxNo.Location = new System.Drawing.Point(273, 143);
+            this.TxtAsODFaxNo.Location = new System.Drawing.Point(263, 143);
             this.TxtAsODFaxNo.Name = "TxtAsODFaxNo";
-            this.TxtAsODFaxNo.Size = new System.Drawing.Size(105, 20);
+            this.TxtAsODFaxNo.Size = new System.Drawing.Size(95, 20);
             this.groupBox2.Controls.Add(new System.Windows.Forms.Label { Text = "E-mail", Location = new System.Drawing.Point(8, 171), Size = new System.Drawing.Size(75, 18) });
             // TxtAsODeMail
             this.TxtAsODeMail.Location = new System.Drawing.Point(83, 168);
             this.TxtAsODeMail.Name = "TxtAsODeMail";
-            this.TxtAsODeMail.Size = new System.Drawing.Size(105, 20);
+            this.TxtAsODeMail.Size = new System.Drawing.Size(95, 20);
             // ChkODPresentAddSameasPermAdd
             this.ChkODPresentAddSameasPermAdd.Location = new System.Drawing.Point(10, 358);
             this.ChkODPresentAddSameasPermAdd.Name = "ChkODPresentAddSameasPermAdd";
@@ -528,68 +528,68 @@ namespace CYLAVIK.Forms
             // TxtBuildName
             this.TxtBuildName.Location = new System.Drawing.Point(83, 18);
             this.TxtBuildName.Name = "TxtBuildName";
-            this.TxtBuildName.Size = new System.Drawing.Size(105, 20);
-            this.groupBox3.Controls.Add(new System.Windows.Forms.Label { Text = "Building No.", Location = new System.Drawing.Point(198, 21), Size = new System.Drawing.Size(75, 18) });
+            this.TxtBuildName.Size = new System.Drawing.Size(95, 20);
+            this.groupBox3.Controls.Add(new System.Windows.Forms.Label { Text = "Building No.", Location = new System.Drawing.Point(188, 21), Size = new System.Drawing.Size(75, 18) });
             // TxtBuildNo
-            this.TxtBuildNo.Location = new System.Drawing.Point(273, 18);
+            this.TxtBuildNo.Location = new System.Drawing.Point(263, 18);
             this.TxtBuildNo.Name = "TxtBuildNo";
-            this.TxtBuildNo.Size = new System.Drawing.Size(105, 20);
+            this.TxtBuildNo.Size = new System.Drawing.Size(95, 20);
             this.groupBox3.Controls.Add(new System.Windows.Forms.Label { Text = "Street", Location = new System.Drawing.Point(8, 46), Size = new System.Drawing.Size(75, 18) });
             // TxtStreet
             this.TxtStreet.Location = new System.Drawing.Point(83, 43);
             this.TxtStreet.Name = "TxtStreet";
-            this.TxtStreet.Size = new System.Drawing.Size(105, 20);
-            this.groupBox3.Controls.Add(new System.Windows.Forms.Label { Text = "Area", Location = new System.Drawing.Point(198, 46), Size = new System.Drawing.Size(75, 18) });
+            this.TxtStreet.Size = new System.Drawing.Size(95, 20);
+            this.groupBox3.Controls.Add(new System.Windows.Forms.Label { Text = "Area", Location = new System.Drawing.Point(188, 46), Size = new System.Drawing.Size(75, 18) });
             // TxtArea
-            this.TxtArea.Location = new System.Drawing.Point(273, 43);
+            this.TxtArea.Location = new System.Drawing.Point(263, 43);
             this.TxtArea.Name = "TxtArea";
-            this.TxtArea.Size = new System.Drawing.Size(105, 20);
+            this.TxtArea.Size = new System.Drawing.Size(95, 20);
             this.groupBox3.Controls.Add(new System.Windows.Forms.Label { Text = "City", Location = new System.Drawing.Point(8, 71), Size = new System.Drawing.Size(75, 18) });
             // TxtCity
             this.TxtCity.Location = new System.Drawing.Point(83, 68);
             this.TxtCity.Name = "TxtCity";
-            this.TxtCity.Size = new System.Drawing.Size(105, 20);
-            this.groupBox3.Controls.Add(new System.Windows.Forms.Label { Text = "PIN", Location = new System.Drawing.Point(198, 71), Size = new System.Drawing.Size(75, 18) });
+            this.TxtCity.Size = new System.Drawing.Size(95, 20);
+            this.groupBox3.Controls.Add(new System.Windows.Forms.Label { Text = "PIN", Location = new System.Drawing.Point(188, 71), Size = new System.Drawing.Size(75, 18) });
             // TxtPin
-            this.TxtPin.Location = new System.Drawing.Point(273, 68);
+            this.TxtPin.Location = new System.Drawing.Point(263, 68);
             this.TxtPin.Name = "TxtPin";
-            this.TxtPin.Size = new System.Drawing.Size(105, 20);
+            this.TxtPin.Size = new System.Drawing.Size(95, 20);
             this.groupBox3.Controls.Add(new System.Windows.Forms.Label { Text = "District", Location = new System.Drawing.Point(8, 96), Size = new System.Drawing.Size(75, 18) });
             // TxtDistrict
             this.TxtDistrict.Location = new System.Drawing.Point(83, 93);
             this.TxtDistrict.Name = "TxtDistrict";
-            this.TxtDistrict.Size = new System.Drawing.Size(105, 20);
-            this.groupBox3.Controls.Add(new System.Windows.Forms.Label { Text = "State", Location = new System.Drawing.Point(198, 96), Size = new System.Drawing.Size(75, 18) });
+            this.TxtDistrict.Size = new System.Drawing.Size(95, 20);
+            this.groupBox3.Controls.Add(new System.Windows.Forms.Label { Text = "State", Location = new System.Drawing.Point(188, 96), Size = new System.Drawing.Size(75, 18) });
             // CmbState
-            this.CmbState.Location = new System.Drawing.Point(273, 93);
+            this.CmbState.Location = new System.Drawing.Point(263, 93);
             this.CmbState.Name = "CmbState";
-            this.CmbState.Size = new System.Drawing.Size(105, 20);
+            this.CmbState.Size = new System.Drawing.Size(95, 20);
             this.CmbState.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.groupBox3.Controls.Add(new System.Windows.Forms.Label { Text = "Mobile No.", Location = new System.Drawing.Point(8, 121), Size = new System.Drawing.Size(75, 18) });
             // TxtMobileNo
             this.TxtMobileNo.Location = new System.Drawing.Point(83, 118);
             this.TxtMobileNo.Name = "TxtMobileNo";
-            this.TxtMobileNo.Size = new System.Drawing.Size(105, 20);
-            this.groupBox3.Controls.Add(new System.Windows.Forms.Label { Text = "STD Code", Location = new System.Drawing.Point(198, 121), Size = new System.Drawing.Size(75, 18) });
+            this.TxtMobileNo.Size = new System.Drawing.Size(95, 20);
+            this.groupBox3.Controls.Add(new System.Windows.Forms.Label { Text = "STD Code", Location = new System.Drawing.Point(188, 121), Size = new System.Drawing.Size(75, 18) });
             // TxtStdCode
-            this.TxtStdCode.Location = new System.Drawing.Point(273, 118);
+            this.TxtStdCode.Location = new System.Drawing.Point(263, 118);
             this.TxtStdCode.Name = "TxtStdCode";
-            this.TxtStdCode.Size = new System.Drawing.Size(105, 20);
+            this.TxtStdCode.Size = new System.Drawing.Size(95, 20);
             this.groupBox3.Controls.Add(new System.Windows.Forms.Label { Text = "Phone", Location = new System.Drawing.Point(8, 146), Size = new System.Drawing.Size(75, 18) });
             // TxtPhone
             this.TxtPhone.Location = new System.Drawing.Point(83, 143);
             this.TxtPhone.Name = "TxtPhone";
-            this.TxtPhone.Size = new System.Drawing.Size(105, 20);
-            this.groupBox3.Controls.Add(new System.Windows.Forms.Label { Text = "Fax", Location = new System.Drawing.Point(198, 146), Size = new System.Drawing.Size(75, 18) });
+            this.TxtPhone.Size = new System.Drawing.Size(95, 20);
+            this.groupBox3.Controls.Add(new System.Windows.Forms.Label { Text = "Fax", Location = new System.Drawing.Point(188, 146), Size = new System.Drawing.Size(75, 18) });
             // TxtFaxNo
-            this.TxtFaxNo.Location = new System.Drawing.Point(273, 143);
+            this.TxtFaxNo.Location = new System.Drawing.Point(263, 143);
             this.TxtFaxNo.Name = "TxtFaxNo";
-            this.TxtFaxNo.Size = new System.Drawing.Size(105, 20);
+            this.TxtFaxNo.Size = new System.Drawing.Size(95, 20);
             this.groupBox3.Controls.Add(new System.Windows.Forms.Label { Text = "E-mail", Location = new System.Drawing.Point(8, 171), Size = new System.Drawing.Size(75, 18) });
             // TxteMail
             this.TxteMail.Location = new System.Drawing.Point(83, 168);
             this.TxteMail.Name = "TxteMail";
-            this.TxteMail.Size = new System.Drawing.Size(105, 20);
+            this.TxteMail.Size = new System.Drawing.Size(95, 20);
             // groupBox4
             this.groupBox4.Location = new System.Drawing.Point(395, 155);
             this.groupBox4.Name = "groupBox4";
@@ -599,68 +599,68 @@ namespace CYLAVIK.Forms
             // TxtAsBuildName
             this.TxtAsBuildName.Location = new System.Drawing.Point(83, 18);
             this.TxtAsBuildName.Name = "TxtAsBuildName";
-            this.TxtAsBuildName.Size = new System.Drawing.Size(105, 20);
-            this.groupBox4.Controls.Add(new System.Windows.Forms.Label { Text = "Building No.", Location = new System.Drawing.Point(198, 21), Size = new System.Drawing.Size(75, 18) });
+            this.TxtAsBuildName.Size = new System.Drawing.Size(95, 20);
+            this.groupBox4.Controls.Add(new System.Windows.Forms.Label { Text = "Building No.", Location = new System.Drawing.Point(188, 21), Size = new System.Drawing.Size(75, 18) });
             // TxtAsBuildNo
-            this.TxtAsBuildNo.Location = new System.Drawing.Point(273, 18);
+            this.TxtAsBuildNo.Location = new System.Drawing.Point(263, 18);
             this.TxtAsBuildNo.Name = "TxtAsBuildNo";
-            this.TxtAsBuildNo.Size = new System.Drawing.Size(105, 20);
+            this.TxtAsBuildNo.Size = new System.Drawing.Size(95, 20);
             this.groupBox4.Controls.Add(new System.Windows.Forms.Label { Text = "Street", Location = new System.Drawing.Point(8, 46), Size = new System.Drawing.Size(75, 18) });
             // TxtAsStreet
             this.TxtAsStreet.Location = new System.Drawing.Point(83, 43);
             this.TxtAsStreet.Name = "TxtAsStreet";
-            this.TxtAsStreet.Size = new System.Drawing.Size(105, 20);
-            this.groupBox4.Controls.Add(new System.Windows.Forms.Label { Text = "Area", Location = new System.Drawing.Point(198, 46), Size = new System.Drawing.Size(75, 18) });
+            this.TxtAsStreet.Size = new System.Drawing.Size(95, 20);
+            this.groupBox4.Controls.Add(new System.Windows.Forms.Label { Text = "Area", Location = new System.Drawing.Point(188, 46), Size = new System.Drawing.Size(75, 18) });
             // TxtAsArea
-            this.TxtAsArea.Location = new System.Drawing.Point(273, 43);
+            this.TxtAsArea.Location = new System.Drawing.Point(263, 43);
             this.TxtAsArea.Name = "TxtAsArea";
-            this.TxtAsArea.Size = new System.Drawing.Size(105, 20);
+            this.TxtAsArea.Size = new System.Drawing.Size(95, 20);
             this.groupBox4.Controls.Add(new System.Windows.Forms.Label { Text = "City", Location = new System.Drawing.Point(8, 71), Size = new System.Drawing.Size(75, 18) });
             // TxtAsCity
             this.TxtAsCity.Location = new System.Drawing.Point(83, 68);
             this.TxtAsCity.Name = "TxtAsCity";
-            this.TxtAsCity.Size = new System.Drawing.Size(105, 20);
-            this.groupBox4.Controls.Add(new System.Windows.Forms.Label { Text = "PIN", Location = new System.Drawing.Point(198, 71), Size = new System.Drawing.Size(75, 18) });
+            this.TxtAsCity.Size = new System.Drawing.Size(95, 20);
+            this.groupBox4.Controls.Add(new System.Windows.Forms.Label { Text = "PIN", Location = new System.Drawing.Point(188, 71), Size = new System.Drawing.Size(75, 18) });
             // TxtAsPin
-            this.TxtAsPin.Location = new System.Drawing.Point(273, 68);
+            this.TxtAsPin.Location = new System.Drawing.Point(263, 68);
             this.TxtAsPin.Name = "TxtAsPin";
-            this.TxtAsPin.Size = new System.Drawing.Size(105, 20);
+            this.TxtAsPin.Size = new System.Drawing.Size(95, 20);
             this.groupBox4.Controls.Add(new System.Windows.Forms.Label { Text = "District", Location = new System.Drawing.Point(8, 96), Size = new System.Drawing.Size(75, 18) });
             // TxtASDistrict
             this.TxtASDistrict.Location = new System.Drawing.Point(83, 93);
             this.TxtASDistrict.Name = "TxtASDistrict";
-            this.TxtASDistrict.Size = new System.Drawing.Size(105, 20);
-            this.groupBox4.Controls.Add(new System.Windows.Forms.Label { Text = "State", Location = new System.Drawing.Point(198, 96), Size = new System.Drawing.Size(75, 18) });
+            this.TxtASDistrict.Size = new System.Drawing.Size(95, 20);
+            this.groupBox4.Controls.Add(new System.Windows.Forms.Label { Text = "State", Location = new System.Drawing.Point(188, 96), Size = new System.Drawing.Size(75, 18) });
             // CmbAsState
-            this.CmbAsState.Location = new System.Drawing.Point(273, 93);
+            this.CmbAsState.Location = new System.Drawing.Point(263, 93);
             this.CmbAsState.Name = "CmbAsState";
-            this.CmbAsState.Size = new System.Drawing.Size(105, 20);
+            this.CmbAsState.Size = new System.Drawing.Size(95, 20);
             this.CmbAsState.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.groupBox4.Controls.Add(new System.Windows.Forms.Label { Text = "Mobile No.", Location = new System.Drawing.Point(8, 121), Size = new System.Drawing.Size(75, 18) });
             // TxtAsMobileNo
             this.TxtAsMobileNo.Location = new System.Drawing.Point(83, 118);
             this.TxtAsMobileNo.Name = "TxtAsMobileNo";
-            this.TxtAsMobileNo.Size = new System.Drawing.Size(105, 20);
-            this.groupBox4.Controls.Add(new System.Windows.Forms.Label { Text = "STD Code", Location = new System.Drawing.Point(198, 121), Size = new System.Drawing.Size(75, 18) });
+            this.TxtAsMobileNo.Size = new System.Drawing.Size(95, 20);
+            this.groupBox4.Controls.Add(new System.Windows.Forms.Label { Text = "STD Code", Location = new System.Drawing.Point(188, 121), Size = new System.Drawing.Size(75, 18) });
             // TxtAsStdCode
-            this.TxtAsStdCode.Location = new System.Drawing.Point(273, 118);
+            this.TxtAsStdCode.Location = new System.Drawing.Point(263, 118);
             this.TxtAsStdCode.Name = "TxtAsStdCode";
-            this.TxtAsStdCode.Size = new System.Drawing.Size(105, 20);
+            this.TxtAsStdCode.Size = new System.Drawing.Size(95, 20);
             this.groupBox4.Controls.Add(new System.Windows.Forms.Label { Text = "Phone", Location = new System.Drawing.Point(8, 146), Size = new System.Drawing.Size(75, 18) });
             // TxtAsPhone
             this.TxtAsPhone.Location = new System.Drawing.Point(83, 143);
             this.TxtAsPhone.Name = "TxtAsPhone";
-            this.TxtAsPhone.Size = new System.Drawing.Size(105, 20);
-            this.groupBox4.Controls.Add(new System.Windows.Forms.Label { Text = "Fax", Location = new System.Drawing.Point(198, 146), Size = new System.Drawing.Size(75, 18) });
+            this.TxtAsPhone.Size = new System.Drawing.Size(95, 20);
+            this.groupBox4.Controls.Add(new System.Windows.Forms.Label { Text = "Fax", Location = new System.Drawing.Point(188, 146), Size = new System.Drawing.Size(75, 18) });
             // TxtAsFaxNo
-            this.TxtAsFaxNo.Location = new System.Drawing.Point(273, 143);
+            this.TxtAsFaxNo.Location = new System.Drawing.Point(263, 143);
             this.TxtAsFaxNo.Name = "TxtAsFaxNo";
-            this.TxtAsFaxNo.Size = new System.Drawing.Size(105, 20);
+            this.TxtAsFaxNo.Size = new System.Drawing.Size(95, 20);
             this.groupBox4.Controls.Add(new System.Windows.Forms.Label { Text = "E-mail", Location = new System.Drawing.Point(8, 171), Size = new System.Drawing.Size(75, 18) });
             // TxtAseMail
             this.TxtAseMail.Location = new System.Drawing.Point(83, 168);
             this.TxtAseMail.Name = "TxtAseMail";
-            this.TxtAseMail.Size = new System.Drawing.Size(105, 20);
+            this.TxtAseMail.Size = new System.Drawing.Size(95, 20);
             // ChkPresentAddSameasPermAdd
             this.ChkPresentAddSameasPermAdd.Location = new System.Drawing.Point(10, 358);
             this.ChkPresentAddSameasPermAdd.Name = "ChkPresentAddSameasPermAdd";
