@@ -162,6 +162,28 @@ namespace CylaVik.Tests
         }
 
         [Fact]
+        public void Owner_is_saved_and_offered_in_the_applicants_combo()
+        {
+            Con.Execute("delete from tblownerdetails where nCodeNo=1");
+            ComboBox Applicants = new ComboBox();
+            FrmOwnersDetail fm = new FrmOwnersDetail(1, Applicants);
+            fm.Show();
+            Application.DoEvents();
+            Click(fm, "CmdNew");
+            C<KDKText>(fm, "TxtOwnerName").Text = "Suresh Gupta";
+            C<KDKText>(fm, "TxtOwnerName").TextValue = "Suresh Gupta";
+            C<ComboBox>(fm, "CmbStatus").SelectedIndex = 0;
+            C<KDKText>(fm, "TxtPanNo").Text = "ABCDE1234F";
+            C<KDKText>(fm, "TxtPanNo").TextValue = "ABCDE1234F";
+            C<KDKText>(fm, "TxtODCity").Text = "Lucknow";
+            C<KDKText>(fm, "TxtODCity").TextValue = "Lucknow";
+            Assert.Empty(Boxes(() => Click(fm, "CmdNew")));
+            fm.Close();
+            Assert.Equal("Lucknow", Con.ExecuteResult("select cCity from tblownerdetails where nCodeNo=1 and cName='Suresh Gupta'"));
+            Assert.Contains("Suresh Gupta", ((DataTable)Applicants.DataSource).Rows.Cast<DataRow>().Select(r => r["Name"].ToString()));
+        }
+
+        [Fact]
         public void Periods_are_made_generated_and_one_is_selected()
         {
             Con.Execute("delete from tblclientmaster where nDisplayCodeNo='M103'");
@@ -220,6 +242,49 @@ namespace CylaVik.Tests
             fm.Close();
             Assert.Equal(Type, Con.ExecuteResult("select cType from tblcustomer where nCodeNo=1 and cName='Mehta " + Type + "'"));
             Assert.Contains("Mehta " + Type, ((DataTable)Target.DataSource).Rows.Cast<DataRow>().Select(r => r["Name"].ToString()));
+        }
+
+        [Fact]
+        public void Commodity_is_looked_up_with_F5_saved_and_later_mapped_to_the_new_list()
+        {
+            Program.nCodeNo = 1;
+            Program.nPeriod = 1;
+            Program.nReturnID = 0;
+            Con.Execute("delete from tblcommoditymaster where nRecID in (2,2760)");
+            Con.Execute("insert into tblcommoditymaster (nRecID,cName,cCode) values (2,'Sugar','1701'),(2760,'Sugar (refined)','17019910')");
+            Con.Execute("delete from tblcommoditydetails where nCodeNo=1");
+
+            Program.cFinYear = "2009";
+            FrmCommodityDetail fm = new FrmCommodityDetail();
+            fm.Show();
+            Application.DoEvents();
+            DataGridView g = C<DataGridView>(fm, "GrdDtlCommodity");
+            g.CurrentCell = g[3, 0];
+            // F5 on the HSN column opens the search over this grid.
+            FrmCommoditySearch fs = new FrmCommoditySearch(g);
+            FrmCommoditySearch.vTypeC = "OLDCOMM";
+            fs.Show();
+            Application.DoEvents();
+            C<KDKText>(fs, "txtCommSearch").Text = "Sug";
+            Application.DoEvents();
+            C<Button>(fs, "Cmdselect").PerformClick();
+            Assert.Empty(Boxes(() => Click(fm, "CmdSave")));
+            fm.Close();
+            Assert.Equal("2", Con.ExecuteResult("select cCommID from tblcommoditydetails where nCodeNo=1 and nFinYear='2009'"));
+
+            // From 2010 the old commodity is mapped to one of the new list.
+            Con.Execute("insert into tblcommoditydetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cTrType,cGdsType,cCommNature,cTradeMark,cISIMark,cAddRate) values (900,1,'2010',1,0,'2','4','Sale','VAT','','','','1')");
+            Program.cFinYear = "2010";
+            Form fmap = new FrmCommdityMapping();
+            fmap.Show();
+            Application.DoEvents();
+            DataGridView gm = C<DataGridView>(fmap, "GrdMapCommodity");
+            gm[6, 0].Value = 2760;
+            fmap.GetType().GetMethod("GrdMapCommodity_CellEndEdit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fmap, new object[] { gm, new DataGridViewCellEventArgs(6, 0) });
+            Assert.Equal("17019910", gm[7, 0].Value);
+            Click(fmap, "CmdUpdate");
+            fmap.Close();
+            Assert.Equal("2760", Con.ExecuteResult("select cCommID from tblcommoditydetails where nRecID=900"));
         }
 
         [Fact]

@@ -192,6 +192,10 @@ namespace CYLAVIK.Forms
             {
                 if (vTypeC == "OLDCOMM")
                 {
+                    // The commodity goes into a row of its own: on the grid's empty entry row one
+                    // is added first.
+                    if (DGrid.CurrentRow.IsNewRow)
+                        DGrid.CurrentCell = DGrid[DGrid.CurrentCell.ColumnIndex, DGrid.Rows.Add()];
                     if (ClsCommon.val(Program.cFinYear) >= 2010)
                     {
                             vRecID =System.Convert.ToInt32(Con.ExecuteResult("Select nRecId From tblCommoditymaster Where cName ='" +                               SqlText(GrdCommoditySearch.Rows[                                   GrdCommoditySearch.CurrentRow.Index].Cells[                                   1].Value) + "' and (nRecID >=2757 or nRecID <0 )"));
