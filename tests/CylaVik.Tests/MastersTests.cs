@@ -250,8 +250,8 @@ namespace CylaVik.Tests
             Program.nCodeNo = 1;
             Program.nPeriod = 1;
             Program.nReturnID = 0;
-            Con.Execute("delete from tblcommoditymaster where nRecID in (2,2760)");
-            Con.Execute("insert into tblcommoditymaster (nRecID,cName,cCode) values (2,'Sugar','1701'),(2760,'Sugar (refined)','17019910')");
+            Con.Execute("insert into tblcommoditymaster (nRecID,cName,cCode) select 2,'Sugar','1701' from dual where not exists (select nRecID from tblcommoditymaster where nRecID=2)");
+            Con.Execute("insert into tblcommoditymaster (nRecID,cName,cCode) select 2760,'Sugar (refined)','17019910' from dual where not exists (select nRecID from tblcommoditymaster where nRecID=2760)");
             Con.Execute("delete from tblcommoditydetails where nCodeNo=1");
 
             Program.cFinYear = "2009";

@@ -15,7 +15,7 @@ namespace CYLAVIK.Forms
             Fixed["nCodeNo"] = Program.nCodeNo.ToString();
             Fixed["cFinYear"] = SqlText(Program.cFinYear);
             Fixed["nID"] = "1";
-            Fields = new[] { "cUnderSection|Under Section *|list:Select", "nBType|Business Type (1 Wholly, 2 Mainly, 3 Partly)|num", "cNameMang|Name of Manager|text",
+            Fields = new[] { "cUnderSection|Under Section *|list:Select", "nBType|Business Type|num", "cNameMang|Name of Manager|text",
                 "cWholly|Goods (Wholly)|text", "cMainly|Goods (Mainly)|text", "cPartly|Goods (Partly)|text", "cForceDealer|Particulars|text",
                 "nMember|Member of Commercial Body|check", "cDateInter|Date of First Sale|text", "cAccountSales|Account of Sales|text",
                 "cClsGoodsFrmPwr|Class of Goods for Power|text", "nChallanNo|Challan No.|num", "nChlnAmt|Challan Amount|num", "cChlnDate|Challan Date|text" };
