@@ -425,6 +425,21 @@ namespace CylaVik.Tests
             Assert.Equal("1", Con.ExecuteResult("select count(*) from tblclientmaster where nCodeNo=1"));
         }
 
+        [Fact]
+        public void Another_client_is_deleted_after_the_warning()
+        {
+            Con.Execute("delete from tblclientmaster where nDisplayCodeNo='M104'");
+            FrmClientInformation fm = NewClient("M104", "Old Firm");
+            Boxes(() => Click(fm, "CmdNew"));
+            Program.nCodeNo = 1;
+            fm.SetDefaultRecord(Row(fm.GrdClientMaster, 0, ClientCodeOf("M104").ToString()));
+            Click(fm, "CmdEdit");
+            List<string> Shown = Boxes(() => Click(fm, "CmdDelete"), DialogResult.Yes);
+            fm.Close();
+            Assert.StartsWith("Are you sure do you want Delete Client?", Shown[0]);
+            Assert.Equal("0", Con.ExecuteResult("select count(*) from tblclientmaster where nDisplayCodeNo='M104'"));
+        }
+
         [Theory]
         [InlineData(new short[0], "Please Filed AtLeast One Period", 0)]
         [InlineData(new short[] { 17 }, "Last Period Already Formed?", 1)]
