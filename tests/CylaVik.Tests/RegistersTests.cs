@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -23,9 +24,13 @@ namespace CylaVik.Tests
         public RegistersDb()
         {
             TestDb.Init();
+            // The code reads and writes dd/MM/yyyy dates through the machine's culture (Indian Windows).
+            System.Globalization.CultureInfo.DefaultThreadCurrentCulture = new System.Globalization.CultureInfo("en-GB");
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.DefaultThreadCurrentCulture;
+            if (Program.Fm == null) Program.Fm = new MDIMain();
             UseDemoReturn();
             DbConnection Con = new DbConnection();
-            foreach (string t in new[] { "tblsalestatedetails", "tblinterstatedetails", "tblpurreg", "tblintpur", "tblcustomer", "tblcommoditydetails", "tblEntryTaxDetail", "tblRPEntryTax", "tblsuretymaster", "TblStateComExported" })
+            foreach (string t in new[] { "tblsalestatedetails", "tblinterstatedetails", "tblpurreg", "tblintpur", "tblcustomer", "tblcommoditydetails", "tblEntryTaxDetail", "tblRPEntryTax", "tblsuretymaster", "TblStateComExported", "tblvatcstpay", "tbltdsdeposited", "tblsaleretdet", "tbllistcredit", "tblformissued", "tblquantitative" })
                 Con.Execute("delete from " + t + " where nCodeNo=1");
             CommID = 901;
             Con.Execute("insert into tblcommoditydetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cTrType,cGdsType,cCommNature,cTradeMark,cISIMark,cAddRate) values (901,1,'2009',1,0,(select min(nRecID) from tblcommoditymaster where nRecID>0),12.5,'Sale','VAT','','','',1)");
@@ -48,6 +53,65 @@ namespace CylaVik.Tests
     /// <summary>Drives forms the way a user would.</summary>
     public static class Ui
     {
+        /// <summary>
+        /// Runs act while the file dialog it opens (dialog, a field of the form) is answered with
+        /// path, as a user choosing that file would.
+        /// </summary>
+        public static void ChoosingFile(FileDialog dialog, string path, Action act)
+        {
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                Form f = (Form)typeof(FileDialog).GetField("form", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+                if (f == null || !f.Visible) return;
+                ((Control)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = path;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
+            };
+            t.Start();
+            try { act(); }
+            finally { t.Stop(); t.Dispose(); }
+        }
+
+        public static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        /// <summary>Types value into a grid cell and ends the edit, as the grid does for a user.</summary>
+        public static void EditCell(Form f, string grid, int row, int col, object value)
+        {
+            DataGridView g = Get<DataGridView>(f, grid);
+            MethodInfo begin = f.GetType().GetMethod(grid + "_CellBeginEdit", BindingFlags.Instance | BindingFlags.NonPublic);
+            if (begin != null) begin.Invoke(f, new object[] { g, new DataGridViewCellCancelEventArgs(col, row) });
+            g[col, row].Value = value;
+            f.GetType().GetMethod(grid + "_CellEndEdit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { g, new DataGridViewCellEventArgs(col, row) });
+        }
+
+        /// <summary>Runs act, which shows a report window; returns that window's document and closes it.</summary>
+        public static string[] ShownReport(Action act, int table)
+        {
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+            act();
+            Form shown = Application.OpenForms.Cast<Form>().Single(f => !before.Contains(f));
+            try
+            {
+                TXTextControl.Table t = shown.Controls.OfType<TXTextControl.TextControl>().Single().Tables.GetItem(table);
+                List<string> cells = new List<string>();
+                int row = 0, col = 0;
+                foreach (TXTextControl.TableCell c in t.Cells)
+                {
+                    if (c.Row != row) { row = c.Row; col = 0; }
+                    cells.Add(row + "," + (++col) + ":" + c.Text);
+                }
+                return cells.ToArray();
+            }
+            finally
+            {
+                shown.Close();
+                shown.Dispose();
+            }
+        }
+
         public static T Open<T>(T f) where T : Form
         {
             f.Show();
@@ -84,7 +148,12 @@ namespace CylaVik.Tests
     public class RegistersTests
     {
         private readonly RegistersDb Db;
-        public RegistersTests(RegistersDb db) { Db = db; RegistersDb.UseDemoReturn(); }
+        public RegistersTests(RegistersDb db)
+        {
+            Db = db;
+            RegistersDb.UseDemoReturn();
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+        }
 
         [Fact]
         public void LocalSaleRegister_InvoiceSavedEditedAndDeleted()
@@ -117,6 +186,543 @@ namespace CylaVik.Tests
                 Ui.Click(fm, "CmdEdit");
                 TestDb.AnswerMessageBoxes(() => Ui.Click(fm, "CmdDelete"), DialogResult.Yes);
                 Assert.Equal("0", RegistersDb.Result("select count(*) from tblsalestatedetails where nCodeNo=1"));
+            }
+        }
+
+        [Fact]
+        public void InterstateSaleRegister_MissingRateStopsTheSave_ThenTheInvoiceIsSaved()
+        {
+            RegistersDb.Result("delete from tblinterstatedetails where nCodeNo=1");
+            using (FrmDetailOfInterstateSale fm = Ui.Open(new FrmDetailOfInterstateSale()))
+            {
+                Ui.Click(fm, "CmdNew");
+                Ui.Get<ComboBox>(fm, "CmbNameOfCommodity").SelectedValue = Db.CommID;
+                Ui.Get<ComboBox>(fm, "CmbNamePurchaser").SelectedValue = Db.CustID;
+                Ui.Get<ComboBox>(fm, "CmbTypeGood").Text = "VAT";
+                Ui.Get<ComboBox>(fm, "CmbTypeofSale").Text = "Sales Against C Form";
+                Ui.Type(fm, "TxtTaxInvoiceNO", "I-1");
+                Ui.Type(fm, "TxtInvoiceDate", "20/04/2009");
+                Ui.Type(fm, "TxtGrossAmt", "1000");
+                Ui.Get<ComboBox>(fm, "CmbRate").SelectedIndex = -1;
+                List<string> shown = TestDb.AnswerMessageBoxes(() => Ui.Click(fm, "CmdNew"));
+                Assert.Contains(shown, m => m.Contains("Please Select Rate"));
+                Assert.Equal("0", RegistersDb.Result("select count(*) from tblinterstatedetails where nCodeNo=1"));
+
+                Ui.Get<ComboBox>(fm, "CmbWTaxIncluded").Text = "NO";
+                Ui.Get<ComboBox>(fm, "CmbRate").SelectedValue = "4%";
+                Assert.Equal("40", Ui.Get<Control>(fm, "TxtCstCollected").Text);
+                Ui.Click(fm, "CmdNew");
+                DataTable dt = RegistersDb.Rows("select * from tblinterstatedetails where nCodeNo=1");
+                Assert.Single(dt.Rows);
+                Assert.Equal(4.0, Convert.ToDouble(dt.Rows[0]["nRate"]));
+                Assert.Equal(1000.0, Convert.ToDouble(dt.Rows[0]["nGAmount"]));
+                Assert.Equal(40.0, Convert.ToDouble(dt.Rows[0]["nCSTCollected"]));
+            }
+        }
+
+        [Fact]
+        public void LocalPurchaseRegister_InvoiceSaved()
+        {
+            RegistersDb.Result("delete from tblpurreg where nCodeNo=1");
+            using (FrmPurchaseFromRegUnRegDealer fm = Ui.Open(new FrmPurchaseFromRegUnRegDealer()))
+            {
+                Ui.Click(fm, "CmdNew");
+                Ui.Get<ComboBox>(fm, "CmbNameCommodity").SelectedValue = Db.CommID;
+                Ui.Get<ComboBox>(fm, "CmbNameofSeller").SelectedValue = Db.SuppID;
+                Ui.Type(fm, "TxtInvoiceNO", "P-1");
+                Ui.Type(fm, "TxtInvoiceDate", "10/04/2009");
+                Ui.Type(fm, "TxtTaxableAmt", "1000");
+                Assert.Equal("125", Ui.Get<Control>(fm, "TxtTaxAmount").Text);
+                Assert.Equal("135", Ui.Get<Control>(fm, "TxtTotalTax").Text);
+                Ui.Click(fm, "CmdNew");
+                DataTable dt = RegistersDb.Rows("select * from tblpurreg where nCodeNo=1");
+                Assert.Single(dt.Rows);
+                Assert.Equal("P-1", dt.Rows[0]["cInvoiceNo"]);
+                Assert.Equal(12.5, Convert.ToDouble(dt.Rows[0]["nRate"]));
+                Assert.Equal(1000.0, Convert.ToDouble(dt.Rows[0]["nTaxableAmt"]));
+            }
+        }
+
+        [Fact]
+        public void InterstatePurchaseRegister_InvoiceSavedWithItsStateOfMovement()
+        {
+            RegistersDb.Result("delete from tblintpur where nCodeNo=1");
+            using (FrmDetailOfInterstatePurchase fm = Ui.Open(new FrmDetailOfInterstatePurchase()))
+            {
+                Ui.Click(fm, "CmdNew");
+                Ui.Get<ComboBox>(fm, "CmbNameOfCommodity").SelectedValue = Db.CommID;
+                Ui.Get<ComboBox>(fm, "CmbNameSeller").SelectedValue = Db.SuppID;
+                Ui.Get<ComboBox>(fm, "CmbSaleType").Text = "In The Course Of Interstate Trade Or Commerce";
+                Ui.Get<ComboBox>(fm, "CmbRateofTax").SelectedValue = "4%";
+                Ui.Get<ComboBox>(fm, "CmbFName").SelectedItem = "Form E1";
+                Ui.Type(fm, "TxtInvoiceNo", "IP-1");
+                Ui.Type(fm, "TxtInvoiceDate", "12/04/2009");
+                Ui.Type(fm, "TxtTaxableAmt", "500");
+                Assert.Equal("20", Ui.Get<Control>(fm, "TxtTaxAmt").Text);
+
+                // The state the goods moved from, kept by its own form and linked to the invoice.
+                Timer t = new Timer { Interval = 200 };
+                t.Tick += (s, e) =>
+                {
+                    FrmStateFromMovementofGoodsComExP st = Application.OpenForms.OfType<FrmStateFromMovementofGoodsComExP>().FirstOrDefault();
+                    if (st == null) return;
+                    t.Stop();
+                    Ui.Get<ComboBox>(st, "CmbState").Text = "DELHI";
+                    Ui.Click(st, "CmdSave");
+                };
+                t.Start();
+                Ui.Click(fm, "CmdStateFromW");
+                t.Dispose();
+                Assert.Equal("DELHI", Ui.Get<Control>(fm, "TxtStateFromW").Text);
+
+                Ui.Click(fm, "CmdNew");
+                DataTable dt = RegistersDb.Rows("select * from tblintpur where nCodeNo=1");
+                Assert.Single(dt.Rows);
+                Assert.Equal(500.0, Convert.ToDouble(dt.Rows[0]["nTaxableAmt"]));
+                Assert.Equal("Form E1", dt.Rows[0]["cFormType"]);
+                Assert.Equal("DELHI", RegistersDb.Result("select cState from TblStateComExported where nRecID=" + dt.Rows[0]["cRecoIDFrom"]));
+            }
+        }
+
+        [Fact]
+        public void LocalSaleRegister_ImportsTheRowsOfTheReturnPeriodFromAnExcelSheet()
+        {
+            RegistersDb.Result("delete from tblsalestatedetails where nCodeNo=1");
+            string file = Path.Combine(Path.GetTempPath(), "registers-sale.xls");
+            string[] cols = { "Name of Commodity", "HSN Code", "Type of Goods", "Type of Dealer", "Name of Purchaser", "TIN of Purchaser", "Building Name", "Building No", "Street", "Area", "City", "PINCode", "District", "Tax Invoice Number", "Invoice Date", "Measure/Quantity/Weight", "Units", "Gross Amount", "Any Other Reduction", "Taxable Amount", "Rate of Tax", "Additional Rate of Tax", "Total Tax", "Type of Sale", "Certificate Number" };
+            NPOI.HSSF.UserModel.HSSFWorkbook wb = new NPOI.HSSF.UserModel.HSSFWorkbook();
+            NPOI.SS.UserModel.ISheet sh = wb.CreateSheet("Sale Within state");
+            string[][] rows = {
+                cols,
+                new[] { "Bricks", "6901", "VAT", "Registered", "Gopal Stores", "09111111111", "", "", "", "", "Agra", "", "", "B-1", "25/04/2009", "10", "Nos.", "2000", "0", "2000", "5", "0", "100", "Sales Own A/C", "" },
+                new[] { "Bricks", "6901", "VAT", "Registered", "Gopal Stores", "09111111111", "", "", "", "", "Agra", "", "", "B-2", "25/06/2009", "10", "Nos.", "3000", "0", "3000", "5", "0", "150", "Sales Own A/C", "" },
+                new[] { "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "" } };
+            for (int r = 0; r < rows.Length; r++)
+            {
+                NPOI.SS.UserModel.IRow row = sh.CreateRow(r);
+                for (int c = 0; c < cols.Length; c++) row.CreateCell(c).SetCellValue(rows[r][c]);
+            }
+            using (FileStream fs = File.Create(file)) wb.Write(fs);
+
+            using (FrmDetailOfSaleWithinState fm = Ui.Open(new FrmDetailOfSaleWithinState()))
+            {
+                List<string> shown = TestDb.AnswerMessageBoxes(() => Ui.ChoosingFile(Ui.Field<OpenFileDialog>(fm, "openFileDialog1"), file, () => Ui.Click(fm, "cmdImport")));
+                Assert.Contains(shown, m => m.Contains("1 Record Import Successfully"));
+            }
+            // The June invoice is outside the return period (April 2009) and is left out.
+            DataTable dt = RegistersDb.Rows("select S.*, C.cName from tblsalestatedetails S join tblcustomer C on C.nRecID=S.nCustomerID where S.nCodeNo=1");
+            Assert.Single(dt.Rows);
+            Assert.Equal("B-1", dt.Rows[0]["cInvoiceNo"]);
+            Assert.Equal("Gopal Stores", dt.Rows[0]["cName"]);
+            Assert.Equal(2000.0, Convert.ToDouble(dt.Rows[0]["nTaxableAmt"]));
+        }
+
+        [Theory]
+        [InlineData("VAT")]
+        [InlineData("CST")]
+        public void Challan_SavedWithTheInterestOfALatePayment(string payType)
+        {
+            RegistersDb.Result("delete from tblvatcstpay where nCodeNo=1");
+            FrmVATCSTPaymentDetail.vPayType = payType;
+            using (FrmVATCSTPaymentDetail fm = Ui.Open(new FrmVATCSTPaymentDetail()))
+            {
+                Ui.Click(fm, "CmdNew");
+                Ui.Get<ComboBox>(fm, "CmbTaxLiability").SelectedIndex = 0;
+                Ui.Get<ComboBox>(fm, "CmbSltPeriod").SelectedValue = 1;
+                Ui.Type(fm, "CmbSltPeriod", "April");
+                Assert.Equal("20/05/2009", Ui.Get<Control>(fm, "TxtDueDate").Text);
+                Ui.Get<ComboBox>(fm, "CmbBankName").Text = "State Bank of India";
+                Ui.Type(fm, "TxtChallanNo", "V-1");
+                Ui.Type(fm, "TxtPayDate", "30/05/2009");
+                Ui.Type(fm, "TxtAmtOfCST", "1000");
+                Ui.Click(fm, "CmdAuto");
+                Assert.Equal("4.11", Ui.Get<Control>(fm, "TxtIntrestAmt").Text);
+                Assert.Equal("1004.11", Ui.Get<Control>(fm, "TxtTotal").Text);
+                Ui.Click(fm, "CmdNew");
+            }
+            DataTable dt = RegistersDb.Rows("select * from tblvatcstpay where nCodeNo=1");
+            Assert.Single(dt.Rows);
+            Assert.Equal(payType, dt.Rows[0]["cType"]);
+            Assert.Equal(4.11, Convert.ToDouble(dt.Rows[0]["nIntAmount"]));
+            Assert.Equal(1000.0, Convert.ToDouble(dt.Rows[0]["nCSTVATAmt"]));
+        }
+
+        [Fact]
+        public void TDSDeposited_ChallanSaved()
+        {
+            RegistersDb.Result("delete from tbltdsdeposited where nCodeNo=1");
+            using (FrmWCTDSDetail fm = Ui.Open(new FrmWCTDSDetail()))
+            {
+                Ui.Click(fm, "CmdNew");
+                Ui.Get<ComboBox>(fm, "CmbQuarter").SelectedIndex = 0;
+                Ui.Get<ComboBox>(fm, "CmbMonth").SelectedValue = 1;
+                Ui.Type(fm, "TxtTDSAmt", "100");
+                Ui.Type(fm, "TxtInterest", "5");
+                Assert.Equal("105", Ui.Get<Control>(fm, "TxtTotal").Text);
+                Ui.Type(fm, "TxtChallanNo", "T-1");
+                Ui.Type(fm, "TxtPayDate", "07/05/2009");
+                List<string> shown = TestDb.AnswerMessageBoxes(() => Ui.Click(fm, "CmdNew"));
+                Assert.Contains(shown, m => m.Contains("Record Saved Successfully"));
+            }
+            DataTable dt = RegistersDb.Rows("select * from tbltdsdeposited where nCodeNo=1");
+            Assert.Single(dt.Rows);
+            Assert.Equal("T-1", dt.Rows[0]["cChallanNo"]);
+            Assert.Equal(100.0, Convert.ToDouble(dt.Rows[0]["nTDSAmt"]));
+            Assert.Equal(5.0, Convert.ToDouble(dt.Rows[0]["nIntAmt"]));
+        }
+
+        [Fact]
+        public void EntryTaxRegistration_NamesAndReturnPeriodsSavedAndShownAgain()
+        {
+            FrmDetailOfEntrytax.vType = "ETax";
+            using (FrmDetailOfEntrytax fm = Ui.Open(new FrmDetailOfEntrytax()))
+            {
+                Ui.Get<ComboBox>(fm, "cmbPeriod").SelectedIndex = 1;
+                Ui.Type(fm, "TxtName1", "Ram Prasad");
+                CheckedListBox periods = Ui.Get<CheckedListBox>(fm, "ChkPeriods");
+                periods.SetItemChecked(0, true);
+                periods.SetItemChecked(2, true);
+                TestDb.AnswerMessageBoxes(() => Ui.Click(fm, "CmdSave"));
+            }
+            Assert.Equal("Ram Prasad", RegistersDb.Result("select cName1 from tblEntryTaxDetail where nCodeNo=1 and nFinYear='2009'"));
+            Assert.Equal("13,15", RegistersDb.Result("select group_concat(nPeriod order by nPeriod) from tblRPEntryTax where nCodeNo=1 and nFinYear='2009' and nRPeriod=1"));
+            using (FrmDetailOfEntrytax fm = Ui.Open(new FrmDetailOfEntrytax()))
+            {
+                Assert.Equal("Ram Prasad", Ui.Get<Control>(fm, "TxtName1").Text);
+                Assert.Equal(2, Ui.Get<CheckedListBox>(fm, "ChkPeriods").CheckedItems.Count);
+            }
+            // The return detail offers the periods registered.
+            FrmDetailOfEntrytax.vType = "RDetail";
+            using (FrmDetailOfEntrytax fm = Ui.Open(new FrmDetailOfEntrytax()))
+                Assert.Equal(2, Ui.Get<ComboBox>(fm, "CmbSPeriod").Items.Count);
+        }
+
+        [Fact]
+        public void SalesReturn_FoundFromTheRegisterAndSaved()
+        {
+            RegistersDb.Result("delete from tblsalestatedetails where nCodeNo=1");
+            RegistersDb.Result("insert into tblsalestatedetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCommID,cGoodsType,cDealerType,nCustomerID,cInvoiceNo,cInvoiceDate,nQty,nGAmount,nTaxableAmt,nTaxCollected,nRate,nWTIncluded,nAnyOtherRed,cUnit,cSaleType,cCertificateNo) values (950,1,'2009',1,0,0," + Db.CommID + ",'VAT','Registered'," + Db.CustID + ",'SR-1','05/04/2009','10',1000,1000,0,12.5,2,0,'Nos.','Sales Own A/C','')");
+            using (FrmSalesReturnDetail fm = Ui.Open(new FrmSalesReturnDetail()))
+            {
+                Ui.Click(fm, "CmdFind");
+                FrmSearchSalesReturn search = Application.OpenForms.OfType<FrmSearchSalesReturn>().Single();
+                DataGridView found = Ui.Get<DataGridView>(search, "GrdSearchSaleRtnDtl");
+                Assert.Equal("SR-1", Convert.ToString(found.Rows[0].Cells[1].Value));
+                found.Rows[0].Cells[0].Value = true;
+                Ui.Click(search, "CmdOk");
+                search.Close();
+
+                DataGridView grd = Ui.Get<DataGridView>(fm, "GrdSaleRtnDtl");
+                Assert.Equal("SR-1", Convert.ToString(grd[12, 0].Value));
+                Ui.EditCell(fm, "GrdSaleRtnDtl", 0, 2, "20/04/2009");
+                Ui.EditCell(fm, "GrdSaleRtnDtl", 0, 18, "4");
+                Ui.EditCell(fm, "GrdSaleRtnDtl", 0, 19, "400");
+                Ui.EditCell(fm, "GrdSaleRtnDtl", 0, 20, "50");
+                Assert.Equal(450.0, ClsCommon.val(Convert.ToString(grd[21, 0].Value)));
+                Ui.Click(fm, "CmdSave");
+            }
+            DataTable dt = RegistersDb.Rows("select * from tblsaleretdet where nCodeNo=1");
+            Assert.Single(dt.Rows);
+            Assert.Equal("SR-1", dt.Rows[0]["cInvoiceNo"]);
+            Assert.Equal(Db.CustID, Convert.ToInt32(dt.Rows[0]["nPurID"]));
+            Assert.Equal(400.0, Convert.ToDouble(dt.Rows[0]["nRTaxVal"]));
+            Assert.Equal("20/04/2009", dt.Rows[0]["cReturnDate"]);
+        }
+
+        [Fact]
+        public void CreditNote_EnteredInTheListAndSaved()
+        {
+            using (FrmListOfCerditNoteIssued fm = Ui.Open(new FrmListOfCerditNoteIssued()))
+            {
+                DataGridView grd = Ui.Get<DataGridView>(fm, "GrdListOfCreditNote");
+                int r = grd.Rows.Add();
+                Ui.EditCell(fm, "GrdListOfCreditNote", r, 2, "22-04-2009");
+                Ui.EditCell(fm, "GrdListOfCreditNote", r, 3, Db.CustID);
+                Assert.Equal("09123456789", Convert.ToString(grd[5, r].Value));
+                Ui.EditCell(fm, "GrdListOfCreditNote", r, 6, Db.CommID);
+                Ui.EditCell(fm, "GrdListOfCreditNote", r, 7, "7");
+                Ui.EditCell(fm, "GrdListOfCreditNote", r, 11, "200");
+                Ui.EditCell(fm, "GrdListOfCreditNote", r, 12, "25");
+                Ui.Click(fm, "CmdSave");
+            }
+            DataTable dt = RegistersDb.Rows("select * from tbllistcredit where nCodeNo=1");
+            Assert.Single(dt.Rows);
+            Assert.Equal("22/04/2009", dt.Rows[0]["cDate"]);
+            Assert.Equal(200.0, Convert.ToDouble(dt.Rows[0]["nAmountExTaxCr"]));
+            Assert.Equal(25.0, Convert.ToDouble(dt.Rows[0]["nAmountTaxCr"]));
+        }
+
+        // The rules the registers rest on.
+
+        [Theory]
+        [InlineData("1000", "0", "NO", "1000", "125", "10")]       // tax on top of the amount
+        [InlineData("1135", "0", "YES", "1135", "125", "10")]      // tax included in the amount
+        [InlineData("1200", "200", "NO", "1000", "125", "10")]     // other reductions come off the gross
+        [InlineData("100", "300", "NO", "0", "0", "0")]            // never a negative taxable amount
+        public void LocalSale_TaxableAmountAndTaxesFollowTheCommodityRates(string gross, string reduction, string taxIncluded, string taxable, string tax, string addTax)
+        {
+            using (FrmDetailOfSaleWithinState fm = Ui.Open(new FrmDetailOfSaleWithinState()))
+            {
+                Ui.Click(fm, "CmdNew");
+                Ui.Get<ComboBox>(fm, "CmbNameofCommodity").SelectedValue = Db.CommID;
+                Ui.Get<ComboBox>(fm, "CmbWhetherTax").Text = taxIncluded;
+                Ui.Type(fm, "TxtAnyOtherRed", reduction);
+                Ui.Type(fm, "TxtGrossAmt", gross);
+                Assert.Equal(taxable, Ui.Get<Control>(fm, "TxtTaxableAmt").Text);
+                Assert.Equal(tax, Ui.Get<Control>(fm, "TxtTaxAmount").Text);
+                Assert.Equal(addTax, Ui.Get<Control>(fm, "TxtAddTaxAmount").Text);
+            }
+        }
+
+        [Theory]
+        [InlineData("Gross Amount", "Gross Amount is mandatory")]
+        [InlineData("Rate of Tax", "Rate of Tax is mandatory")]
+        public void LocalSaleImport_ASheetMissingAMandatoryAmountImportsNothing(string blankColumn, string message)
+        {
+            RegistersDb.Result("delete from tblsalestatedetails where nCodeNo=1");
+            string file = Path.Combine(Path.GetTempPath(), "registers-sale-blank.xls");
+            string[] cols = { "Name of Commodity", "Type of Goods", "Name of Purchaser", "Invoice Date", "Gross Amount", "Rate of Tax" };
+            string[] vals = { "Bricks", "VAT", "Gopal Stores", "25/04/2009", "2000", "5" };
+            NPOI.HSSF.UserModel.HSSFWorkbook wb = new NPOI.HSSF.UserModel.HSSFWorkbook();
+            NPOI.SS.UserModel.ISheet sh = wb.CreateSheet("Sale Within state");
+            for (int c = 0; c < cols.Length; c++)
+            {
+                sh.CreateRow(0).CreateCell(c);
+            }
+            NPOI.SS.UserModel.IRow head = sh.CreateRow(0), row = sh.CreateRow(1);
+            for (int c = 0; c < cols.Length; c++)
+            {
+                head.CreateCell(c).SetCellValue(cols[c]);
+                row.CreateCell(c).SetCellValue(cols[c] == blankColumn ? "" : vals[c]);
+            }
+            using (FileStream fs = File.Create(file)) wb.Write(fs);
+            using (FrmDetailOfSaleWithinState fm = Ui.Open(new FrmDetailOfSaleWithinState()))
+            {
+                List<string> shown = TestDb.AnswerMessageBoxes(() => Ui.ChoosingFile(Ui.Field<OpenFileDialog>(fm, "openFileDialog1"), file, () => Ui.Click(fm, "cmdImport")));
+                Assert.Contains(shown, m => m.Contains(message));
+            }
+            Assert.Equal("0", RegistersDb.Result("select count(*) from tblsalestatedetails where nCodeNo=1"));
+        }
+
+        [Theory]
+        [InlineData("15/05/2009", "0", "1000")]          // paid before the due date (20/05/2009)
+        [InlineData("30/05/2009", "4.11", "1004.11")]    // 10 days late: 15% a year on the amount
+        [InlineData("20/06/2009", "12.74", "1012.74")]   // 31 days late
+        public void VATChallan_InterestRunsFromTheDueDateOfThePeriod(string payDate, string interest, string total)
+        {
+            FrmVATCSTPaymentDetail.vPayType = "VAT";
+            using (FrmVATCSTPaymentDetail fm = Ui.Open(new FrmVATCSTPaymentDetail()))
+            {
+                Ui.Click(fm, "CmdNew");
+                Ui.Get<ComboBox>(fm, "CmbTaxLiability").SelectedIndex = 0;
+                Ui.Get<ComboBox>(fm, "CmbSltPeriod").SelectedValue = 1;
+                Ui.Type(fm, "CmbSltPeriod", "April");
+                Ui.Type(fm, "TxtPayDate", payDate);
+                Ui.Type(fm, "TxtAmtOfCST", "1000");
+                Ui.Click(fm, "CmdAuto");
+                Assert.Equal(interest, Ui.Get<Control>(fm, "TxtIntrestAmt").Text);
+                Assert.Equal(total, Ui.Get<Control>(fm, "TxtTotal").Text);
+            }
+        }
+
+        [Theory]
+        [InlineData(0, 12, 1)]    // monthly: April to March
+        [InlineData(1, 4, 13)]    // quarterly
+        [InlineData(2, 1, 17)]    // annual
+        public void EntryTax_ThePeriodicityListsItsReturnPeriods(int periodicity, int count, int first)
+        {
+            FrmDetailOfEntrytax.vType = "ETax";
+            using (FrmDetailOfEntrytax fm = Ui.Open(new FrmDetailOfEntrytax()))
+            {
+                Ui.Get<ComboBox>(fm, "cmbPeriod").SelectedIndex = periodicity;
+                CheckedListBox periods = Ui.Get<CheckedListBox>(fm, "ChkPeriods");
+                Assert.Equal(count, periods.Items.Count);
+                Assert.Equal(first.ToString(), ((DataRowView)periods.Items[0])["nID"].ToString());
+            }
+        }
+
+        [Fact]
+        public void LocalSaleRegister_PrintedAsARegister()
+        {
+            RegistersDb.Result("delete from tblsalestatedetails where nCodeNo=1");
+            RegistersDb.Result("insert into tblsalestatedetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCommID,cGoodsType,cDealerType,nCustomerID,cInvoiceNo,cInvoiceDate,nQty,nGAmount,nTaxableAmt,nTaxCollected,nRate,nWTIncluded,nAnyOtherRed,cUnit,cSaleType,cCertificateNo) values (960,1,'2009',1,0,0," + Db.CommID + ",'VAT','Registered'," + Db.CustID + ",'PR-1','06/04/2009','1',800,800,0,12.5,2,0,'','Sales Own A/C','')");
+            using (FrmDetailOfSaleWithinState fm = Ui.Open(new FrmDetailOfSaleWithinState()))
+            {
+                string[] cells = Ui.ShownReport(() => Ui.Click(fm, "CmdReport"), 100);
+                Assert.Contains(cells, c => c.EndsWith(":PR-1"));
+                Assert.Contains(cells, c => c.EndsWith(":Ram Traders"));
+                Assert.Contains(cells, c => c.EndsWith(":Total"));
+            }
+        }
+
+        [Fact]
+        public void EntryTax_FormAPrintsTheRegisteredNames()
+        {
+            FrmDetailOfEntrytax.vType = "ETax";
+            using (FrmDetailOfEntrytax fm = Ui.Open(new FrmDetailOfEntrytax()))
+            {
+                Ui.Type(fm, "TxtName1", "Ram Prasad");
+                Ui.Type(fm, "TxtName2", "Shyam Lal");
+                Ui.Get<CheckedListBox>(fm, "ChkPeriods").SetItemChecked(0, true);
+                TestDb.AnswerMessageBoxes(() => Ui.Click(fm, "CmdSave"));
+                string[] cells = Ui.ShownReport(() => Ui.Click(fm, "CmdFormA"), 101);
+                Assert.Contains("2,3:Ram Prasad", cells);
+                Assert.Contains("3,3:Shyam Lal", cells);
+            }
+        }
+
+        [Fact]
+        public void UndertakingFromSurety_SavedAndPrintedOnFormXIII()
+        {
+            using (FrmUndertakingSuretyForm fm = Ui.Open(new FrmUndertakingSuretyForm()))
+            {
+                Ui.Type(fm, "TxtName", "Mohan Das");
+                Ui.Type(fm, "TxtCity", "Kanpur");
+                Ui.Type(fm, "TxtSAmount", "50000");
+                Ui.Type(fm, "TxtDateBond", "01/04/2009");
+                TestDb.AnswerMessageBoxes(() => Ui.Click(fm, "CmdSave"));
+                Assert.Equal("Mohan Das", RegistersDb.Result("select cName from tblsuretymaster where nCodeNo=1"));
+                Assert.Equal("50000", RegistersDb.Result("select nSAmount from tblsuretymaster where nCodeNo=1"));
+                string[] cells = Ui.ShownReport(() => Ui.Click(fm, "CmdPrint"), 100);
+                Assert.Contains("1,2:M", cells);
+                Assert.Contains("1,3:o", cells);
+            }
+        }
+
+        [Fact]
+        public void LocalSaleRegister_AnnualReturnImportsTheInvoicesOfThePeriodicReturns()
+        {
+            RegistersDb.Result("delete from tblsalestatedetails where nCodeNo=1");
+            RegistersDb.Result("delete from tblreturnperiod where nCodeNo=1 and nPeriod=17");
+            RegistersDb.Result("insert into tblreturnperiod (nCodeNo,nReturnID,nReturnPeriod,nPeriod,nFinYear,nDealerType,nReturnType,nIsReseller,nIsCivil,nIsElectrical,nIsOther,cOther,cAuthDesig,nAuthSignID) values (1,0,0,17,'2009',0,0,1,0,0,0,'','',0)");
+            RegistersDb.Result("insert into tblsalestatedetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCommID,cGoodsType,cDealerType,nCustomerID,cInvoiceNo,cInvoiceDate,nQty,nGAmount,nTaxableAmt,nTaxCollected,nRate,nWTIncluded,nAnyOtherRed,cUnit,cSaleType,cCertificateNo) values (970,1,'2009',1,0,0," + Db.CommID + ",'VAT','Registered'," + Db.CustID + ",'AP-1','07/04/2009','1',700,700,0,12.5,2,0,'','Sales Own A/C','')");
+            try
+            {
+                Program.nPeriod = 17;
+                using (FrmDetailOfSaleWithinState fm = Ui.Open(new FrmDetailOfSaleWithinState()))
+                    TestDb.AnswerMessageBoxes(() => Ui.Click(fm, "CmdImportP"), DialogResult.Yes);
+                DataTable dt = RegistersDb.Rows("select S.*, D.cRate from tblsalestatedetails S join tblcommoditydetails D on D.nRecID=S.nCommID where S.nCodeNo=1 and S.nPeriod=17");
+                Assert.Single(dt.Rows);
+                Assert.Equal("AP-1", dt.Rows[0]["cInvoiceNo"]);
+                // The commodity is mapped to the annual return's own commodity row, with its rate.
+                Assert.NotEqual(Db.CommID, Convert.ToInt32(dt.Rows[0]["nCommID"]));
+                Assert.Equal(12.5, Convert.ToDouble(dt.Rows[0]["cRate"]));
+            }
+            finally
+            {
+                RegistersDb.UseDemoReturn();
+                RegistersDb.Result("delete from tblsalestatedetails where nCodeNo=1 and nPeriod=17");
+            }
+        }
+
+        [Theory]
+        [InlineData("FrmDetailOfInterstateSale", "cmdImport", "Interstate Sale", "tblinterstatedetails", "Name of Commodity|HSN Code|Type of Goods|Type of Dealer|Type of Sale|Name of Purchaser|TIN of Purchaser|Building Name|Building No|Street|Area|City|PINCode|District|Tax Invoice Number|Invoice Date|Measure/Quantity/Weight|Units|Print No of Form|Gross Amount|Non Taxable Charges|Rate of Tax|Tax Amount|Certificate Number of Form 21|S NO C Form")]
+        [InlineData("FrmPurchaseFromRegUnRegDealer", "cmdimport", "Purchase Within State", "tblpurreg", "Name of Commodity|HSN Code|Type of Goods|Type of Dealer|Type of Purchase|VAT Goods Used|Name of Seller|TIN of Selling Dealer|Building Name|Building No|Street|Area|City|PINCode|District|Tax Invoice Number|Invoice Date|Date of Purchase of Capital Goods|Measure/Quantity/Weight|Units|Taxable Amount|Rate of Tax|Additional Rate of Tax|Tax Paid|Certificate Number of From V|Purchase Order Number|Purchase Order Date")]
+        [InlineData("FrmDetailOfInterstatePurchase", "cmdimport", "Interstate Purchase", "tblintpur", "Name of Commodity|HSN Code|Type of Goods|Type of Purchase|Name of Seller|TIN of Selling Dealer|Building Name|Building No|Street|Area|City|PINCode|District|Tax Invoice No|Invoice Date|Measure/Quantity/Weight|Units|Taxable Amount|Rate of Tax|Form Name|Certificate Number|Serial Number of Form 38|Purpose|Purchase Order Number|Purchase Order Date|Order No of Foreign Buyer|Order Date of Foreign Buyer|Name of The Airport,Seaport,Land Custom|Name of Airline/Ship/Railway|Transportation Document No|Transportation Document Date|Date of Goods Received if Purchase Ag# F Form")]
+        public void Register_ImportsAnInvoiceFromItsExcelSheet(string form, string button, string sheet, string table, string columns)
+        {
+            RegistersDb.Result("delete from " + table + " where nCodeNo=1");
+            Dictionary<string, string> values = new Dictionary<string, string> {
+                { "Name of Commodity", "Tiles" }, { "Type of Goods", "VAT" }, { "Type of Dealer", "Registered" }, { "Type of Sale", "Sales Against C Form" },
+                { "Type of Purchase", "In The Course Of Interstate Trade Or Commerce" }, { "Name of Purchaser", "Gopal Stores" }, { "Name of Seller", "Gopal Stores" },
+                { "Tax Invoice Number", "X-1" }, { "Tax Invoice No", "X-1" }, { "Invoice Date", "26/04/2009" }, { "Gross Amount", "2000" }, { "Taxable Amount", "2000" },
+                { "Rate of Tax", "5" }, { "Measure/Quantity/Weight", "3" } };
+            string[] cols = columns.Split('|');
+            string file = Path.Combine(Path.GetTempPath(), "registers-" + table + ".xls");
+            NPOI.HSSF.UserModel.HSSFWorkbook wb = new NPOI.HSSF.UserModel.HSSFWorkbook();
+            NPOI.SS.UserModel.ISheet sh = wb.CreateSheet(sheet);
+            NPOI.SS.UserModel.IRow head = sh.CreateRow(0), row = sh.CreateRow(1);
+            for (int c = 0; c < cols.Length; c++)
+            {
+                head.CreateCell(c).SetCellValue(cols[c]);
+                row.CreateCell(c).SetCellValue(values.ContainsKey(cols[c]) ? values[cols[c]] : "");
+            }
+            using (FileStream fs = File.Create(file)) wb.Write(fs);
+            using (Form fm = Ui.Open((Form)Activator.CreateInstance(typeof(FrmDetailOfSaleWithinState).Assembly.GetType("CYLAVIK.Forms." + form))))
+            {
+                List<string> shown = TestDb.AnswerMessageBoxes(() => Ui.ChoosingFile(Ui.Field<OpenFileDialog>(fm, "openFileDialog1"), file, () => Ui.Click(fm, button)));
+                Assert.Contains(shown, m => m.Contains("1 Record"));
+            }
+            Assert.Equal("X-1", RegistersDb.Result("select group_concat(cInvoiceNo) from " + table + " where nCodeNo=1"));
+        }
+
+        [Fact]
+        public void DeclarationForms_IssuedFormsSavedAndTheirBalanceShownAgain()
+        {
+            using (FrmDeclarationForm fm = Ui.Open(new FrmDeclarationForm()))
+            {
+                DataGridView grd = Ui.Get<DataGridView>(fm, "dataGridView1");
+                int c = Enumerable.Range(0, grd.Rows.Count).Single(r => Convert.ToString(grd[1, r].Value) == "C");
+                Ui.EditCell(fm, "dataGridView1", c, 2, "10");
+                Ui.EditCell(fm, "dataGridView1", c, 3, "5");
+                Ui.EditCell(fm, "dataGridView1", c, 4, "3");
+                Assert.Equal(12.0, ClsCommon.val(Convert.ToString(grd[8, c].Value)));
+                Ui.Click(fm, "CmdSave");
+            }
+            Assert.Equal("12", RegistersDb.Result("select nClBalance from tblformissued where nCodeNo=1 and cFormType='taskPart1' and cFormName='C'"));
+            using (FrmDeclarationForm fm = Ui.Open(new FrmDeclarationForm()))
+            {
+                DataGridView grd = Ui.Get<DataGridView>(fm, "dataGridView1");
+                int c = Enumerable.Range(0, grd.Rows.Count).Single(r => Convert.ToString(grd[1, r].Value) == "C");
+                Assert.Equal(12.0, ClsCommon.val(Convert.ToString(grd[8, c].Value)));
+            }
+            // The interstate purchase register shows the balance of the form chosen for an invoice.
+            using (FrmDetailOfInterstatePurchase fm = Ui.Open(new FrmDetailOfInterstatePurchase()))
+            {
+                Ui.Click(fm, "CmdNew");
+                Ui.Get<ComboBox>(fm, "CmbFName").SelectedItem = "Form C";
+                Assert.Equal("12", Ui.Get<Control>(fm, "TxtBAForm").Text);
+                Ui.Click(fm, "CmdExit");
+            }
+        }
+
+        [Fact]
+        public void QuantitativeTally_OpeningStockSavedAndShownAgain()
+        {
+            using (FrmQuantitativeTallyOfGoods fm = Ui.Open(new FrmQuantitativeTallyOfGoods()))
+            {
+                DataGridView grd = Ui.Get<DataGridView>(fm, "GrdQuantitativeTallyInTrading");
+                int r = grd.Rows.Add();
+                Ui.EditCell(fm, "GrdQuantitativeTallyInTrading", r, 2, Db.CommID);
+                Ui.EditCell(fm, "GrdQuantitativeTallyInTrading", r, 3, "Same Form");
+                Ui.EditCell(fm, "GrdQuantitativeTallyInTrading", r, 4, "10");
+                Ui.EditCell(fm, "GrdQuantitativeTallyInTrading", r, 5, "5000");
+                Ui.Click(fm, "CmdSave");
+            }
+            DataTable dt = RegistersDb.Rows("select * from tblquantitative where nCodeNo=1");
+            Assert.Single(dt.Rows);
+            Assert.Equal("QOP", dt.Rows[0]["cFieldType"]);
+            Assert.Equal(Db.CommID, Convert.ToInt32(dt.Rows[0]["nCommID"]));
+            Assert.Equal(5000.0, Convert.ToDouble(dt.Rows[0]["nValue"]));
+            using (FrmQuantitativeTallyOfGoods fm = Ui.Open(new FrmQuantitativeTallyOfGoods()))
+            {
+                DataGridView grd = Ui.Get<DataGridView>(fm, "GrdQuantitativeTallyInTrading");
+                Assert.Equal(5000.0, ClsCommon.val(Convert.ToString(grd[5, 0].Value)));
+            }
+        }
+
+        [Fact]
+        public void LocalSaleRegister_ANewUnitIsKeptWithTheInvoiceAndCanBeDeleted()
+        {
+            RegistersDb.Result("delete from tbllistfill where cType='Units' and cName='Crates'");
+            using (FrmDetailOfSaleWithinState fm = Ui.Open(new FrmDetailOfSaleWithinState()))
+            {
+                Ui.Click(fm, "CmdNew");
+                Ui.Get<ComboBox>(fm, "CmbNameofCommodity").SelectedValue = Db.CommID;
+                Ui.Get<ComboBox>(fm, "CmbNamePurchaser").SelectedValue = Db.CustID;
+                Ui.Get<ComboBox>(fm, "CmbUnits").Text = "Crates";
+                Ui.Type(fm, "TxtInvoiceNo", "U-1");
+                Ui.Type(fm, "TxtInvoiceDate", "16/04/2009");
+                Ui.Type(fm, "TxtGrossAmt", "100");
+                Ui.Click(fm, "CmdNew");
+                Assert.Equal("Crates", RegistersDb.Result("select cUnit from tblsalestatedetails where nCodeNo=1 and cInvoiceNo='U-1'"));
+                Assert.Equal("1", RegistersDb.Result("select count(*) from tbllistfill where cType='Units' and cName='Crates'"));
+
+                Ui.Click(fm, "CmdEdit");
+                Ui.Get<ComboBox>(fm, "CmbUnits").Text = "Crates";
+                TestDb.AnswerMessageBoxes(() => Ui.Click(fm, "CmdUDel"), DialogResult.Yes);
+                Assert.Equal("0", RegistersDb.Result("select count(*) from tbllistfill where cType='Units' and cName='Crates'"));
+                Ui.Click(fm, "CmdExit");
             }
         }
     }
