@@ -28,8 +28,9 @@ namespace CylaVik.Tests
 
             public void Dispose()
             {
-                // Its closing asks whether to exit.
-                TestDb.AnswerMessageBoxes(() => Program.Fm.Close());
+                // Disposed, not closed: its closing would ask whether to exit and keep this
+                // client as the user's selection.
+                Program.Fm.Dispose();
                 Program.Fm = null;
                 Program.nAutoCal = 0;
             }
