@@ -10,14 +10,14 @@ namespace CYLAVIK.Classes
         public bool CheckLanSetting()
         {
             string s = "";
-            if (!File.Exists(Path.GetDirectoryName(Application.StartupPath) + "\\config.lan"))
+            if (!File.Exists(Path.GetDirectoryName(Application.StartupPath) + "/config.lan"))
             {
-                File.WriteAllText(Path.GetDirectoryName(Application.StartupPath) + "\\config.lan", "UPVAT,UPVAT,galnelio,localhost," + Application.StartupPath + ",1,,3306" + "\r\n");
+                File.WriteAllText(Path.GetDirectoryName(Application.StartupPath) + "/config.lan", "UPVAT,UPVAT,galnelio,localhost," + Application.StartupPath + ",1,,3306" + "\r\n");
                 s = "UPVAT,UPVAT,galnelio,localhost," + Application.StartupPath + ",1,,3306";
             }
             else
             {
-                string[] str = File.ReadAllLines(Path.GetDirectoryName(Application.StartupPath) + "\\config.lan");
+                string[] str = File.ReadAllLines(Path.GetDirectoryName(Application.StartupPath) + "/config.lan");
                 for (int i = 0; i < str.Length; i++)
                 {
                     if (str[i].Length > 4)
@@ -33,7 +33,7 @@ namespace CYLAVIK.Classes
                 if (s == "")
                 {
                     s = "UPVAT,UPVAT,galnelio,localhost," + Application.StartupPath + ",1,,3306";
-                    File.AppendAllText(Path.GetDirectoryName(Application.StartupPath) + "\\config.lan", "\r\n" + s + "\r\n");
+                    File.AppendAllText(Path.GetDirectoryName(Application.StartupPath) + "/config.lan", "\r\n" + s + "\r\n");
                 }
 
             }

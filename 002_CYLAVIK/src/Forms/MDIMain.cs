@@ -734,9 +734,9 @@ namespace CYLAVIK.Forms
         {
             // Converter.exe is expected in "KDK Support\Utility" under the parent folder of
             // Program.vDataPath, not under the data folder itself.
-            if (System.IO.File.Exists(Directory.GetParent(Program.vDataPath ) + "\\KDK Support\\Utility\\Converter.exe"))
+            if (System.IO.File.Exists(Directory.GetParent(Program.vDataPath ) + "/KDK Support/Utility/Converter.exe"))
             {
-                Interaction.Shell(Directory.GetParent(Program.vDataPath) + "\\KDK Support\\Utility\\Converter.exe", AppWinStyle.NormalFocus, true, 1);
+                Interaction.Shell(Directory.GetParent(Program.vDataPath) + "/KDK Support/Utility/Converter.exe", AppWinStyle.NormalFocus, true, 1);
             }
             else
             {
@@ -1399,13 +1399,13 @@ namespace CYLAVIK.Forms
             if (saveFileDialog1.FileName == "") return;
             if (ClsCommon.val(Program.cFinYear)>=2010)
             {
-                if (!System.IO.File.Exists(Program.vDataPath + "\\Excel\\New ExlSalePurchase.xls")) return;
-                System.IO.File.Copy(Program.vDataPath + "\\Excel\\New ExlSalePurchase.xls", saveFileDialog1.FileName, true);
+                if (!System.IO.File.Exists(Program.vDataPath + "/Excel/New ExlSalePurchase.xls")) return;
+                System.IO.File.Copy(Program.vDataPath + "/Excel/New ExlSalePurchase.xls", saveFileDialog1.FileName, true);
             }
             else
             {
-                if (!System.IO.File.Exists(Program.vDataPath + "\\Excel\\ExlSalePurchase.xls")) return;
-                System.IO.File.Copy(Program.vDataPath + "\\Excel\\ExlSalePurchase.xls", saveFileDialog1.FileName, true);
+                if (!System.IO.File.Exists(Program.vDataPath + "/Excel/ExlSalePurchase.xls")) return;
+                System.IO.File.Copy(Program.vDataPath + "/Excel/ExlSalePurchase.xls", saveFileDialog1.FileName, true);
             }
             // Attributes are reset to Normal so the copy does not keep a read-only flag carried
             // over from the source template.
@@ -1418,8 +1418,8 @@ namespace CYLAVIK.Forms
             saveFileDialog1.ShowDialog();
 
             if (saveFileDialog1.FileName == "") return;
-            if (!System.IO.File.Exists(Program.vDataPath + "\\Excel\\CusSup.xls")) return;
-            System.IO.File.Copy(Program.vDataPath + "\\Excel\\CusSup.xls", saveFileDialog1.FileName, true);
+            if (!System.IO.File.Exists(Program.vDataPath + "/Excel/CusSup.xls")) return;
+            System.IO.File.Copy(Program.vDataPath + "/Excel/CusSup.xls", saveFileDialog1.FileName, true);
             System.IO.File.SetAttributes(saveFileDialog1.FileName, System.IO.FileAttributes.Normal);
         }
 
@@ -1458,7 +1458,7 @@ namespace CYLAVIK.Forms
             try
             {
                 System.Diagnostics.Process oProcess = new System.Diagnostics.Process();
-                oProcess.StartInfo.FileName = Application.StartupPath + "\\TooltoCheck\\Guide Lines for Offline Tools for Form-CST V5.0.pdf";
+                oProcess.StartInfo.FileName = Application.StartupPath + "/TooltoCheck/Guide Lines for Offline Tools for Form-CST V5.0.pdf";
                 oProcess.Start();
             }
             catch (Exception err)
@@ -1472,7 +1472,7 @@ namespace CYLAVIK.Forms
             try
             {
                 System.Diagnostics.Process oProcess = new System.Diagnostics.Process();
-                oProcess.StartInfo.FileName = Application.StartupPath + "\\TooltoCheck\\Guide Lines for Offline Tools for Form-24 V7.0.pdf";
+                oProcess.StartInfo.FileName = Application.StartupPath + "/TooltoCheck/Guide Lines for Offline Tools for Form-24 V7.0.pdf";
                 oProcess.Start();
             }
             catch (Exception err)
@@ -1499,8 +1499,8 @@ namespace CYLAVIK.Forms
             saveFileDialog1.ShowDialog();
 
             if (saveFileDialog1.FileName == "") return;
-            if (!System.IO.File.Exists(Program.vDataPath + "\\Excel\\ContractContractor.xls")) return;
-            System.IO.File.Copy(Program.vDataPath + "\\Excel\\ContractContractor.xls", saveFileDialog1.FileName, true);
+            if (!System.IO.File.Exists(Program.vDataPath + "/Excel/ContractContractor.xls")) return;
+            System.IO.File.Copy(Program.vDataPath + "/Excel/ContractContractor.xls", saveFileDialog1.FileName, true);
             System.IO.File.SetAttributes(saveFileDialog1.FileName, System.IO.FileAttributes.Normal);
         }
 
@@ -1510,8 +1510,8 @@ namespace CYLAVIK.Forms
             saveFileDialog1.ShowDialog();
 
             if (saveFileDialog1.FileName == "") return;
-            if (!System.IO.File.Exists(Program.vDataPath + "\\Excel\\Local sales(Busy).xls")) return;
-            System.IO.File.Copy(Program.vDataPath + "\\Excel\\Local sales(Busy).xls", saveFileDialog1.FileName, true);
+            if (!System.IO.File.Exists(Program.vDataPath + "/Excel/Local sales(Busy).xls")) return;
+            System.IO.File.Copy(Program.vDataPath + "/Excel/Local sales(Busy).xls", saveFileDialog1.FileName, true);
             System.IO.File.SetAttributes(saveFileDialog1.FileName, System.IO.FileAttributes.Normal);
         }
 
@@ -1521,8 +1521,8 @@ namespace CYLAVIK.Forms
             saveFileDialog1.ShowDialog();
 
             if (saveFileDialog1.FileName == "") return;
-            if (!System.IO.File.Exists(Program.vDataPath + "\\Excel\\interstate sales(Busy).xls")) return;
-            System.IO.File.Copy(Program.vDataPath + "\\Excel\\interstate sales(Busy).xls", saveFileDialog1.FileName, true);
+            if (!System.IO.File.Exists(Program.vDataPath + "/Excel/interstate sales(Busy).xls")) return;
+            System.IO.File.Copy(Program.vDataPath + "/Excel/interstate sales(Busy).xls", saveFileDialog1.FileName, true);
             System.IO.File.SetAttributes(saveFileDialog1.FileName, System.IO.FileAttributes.Normal);
         }
 
@@ -1532,8 +1532,8 @@ namespace CYLAVIK.Forms
             saveFileDialog1.ShowDialog();
 
             if (saveFileDialog1.FileName == "") return;
-            if (!System.IO.File.Exists(Program.vDataPath + "\\Excel\\Local Purchase(Busy).xls")) return;
-            System.IO.File.Copy(Program.vDataPath + "\\Excel\\Local Purchase(Busy).xls", saveFileDialog1.FileName, true);
+            if (!System.IO.File.Exists(Program.vDataPath + "/Excel/Local Purchase(Busy).xls")) return;
+            System.IO.File.Copy(Program.vDataPath + "/Excel/Local Purchase(Busy).xls", saveFileDialog1.FileName, true);
             System.IO.File.SetAttributes(saveFileDialog1.FileName, System.IO.FileAttributes.Normal);
         }
 
@@ -1543,8 +1543,8 @@ namespace CYLAVIK.Forms
             saveFileDialog1.ShowDialog();
 
             if (saveFileDialog1.FileName == "") return;
-            if (!System.IO.File.Exists(Program.vDataPath + "\\Excel\\Interstate Purchases(Busy).xls")) return;
-            System.IO.File.Copy(Program.vDataPath + "\\Excel\\Interstate Purchases(Busy).xls", saveFileDialog1.FileName, true);
+            if (!System.IO.File.Exists(Program.vDataPath + "/Excel/Interstate Purchases(Busy).xls")) return;
+            System.IO.File.Copy(Program.vDataPath + "/Excel/Interstate Purchases(Busy).xls", saveFileDialog1.FileName, true);
             System.IO.File.SetAttributes(saveFileDialog1.FileName, System.IO.FileAttributes.Normal);
         }
 

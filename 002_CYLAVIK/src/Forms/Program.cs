@@ -411,19 +411,19 @@ namespace CYLAVIK.Forms
             // archive is added.
             ListFiles(DirStm, "*.UPV");
             ClsBackupRestore CBR = new ClsBackupRestore();
-            CBR.DeleteFiles("C:\\UPVATtemp", "*.*");
-            if (System.IO.Directory.Exists("C:\\UPVATtemp") == false) System.IO.Directory.CreateDirectory("C:\\UPVATtemp");
+            CBR.DeleteFiles("C:/UPVATtemp", "*.*");
+            if (System.IO.Directory.Exists("C:/UPVATtemp") == false) System.IO.Directory.CreateDirectory("C:/UPVATtemp");
             ProgressBar PR = new ProgressBar();
             PR.Enabled = false;
             Label LB = new Label();
-            if (CBR.GetFullBackup("C:\\UPVATtemp", PR) == true)
+            if (CBR.GetFullBackup("C:/UPVATtemp", PR) == true)
             {
                 ClsZip Cz = new ClsZip();
                 // The archive name is "tmp", then yyMMdd, then hhmmss in 12-hour form, then
                 // ".UPV". Example: tmp250103021530.UPV.
-                Cz.ZipFiles("C:\\UPVATtemp", DirStm + "\\tmp" + DateTime.Now.Date.ToString("yyMMdd") + DateTime.Now.ToString("hhmmss") + ".UPV", "", "*.*", PR, LB);
+                Cz.ZipFiles("C:/UPVATtemp", DirStm + "\\tmp" + DateTime.Now.Date.ToString("yyMMdd") + DateTime.Now.ToString("hhmmss") + ".UPV", "", "*.*", PR, LB);
             }
-            CBR.DeleteFiles("C:\\UPVATtemp", "*.*");
+            CBR.DeleteFiles("C:/UPVATtemp", "*.*");
         }
         private static void ListFiles(string Dir, string pattern)
         {

@@ -1,0 +1,157 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CYLAVIK;
+using CYLAVIK.Forms;
+using Xunit;
+
+namespace CylaVik.Tests
+{
+    /// <summary>The start (Program.Main up to MDIMain) and every item of MDIMain's menus.</summary>
+    public class StartTests
+    {
+        public StartTests()
+        {
+            TestDb.Init();
+        }
+
+        /// <summary>
+        /// Runs Action while a timer answers every modal window: message boxes with OK/Yes, other
+        /// dialogs (file dialogs, FrmSelectPeriod, ...) by closing them. Returns the message texts.
+        /// </summary>
+        private static List<string> AnswerDialogs(Action Action)
+        {
+            List<string> Shown = new List<string>();
+            Timer T = new Timer { Interval = 150 };
+            T.Tick += (s, e) =>
+            {
+                foreach (Form F in Application.OpenForms.Cast<Form>().ToList())
+                    if (F.Visible && F.Modal && !(F is MDIMain) && F.GetType().Name != "MessageBoxForm")
+                        F.Close();
+            };
+            T.Start();
+            try
+            {
+                Shown = TestDb.AnswerMessageBoxes(Action);
+            }
+            finally
+            {
+                T.Stop();
+                T.Dispose();
+            }
+            return Shown;
+        }
+
+        [Fact]
+        public void Main_starts_MDIMain_on_the_demo_client_as_the_demo_version()
+        {
+            DbConnection Con = new DbConnection();
+            Con.Execute("delete from dbversion");
+            Con.Execute("delete from customerinfo");
+            Con.Execute("insert into customerinfo values ('Ravi Sharma','Sharma Tax Consultants','','','','','','','','','','','')");
+            Microsoft.VisualBasic.Interaction.SaveSetting("UPVAT", "Selection", "Code", "1");
+            string Cfg = Path.GetDirectoryName(Application.StartupPath) + "/config.lan";
+            string Saved = File.Exists(Cfg) ? File.ReadAllText(Cfg) : null;
+            File.WriteAllText(Cfg, Program.LenString + "\r\n");
+            string Root = Path.GetFullPath(Path.Combine(TestDb.DataPath, "../../../.."));
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(Root, "stubs/regsvr32") + ":" + Environment.GetEnvironmentVariable("PATH"));
+            string Client = null;
+            bool Registered = true;
+            Timer Closer = new Timer { Interval = 300 };
+            Closer.Tick += (s, e) =>
+            {
+                if (Program.Fm == null || !Program.Fm.Visible) return;
+                Closer.Stop();
+                Client = Program.Fm.tsClientName.Text;
+                Registered = Program.IsRegister;
+                Program.Fm.Close();
+            };
+            List<string> Shown;
+            try
+            {
+                Program.Fm = null;
+                Closer.Start();
+                Shown = AnswerDialogs(() => typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
+            }
+            finally
+            {
+                Closer.Dispose();
+                if (Saved == null) File.Delete(Cfg); else File.WriteAllText(Cfg, Saved);
+                TestDb.Init();
+            }
+            Assert.Equal("Demo Client", Client);
+            Assert.False(Registered);
+            Assert.Contains(Shown, m => m.Contains("Demo Version"));
+            Assert.Equal("1", Con.ExecuteResult("select count(*) from dbversion where Prj_Name='CylaVik'"));
+        }
+
+        [Fact]
+        public void Every_menu_item_of_MDIMain_opens_its_target_without_error()
+        {
+            List<string> Failed = new List<string>();
+            MDIMain Main = null;
+            AnswerDialogs(() => { Main = new MDIMain(); Program.Fm = Main; Main.Show(); });
+            ThreadExceptionCatcher Catcher = new ThreadExceptionCatcher();
+            foreach (ToolStripMenuItem Item in Leaves(Main.MainMenuStrip.Items))
+            {
+                // Exit ends the program; Calculator starts Windows' calc, which is not here.
+                if (Item.Text.Replace("&", "") == "Exit" || Item.Text.Replace("&", "").StartsWith("Calculator")) continue;
+                try
+                {
+                    AnswerDialogs(() => Item.PerformClick());
+                    AnswerDialogs(() => { foreach (Form F in Main.MdiChildren) F.Close(); foreach (Form F in Application.OpenForms.Cast<Form>().Where(f => f != Main && !f.Modal && f.Visible).ToList()) F.Close(); });
+                }
+                catch (Exception Ex)
+                {
+                    Failed.Add(Item.Text + ": " + (Ex.InnerException ?? Ex).Message);
+                }
+                Failed.AddRange(Catcher.Take(Item.Text));
+            }
+            Catcher.Dispose();
+            AnswerDialogs(() => Main.Close());
+            Assert.Empty(Failed);
+        }
+
+        private static IEnumerable<ToolStripMenuItem> Leaves(ToolStripItemCollection Items)
+        {
+            foreach (ToolStripItem I in Items)
+            {
+                ToolStripMenuItem M = I as ToolStripMenuItem;
+                if (M == null || !M.Available && !M.Visible && M.DropDownItems.Count == 0) continue;
+                if (M.DropDownItems.Count == 0) yield return M;
+                else foreach (ToolStripMenuItem C in Leaves(M.DropDownItems)) yield return C;
+            }
+        }
+
+        /// <summary>Collects exceptions WinForms would show in its error dialog while a handler runs.</summary>
+        private class ThreadExceptionCatcher : IDisposable
+        {
+            private readonly List<string> Errors = new List<string>();
+
+            public ThreadExceptionCatcher()
+            {
+                Application.ThreadException += OnError;
+            }
+
+            private void OnError(object sender, System.Threading.ThreadExceptionEventArgs e)
+            {
+                Errors.Add(e.Exception.Message);
+            }
+
+            public List<string> Take(string Item)
+            {
+                List<string> L = Errors.Select(m => Item + ": " + m).ToList();
+                Errors.Clear();
+                return L;
+            }
+
+            public void Dispose()
+            {
+                Application.ThreadException -= OnError;
+            }
+        }
+    }
+}
