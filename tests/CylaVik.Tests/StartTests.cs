@@ -16,6 +16,11 @@ namespace CylaVik.Tests
         public StartTests()
         {
             TestDb.Init();
+            // The selection a first start finds: the demo client's period that CreatDB makes.
+            Microsoft.VisualBasic.Interaction.SaveSetting("UPVAT", "Selection", "Code", "1");
+            Microsoft.VisualBasic.Interaction.SaveSetting("UPVAT", "Selection", "FinYear", "2009");
+            Microsoft.VisualBasic.Interaction.SaveSetting("UPVAT", "Selection", "Period", "1");
+            Microsoft.VisualBasic.Interaction.SaveSetting("UPVAT", "Selection", "ReturnID", "0");
         }
 
         /// <summary>
@@ -30,7 +35,7 @@ namespace CylaVik.Tests
             {
                 foreach (Form F in Application.OpenForms.Cast<Form>().ToList())
                     if (F.Visible && F.Modal && !(F is MDIMain) && F.GetType().Name != "MessageBoxForm")
-                        F.Close();
+                        F.BeginInvoke(new Action(F.Close));
             };
             T.Start();
             try
@@ -52,7 +57,6 @@ namespace CylaVik.Tests
             Con.Execute("delete from dbversion");
             Con.Execute("delete from customerinfo");
             Con.Execute("insert into customerinfo values ('Ravi Sharma','Sharma Tax Consultants','','','','','','','','','','','')");
-            Microsoft.VisualBasic.Interaction.SaveSetting("UPVAT", "Selection", "Code", "1");
             string Cfg = Path.GetDirectoryName(Application.StartupPath) + "/config.lan";
             string Saved = File.Exists(Cfg) ? File.ReadAllText(Cfg) : null;
             File.WriteAllText(Cfg, Program.LenString + "\r\n");
@@ -67,7 +71,8 @@ namespace CylaVik.Tests
                 Closer.Stop();
                 Client = Program.Fm.tsClientName.Text;
                 Registered = Program.IsRegister;
-                Program.Fm.Close();
+                // Closed after this tick, so that the exit question is answered by the other timer.
+                Program.Fm.BeginInvoke(new Action(() => Program.Fm.Close()));
             };
             List<string> Shown;
             try
@@ -95,7 +100,7 @@ namespace CylaVik.Tests
             MDIMain Main = null;
             AnswerDialogs(() => { Main = new MDIMain(); Program.Fm = Main; Main.Show(); });
             ThreadExceptionCatcher Catcher = new ThreadExceptionCatcher();
-            foreach (ToolStripMenuItem Item in Leaves(Main.MainMenuStrip.Items))
+            foreach (ToolStripMenuItem Item in Leaves(Main.MainMenuStrip.Items).ToList())
             {
                 // Exit ends the program; Calculator starts Windows' calc, which is not here.
                 if (Item.Text.Replace("&", "") == "Exit" || Item.Text.Replace("&", "").StartsWith("Calculator")) continue;

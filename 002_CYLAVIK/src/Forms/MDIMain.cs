@@ -147,6 +147,7 @@ namespace CYLAVIK.Forms
         public void CheckRegistration()
         {
             CheckRegistration Chk = new CYLAVIK.Classes.CheckRegistration();
+            Chk.ISRegistration();
             if ((Program.cRegisterYear ?? "") != "")
             {
                 if (Convert.ToInt16(Program.cRegisterYear) < Convert.ToInt16(Program.cFinYear))
