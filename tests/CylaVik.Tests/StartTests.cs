@@ -55,6 +55,7 @@ namespace CylaVik.Tests
         {
             DbConnection Con = new DbConnection();
             Con.Execute("delete from dbversion");
+            Con.Execute("delete from tblListFill where cType='REMIND'");
             Con.Execute("delete from customerinfo");
             Con.Execute("insert into customerinfo values ('Ravi Sharma','Sharma Tax Consultants','','','','','','','','','','','')");
             string Cfg = Path.GetDirectoryName(Application.StartupPath) + "/config.lan";
