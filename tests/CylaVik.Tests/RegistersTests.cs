@@ -59,6 +59,8 @@ namespace CylaVik.Tests
         /// </summary>
         public static void ChoosingFile(FileDialog dialog, string path, Action act)
         {
+            // The dialog opens in the file's folder, not in the one Mono remembers from an earlier run.
+            dialog.InitialDirectory = System.IO.Path.GetDirectoryName(path);
             Timer t = new Timer { Interval = 100 };
             t.Tick += (s, e) =>
             {
