@@ -7,9 +7,22 @@ using System.Windows.Forms;
 using CYLAVIK;
 using CYLAVIK.Forms;
 using Xunit;
+using Xunit.Abstractions;
+
+// The start tests build the program's first MDIMain of the test process: under Mono a main window
+// shown after other tests' main windows were disposed can fail while it creates its menus.
+[assembly: TestCollectionOrderer("CylaVik.Tests.StartTestsFirst", "CylaVik.Tests")]
 
 namespace CylaVik.Tests
 {
+    public class StartTestsFirst : ITestCollectionOrderer
+    {
+        public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> Collections)
+        {
+            return Collections.OrderBy(c => c.DisplayName.Contains("StartTests") ? 0 : 1);
+        }
+    }
+
     /// <summary>The start (Program.Main up to MDIMain) and every item of MDIMain's menus.</summary>
     public class StartTests
     {
@@ -76,6 +89,7 @@ namespace CylaVik.Tests
                 Program.Fm.BeginInvoke(new Action(() => Program.Fm.Close()));
             };
             List<string> Shown;
+            ThreadExceptionCatcher Catcher = new ThreadExceptionCatcher();
             try
             {
                 Program.Fm = null;
@@ -85,9 +99,11 @@ namespace CylaVik.Tests
             finally
             {
                 Closer.Dispose();
+                Catcher.Dispose();
                 if (Saved == null) File.Delete(Cfg); else File.WriteAllText(Cfg, Saved);
                 TestDb.Init();
             }
+            Assert.Empty(Catcher.Take("Main"));
             Assert.Equal("Demo Client", Client);
             Assert.False(Registered);
             Assert.Contains(Shown, m => m.Contains("Demo Version"));
@@ -99,8 +115,9 @@ namespace CylaVik.Tests
         {
             List<string> Failed = new List<string>();
             MDIMain Main = null;
-            AnswerDialogs(() => { Main = new MDIMain(); Program.Fm = Main; Main.Show(); });
             ThreadExceptionCatcher Catcher = new ThreadExceptionCatcher();
+            AnswerDialogs(() => { Main = new MDIMain(); Program.Fm = Main; Main.Show(); });
+            Assert.Empty(Catcher.Take("MDIMain"));
             foreach (ToolStripMenuItem Item in Leaves(Main.MainMenuStrip.Items).ToList())
             {
                 // Exit ends the program; Calculator starts Windows' calc, which is not here.
@@ -144,7 +161,7 @@ namespace CylaVik.Tests
 
             private void OnError(object sender, System.Threading.ThreadExceptionEventArgs e)
             {
-                Errors.Add(e.Exception.Message);
+                Errors.Add(e.Exception.GetType().Name + ": " + e.Exception.Message + " at " + e.Exception.StackTrace.Split('\n')[0].Trim());
             }
 
             public List<string> Take(string Item)
