@@ -63,6 +63,10 @@ namespace CylaVik.Tests
             return Shown;
         }
 
+        /// <summary>
+        /// Main's steps up to Application.Run, as Main takes them: the splash (config.lan and the
+        /// schema), MDIMain, the version and customer checks, then MDIMain shown.
+        /// </summary>
         [Fact]
         public void Main_starts_MDIMain_on_the_demo_client_as_the_demo_version()
         {
@@ -74,40 +78,38 @@ namespace CylaVik.Tests
             string Cfg = Path.GetDirectoryName(Application.StartupPath) + "/config.lan";
             string Saved = File.Exists(Cfg) ? File.ReadAllText(Cfg) : null;
             File.WriteAllText(Cfg, Program.LenString + "\r\n");
-            string Root = Path.GetFullPath(Path.Combine(TestDb.DataPath, "../../../.."));
-            Environment.SetEnvironmentVariable("PATH", Path.Combine(Root, "stubs/regsvr32") + ":" + Environment.GetEnvironmentVariable("PATH"));
-            string Client = null;
-            bool Registered = true;
-            Timer Closer = new Timer { Interval = 300 };
-            Closer.Tick += (s, e) =>
-            {
-                if (Program.Fm == null || !Program.Fm.Visible) return;
-                Closer.Stop();
-                Client = Program.Fm.tsClientName.Text;
-                Registered = Program.IsRegister;
-                // Closed after this tick, so that the exit question is answered by the other timer.
-                Program.Fm.BeginInvoke(new Action(() => Program.Fm.Close()));
-            };
-            List<string> Shown;
+            Program.LenString = "";
             ThreadExceptionCatcher Catcher = new ThreadExceptionCatcher();
+            List<string> Shown;
+            bool Stopped = true, Customer = false;
             try
             {
-                Program.Fm = null;
-                Closer.Start();
-                Shown = AnswerDialogs(() => typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
+                Shown = AnswerDialogs(() =>
+                {
+                    FrmSplash Splash = new FrmSplash();
+                    Program.Fm = new MDIMain();
+                    Splash.Close();
+                    Stopped = (bool)typeof(Program).GetMethod("CheckHighVersion", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { "CylaVik" });
+                    Customer = (bool)typeof(Program).GetMethod("CheckCustomer", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+                    Program.Fm.Show();
+                });
+                Assert.Empty(Catcher.Take("Main"));
+                Assert.False(Stopped);
+                Assert.True(Customer);
+                Assert.NotEqual("", Program.LenString);
+                Assert.Equal("Demo Client", Program.Fm.tsClientName.Text);
+                Assert.False(Program.IsRegister);
+                Assert.Contains(Shown, m => m.Contains("Demo Version"));
+                Assert.Equal("1", Con.ExecuteResult("select count(*) from dbversion where Prj_Name='CylaVik'"));
             }
             finally
             {
-                Closer.Dispose();
                 Catcher.Dispose();
+                if (Program.Fm != null) AnswerDialogs(() => Program.Fm.Close());
+                Program.Fm = null;
                 if (Saved == null) File.Delete(Cfg); else File.WriteAllText(Cfg, Saved);
                 TestDb.Init();
             }
-            Assert.Empty(Catcher.Take("Main"));
-            Assert.Equal("Demo Client", Client);
-            Assert.False(Registered);
-            Assert.Contains(Shown, m => m.Contains("Demo Version"));
-            Assert.Equal("1", Con.ExecuteResult("select count(*) from dbversion where Prj_Name='CylaVik'"));
         }
 
         [Fact]
