@@ -52,11 +52,14 @@ namespace CYLAVIK
                 oConn.ChangeDatabase(Database); // the database may have been dropped and made again since
         }
 
-        private MySqlCommand Command(string sql)
+        private MySqlCommand Command(string sql, object[] Values = null)
         {
             if (oConn.State != ConnectionState.Open)
                 oConn.Open();
-            return new MySqlCommand(sql, oConn);
+            MySqlCommand cmd = new MySqlCommand(sql, oConn);
+            foreach (object v in Values ?? new object[0])
+                cmd.Parameters.Add(new MySqlParameter { Value = v ?? DBNull.Value });
+            return cmd;
         }
 
         public void Execute(string sql)
@@ -68,18 +71,20 @@ namespace CYLAVIK
         /// <summary>Runs a statement whose values stand as ? placeholders, bound in order from Values.</summary>
         public void Execute(string sql, object[] Values)
         {
-            using (MySqlCommand cmd = Command(sql))
-            {
-                foreach (object v in Values)
-                    cmd.Parameters.Add(new MySqlParameter { Value = v ?? DBNull.Value });
+            using (MySqlCommand cmd = Command(sql, Values))
                 cmd.ExecuteNonQuery();
-            }
         }
 
         public DataTable Execute(string sql, string TableName)
         {
+            return Execute(sql, TableName, null);
+        }
+
+        /// <summary>A query whose values stand as ? placeholders, bound in order from Values.</summary>
+        public DataTable Execute(string sql, string TableName, object[] Values)
+        {
             DataTable dt = new DataTable(TableName);
-            using (MySqlCommand cmd = Command(sql))
+            using (MySqlCommand cmd = Command(sql, Values))
             using (MySqlDataAdapter da = new MySqlDataAdapter(cmd))
                 da.Fill(dt);
             return dt;
@@ -88,7 +93,13 @@ namespace CYLAVIK
         /// <summary>The first value of the first row as text; "" when no row matches.</summary>
         public string ExecuteResult(string sql)
         {
-            using (MySqlCommand cmd = Command(sql))
+            return ExecuteResult(sql, null);
+        }
+
+        /// <summary>ExecuteResult with ? placeholders bound in order from Values.</summary>
+        public string ExecuteResult(string sql, object[] Values)
+        {
+            using (MySqlCommand cmd = Command(sql, Values))
                 return Convert.ToString(cmd.ExecuteScalar());
         }
 
