@@ -369,10 +369,10 @@ namespace CYLAVIK
             if (Program.Fm == null)
                 return;
             DbConnection Con = new DbConnection();
-            Program.Fm.tsClientName.Text = Con.ExecuteResult("Select " + ClsSecurity.GFS("cClientName", "") + " from tblclientmaster where nCodeNo=" + CodeNo);
+            Program.Fm.tsClientName.Text = Con.ExecuteResult("Select " + ClsSecurity.GFS("cClientName", "") + " from tblclientmaster where nCodeNo=?", new object[] { CodeNo });
             Program.Fm.tsFYear.Text = FinYear;
-            Program.Fm.tsPeriod.Text = Con.ExecuteResult("Select cName from tbllistfill where cType='Period' and nID=" + Period);
-            Program.Fm.tsDealerType.Text = FinYear == "" ? "" : Con.ExecuteResult("Select IF(nDealerType=0,'VAT Dealer','Composition Dealer') from tblreturnperiod where nCodeNo=" + CodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod=" + Period + " and nReturnID=" + ReturnID);
+            Program.Fm.tsPeriod.Text = Con.ExecuteResult("Select cName from tbllistfill where cType='Period' and nID=?", new object[] { Period });
+            Program.Fm.tsDealerType.Text = FinYear == "" ? "" : Con.ExecuteResult("Select IF(nDealerType=0,'VAT Dealer','Composition Dealer') from tblreturnperiod where nCodeNo=? and nFinYear=? and nPeriod=? and nReturnID=?", new object[] { CodeNo, Program.cFinYear, Period, ReturnID });
         }
 
         /// <summary>Closes every other child window of the main window before Keep is shown.</summary>
@@ -439,15 +439,15 @@ namespace CYLAVIK
         /// </summary>
         public static int CheckComm(int CommID, int nPeriod, int nReturnID, DbConnection Con, string FinYear = null)
         {
-            DataTable CM = Con.Execute("select * from tblcommoditydetails Where nCodeNo =" + Program.nCodeNo + " and nFinYear='" + datastr(FinYear ?? Program.cFinYear) + "' and  nPeriod = " + nPeriod + " and nReturnID = " + nReturnID + "  and nRecID = " + CommID + "", "CM");
+            DataTable CM = Con.Execute("select * from tblcommoditydetails Where nCodeNo =? and nFinYear=? and  nPeriod = ? and nReturnID = ?  and nRecID = ?", "CM", new object[] { Program.nCodeNo, FinYear ?? Program.cFinYear, nPeriod, nReturnID, CommID });
             if (CM.Rows.Count == 0)
                 return 0;
-            DataTable tmp = Con.Execute("select * from tblcommoditydetails Where nCodeNo =" + Program.nCodeNo + " and nFinYear='" + Program.cFinYear + "' and  nPeriod = " + Program.nPeriod + " and nReturnID = " + Program.nReturnID + "  and cCommID = " + CM.Rows[0]["cCommID"] + "  and cRate = " + CM.Rows[0]["cRate"] + "  and cAddRate = " + CM.Rows[0]["cAddRate"] + "", "CM");
+            DataTable tmp = Con.Execute("select * from tblcommoditydetails Where nCodeNo =? and nFinYear=? and  nPeriod = ? and nReturnID = ?  and cCommID = ?  and cRate = ?  and cAddRate = ?", "CM", new object[] { Program.nCodeNo, Program.cFinYear, Program.nPeriod, Program.nReturnID, CM.Rows[0]["cCommID"], CM.Rows[0]["cRate"], CM.Rows[0]["cAddRate"] });
             if (tmp.Rows.Count > 0)
                 return Convert.ToInt32(tmp.Rows[0]["nRecID"]);
             int tmpID = Convert.ToInt32(Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcommoditydetails"));
-            Con.Execute("insert into tblcommoditydetails( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID , cRate , cTrType , cGdsType , cCommNature , cTradeMark , cISIMark,cAddRate ) values ( '" +
-                tmpID + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + datastr(CM.Rows[0]["cCommID"] + "") + "','" + datastr(CM.Rows[0]["cRate"] + "") + "','" + datastr(CM.Rows[0]["cTrType"] + "") + "','" + datastr(CM.Rows[0]["cGdsType"] + "") + "','" + datastr(CM.Rows[0]["cCommNature"] + "") + "','" + datastr(CM.Rows[0]["cTradeMark"] + "") + "','" + datastr(CM.Rows[0]["cISIMark"] + "") + "','" + datastr(CM.Rows[0]["cAddRate"] + "") + "')");
+            Con.Execute("insert into tblcommoditydetails( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID , cRate , cTrType , cGdsType , cCommNature , cTradeMark , cISIMark,cAddRate ) values (?,?,?,?,?,?,?,?,?,?,?,?,?)",
+                new object[] { tmpID, Program.nCodeNo, Program.cFinYear, Program.nPeriod, Program.nReturnID, CM.Rows[0]["cCommID"], CM.Rows[0]["cRate"], CM.Rows[0]["cTrType"], CM.Rows[0]["cGdsType"], CM.Rows[0]["cCommNature"], CM.Rows[0]["cTradeMark"], CM.Rows[0]["cISIMark"], CM.Rows[0]["cAddRate"] });
             return tmpID;
         }
 

@@ -18,8 +18,8 @@ namespace CYLAVIK.Classes
             DS.ReadXml(cFile);
             foreach (DataRow dr in DS.Tables[0].Rows)
             {
-                Con.Execute("Insert into tblCommodityMaster (nRecID,cName,cCode) Select " + (int)ClsCommon.val(dr["nRecID"] + "") + ",'" + ClsCommon.datastr(dr["cName"] + "") + "','" + ClsCommon.datastr(dr["cCode"] + "") +
-                    "' From dual Where not exists (Select nRecID From tblCommodityMaster Where nRecID=" + (int)ClsCommon.val(dr["nRecID"] + "") + ")");
+                Con.Execute("Insert into tblCommodityMaster (nRecID,cName,cCode) Select ?,?,? From dual Where not exists (Select nRecID From tblCommodityMaster Where nRecID=?)",
+                    new object[] { (int)ClsCommon.val(dr["nRecID"] + ""), dr["cName"] + "", dr["cCode"] + "", (int)ClsCommon.val(dr["nRecID"] + "") });
             }
         }
     }
