@@ -36,7 +36,7 @@ namespace CYLAVIK.Forms
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            // The form's .resx (layout and captions) is not among the sources: plain Location/Size/Text instead.
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmDeclarationForm));
             this.dataGridView1 = new System.Windows.Forms.DataGridView();
             this.CmdSave = new System.Windows.Forms.Button();
             this.cmdExit = new System.Windows.Forms.Button();
@@ -58,8 +58,7 @@ namespace CYLAVIK.Forms
             // 
             // dataGridView1
             // 
-            this.dataGridView1.Location = new System.Drawing.Point(210, 40);
-            this.dataGridView1.Size = new System.Drawing.Size(780, 500);
+            resources.ApplyResources(this.dataGridView1, "dataGridView1");
             this.dataGridView1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridView1.Name = "dataGridView1";
             this.dataGridView1.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.dataGridView1_RowsAdded);
@@ -69,18 +68,14 @@ namespace CYLAVIK.Forms
             // 
             // CmdSave
             // 
-            this.CmdSave.Location = new System.Drawing.Point(210, 550);
-            this.CmdSave.Size = new System.Drawing.Size(90, 26);
-            this.CmdSave.Text = "&Save";
+            resources.ApplyResources(this.CmdSave, "CmdSave");
             this.CmdSave.Name = "CmdSave";
             this.CmdSave.UseVisualStyleBackColor = true;
             this.CmdSave.Click += new System.EventHandler(this.CmdSave_Click);
             // 
             // cmdExit
             // 
-            this.cmdExit.Location = new System.Drawing.Point(410, 550);
-            this.cmdExit.Size = new System.Drawing.Size(90, 26);
-            this.cmdExit.Text = "E&xit";
+            resources.ApplyResources(this.cmdExit, "cmdExit");
             this.cmdExit.Name = "cmdExit";
             this.cmdExit.UseVisualStyleBackColor = true;
             this.cmdExit.Click += new System.EventHandler(this.cmdExit_Click);
@@ -88,8 +83,7 @@ namespace CYLAVIK.Forms
             // smartExplorerTaskPane
             // 
             this.smartExplorerTaskPane.Cursor = System.Windows.Forms.Cursors.Default;
-            this.smartExplorerTaskPane.Location = new System.Drawing.Point(5, 5);
-            this.smartExplorerTaskPane.Size = new System.Drawing.Size(200, 570);
+            resources.ApplyResources(this.smartExplorerTaskPane, "smartExplorerTaskPane");
             this.smartExplorerTaskPane.Items.AddRange(new Xceed.SmartUI.SmartItem[] {
             this.groupMusicTasks});
             this.smartExplorerTaskPane.Name = "smartExplorerTaskPane";
@@ -107,59 +101,67 @@ namespace CYLAVIK.Forms
             this.taskFormXXXVIII});
             this.groupMusicTasks.Name = "groupMusicTasks";
             this.groupMusicTasks.SpecialGroup = true;
+            resources.ApplyResources(this.groupMusicTasks, "groupMusicTasks");
             // 
             // taskPart1
             // 
             this.taskPart1.Image = global::CYLAVIK.Properties.Resources.BD14792_;
             this.taskPart1.Name = "taskPart1";
+            resources.ApplyResources(this.taskPart1, "taskPart1");
             this.taskPart1.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.task_Click);
             // 
             // taskPart2
             // 
             this.taskPart2.Image = global::CYLAVIK.Properties.Resources.BD14792_;
             this.taskPart2.Name = "taskPart2";
+            resources.ApplyResources(this.taskPart2, "taskPart2");
             this.taskPart2.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.task_Click);
             // 
             // taskFormc
             // 
             this.taskFormc.Image = global::CYLAVIK.Properties.Resources.BD14792_;
             this.taskFormc.Name = "taskFormc";
+            resources.ApplyResources(this.taskFormc, "taskFormc");
             this.taskFormc.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.task_Click);
             // 
             // taskFormEIEII
             // 
             this.taskFormEIEII.Image = global::CYLAVIK.Properties.Resources.BD14792_;
             this.taskFormEIEII.Name = "taskFormEIEII";
+            resources.ApplyResources(this.taskFormEIEII, "taskFormEIEII");
             this.taskFormEIEII.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.task_Click);
             // 
             // taskFormF
             // 
             this.taskFormF.Image = global::CYLAVIK.Properties.Resources.BD14792_;
             this.taskFormF.Name = "taskFormF";
+            resources.ApplyResources(this.taskFormF, "taskFormF");
             this.taskFormF.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.task_Click);
             // 
             // taskFormH
             // 
             this.taskFormH.Image = global::CYLAVIK.Properties.Resources.BD14792_;
             this.taskFormH.Name = "taskFormH";
+            resources.ApplyResources(this.taskFormH, "taskFormH");
             this.taskFormH.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.task_Click);
             // 
             // taskFormXXI
             // 
             this.taskFormXXI.Image = global::CYLAVIK.Properties.Resources.BD14792_;
             this.taskFormXXI.Name = "taskFormXXI";
+            resources.ApplyResources(this.taskFormXXI, "taskFormXXI");
             this.taskFormXXI.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.task_Click);
             // 
             // taskFormXXXVIII
             // 
             this.taskFormXXXVIII.Image = global::CYLAVIK.Properties.Resources.BD14792_;
             this.taskFormXXXVIII.Name = "taskFormXXXVIII";
+            resources.ApplyResources(this.taskFormXXXVIII, "taskFormXXXVIII");
             this.taskFormXXXVIII.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.task_Click);
             // 
             // lblheader
             // 
-            this.lblheader.Location = new System.Drawing.Point(210, 5);
-            this.lblheader.Size = new System.Drawing.Size(780, 28);
+            resources.ApplyResources(this.lblheader, "lblheader");
             this.lblheader.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.lblheader.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.lblheader.ForeColor = System.Drawing.Color.Blue;
@@ -167,9 +169,7 @@ namespace CYLAVIK.Forms
             // 
             // CmdImport
             // 
-            this.CmdImport.Location = new System.Drawing.Point(310, 550);
-            this.CmdImport.Size = new System.Drawing.Size(90, 26);
-            this.CmdImport.Text = "&Import";
+            resources.ApplyResources(this.CmdImport, "CmdImport");
             this.CmdImport.Name = "CmdImport";
             this.CmdImport.UseVisualStyleBackColor = true;
             this.CmdImport.Click += new System.EventHandler(this.CmdImport_Click);
@@ -177,8 +177,7 @@ namespace CYLAVIK.Forms
             // FrmDeclarationForm
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
-            this.ClientSize = new System.Drawing.Size(1000, 590);
-            this.Text = "Detail of Declaration Form";
+            resources.ApplyResources(this, "$this");
             this.ControlBox = false;
             this.Controls.Add(this.CmdImport);
             this.Controls.Add(this.lblheader);

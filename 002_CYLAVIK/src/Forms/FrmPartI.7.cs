@@ -18,9 +18,9 @@ namespace CYLAVIK.Forms
             // and reloaded and any edits in it survive.
             if (GrdType == e.Item.Name) return;
             GrdType = e.Item.Name;
-            // Part 1 shows the group box instead of the grid and hides the import button, as the
-            // other sections do through Visible.
-            CmdImport.Visible = false;
+            // Part 1 shows the group box instead of the grid. Its import button is disabled, while
+            // other sections hide theirs through Visible.
+            CmdImport.Enabled = false;
             groupBox1.Visible = true;
             SetGridLocation(groupBox1);
             dataGridView2.Visible = false;

@@ -13,7 +13,7 @@ namespace CYLAVIK.Forms
         double nRecid = 0;
         string Var = "TaskTDSDeposited";
         String GrpName1 = "GrpTDSDe";
-        public static string vPayType = "TDS";
+        public static string vPayType;
         public FrmWCTDSDetail()
         {
             InitializeComponent();
