@@ -72,9 +72,9 @@ namespace CylaVik.Tests
         {
             DbConnection Con = new DbConnection();
             Con.Execute("delete from dbversion");
-            Con.Execute("delete from tblListFill where cType='REMIND'");
+            Con.Execute("delete from tblListFill where cType=?", new object[] { "REMIND" });
             Con.Execute("delete from customerinfo");
-            Con.Execute("insert into customerinfo values ('Ravi Sharma','Sharma Tax Consultants','','','','','','','','','','','')");
+            Con.Execute("insert into customerinfo values (?,?,?,?,?,?,?,?,?,?,?,?,?)", new object[] { "Ravi Sharma", "Sharma Tax Consultants", "", "", "", "", "", "", "", "", "", "", "" });
             string Cfg = Path.GetDirectoryName(Application.StartupPath) + "/config.lan";
             string Saved = File.Exists(Cfg) ? File.ReadAllText(Cfg) : null;
             File.WriteAllText(Cfg, Program.LenString + "\r\n");
@@ -100,7 +100,7 @@ namespace CylaVik.Tests
                 Assert.Equal("Demo Client", Program.Fm.tsClientName.Text);
                 Assert.False(Program.IsRegister);
                 Assert.Contains(Shown, m => m.Contains("Demo Version"));
-                Assert.Equal("1", Con.ExecuteResult("select count(*) from dbversion where Prj_Name='CylaVik'"));
+                Assert.Equal("1", Con.ExecuteResult("select count(*) from dbversion where Prj_Name=?", new object[] { "CylaVik" }));
             }
             finally
             {
