@@ -371,7 +371,7 @@ namespace CYLAVIK
             DbConnection Con = new DbConnection();
             Program.Fm.tsClientName.Text = Con.ExecuteResult("Select " + ClsSecurity.GFS("cClientName", "") + " from tblclientmaster where nCodeNo=?", new object[] { CodeNo });
             Program.Fm.tsFYear.Text = FinYear;
-            Program.Fm.tsPeriod.Text = Con.ExecuteResult("Select cName from tbllistfill where cType='Period' and nID=?", new object[] { Period });
+            Program.Fm.tsPeriod.Text = Con.ExecuteResult("Select cName from tbllistfill where cType=? and nID=?", new object[] { "Period", Period });
             Program.Fm.tsDealerType.Text = FinYear == "" ? "" : Con.ExecuteResult("Select IF(nDealerType=0,'VAT Dealer','Composition Dealer') from tblreturnperiod where nCodeNo=? and nFinYear=? and nPeriod=? and nReturnID=?", new object[] { CodeNo, Program.cFinYear, Period, ReturnID });
         }
 

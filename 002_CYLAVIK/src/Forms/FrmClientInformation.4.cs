@@ -123,7 +123,7 @@ namespace CYLAVIK.Forms
             }
             else if (Var == "taskBusinessDetail")
             {
-                Con.Execute("delete from tbldescription where cTableID='BD' and nCodeNo=?", new object[] { ClientCode });
+                Con.Execute("delete from tbldescription where cTableID=? and nCodeNo=?", new object[] { "BD", ClientCode });
                 for (int i = 0; i < GrdDescOfAcMaintained.Rows.Count; i++)
                 {
                     DataGridViewRow Row = GrdDescOfAcMaintained.Rows[i];
