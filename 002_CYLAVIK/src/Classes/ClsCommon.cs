@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Globalization;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using CYLAVIK.Forms;
@@ -231,6 +232,8 @@ namespace CYLAVIK
             c.HeaderText = Header;
             c.Name = Header;
             Grd.Columns.Add(c);
+            Grd.UserAddedRow -= RowAddedByUser;
+            Grd.UserAddedRow += RowAddedByUser;
         }
 
         public static void AddColumnText(DataGridView Grd, string Header, int MaxLength)
@@ -248,6 +251,33 @@ namespace CYLAVIK
             c.DisplayMember = DisplayMember;
             c.ValueMember = ValueMember;
             Grd.Columns.Add(c);
+            // Mono's combo cell keeps the text picked and shows a stored value as it is: map them as Windows does.
+            Grd.CellValueChanged += (s, e) =>
+            {
+                DataRow r = e.RowIndex < 0 || Grd.Columns[e.ColumnIndex] != c ? null : ComboRow(Source, DisplayMember, Grd[e.ColumnIndex, e.RowIndex].Value);
+                if (r != null && !Equals(r[ValueMember], Grd[e.ColumnIndex, e.RowIndex].Value))
+                    Grd[e.ColumnIndex, e.RowIndex].Value = r[ValueMember];
+            };
+            Grd.CellFormatting += (s, e) =>
+            {
+                DataRow r = e.RowIndex < 0 || Grd.Columns[e.ColumnIndex] != c ? null : ComboRow(Source, ValueMember, e.Value);
+                if (r != null) { e.Value = Convert.ToString(r[DisplayMember]); e.FormattingApplied = true; }
+            };
+            Grd.EditingControlShowing += (s, e) =>
+            {
+                if (e.Control is ComboBox && Grd.Columns[Grd.CurrentCell.ColumnIndex] == c)
+                    ((ComboBox)e.Control).SelectedIndex = ((ComboBox)e.Control).FindStringExact(Convert.ToString(Grd.CurrentCell.FormattedValue));
+            };
+            // Mono makes the form's BindingContext on the first edit of a bound combo cell, and ends that edit: make it now.
+            _ = Grd.BindingContext;
+        }
+
+        private static DataRow ComboRow(DataTable Source, string Member, object Value)
+        {
+            foreach (DataRow r in Source.Rows)
+                if (Value != null && Convert.ToString(r[Member]) == Convert.ToString(Value))
+                    return r;
+            return null;
         }
 
         /// <summary>Items given as one string, separated by '|'.</summary>
@@ -331,6 +361,15 @@ namespace CYLAVIK
             for (int i = 0; i < Grd.Rows.Count; i++)
                 if (!Grd.Rows[i].IsNewRow)
                     Grd[SrCol, i].Value = Start + i;
+        }
+
+        /// <summary>
+        /// Mono adds the row a user starts typing in without raising RowsAdded, where the forms number
+        /// their Sr.No: raise it then, as Windows does.
+        /// </summary>
+        private static void RowAddedByUser(object sender, DataGridViewRowEventArgs e)
+        {
+            typeof(DataGridView).GetMethod("OnRowsAdded", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(sender, new object[] { new DataGridViewRowsAddedEventArgs(e.Row.Index, 1) });
         }
 
         public static void SetNonSort(DataGridView Grd)

@@ -1,0 +1,85 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using CYLAVIK;
+using CYLAVIK.Forms;
+using Xunit;
+
+namespace CylaVik.Tests
+{
+    /// <summary>Grid drop-downs, bound lists and check boxes as Mono shows them.</summary>
+    [Collection("Registers")]
+    public class GridsTests
+    {
+        private readonly RegistersDb Db;
+        public GridsTests(RegistersDb db)
+        {
+            Db = db;
+            RegistersDb.UseDemoReturn();
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+        }
+
+        /// <summary>Picks the item shown as text in a grid's combo cell, through the grid's own editing control.</summary>
+        public static void Pick(Form f, string grid, int row, int col, string text)
+        {
+            DataGridView g = Ui.Get<DataGridView>(f, grid);
+            g.CurrentCell = g[col, row];
+            g.BeginEdit(true);
+            ComboBox cb = (ComboBox)g.EditingControl;
+            cb.SelectedIndex = cb.FindStringExact(text);
+            g.EndEdit();
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void CreditNote_ThePurchaserPickedInTheGridIsSavedByItsId()
+        {
+            RegistersDb.Result("delete from tbllistcredit where nCodeNo=1");
+            using (FrmListOfCerditNoteIssued fm = Ui.Open(new FrmListOfCerditNoteIssued()))
+            {
+                DataGridView grd = Ui.Get<DataGridView>(fm, "GrdListOfCreditNote");
+                int r = grd.Rows.Add();
+                Ui.EditCell(fm, "GrdListOfCreditNote", r, 2, "22-04-2009");
+                Pick(fm, "GrdListOfCreditNote", r, 3, "Ram Traders");
+                Assert.Equal("09123456789", Convert.ToString(grd[5, r].Value));
+                Assert.Equal("Ram Traders", Convert.ToString(grd[3, r].FormattedValue));
+                Ui.EditCell(fm, "GrdListOfCreditNote", r, 11, "200");
+                Ui.EditCell(fm, "GrdListOfCreditNote", r, 12, "25");
+                Pick(fm, "GrdListOfCreditNote", r, 6, "(12.5+1)" + new DbConnection().ExecuteResult("select cName from tblcommoditymaster where nRecID=(select cCommID from tblcommoditydetails where nRecID=?)", new object[] { Db.CommID }));
+                Ui.Click(fm, "CmdSave");
+            }
+            DataTable dt = RegistersDb.Rows("select * from tbllistcredit where nCodeNo=1");
+            Assert.Single(dt.Rows);
+            Assert.Equal(Db.CustID, Convert.ToInt32(dt.Rows[0]["nPurID"]));
+            Assert.Equal(Db.CommID, Convert.ToInt32(dt.Rows[0]["nCommID"]));
+        }
+    
+        /// <summary>Types text into a grid's text cell through the grid's own editing control.</summary>
+        public static void TypeInCell(Form f, string grid, int row, int col, string text)
+        {
+            DataGridView g = Ui.Get<DataGridView>(f, grid);
+            g.CurrentCell = g[col, row];
+            g.BeginEdit(true);
+            g.EditingControl.Text = text;
+            g.NotifyCurrentCellDirty(true);
+            g.EndEdit();
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void AnnexureC_ARowTypedInTheEmptyGridIsNumberedAndSaved()
+        {
+            new DbConnection().Execute("delete from tblAnnxcDMGToConsum where nCodeNo=?", new object[] { 1 });
+            FrmAnnexC.cType = "DMG";
+            using (FrmAnnexC fm = Ui.Open(new FrmAnnexC()))
+            {
+                TypeInCell(fm, "GrdAnnxC", 0, 2, "6901");
+                Assert.Equal("1", Convert.ToString(Ui.Get<DataGridView>(fm, "GrdAnnxC")[1, 0].Value));
+                Ui.Click(fm, "CmdSave");
+            }
+            Assert.Equal("6901", new DbConnection().ExecuteResult("select group_concat(cCommodityCode) from tblAnnxcDMGToConsum where nCodeNo=? and cType=?", new object[] { 1, "DMG" }));
+        }
+    }
+}
