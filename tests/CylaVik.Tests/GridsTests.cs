@@ -81,5 +81,43 @@ namespace CylaVik.Tests
             }
             Assert.Equal("6901", new DbConnection().ExecuteResult("select group_concat(cCommodityCode) from tblAnnxcDMGToConsum where nCodeNo=? and cType=?", new object[] { 1, "DMG" }));
         }
+    
+        [Fact]
+        public void LocalPurchaseRegister_EditShowsTheCommoditySellerAndTaxIncludedSaved()
+        {
+            new DbConnection().Execute("delete from tblpurreg where nCodeNo=?", new object[] { 1 });
+            using (FrmPurchaseFromRegUnRegDealer fm = Ui.Open(new FrmPurchaseFromRegUnRegDealer()))
+            {
+                Ui.Click(fm, "CmdNew");
+                Ui.Get<ComboBox>(fm, "CmbNameCommodity").SelectedValue = Db.CommID;
+                Ui.Get<ComboBox>(fm, "CmbNameofSeller").SelectedValue = Db.SuppID;
+                Ui.Get<ComboBox>(fm, "CmbWhetherTax").Text = "YES";
+                Ui.Type(fm, "TxtInvoiceNO", "E-1");
+                Ui.Type(fm, "TxtInvoiceDate", "10/04/2009");
+                Ui.Type(fm, "TxtTaxableAmt", "1135");
+                Ui.Click(fm, "CmdNew");
+                Ui.Click(fm, "CmdEdit");
+                Assert.Equal(Db.CommID, Ui.Get<ComboBox>(fm, "CmbNameCommodity").SelectedValue);
+                Assert.Equal("Shyam Suppliers", Ui.Get<ComboBox>(fm, "CmbNameofSeller").Text);
+                Assert.Equal("YES", Ui.Get<ComboBox>(fm, "CmbWhetherTax").Text);
+                Ui.Type(fm, "TxtInvoiceNO", "E-2");
+                Ui.Click(fm, "CmdEdit");
+            }
+            Assert.Equal("E-2", new DbConnection().ExecuteResult("select group_concat(cInvoiceNo) from tblpurreg where nCodeNo=? and nCommID=? and cSName=?", new object[] { 1, Db.CommID, Db.SuppID }));
+        }
+
+        [Fact]
+        public void PeriodDetail_EditShowsThePeriodAndUpdateSavesIt()
+        {
+            using (FrmReturnPeriod fm = Ui.Open(new FrmReturnPeriod(1)))
+            {
+                Ui.Click(fm, "CmdEdit");
+                Assert.Equal("April", Ui.Get<ComboBox>(fm, "CmbPeriod").Text);
+                Ui.Get<CheckBox>(fm, "ChkReseller").Checked = false;
+                Ui.Get<CheckBox>(fm, "ChkCContractor").Checked = true;
+                TestDb.AnswerMessageBoxes(() => Ui.Click(fm, "CmdEdit"));
+            }
+            Assert.Equal("1", new DbConnection().ExecuteResult("select nIsCivil from tblreturnperiod where nCodeNo=? and nFinYear=? and nPeriod=? and nReturnID=?", new object[] { 1, "2009", 1, 0 }));
+        }
     }
 }

@@ -513,7 +513,7 @@ namespace CYLAVIK.Forms
 
                     // SelectedValue is matched against the nID values of the period list loaded
                     // just before.
-                    CmbPeriod.SelectedValue = Convert.ToInt16(dt.Rows[0]["nPeriod"]);
+                    CmbPeriod.SelectedValue = Convert.ToInt32(dt.Rows[0]["nPeriod"]);
 
                     ChkReseller.Checked = (dt.Rows[0]["nIsReseller"].ToString() == "1" ? true : false);
                     ChkCContractor.Checked = (dt.Rows[0]["nIsCivil"].ToString() == "1" ? true : false);
