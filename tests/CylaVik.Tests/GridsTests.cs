@@ -119,5 +119,21 @@ namespace CylaVik.Tests
             }
             Assert.Equal("1", new DbConnection().ExecuteResult("select nIsCivil from tblreturnperiod where nCodeNo=? and nFinYear=? and nPeriod=? and nReturnID=?", new object[] { 1, "2009", 1, 0 }));
         }
+    
+        [Fact]
+        public void AuditMis_ASavedAuditApplicableShowsTickedAfterSearch()
+        {
+            DbConnection Con = new DbConnection();
+            Con.Execute("delete from tblauditmis where nCodeNo=?", new object[] { 1 });
+            Con.Execute("insert into tblauditmis (nRecID,nCodeNo,nFinYear,nIsAudit,cFileDate,cFileNo) values (?,?,?,?,?,?)", new object[] { 901, 1, Program.cFinYear, 1, "", "" });
+            using (FrmApplicableAuditMIS fm = Ui.Open(new FrmApplicableAuditMIS()))
+            {
+                Ui.Get<TextBox>(fm, "TxtSearch").Text = "";
+                Ui.Click(fm, "CmdSearch");
+                DataGridView grd = Ui.Get<DataGridView>(fm, "GrdApplicableAudit");
+                DataGridViewRow row = grd.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[11].Value) == "1");
+                Assert.Equal(true, row.Cells[3].FormattedValue);
+            }
+        }
     }
 }

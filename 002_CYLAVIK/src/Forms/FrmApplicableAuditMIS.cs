@@ -151,8 +151,8 @@ namespace CYLAVIK.Forms
                     Objconnection.Execute("Delete from tblauditmis where nRecID=" + cReCID + " and nCodeNo=" +
                                            GrdApplicableAudit.Rows[r].Cells[11].Value + " and nFinYear=" + Program.cFinYear);
 
-                    // A ticked checkbox cell holds either the bool true or the string "True" set
-                    // by FillGrid. Both read as "True" once + "" is applied.
+                    // A ticked checkbox cell holds the bool true, set by the user or by FillGrid.
+                    // It reads as "True" once + "" is applied.
                     if ((GrdApplicableAudit[3, r].Value + "") == "True" || GrdApplicableAudit[7, r].Value + "" != "" || GrdApplicableAudit[8, r].Value + "" != "")
                     {
 
@@ -233,9 +233,9 @@ namespace CYLAVIK.Forms
                     GrdApplicableAudit[0, r].Value = r + 1;
                     GrdApplicableAudit[1, r].Value = objclient.Rows[r]["CodeNo"];
                     GrdApplicableAudit[2, r].Value = objclient.Rows[r]["Name"].ToString();
-                    // The checkbox is filled with the text "True" or "False" to match the
-                    // comparison used when saving.
-                    GrdApplicableAudit[3, r].Value = (objclient.Rows[r]["nIsAudit"].ToString()=="1"?"True":"False");
+                    // The checkbox is filled with a bool (Mono ticks only a bool), which reads as
+                    // "True" or "False" in the comparison used when saving.
+                    GrdApplicableAudit[3, r].Value = (objclient.Rows[r]["nIsAudit"].ToString()=="1");
                     GrdApplicableAudit[4, r].Value = objclient.Rows[r]["Firm"].ToString();
                     GrdApplicableAudit[5, r].Value = objclient.Rows[r]["ConName"].ToString();
                     GrdApplicableAudit[6, r].Value = objclient.Rows[r]["cAuditReportDate"].ToString();
