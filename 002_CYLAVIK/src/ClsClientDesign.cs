@@ -134,7 +134,9 @@ namespace CYLAVIK
             dataGridView1.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
             dataGridView1.Columns[dataGridView1.Columns.Count - 1].MinimumWidth = 100;
             dataGridView1.Columns[1].AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
-            // Bank name, branch and address (columns 2 to 4) share the spare width between them.
+            // Bank name, branch and address (columns 2 to 4) share the spare width between them,
+            // at least 100 pixels each: under Mono the other columns leave them none.
+            dataGridView1.Columns[2].MinimumWidth = dataGridView1.Columns[3].MinimumWidth = dataGridView1.Columns[4].MinimumWidth = 100;
             dataGridView1.Columns[2].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             dataGridView1.Columns[3].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             dataGridView1.Columns[4].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;

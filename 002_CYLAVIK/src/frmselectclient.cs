@@ -171,6 +171,8 @@ namespace CYLAVIK
                     // Names run Alpha1 to Alpha27. Bt_Click goes by Text, not Name.
                     btn.Name = "Alpha" + i;
                     btn.BackColor = Color.WhiteSmoke;
+                    // No margin: the row is 26 pixels high and Mono draws no letter that would be clipped.
+                    btn.Margin = new Padding(0);
                     btn.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                     btn.Click += new System.EventHandler(this.Bt_Click);
                     tbp3.Controls.Add(btn);

@@ -135,5 +135,35 @@ namespace CylaVik.Tests
                 Assert.Equal(true, row.Cells[3].FormattedValue);
             }
         }
+    
+        [Fact]
+        public void ClientInformation_BankDetailColumnsAreWideEnoughToType()
+        {
+            using (FrmClientInformation fm = Ui.Open(new FrmClientInformation()))
+            {
+                DataGridView clients = Ui.Get<DataGridView>(fm, "GrdClientMaster");
+                fm.SetDefaultRecord(clients.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[0].Value) == "1").Index);
+                object task = Ui.Field<object>(fm, "taskBankDetail");
+                TestDb.AnswerMessageBoxes(() => fm.GetType().GetMethod("taskBankDetail_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(fm, new object[] { task, new Xceed.SmartUI.SmartItemClickEventArgs((Xceed.SmartUI.SmartItem)task) }));
+                Application.DoEvents();
+                DataGridView grd = Ui.Get<DataGridView>(fm, "GrdAddPlaceOfBus");
+                Assert.Equal("Bank Details", Ui.Get<Control>(fm, "GrpAddBus").Text);
+                for (int c = 2; c <= 4; c++)
+                    Assert.True(grd.Columns[c].Width >= 100, grd.Columns[c].HeaderText + " " + grd.Columns[c].Width);
+            }
+        }
+
+        [Fact]
+        public void SelectClient_TheLetterButtonsAreHighEnoughForMonoToDrawTheirLetters()
+        {
+            using (FrmSelectClient fm = Ui.Open(new FrmSelectClient()))
+            {
+                Button a = Ui.Get<Button>(fm, "Alpha2");
+                Assert.Equal("A", a.Text);
+                // Mono draws a button's text inside its client area less 4 pixels a side, or not at all.
+                Assert.True(a.ClientSize.Height - 8 >= TextRenderer.MeasureText(a.Text, a.Font).Height, a.ClientSize.Height.ToString());
+            }
+        }
     }
 }

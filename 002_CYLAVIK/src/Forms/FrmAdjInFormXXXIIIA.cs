@@ -303,7 +303,7 @@ namespace CYLAVIK.Forms
         /// </summary>
         private void GrdOrderNo_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
-            if (e.Control.GetType().BaseType.Name == "TextBox")
+            if (e.Control != null && e.Control.GetType().BaseType.Name == "TextBox")
             {
                 TextBox txt = e.Control as TextBox;
                 txt.KeyPress -= new KeyPressEventHandler(txtEdit_KeyPress);
