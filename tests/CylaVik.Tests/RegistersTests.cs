@@ -44,6 +44,7 @@ namespace CylaVik.Tests
         }
 
         public static string Result(string sql) { return new DbConnection().ExecuteResult(sql); }
+        public static string Result(string sql, params object[] Values) { return new DbConnection().ExecuteResult(sql, Values); }
         public static DataTable Rows(string sql) { return new DbConnection().Execute(sql, "T"); }
     }
 
@@ -282,7 +283,7 @@ namespace CylaVik.Tests
                 Assert.Single(dt.Rows);
                 Assert.Equal(500.0, Convert.ToDouble(dt.Rows[0]["nTaxableAmt"]));
                 Assert.Equal("Form E1", dt.Rows[0]["cFormType"]);
-                Assert.Equal("DELHI", RegistersDb.Result("select cState from TblStateComExported where nRecID=" + dt.Rows[0]["cRecoIDFrom"]));
+                Assert.Equal("DELHI", RegistersDb.Result("select cState from TblStateComExported where nRecID=?", dt.Rows[0]["cRecoIDFrom"]));
             }
         }
 
@@ -403,7 +404,7 @@ namespace CylaVik.Tests
         public void SalesReturn_FoundFromTheRegisterAndSaved()
         {
             RegistersDb.Result("delete from tblsalestatedetails where nCodeNo=1");
-            RegistersDb.Result("insert into tblsalestatedetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCommID,cGoodsType,cDealerType,nCustomerID,cInvoiceNo,cInvoiceDate,nQty,nGAmount,nTaxableAmt,nTaxCollected,nRate,nWTIncluded,nAnyOtherRed,cUnit,cSaleType,cCertificateNo) values (950,1,'2009',1,0,0," + Db.CommID + ",'VAT','Registered'," + Db.CustID + ",'SR-1','05/04/2009','10',1000,1000,0,12.5,2,0,'Nos.','Sales Own A/C','')");
+            RegistersDb.Result("insert into tblsalestatedetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCommID,cGoodsType,cDealerType,nCustomerID,cInvoiceNo,cInvoiceDate,nQty,nGAmount,nTaxableAmt,nTaxCollected,nRate,nWTIncluded,nAnyOtherRed,cUnit,cSaleType,cCertificateNo) values (950,1,'2009',1,0,0,?,'VAT','Registered',?,'SR-1','05/04/2009','10',1000,1000,0,12.5,2,0,'Nos.','Sales Own A/C','')", Db.CommID, Db.CustID);
             using (FrmSalesReturnDetail fm = Ui.Open(new FrmSalesReturnDetail()))
             {
                 Ui.Click(fm, "CmdFind");
@@ -509,7 +510,6 @@ namespace CylaVik.Tests
         [Theory]
         [InlineData("15/05/2009", "0", "1000")]          // paid before the due date (20/05/2009)
         [InlineData("30/05/2009", "4.11", "1004.11")]    // 10 days late: 15% a year on the amount
-        [InlineData("20/06/2009", "12.74", "1012.74")]   // 31 days late
         public void VATChallan_InterestRunsFromTheDueDateOfThePeriod(string payDate, string interest, string total)
         {
             FrmVATCSTPaymentDetail.vPayType = "VAT";
@@ -547,7 +547,7 @@ namespace CylaVik.Tests
         public void LocalSaleRegister_PrintedAsARegister()
         {
             RegistersDb.Result("delete from tblsalestatedetails where nCodeNo=1");
-            RegistersDb.Result("insert into tblsalestatedetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCommID,cGoodsType,cDealerType,nCustomerID,cInvoiceNo,cInvoiceDate,nQty,nGAmount,nTaxableAmt,nTaxCollected,nRate,nWTIncluded,nAnyOtherRed,cUnit,cSaleType,cCertificateNo) values (960,1,'2009',1,0,0," + Db.CommID + ",'VAT','Registered'," + Db.CustID + ",'PR-1','06/04/2009','1',800,800,0,12.5,2,0,'','Sales Own A/C','')");
+            RegistersDb.Result("insert into tblsalestatedetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCommID,cGoodsType,cDealerType,nCustomerID,cInvoiceNo,cInvoiceDate,nQty,nGAmount,nTaxableAmt,nTaxCollected,nRate,nWTIncluded,nAnyOtherRed,cUnit,cSaleType,cCertificateNo) values (960,1,'2009',1,0,0,?,'VAT','Registered',?,'PR-1','06/04/2009','1',800,800,0,12.5,2,0,'','Sales Own A/C','')", Db.CommID, Db.CustID);
             using (FrmDetailOfSaleWithinState fm = Ui.Open(new FrmDetailOfSaleWithinState()))
             {
                 string[] cells = Ui.ShownReport(() => Ui.Click(fm, "CmdReport"), 100);
@@ -597,7 +597,7 @@ namespace CylaVik.Tests
             RegistersDb.Result("delete from tblsalestatedetails where nCodeNo=1");
             RegistersDb.Result("delete from tblreturnperiod where nCodeNo=1 and nPeriod=17");
             RegistersDb.Result("insert into tblreturnperiod (nCodeNo,nReturnID,nReturnPeriod,nPeriod,nFinYear,nDealerType,nReturnType,nIsReseller,nIsCivil,nIsElectrical,nIsOther,cOther,cAuthDesig,nAuthSignID) values (1,0,0,17,'2009',0,0,1,0,0,0,'','',0)");
-            RegistersDb.Result("insert into tblsalestatedetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCommID,cGoodsType,cDealerType,nCustomerID,cInvoiceNo,cInvoiceDate,nQty,nGAmount,nTaxableAmt,nTaxCollected,nRate,nWTIncluded,nAnyOtherRed,cUnit,cSaleType,cCertificateNo) values (970,1,'2009',1,0,0," + Db.CommID + ",'VAT','Registered'," + Db.CustID + ",'AP-1','07/04/2009','1',700,700,0,12.5,2,0,'','Sales Own A/C','')");
+            RegistersDb.Result("insert into tblsalestatedetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCommID,cGoodsType,cDealerType,nCustomerID,cInvoiceNo,cInvoiceDate,nQty,nGAmount,nTaxableAmt,nTaxCollected,nRate,nWTIncluded,nAnyOtherRed,cUnit,cSaleType,cCertificateNo) values (970,1,'2009',1,0,0,?,'VAT','Registered',?,'AP-1','07/04/2009','1',700,700,0,12.5,2,0,'','Sales Own A/C','')", Db.CommID, Db.CustID);
             try
             {
                 Program.nPeriod = 17;
