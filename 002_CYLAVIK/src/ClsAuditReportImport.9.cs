@@ -271,14 +271,15 @@ namespace CYLAVIK
             Paid = ClsCommon.val(Value1 + "") + ClsCommon.val(Convert.ToString(TaxComp.ITCEarned(Program.nPeriod)) + "");//Total Credit Avalible
 
             // The result is the smaller of liability and available credit, so the adjustment never
-            // exceeds what is owed. With liability 1050 and credit 800 it returns 800.
+            // exceeds what is owed. With liability 1050 and credit 800 it returns 800; a
+            // negative liability gives 0.
             if (ClsCommon.val(Liab+"") > ClsCommon.val(Paid+""))
             {
                 Result = Paid;
             }
             else
             {
-                Result = Liab;
+                Result = ClsCommon.CheckNegative(Liab);
             }
             return Result;
         }

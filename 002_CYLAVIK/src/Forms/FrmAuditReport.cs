@@ -122,9 +122,8 @@ namespace CYLAVIK.Forms
             ClsCommon.AddColumnText(dgvAuditRpt, "Auto");
             ClsCommon.AddColumnText(dgvAuditRpt, "tbl");
             ClsCommon.AddColumnText(dgvAuditRpt, "Edit");
-            // Adds 21 rows at indices 0 to 20. Index 21, written below as item 22, is the row
-            // after them.
-            dgvAuditRpt.Rows.Add(21);
+            // Adds 22 rows at indices 0 to 21, item 22 being index 21.
+            dgvAuditRpt.Rows.Add(22);
             dgvAuditRpt.Columns[0].Visible = false;
             dgvAuditRpt.Columns[5].Visible = false;
             dgvAuditRpt.Columns[6].Visible = false;
@@ -1352,7 +1351,7 @@ namespace CYLAVIK.Forms
 
         /// <summary>
         /// ITC earned over the year: the total claims less the any-RITC claim, floored, then less
-        /// TotalRITCRET. The final result is not floored and can be negative.
+        /// TotalRITCRET, floored again as ClsCompTax.ITCEarned does.
         /// </summary>
         private double ITCEarnedRET()
         {
@@ -1387,7 +1386,7 @@ namespace CYLAVIK.Forms
                 }
                 ITCAny = ClsCommon.CheckNegative(ClsCommon.val(Convert.ToString(ITC)) - ClsCommon.val(Convert.ToString(ITCAnyYr)));
             }
-            ITCEarn = ClsCommon.val(Convert.ToString(ITCAny)) - ClsCommon.val(Convert.ToString(TotalRITCRET()));
+            ITCEarn = ClsCommon.CheckNegative(ClsCommon.val(Convert.ToString(ITCAny)) - ClsCommon.val(Convert.ToString(TotalRITCRET())));
             return ITCEarn;
         }
 

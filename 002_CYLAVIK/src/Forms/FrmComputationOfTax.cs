@@ -38,8 +38,8 @@ namespace CYLAVIK.Forms
         }
 
         /// <summary>
-        /// Recomputed each time the form comes to the front, so figures changed in the credit
-        /// forms it opens show on return.
+        /// Recomputed each time the form comes to the front, and when a credit form it opens
+        /// closes (Mono raises no Activated then), so figures changed there show on return.
         /// </summary>
         private void FrmComputationOfTax_Activated(object sender, EventArgs e)
         {
@@ -107,6 +107,7 @@ namespace CYLAVIK.Forms
         {
             frm.MdiParent = Program.Fm;
             frm.Show();
+            frm.FormClosed += delegate { FrmComputationOfTax_Activated(this, EventArgs.Empty); };
         }
 
         private void CmdRITC_Click(object sender, EventArgs e)

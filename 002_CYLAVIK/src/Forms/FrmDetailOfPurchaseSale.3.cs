@@ -50,6 +50,7 @@ namespace CYLAVIK.Forms
             FrmPurCommission frm = new FrmPurCommission();
             frm.MdiParent = Program.Fm;
             frm.Show();
+            frm.FormClosed += delegate { FrmDetailOfPurchaseSale_Activated(this, EventArgs.Empty); };
         }
 
         private void CmdACdetail_Click(object sender, EventArgs e)
@@ -57,6 +58,7 @@ namespace CYLAVIK.Forms
             FrmPurInPrincipalAC frm = new FrmPurInPrincipalAC();
             frm.MdiParent = Program.Fm;
             frm.Show();
+            frm.FormClosed += delegate { FrmDetailOfPurchaseSale_Activated(this, EventArgs.Empty); };
         }
 
         private void CmdSalePAC_Click(object sender, EventArgs e)
@@ -64,6 +66,7 @@ namespace CYLAVIK.Forms
             FrmSalesPrincipalAC frm = new FrmSalesPrincipalAC();
             frm.MdiParent = Program.Fm;
             frm.Show();
+            frm.FormClosed += delegate { FrmDetailOfPurchaseSale_Activated(this, EventArgs.Empty); };
         }
     }
 }

@@ -35,6 +35,7 @@ namespace CYLAVIK.Forms
             FrmSalesWithinState frm = new FrmSalesWithinState();
             frm.MdiParent = Program.Fm;
             frm.Show();
+            frm.FormClosed += delegate { FrmDetailOfPurchaseSale_Activated(this, EventArgs.Empty); };
         }
 
         private void CmdDetails1_Click(object sender, EventArgs e)
@@ -43,6 +44,7 @@ namespace CYLAVIK.Forms
 
             frm.MdiParent = Program.Fm;
             frm.Show();
+            frm.FormClosed += delegate { FrmDetailOfPurchaseSale_Activated(this, EventArgs.Empty); };
         }
 
         private void CmdDetails2_Click(object sender, EventArgs e)
@@ -51,6 +53,7 @@ namespace CYLAVIK.Forms
 
             frm.MdiParent = Program.Fm;
             frm.Show();
+            frm.FormClosed += delegate { FrmDetailOfPurchaseSale_Activated(this, EventArgs.Empty); };
         }
 
         private void CmdDetails3_Click(object sender, EventArgs e)
@@ -59,6 +62,7 @@ namespace CYLAVIK.Forms
 
             frm.MdiParent = Program.Fm;
             frm.Show();
+            frm.FormClosed += delegate { FrmDetailOfPurchaseSale_Activated(this, EventArgs.Empty); };
         }
 
         private void CmdDetails6_Click(object sender, EventArgs e)
@@ -67,6 +71,7 @@ namespace CYLAVIK.Forms
 
             frm.MdiParent = Program.Fm;
             frm.Show();
+            frm.FormClosed += delegate { FrmDetailOfPurchaseSale_Activated(this, EventArgs.Empty); };
         }
 
         private void CmdSave_Click(object sender, EventArgs e)

@@ -143,7 +143,7 @@ namespace CYLAVIK.Forms
         private void GrdDtlTDS_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             this.GrdDtlTDS[10, e.RowIndex].Value = "1";
-            if (((this.GrdDtlTDS.CurrentCell.ColumnIndex == 6) || (this.GrdDtlTDS.CurrentCell.ColumnIndex == 7)) || (this.GrdDtlTDS.CurrentCell.ColumnIndex == 8))
+            if ((this.GrdDtlTDS.CurrentCell.ColumnIndex == 6) || (this.GrdDtlTDS.CurrentCell.ColumnIndex == 7))
             {
                 this.GrdDtlTDS[e.ColumnIndex, e.RowIndex].Value = Math.Round(ClsCommon.val(string.Concat(this.GrdDtlTDS[e.ColumnIndex, e.RowIndex].Value)), 2);
             }

@@ -279,8 +279,8 @@ namespace CYLAVIK.Forms
                     {
                         // For 2009 the 2008 column is rebuilt from all 2008 records (Period 0),
                         // and it is never taken from the saved 2009 row.
-                        DataTable dtAmt = Con.Execute("SELECT count(*) as nINs, Sum(nClaDur) As Paid,nErnCap FROM tblitccgason Where nFinyear='2008' And " +
-                                                    GetReturnQry("2008", true,0) + "  And nCodeNo=" + Program.nCodeNo + " and nOfficeID=" + Program.nOfficeID
+                        DataTable dtAmt = Con.Execute("SELECT count(*) as nINs, Sum(nClaDur) As Paid,nErnCap FROM tblitccgason Where nFinyear='2008'" +
+                                                    ((strAPQry1 = GetReturnQry("2008", true,0)) != "" ? " And " + strAPQry1 : "") + "  And nCodeNo=" + Program.nCodeNo + " and nOfficeID=" + Program.nOfficeID
                                                     + " Group By nErnCap ", "Data");
                         if (dtAmt.Rows.Count > 0)
                         {
@@ -337,8 +337,8 @@ namespace CYLAVIK.Forms
                         {
                             if (Program.cFinYear == "2009")
                             {
-                                DataTable dtAmt = Con.Execute("SELECT count(*) as nINs, Sum(nClaDur) As Paid,nErnCap FROM tblitccgason Where nFinyear='2008' And " +
-                                                    GetReturnQry("2008", true, 0) + "  And nCodeNo=" + Program.nCodeNo + " and nOfficeID=" + Program.nOfficeID
+                                DataTable dtAmt = Con.Execute("SELECT count(*) as nINs, Sum(nClaDur) As Paid,nErnCap FROM tblitccgason Where nFinyear='2008'" +
+                                                    ((strAPQry1 = GetReturnQry("2008", true, 0)) != "" ? " And " + strAPQry1 : "") + "  And nCodeNo=" + Program.nCodeNo + " and nOfficeID=" + Program.nOfficeID
                                                     + " Group By nErnCap ", "Data");
                                 if (dtAmt.Rows.Count > 0)
                                 {
@@ -411,8 +411,8 @@ namespace CYLAVIK.Forms
                             if (Convert.ToInt32(dtTmp1.Rows[0][0]) == 0)
                             {
 
-                                DataTable dtAmt = Con.Execute("SELECT count(*) as nINs, Sum(nClaDur) As Paid,nErnCap FROM tblitccgason Where nFinyear='2008' And " +
-                                                        GetReturnQry("2008", true, 0) + "  And nCodeNo=" + Program.nCodeNo + " and nOfficeID=" +
+                                DataTable dtAmt = Con.Execute("SELECT count(*) as nINs, Sum(nClaDur) As Paid,nErnCap FROM tblitccgason Where nFinyear='2008'" +
+                                                        ((strAPQry1 = GetReturnQry("2008", true, 0)) != "" ? " And " + strAPQry1 : "") + "  And nCodeNo=" + Program.nCodeNo + " and nOfficeID=" +
                                 Program.nOfficeID + " Group By nErnCap", "Data");
                                 if (dtAmt.Rows.Count > 0)
                                 {
@@ -428,8 +428,8 @@ namespace CYLAVIK.Forms
                             }
                             else
                             {
-                                DataTable dtAmt = Con.Execute("SELECT count(*) as nINs, Sum(nClaDur) As Paid,nErnCap FROM tblitccgason Where nFinyear='2008' And " +
-                                                 GetReturnQry("2008", true, 0) + "  And nCodeNo=" + Program.nCodeNo + " and nOfficeID=" +
+                                DataTable dtAmt = Con.Execute("SELECT count(*) as nINs, Sum(nClaDur) As Paid,nErnCap FROM tblitccgason Where nFinyear='2008'" +
+                                                 ((strAPQry1 = GetReturnQry("2008", true, 0)) != "" ? " And " + strAPQry1 : "") + "  And nCodeNo=" + Program.nCodeNo + " and nOfficeID=" +
                                 Program.nOfficeID + " Group By nErnCap ", "Data");
                                 if (dtAmt.Rows.Count > 0)
                                 {
