@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace CYLAVIK.Forms
@@ -23,16 +24,19 @@ namespace CYLAVIK.Forms
             TxtPaid = new KDKText[] { TxtCrdPre, TxtCrdAdj, TxtCrdUPTTAct, TxtCrdUS41, TxtCrdUS15, TxtPayTaxSourse, TxtPayXXVIB, TxtPayInsSch, TxtPayOther };
         }
 
-        private string WhereString()
+        private const string WhereString = " Where nCodeNo = ? and nFinYear = ? and nPeriod = ? and nReturnID = ? and nOfficeID = ?";
+
+        // The values of WhereString's placeholders: the current return.
+        private static object[] Keys()
         {
-            return " Where nCodeNo = " + Program.nCodeNo + " and nFinYear = '" + Program.cFinYear + "' and nPeriod = " + Program.nPeriod + " and nReturnID = " + Program.nReturnID + " and nOfficeID = " + Program.nOfficeID;
+            return new object[] { Program.nCodeNo, Program.cFinYear, Program.nPeriod, Program.nReturnID, Program.nOfficeID };
         }
 
         private void FrmComputationOfTax_Load(object sender, EventArgs e)
         {
             this.BackColor = SystemColors.GradientInactiveCaption;
             DbConnection Con = new DbConnection();
-            DataTable dt = Con.Execute("Select * from tbltaxpaycredit" + WhereString(), "DATA");
+            DataTable dt = Con.Execute("Select * from tbltaxpaycredit" + WhereString, "DATA", Keys());
             for (int i = 0; i < Cols.Length; i++)
                 TxtPaid[i].Text = dt.Rows.Count > 0 ? dt.Rows[0][Cols[i]].ToString() : "0";
         }
@@ -83,21 +87,23 @@ namespace CYLAVIK.Forms
             if (!Program.CheckLock())
                 return;
             DbConnection Con = new DbConnection();
-            string cCols = "", cVals = "", cSet = "";
+            string cCols = "", cMarks = "", cSet = "";
+            object[] Vals = new object[Cols.Length];
             for (int i = 0; i < Cols.Length; i++)
             {
                 cCols += "," + Cols[i];
-                cVals += "," + ClsCommon.val(TxtPaid[i].Text);
-                cSet += (cSet == "" ? "" : ",") + Cols[i] + "=" + ClsCommon.val(TxtPaid[i].Text);
+                cMarks += ",?";
+                cSet += (cSet == "" ? "" : ",") + Cols[i] + "=?";
+                Vals[i] = ClsCommon.val(TxtPaid[i].Text);
             }
-            if (Con.Execute("Select nCodeNo from tbltaxpaycredit" + WhereString(), "DATA").Rows.Count == 0)
+            if (Con.Execute("Select nCodeNo from tbltaxpaycredit" + WhereString, "DATA", Keys()).Rows.Count == 0)
             {
-                Con.Execute("INSERT INTO tbltaxpaycredit (nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID" + cCols + ") values (" + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + "," + Program.nReturnID + "," + Program.nOfficeID + cVals + ")");
+                Con.Execute("INSERT INTO tbltaxpaycredit (nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID" + cCols + ") values (?,?,?,?,?" + cMarks + ")", Keys().Concat(Vals).ToArray());
                 MessageBox.Show("Save Successfully  !  ", "CylaVik", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
-                Con.Execute("update tbltaxpaycredit set " + cSet + WhereString());
+                Con.Execute("update tbltaxpaycredit set " + cSet + WhereString, Vals.Concat(Keys()).ToArray());
                 MessageBox.Show("Update Successfully  !  ", "CylaVik", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             Total();

@@ -21,11 +21,6 @@ namespace CYLAVIK.Forms
             InitializeComponent();
         }
 
-        private static string SqlText(object value)
-        {
-            return Convert.ToString(value).Replace("\\", "\\\\").Replace("'", "''");
-        }
-
         private void FrmDetailOfEntrytax_Load(object sender, EventArgs e)
         {
             this.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
@@ -36,14 +31,14 @@ namespace CYLAVIK.Forms
             cmbPeriod.Items.Insert(2, "Annual");
             if (vType == "ETax")
             {
-                DataTable dt = Con.Execute("Select * From tblEntryTaxDetail Where nCodeNo=" + Program.nCodeNo + " and nFinYear='" + Program.cFinYear + "'", "tblEntryTaxDetail");
+                DataTable dt = Con.Execute("Select * From tblEntryTaxDetail Where nCodeNo = ? and nFinYear = ?", "tblEntryTaxDetail", new object[] { Program.nCodeNo, Program.cFinYear });
                 if (dt.Rows.Count > 0)
                 {
                     TxtName1.Text = dt.Rows[0]["cName1"].ToString();
                     TxtName2.Text = dt.Rows[0]["cName2"].ToString();
                     TxtName3.Text = dt.Rows[0]["cName3"].ToString();
                 }
-                dt = Con.Execute("Select nRPeriod, nPeriod From tblRPEntryTax Where nCodeNo=" + Program.nCodeNo + " and nFinYear='" + Program.cFinYear + "' order by nPeriod", "tblRPEntryTax");
+                dt = Con.Execute("Select nRPeriod, nPeriod From tblRPEntryTax Where nCodeNo = ? and nFinYear = ? order by nPeriod", "tblRPEntryTax", new object[] { Program.nCodeNo, Program.cFinYear });
                 cmbPeriod.SelectedIndex = dt.Rows.Count > 0 ? Convert.ToInt32(dt.Rows[0]["nRPeriod"]) : 0;
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
@@ -56,7 +51,7 @@ namespace CYLAVIK.Forms
             }
             else
             {
-                DataTable dt = Con.Execute("Select distinct cName,nPeriod from tblrpentrytax left join tbllistfill on nPeriod=nID and cType='Period' where nCodeNo=" + Program.nCodeNo + " and nFinYear ='" + Program.cFinYear + "' order by nPeriod", "Period");
+                DataTable dt = Con.Execute("Select distinct cName,nPeriod from tblrpentrytax left join tbllistfill on nPeriod=nID and cType='Period' where nCodeNo = ? and nFinYear = ? order by nPeriod", "Period", new object[] { Program.nCodeNo, Program.cFinYear });
                 CmbSPeriod.DataSource = dt;
                 CmbSPeriod.ValueMember = "nPeriod";
                 CmbSPeriod.DisplayMember = "cName";
@@ -86,11 +81,11 @@ namespace CYLAVIK.Forms
                 ChkPeriods.Focus();
                 return;
             }
-            Con.Execute("Delete From tblEntryTaxDetail Where nCodeNo=" + Program.nCodeNo + " and nFinYear='" + Program.cFinYear + "'");
-            Con.Execute("Insert into tblEntryTaxDetail (nCodeNo,nFinYear,cName1,cName2,cName3) values (" + Program.nCodeNo + ",'" + Program.cFinYear + "','" + SqlText(TxtName1.Text) + "','" + SqlText(TxtName2.Text) + "','" + SqlText(TxtName3.Text) + "')");
-            Con.Execute("Delete From tblRPEntryTax Where nCodeNo=" + Program.nCodeNo + " and nFinYear='" + Program.cFinYear + "'");
+            Con.Execute("Delete From tblEntryTaxDetail Where nCodeNo = ? and nFinYear = ?", new object[] { Program.nCodeNo, Program.cFinYear });
+            Con.Execute("Insert into tblEntryTaxDetail (nCodeNo,nFinYear,cName1,cName2,cName3) values (?,?,?,?,?)", new object[] { Program.nCodeNo, Program.cFinYear, TxtName1.Text, TxtName2.Text, TxtName3.Text });
+            Con.Execute("Delete From tblRPEntryTax Where nCodeNo = ? and nFinYear = ?", new object[] { Program.nCodeNo, Program.cFinYear });
             foreach (DataRowView Row in ChkPeriods.CheckedItems)
-                Con.Execute("Insert into tblRPEntryTax (nCodeNo,nFinYear,nRPeriod,nPeriod) values (" + Program.nCodeNo + ",'" + Program.cFinYear + "'," + cmbPeriod.SelectedIndex + "," + Row["nID"] + ")");
+                Con.Execute("Insert into tblRPEntryTax (nCodeNo,nFinYear,nRPeriod,nPeriod) values (?,?,?,?)", new object[] { Program.nCodeNo, Program.cFinYear, cmbPeriod.SelectedIndex, Row["nID"] });
             MessageBox.Show("Record Saved Successfully", "CYLAVIK", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 

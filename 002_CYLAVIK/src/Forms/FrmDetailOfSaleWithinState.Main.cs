@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace CYLAVIK.Forms
@@ -15,6 +16,14 @@ namespace CYLAVIK.Forms
         private string nMaxid = "";
         private bool CFlag = false;
         private long nRecid = 0L;
+        // The current record of the current return, nRecid first (see RecKeys).
+        private const string RecWhere = " Where nRecID = ? and nCodeNo = ? and nFinYear = ? and nPeriod = ? and nReturnID = ? and nOfficeID = ?";
+
+        // The values of RecWhere's placeholders, after any values of First.
+        private object[] RecKeys(params object[] First)
+        {
+            return First.Concat(new object[] { nRecid, Program.nCodeNo, Program.cFinYear, Program.nPeriod, Program.nReturnID, Program.nOfficeID }).ToArray();
+        }
 
         public FrmDetailOfSaleWithinState()
         {
@@ -72,14 +81,14 @@ namespace CYLAVIK.Forms
         private void FillCmbFromDatabase()
         {
             DataTable dtbl = new DataTable();
-            dtbl = Con.Execute("Select cName  as `Name` ,nRecID from tblcustomer Where nCodeno =" + Program.nCodeNo + " and cType ='CUST' ", "tblcustomer");
+            dtbl = Con.Execute("Select cName  as `Name` ,nRecID from tblcustomer Where nCodeno = ? and cType ='CUST' ", "tblcustomer", new object[] { Program.nCodeNo });
             CmbNamePurchaser.DataSource = dtbl;
             CmbNamePurchaser.DisplayMember = "Name";
             CmbNamePurchaser.ValueMember = "nRecID";
             dtbl = Con.Execute("select Concat('( ', GI.cRate,'+',GI.cAddRate, ' )',TP.cName) as `CNAME`, GI.nRecID as `cCommID` From " +
                                " tblcommoditydetails GI Inner join tblcommoditymaster TP " +
-                               " on GI.cCommID = TP.nRecID where nCodeNo = '" + Program.nCodeNo + "'" +
-                               "and nFinYear = '" + Program.cFinYear + "' and nReturnID=" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " ", "DATA");
+                               " on GI.cCommID = TP.nRecID where nCodeNo = ? and nFinYear = ? and nReturnID = ? and nPeriod = ?", "DATA",
+                               new object[] { Program.nCodeNo, Program.cFinYear, Program.nReturnID, Program.nPeriod });
             CmbNameofCommodity.DataSource = dtbl;
             CmbNameofCommodity.DisplayMember = "CNAME";
             CmbNameofCommodity.ValueMember = "cCommID";
@@ -212,7 +221,8 @@ namespace CYLAVIK.Forms
             DataTable ds = new DataTable();
             GrdPurFromDealer.RowHeadersVisible = false;
             GrdPurFromDealer.ColumnHeadersVisible = true;
-            string cWhere = " Where SAL.nCodeNo=" + Program.nCodeNo + " and SAL.nFinYear='" + Program.cFinYear + "' and SAL.nPeriod =" + Program.nPeriod + " and SAL.nReturnID=" + Program.nReturnID + " and SAL.nOfficeID = " + Program.nOfficeID;
+            string cWhere = " Where SAL.nCodeNo = ? and SAL.nFinYear = ? and SAL.nPeriod = ? and SAL.nReturnID = ? and SAL.nOfficeID = ?";
+            object[] Keys = { Program.nCodeNo, Program.cFinYear, Program.nPeriod, Program.nReturnID, Program.nOfficeID };
             string cFrom = " From tblsalestatedetails as SAL left join tblcommoditydetails as `COM` ON COM.nRecID=SAL.nCommID left join tblcommoditymaster as `MAS` on MAS.nRecID=COM.cCommID left join tblcustomer as Cust ON SAL.nCustomerID=Cust.nRecID";
             string cTax = "round(.000001+if(SAL.nWTIncluded=1,(nTaxableAmt*COM.cRate/(100+COM.cRate+COM.cAddRate)),nTaxableAmt*COM.cRate/100),2)";
             string cAddTax = "round(.000001+if(SAL.nWTIncluded=1,(nTaxableAmt*COM.cAddRate/(100+COM.cRate+COM.cAddRate)),nTaxableAmt*COM.cAddRate/100),2)";
@@ -222,11 +232,12 @@ namespace CYLAVIK.Forms
             {
                 if (SFrom == "") SFrom = "0000000000";
                 if (STO == "") STO = "9999999999";
-                string cDate = " and concat(right(cInvoiceDate,4),mid(cInvoiceDate,4,2),left(cInvoiceDate,2)) between '" + SqlText(SFrom.Substring(6, 4) + SFrom.Substring(3, 2) + SFrom.Substring(0, 2)) + "' and '" + SqlText(STO.Substring(6, 4) + STO.Substring(3, 2) + STO.Substring(0, 2)) + "'";
-                ds = Con.Execute(cRows + cFrom + cWhere + cDate + cTotal + cFrom + cWhere + cDate + " order By 1", "tblsalestatedetails");
+                string cDate = " and concat(right(cInvoiceDate,4),mid(cInvoiceDate,4,2),left(cInvoiceDate,2)) between ? and ?";
+                object[] Dated = Keys.Concat(new object[] { SFrom.Substring(6, 4) + SFrom.Substring(3, 2) + SFrom.Substring(0, 2), STO.Substring(6, 4) + STO.Substring(3, 2) + STO.Substring(0, 2) }).ToArray();
+                ds = Con.Execute(cRows + cFrom + cWhere + cDate + cTotal + cFrom + cWhere + cDate + " order By 1", "tblsalestatedetails", Dated.Concat(Dated).ToArray());
             }
             if (ds.Rows.Count == 0)
-                ds = Con.Execute(cRows + cFrom + cWhere + cTotal + cFrom + cWhere + " order By 1", "tblsalestatedetails");
+                ds = Con.Execute(cRows + cFrom + cWhere + cTotal + cFrom + cWhere + " order By 1", "tblsalestatedetails", Keys.Concat(Keys).ToArray());
             GrdPurFromDealer.DataSource = ds;
             GrdPurFromDealer.Columns[0].Visible = false;
             for (int i = 1; i < GrdPurFromDealer.Columns.Count; i++)
@@ -258,7 +269,7 @@ namespace CYLAVIK.Forms
 
         private void GetdataFromGrid()
         {
-            DataTable dtSel = Con.Execute("Select * From tblsalestatedetails Where nRecID=" + nRecid + " and nCodeNo=" + Program.nCodeNo + " and nFinYear='" + Program.cFinYear + "' and nPeriod=" + Program.nPeriod + " and nReturnID=" + Program.nReturnID + " and nOfficeID=" + Program.nOfficeID, "tblsalestatedetails");
+            DataTable dtSel = Con.Execute("Select * From tblsalestatedetails" + RecWhere, "tblsalestatedetails", RecKeys());
             if (dtSel.Rows.Count > 0)
             {
                 CmbNameofCommodity.SelectedValue = dtSel.Rows[0]["nCommID"];
@@ -267,7 +278,7 @@ namespace CYLAVIK.Forms
                 CmbTypeofGoods.Text = dtSel.Rows[0]["cGoodsType"].ToString();
                 CmbTypeofDealer.Text = dtSel.Rows[0]["cDealerType"].ToString();
                 CmbNamePurchaser.SelectedValue = dtSel.Rows[0]["nCustomerID"];
-                TxtTIN.Text = Con.ExecuteResult("Select cTIN From tblcustomer Where nCodeno =" + Program.nCodeNo + " and nRecid =" + dtSel.Rows[0]["nCustomerID"] + " and cType='CUST'");
+                TxtTIN.Text = Con.ExecuteResult("Select cTIN From tblcustomer Where nCodeno = ? and nRecid = ? and cType='CUST'", new object[] { Program.nCodeNo, dtSel.Rows[0]["nCustomerID"] });
                 CmbTypeSale.Text = dtSel.Rows[0]["cSaleType"].ToString();
                 TxtCerNo.Text = dtSel.Rows[0]["cCertificateNo"].ToString();
                 TxtInvoiceNo.Text = dtSel.Rows[0]["cInvoiceNo"].ToString();
@@ -317,18 +328,18 @@ namespace CYLAVIK.Forms
         private void CmbNamePurchaser_Leave(object sender, EventArgs e)
         {
             if (CmbNamePurchaser.SelectedIndex >= 0)
-                TxtTIN.Text = Con.ExecuteResult("Select cTIN From tblcustomer where nCodeno =" + Program.nCodeNo + " and nrecId =" + CmbNamePurchaser.SelectedValue + " and cType='CUST'");
+                TxtTIN.Text = Con.ExecuteResult("Select cTIN From tblcustomer where nCodeno = ? and nrecId = ? and cType='CUST'", new object[] { Program.nCodeNo, CmbNamePurchaser.SelectedValue });
         }
 
         private void FillDataInListFill(string TextName)
         {
             if ((CmbUnits.Text ?? "") != "")
             {
-                DataTable ds = Con.Execute("Select cName from tblListFill where cType = 'Units' and cName = '" + SqlText(TextName) + "'", "tblListFill");
+                DataTable ds = Con.Execute("Select cName from tblListFill where cType = 'Units' and cName = ?", "tblListFill", new object[] { TextName });
                 if (ds.Rows.Count == 0)
                 {
                     nMaxid = Con.ExecuteResult("select ifnull(Max(nID),0)+1 from tbllistfill where cType='Units' and nId>0   ");
-                    Con.Execute("INSERT INTO  tblListFill(cType,nID,cName) values ( 'Units'," + nMaxid + ",'" + SqlText(TextName) + "')");
+                    Con.Execute("INSERT INTO  tblListFill(cType,nID,cName) values ( 'Units',?,?)", new object[] { nMaxid, TextName });
                 }
             }
         }
@@ -342,7 +353,8 @@ namespace CYLAVIK.Forms
                 Calculation();
                 nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblsalestatedetails ");
                 FillDataInListFill(CmbUnits.Text);
-                Con.Execute("INSERT INTO  tblsalestatedetails ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , nCustomerID , cInvoiceNo , cInvoiceDate , nQty , nGAmount , nTaxableAmt , nRate , nWTIncluded , nAnyOtherRed,cSaleType,cCertificateNo,cUnit,nTaxCollected) values ('" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + " ," + CmbNameofCommodity.SelectedValue + ",'" + SqlText(CmbTypeofGoods.Text) + "','" + SqlText(CmbTypeofDealer.Text) + "'," + CmbNamePurchaser.SelectedValue + ",'" + SqlText(TxtInvoiceNo.Text) + "','" + SqlText(TxtInvoiceDate.Text) + "','" + SqlText(TxtMQW.Text) + "'," + ClsCommon.val(TxtGrossAmt.Text) + "," + ClsCommon.val(TxtTaxableAmt.Text) + "," + ClsCommon.val(TxtTaxRate.Text) + "," + ClsCommon.val(CmbWhetherTax.SelectedValue + "") + "," + ClsCommon.val(TxtAnyOtherRed.Text) + ",'" + SqlText(CmbTypeSale.Text) + "','" + SqlText(TxtCerNo.Text) + "','" + SqlText(CmbUnits.Text) + "'," + ClsCommon.val(TxtTaxCollected.Text) + ")");
+                Con.Execute("INSERT INTO  tblsalestatedetails ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , nCustomerID , cInvoiceNo , cInvoiceDate , nQty , nGAmount , nTaxableAmt , nRate , nWTIncluded , nAnyOtherRed,cSaleType,cCertificateNo,cUnit,nTaxCollected) values (?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)",
+                    new object[] { nMaxid, Program.nCodeNo, Program.cFinYear, Program.nPeriod, Program.nReturnID, Program.nOfficeID, CmbNameofCommodity.SelectedValue, CmbTypeofGoods.Text, CmbTypeofDealer.Text, CmbNamePurchaser.SelectedValue, TxtInvoiceNo.Text, TxtInvoiceDate.Text, TxtMQW.Text, ClsCommon.val(TxtGrossAmt.Text), ClsCommon.val(TxtTaxableAmt.Text), ClsCommon.val(TxtTaxRate.Text), ClsCommon.val(CmbWhetherTax.SelectedValue + ""), ClsCommon.val(TxtAnyOtherRed.Text), CmbTypeSale.Text, TxtCerNo.Text, CmbUnits.Text, ClsCommon.val(TxtTaxCollected.Text) });
                 FillGrid(TxtFrom.Text, TxtTo.Text);
             }
             else
@@ -366,7 +378,8 @@ namespace CYLAVIK.Forms
                 if (!Validation()) return;
                 Calculation();
                 FillDataInListFill(CmbUnits.Text);
-                Con.Execute("UPDATE tblsalestatedetails SET nCommID=" + CmbNameofCommodity.SelectedValue + ",cGoodsType='" + SqlText(CmbTypeofGoods.Text) + "',cDealerType='" + SqlText(CmbTypeofDealer.Text) + "',nCustomerID=" + CmbNamePurchaser.SelectedValue + ",cInvoiceNo='" + SqlText(TxtInvoiceNo.Text) + "',cInvoiceDate='" + SqlText(TxtInvoiceDate.Text) + "',nQty='" + SqlText(TxtMQW.Text) + "',nGAmount=" + ClsCommon.val(TxtGrossAmt.Text) + ",nTaxableAmt=" + ClsCommon.val(TxtTaxableAmt.Text) + ",nRate=" + ClsCommon.val(TxtTaxRate.Text) + ",nWTIncluded=" + ClsCommon.val(CmbWhetherTax.SelectedValue + "") + ",nAnyOtherRed=" + ClsCommon.val(TxtAnyOtherRed.Text) + ",cSaleType='" + SqlText(CmbTypeSale.Text) + "',cCertificateNo='" + SqlText(TxtCerNo.Text) + "',cUnit='" + SqlText(CmbUnits.Text) + "',nTaxCollected=" + ClsCommon.val(TxtTaxCollected.Text) + " Where nRecID=" + nRecid + " and nCodeNo=" + Program.nCodeNo + " and nFinYear='" + Program.cFinYear + "' and nPeriod=" + Program.nPeriod + " and nReturnID=" + Program.nReturnID + " and nOfficeID=" + Program.nOfficeID);
+                Con.Execute("UPDATE tblsalestatedetails SET nCommID = ?, cGoodsType = ?, cDealerType = ?, nCustomerID = ?, cInvoiceNo = ?, cInvoiceDate = ?, nQty = ?, nGAmount = ?, nTaxableAmt = ?, nRate = ?, nWTIncluded = ?, nAnyOtherRed = ?, cSaleType = ?, cCertificateNo = ?, cUnit = ?, nTaxCollected = ?" + RecWhere,
+                    RecKeys(CmbNameofCommodity.SelectedValue, CmbTypeofGoods.Text, CmbTypeofDealer.Text, CmbNamePurchaser.SelectedValue, TxtInvoiceNo.Text, TxtInvoiceDate.Text, TxtMQW.Text, ClsCommon.val(TxtGrossAmt.Text), ClsCommon.val(TxtTaxableAmt.Text), ClsCommon.val(TxtTaxRate.Text), ClsCommon.val(CmbWhetherTax.SelectedValue + ""), ClsCommon.val(TxtAnyOtherRed.Text), CmbTypeSale.Text, TxtCerNo.Text, CmbUnits.Text, ClsCommon.val(TxtTaxCollected.Text)));
                 COMBOBIND();
                 FillGrid(TxtFrom.Text, TxtTo.Text);
             }
@@ -377,7 +390,7 @@ namespace CYLAVIK.Forms
         {
             if (MessageBox.Show("Are You Sure,You want to Delete Current Record", "CylaVik", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk).ToString() == "Yes")
             {
-                Con.Execute("Delete From tblsalestatedetails Where nRecID=" + nRecid + " and nCodeNo=" + Program.nCodeNo + " and nFinYear='" + Program.cFinYear + "' and nPeriod=" + Program.nPeriod + " and nReturnID=" + Program.nReturnID + " and nOfficeID=" + Program.nOfficeID);
+                Con.Execute("Delete From tblsalestatedetails" + RecWhere, RecKeys());
                 FillGrid(TxtFrom.Text, TxtTo.Text);
             }
             ClearData();

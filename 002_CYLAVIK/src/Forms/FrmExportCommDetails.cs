@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace CYLAVIK.Forms
@@ -21,11 +22,6 @@ namespace CYLAVIK.Forms
             InitializeComponent();
         }
 
-        private static string SqlText(object value)
-        {
-            return Convert.ToString(value).Replace("\\", "\\\\").Replace("'", "''");
-        }
-
         private string TableName { get { return FType == "FRMC" ? "TblCFormAgE1E2" : "TblExporteCommDetail"; } }
 
         private int RecID
@@ -34,9 +30,12 @@ namespace CYLAVIK.Forms
             set { if (FType == "FRMC") FrmDetailOfInterstatePurchase.cRecoIDC = value; else FrmDetailOfInterstatePurchase.cRecoIDE = value; }
         }
 
-        private string PeriodWhere()
+        private const string PeriodWhere = " nCodeNo = ? and nFinYear = ? and nPeriod = ? and nReturnID = ? and nOfficeID = ?";
+
+        // The values of the placeholders: First, then PeriodWhere's (the current return).
+        private static object[] Keys(params object[] First)
         {
-            return " nCodeNo = " + Program.nCodeNo + " and nFinYear ='" + Program.cFinYear + "' and nPeriod =" + Program.nPeriod + " and nReturnID = " + Program.nReturnID + " and nOfficeID = " + Program.nOfficeID;
+            return First.Concat(new object[] { Program.nCodeNo, Program.cFinYear, Program.nPeriod, Program.nReturnID, Program.nOfficeID }).ToArray();
         }
 
         private void FrmExportCommDetails_Load(object sender, EventArgs e)
@@ -44,7 +43,7 @@ namespace CYLAVIK.Forms
             this.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
             GrpExport.Visible = (FType != "FRMC");
             GrpCForm.Visible = (FType == "FRMC");
-            DataTable dt = Con.Execute("select Concat('( ', GI.cRate,'+',GI.cAddRate, ' )',TP.cName) as `CNAME`, GI.nRecID as `cCommID` From tblcommoditydetails GI Inner join tblcommoditymaster TP on GI.cCommID = TP.nRecID where nCodeNo = '" + Program.nCodeNo + "' and nFinYear = '" + Program.cFinYear + "' and nReturnID=" + Program.nReturnID + " and nPeriod =" + Program.nPeriod, "DATA");
+            DataTable dt = Con.Execute("select Concat('( ', GI.cRate,'+',GI.cAddRate, ' )',TP.cName) as `CNAME`, GI.nRecID as `cCommID` From tblcommoditydetails GI Inner join tblcommoditymaster TP on GI.cCommID = TP.nRecID where nCodeNo = ? and nFinYear = ? and nReturnID = ? and nPeriod = ?", "DATA", new object[] { Program.nCodeNo, Program.cFinYear, Program.nReturnID, Program.nPeriod });
             CmbCommodity.DataSource = dt;
             CmbCommodity.DisplayMember = "CNAME";
             CmbCommodity.ValueMember = "cCommID";
@@ -53,10 +52,10 @@ namespace CYLAVIK.Forms
             CmbState.DisplayMember = "Name";
             CmbState.ValueMember = "Name";
             CmbState.SelectedIndex = -1;
-            TxtTIN.Text = Con.ExecuteResult("Select cTIN From tblcustomer where nCodeno =" + Program.nCodeNo + " and nRecID =" + PURSPID + " and cType='SUPP'");
+            TxtTIN.Text = Con.ExecuteResult("Select cTIN From tblcustomer where nCodeno = ? and nRecID = ? and cType='SUPP'", new object[] { Program.nCodeNo, PURSPID });
             if (RecID > 0)
             {
-                dt = Con.Execute("Select * From " + TableName + " Where nRecID=" + RecID + " and " + PeriodWhere(), "DATA");
+                dt = Con.Execute("Select * From " + TableName + " Where nRecID = ? and" + PeriodWhere, "DATA", Keys(RecID));
                 if (dt.Rows.Count > 0)
                 {
                     TxtTIN.Text = dt.Rows[0]["cTIN"].ToString();
@@ -91,18 +90,22 @@ namespace CYLAVIK.Forms
                 TxtCFormNo.Focus();
                 return;
             }
-            if (RecID <= 0 || Con.ExecuteResult("Select nRecID From " + TableName + " Where nRecID=" + RecID + " and " + PeriodWhere()) == "")
+            if (RecID <= 0 || Con.ExecuteResult("Select nRecID From " + TableName + " Where nRecID = ? and" + PeriodWhere, Keys(RecID)) == "")
             {
                 RecID = Convert.ToInt32(Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) From " + TableName));
                 if (FType == "FRMC")
-                    Con.Execute("insert into TblCFormAgE1E2 (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nSallerID,cTIN,cSlNoofCFornRec,cDate,cSateName,nStatusTaxLiID) values (" + RecID + "," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + "," + Program.nReturnID + "," + Program.nOfficeID + "," + PURSPID + ",'" + SqlText(TxtTIN.Text) + "','" + SqlText(TxtCFormNo.Text) + "','" + SqlText(TxtCFormDate.Text) + "','" + SqlText(CmbState.Text) + "',0)");
+                    Con.Execute("insert into TblCFormAgE1E2 (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nSallerID,cTIN,cSlNoofCFornRec,cDate,cSateName,nStatusTaxLiID) values (?,?,?,?,?,?,?,?,?,?,?,0)",
+                        new object[] { RecID, Program.nCodeNo, Program.cFinYear, Program.nPeriod, Program.nReturnID, Program.nOfficeID, PURSPID, TxtTIN.Text, TxtCFormNo.Text, TxtCFormDate.Text, CmbState.Text });
                 else
-                    Con.Execute("insert into TblExporteCommDetail (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nSallerID,cTIN,nCommID,cMesQtyWe,cUnitExpCom,nAmount) values (" + RecID + "," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + "," + Program.nReturnID + "," + Program.nOfficeID + "," + PURSPID + ",'" + SqlText(TxtTIN.Text) + "'," + ClsCommon.val(CmbCommodity.SelectedValue + "") + ",'" + SqlText(TxtQty.Text) + "','" + SqlText(TxtUnit.Text) + "'," + ClsCommon.val(TxtAmount.Text) + ")");
+                    Con.Execute("insert into TblExporteCommDetail (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nSallerID,cTIN,nCommID,cMesQtyWe,cUnitExpCom,nAmount) values (?,?,?,?,?,?,?,?,?,?,?,?)",
+                        new object[] { RecID, Program.nCodeNo, Program.cFinYear, Program.nPeriod, Program.nReturnID, Program.nOfficeID, PURSPID, TxtTIN.Text, ClsCommon.val(CmbCommodity.SelectedValue + ""), TxtQty.Text, TxtUnit.Text, ClsCommon.val(TxtAmount.Text) });
             }
             else if (FType == "FRMC")
-                Con.Execute("Update TblCFormAgE1E2 set nSallerID=" + PURSPID + ",cTIN='" + SqlText(TxtTIN.Text) + "',cSlNoofCFornRec='" + SqlText(TxtCFormNo.Text) + "',cDate='" + SqlText(TxtCFormDate.Text) + "',cSateName='" + SqlText(CmbState.Text) + "' Where nRecID=" + RecID + " and " + PeriodWhere());
+                Con.Execute("Update TblCFormAgE1E2 set nSallerID = ?, cTIN = ?, cSlNoofCFornRec = ?, cDate = ?, cSateName = ? Where nRecID = ? and" + PeriodWhere,
+                    Keys(PURSPID, TxtTIN.Text, TxtCFormNo.Text, TxtCFormDate.Text, CmbState.Text, RecID));
             else
-                Con.Execute("Update TblExporteCommDetail set nSallerID=" + PURSPID + ",cTIN='" + SqlText(TxtTIN.Text) + "',nCommID=" + ClsCommon.val(CmbCommodity.SelectedValue + "") + ",cMesQtyWe='" + SqlText(TxtQty.Text) + "',cUnitExpCom='" + SqlText(TxtUnit.Text) + "',nAmount=" + ClsCommon.val(TxtAmount.Text) + " Where nRecID=" + RecID + " and " + PeriodWhere());
+                Con.Execute("Update TblExporteCommDetail set nSallerID = ?, cTIN = ?, nCommID = ?, cMesQtyWe = ?, cUnitExpCom = ?, nAmount = ? Where nRecID = ? and" + PeriodWhere,
+                    Keys(PURSPID, TxtTIN.Text, ClsCommon.val(CmbCommodity.SelectedValue + ""), TxtQty.Text, TxtUnit.Text, ClsCommon.val(TxtAmount.Text), RecID));
             this.Close();
         }
 

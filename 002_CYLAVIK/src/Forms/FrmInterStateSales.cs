@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace CYLAVIK.Forms
@@ -19,6 +20,7 @@ namespace CYLAVIK.Forms
             { "nUFormH", "nRUnderH", "nNUnderH" }, { "nUFormI", "nRUnderI", "nNUnderI" }, { "nUFormF", "nRUnderF", "nNUnderF" },
             { "nS56CEI", "nRUSCEI", "nNUSCEI" }, { "nS56CEII", "nRUSCEII", "nNUSCEII" }, { "nGEXUPAC", "nREXUPAC", "nNEXUPAC" } };
         private KDKText[,] Txt;
+        private const string cWhere = " Where nCodeNo = ? and nFinYear = ? and nPeriod = ? and nReturnID = ? and nOfficeID = ?";
 
         public FrmInterStateSales()
         {
@@ -45,11 +47,17 @@ namespace CYLAVIK.Forms
         private void FillData()
         {
             DbConnection Con = new DbConnection();
-            DataTable dt = Con.Execute("Select * from tblinterstatesales where nCodeNo = " + Program.nCodeNo + " and nFinYear = '" + Program.cFinYear + "' and nPeriod = " + Program.nPeriod + " and nReturnID = " + Program.nReturnID + " and nOfficeID = " + Program.nOfficeID, "List");
+            DataTable dt = Con.Execute("Select * from tblinterstatesales" + cWhere, "List", Keys());
             for (int i = 0; i < Cols.GetLength(0); i++)
                 for (int j = 0; j < 3; j++)
                     Txt[i, j].Text = dt.Rows.Count > 0 ? dt.Rows[0][Cols[i, j]].ToString() : "0";
             Total();
+        }
+
+        // The values of cWhere's placeholders: the current return.
+        private static object[] Keys()
+        {
+            return new object[] { Program.nCodeNo, Program.cFinYear, Program.nPeriod, Program.nReturnID, Program.nOfficeID };
         }
 
         private void Calculation()
@@ -86,23 +94,24 @@ namespace CYLAVIK.Forms
                 return;
             Calculation();
             DbConnection Con = new DbConnection();
-            string cWhere = " Where nCodeNo = " + Program.nCodeNo + " and nFinYear = '" + Program.cFinYear + "' and nPeriod = " + Program.nPeriod + " and nReturnID = " + Program.nReturnID + " and nOfficeID = " + Program.nOfficeID;
-            string cCols = "", cVals = "", cSet = "";
+            string cCols = "", cMarks = "", cSet = "";
+            object[] Vals = new object[Txt.Length];
             for (int i = 0; i < Cols.GetLength(0); i++)
                 for (int j = 0; j < 3; j++)
                 {
                     cCols += "," + Cols[i, j];
-                    cVals += "," + ClsCommon.val(Txt[i, j].Text);
-                    cSet += (cSet == "" ? "" : ",") + Cols[i, j] + "=" + ClsCommon.val(Txt[i, j].Text);
+                    cMarks += ",?";
+                    cSet += (cSet == "" ? "" : ",") + Cols[i, j] + "=?";
+                    Vals[i * 3 + j] = ClsCommon.val(Txt[i, j].Text);
                 }
-            if (Con.Execute("Select nCodeNo from tblinterstatesales" + cWhere, "DATA").Rows.Count == 0)
+            if (Con.Execute("Select nCodeNo from tblinterstatesales" + cWhere, "DATA", Keys()).Rows.Count == 0)
             {
-                Con.Execute("INSERT INTO tblinterstatesales (nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID" + cCols + ") values (" + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + "," + Program.nReturnID + "," + Program.nOfficeID + cVals + ")");
+                Con.Execute("INSERT INTO tblinterstatesales (nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID" + cCols + ") values (?,?,?,?,?" + cMarks + ")", Keys().Concat(Vals).ToArray());
                 MessageBox.Show("Save Successfully  !  ", "CylaVik", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
-                Con.Execute("update tblinterstatesales set " + cSet + cWhere);
+                Con.Execute("update tblinterstatesales set " + cSet + cWhere, Vals.Concat(Keys()).ToArray());
                 MessageBox.Show("Update Successfully  !  ", "CylaVik", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace CYLAVIK.Forms
@@ -22,20 +23,18 @@ namespace CYLAVIK.Forms
             InitializeComponent();
         }
 
-        private static string SqlText(object value)
-        {
-            return Convert.ToString(value).Replace("\\", "\\\\").Replace("'", "''");
-        }
-
         private int RecID
         {
             get { return FType == "STATETO" ? FrmDetailOfInterstatePurchase.cRecoIDTo : FrmDetailOfInterstatePurchase.cRecoIDFrom; }
             set { if (FType == "STATETO") FrmDetailOfInterstatePurchase.cRecoIDTo = value; else FrmDetailOfInterstatePurchase.cRecoIDFrom = value; }
         }
 
-        private string PeriodWhere()
+        private const string PeriodWhere = " nCodeNo = ? and nFinYear = ? and nPeriod = ? and nReturnID = ? and nOfficeID = ?";
+
+        // The values of the placeholders: First, then PeriodWhere's (the current return).
+        private static object[] Keys(params object[] First)
         {
-            return " nCodeNo = " + Program.nCodeNo + " and nFinYear ='" + Program.cFinYear + "' and nPeriod =" + Program.nPeriod + " and nReturnID = " + Program.nReturnID + " and nOfficeID = " + Program.nOfficeID;
+            return First.Concat(new object[] { Program.nCodeNo, Program.cFinYear, Program.nPeriod, Program.nReturnID, Program.nOfficeID }).ToArray();
         }
 
         private void FrmStateFromMovementofGoodsComExP_Load(object sender, EventArgs e)
@@ -47,10 +46,10 @@ namespace CYLAVIK.Forms
             CmbState.ValueMember = "Name";
             CmbState.SelectedIndex = -1;
             TxtCountry.Text = "INDIA";
-            TxtTIN.Text = Con.ExecuteResult("Select cTIN From tblcustomer where nCodeno =" + Program.nCodeNo + " and nRecID =" + PURSPID + " and cType='SUPP'");
+            TxtTIN.Text = Con.ExecuteResult("Select cTIN From tblcustomer where nCodeno = ? and nRecID = ? and cType='SUPP'", new object[] { Program.nCodeNo, PURSPID });
             if (RecID > 0)
             {
-                dt = Con.Execute("Select * From TblStateComExported Where nRecID=" + RecID + " and " + PeriodWhere(), "DATA");
+                dt = Con.Execute("Select * From TblStateComExported Where nRecID = ? and" + PeriodWhere, "DATA", Keys(RecID));
                 if (dt.Rows.Count > 0)
                 {
                     TxtTIN.Text = dt.Rows[0]["cTIN"].ToString();
@@ -74,14 +73,16 @@ namespace CYLAVIK.Forms
                 CmbState.Focus();
                 return;
             }
-            if (RecID > 0 && Con.ExecuteResult("Select nRecID From TblStateComExported Where nRecID=" + RecID + " and " + PeriodWhere()) != "")
+            if (RecID > 0 && Con.ExecuteResult("Select nRecID From TblStateComExported Where nRecID = ? and" + PeriodWhere, Keys(RecID)) != "")
             {
-                Con.Execute("Update TblStateComExported set cFormType='" + SqlText(FType) + "',nSallerID=" + PURSPID + ",cTIN='" + SqlText(TxtTIN.Text) + "',cBldName='" + SqlText(TxtBldName.Text) + "',cBldNo='" + SqlText(TxtBldNo.Text) + "',cStreet='" + SqlText(TxtStreet.Text) + "',cArea='" + SqlText(TxtArea.Text) + "',cCity='" + SqlText(TxtCity.Text) + "',cDistrict='" + SqlText(TxtDistrict.Text) + "',cState='" + SqlText(CmbState.Text) + "',cCountry='" + SqlText(TxtCountry.Text) + "' Where nRecID=" + RecID + " and " + PeriodWhere());
+                Con.Execute("Update TblStateComExported set cFormType = ?, nSallerID = ?, cTIN = ?, cBldName = ?, cBldNo = ?, cStreet = ?, cArea = ?, cCity = ?, cDistrict = ?, cState = ?, cCountry = ? Where nRecID = ? and" + PeriodWhere,
+                    Keys(FType, PURSPID, TxtTIN.Text, TxtBldName.Text, TxtBldNo.Text, TxtStreet.Text, TxtArea.Text, TxtCity.Text, TxtDistrict.Text, CmbState.Text, TxtCountry.Text, RecID));
             }
             else
             {
                 RecID = Convert.ToInt32(Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) From TblStateComExported"));
-                Con.Execute("insert into TblStateComExported (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cFormType,nSallerID,cTIN,cBldName,cBldNo,cStreet,cArea,cCity,cDistrict,cState,cCountry) values (" + RecID + "," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + "," + Program.nReturnID + "," + Program.nOfficeID + ",'" + SqlText(FType) + "'," + PURSPID + ",'" + SqlText(TxtTIN.Text) + "','" + SqlText(TxtBldName.Text) + "','" + SqlText(TxtBldNo.Text) + "','" + SqlText(TxtStreet.Text) + "','" + SqlText(TxtArea.Text) + "','" + SqlText(TxtCity.Text) + "','" + SqlText(TxtDistrict.Text) + "','" + SqlText(CmbState.Text) + "','" + SqlText(TxtCountry.Text) + "')");
+                Con.Execute("insert into TblStateComExported (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cFormType,nSallerID,cTIN,cBldName,cBldNo,cStreet,cArea,cCity,cDistrict,cState,cCountry) values (?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)",
+                    new object[] { RecID, Program.nCodeNo, Program.cFinYear, Program.nPeriod, Program.nReturnID, Program.nOfficeID, FType, PURSPID, TxtTIN.Text, TxtBldName.Text, TxtBldNo.Text, TxtStreet.Text, TxtArea.Text, TxtCity.Text, TxtDistrict.Text, CmbState.Text, TxtCountry.Text });
             }
             this.Close();
         }
