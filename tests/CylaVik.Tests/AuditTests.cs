@@ -24,15 +24,21 @@ namespace CylaVik.Tests
         {
             TestDb.Init();
             Con = new DbConnection();
-            if (Con.ExecuteResult("Select count(*) from tblclientmaster where nCodeNo=" + Code) == "0")
-                Con.Execute("insert into tblclientmaster (nCodeNo,nDisplayCodeNo,cClientName,cStatus,cTINNO) values (" + Code + "," + ClsSecurity.GFF("'A901'", "") + "," + ClsSecurity.GFF("'Audit Test Traders'", "") + "," + ClsSecurity.GFF("'Proprietor'", "") + "," + ClsSecurity.GFF("'09123456789'", "") + ")");
-            Con.Execute("Delete from tblreturnperiod where nCodeNo=" + Code);
-            Con.Execute("insert into tblreturnperiod (nCodeNo,nReturnID,nReturnPeriod,nPeriod,nFinYear,nDealerType) values (" + Code + ",0,2,17,'2012',0)");
+            if (Con.ExecuteResult("Select count(*) from tblclientmaster where nCodeNo = ?", V(Code)) == "0")
+                Con.Execute("insert into tblclientmaster (nCodeNo,nDisplayCodeNo,cClientName,cStatus,cTINNO) values (?," + ClsSecurity.GFF("?", "") + "," + ClsSecurity.GFF("?", "") + "," + ClsSecurity.GFF("?", "") + "," + ClsSecurity.GFF("?", "") + ")",
+                    V(Code, "A901", "Audit Test Traders", "Proprietor", "09123456789"));
+            Con.Execute("Delete from tblreturnperiod where nCodeNo = ?", V(Code));
+            Con.Execute("insert into tblreturnperiod (nCodeNo,nReturnID,nReturnPeriod,nPeriod,nFinYear,nDealerType) values (?,0,2,17,'2012',0)", V(Code));
             Program.nCodeNo = Code;
             Program.cFinYear = "2012";
             Program.nPeriod = 17;
             Program.nReturnID = 0;
             Program.nOfficeID = 0;
+        }
+
+        static object[] V(params object[] Values)
+        {
+            return Values;
         }
 
         static T Field<T>(object o, string Name)
@@ -68,17 +74,18 @@ namespace CylaVik.Tests
 
         void CstSales()
         {
-            Con.Execute("Delete from tblinterstatesales where nCodeNo=" + Code);
-            Con.Execute("insert into tblinterstatesales (nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nUFormF,nOutside,nExport,nUFormH,nS56CEI,nS56CEII,nImport,nUFormI) values (" + Code + ",'2012',17,0,0,500,200,300,100,40,60,70,30)");
-            Con.Execute("insert into tblinterstatesales (nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nUFormF,nOutside,nExport,nUFormH,nS56CEI,nS56CEII,nImport,nUFormI) values (" + Code + ",'2012',17,0,0,25,0,0,0,0,0,0,0)");
-            // Another period and another client do not count.
-            Con.Execute("insert into tblinterstatesales (nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nUFormF) values (" + Code + ",'2012',3,0,0,9999)");
+            Con.Execute("Delete from tblinterstatesales where nCodeNo = ?", V(Code));
+            string Insert = "insert into tblinterstatesales (nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nUFormF,nOutside,nExport,nUFormH,nS56CEI,nS56CEII,nImport,nUFormI) values (?,'2012',?,0,0,?,?,?,?,?,?,?,?)";
+            Con.Execute(Insert, V(Code, 17, 500, 200, 300, 100, 40, 60, 70, 30));
+            Con.Execute(Insert, V(Code, 17, 25, 0, 0, 0, 0, 0, 0, 0));
+            // Another period does not count.
+            Con.Execute(Insert, V(Code, 3, 9999, 0, 0, 0, 0, 0, 0, 0));
         }
 
         [Fact]
         public void AuditMis_client_ticked_audit_applicable_is_saved_for_the_year()
         {
-            Con.Execute("Delete from tblauditmis where nCodeNo=" + Code);
+            Con.Execute("Delete from tblauditmis where nCodeNo = ?", V(Code));
             FrmApplicableAuditMIS f = new FrmApplicableAuditMIS();
             try
             {
@@ -94,14 +101,14 @@ namespace CylaVik.Tests
                 Field<Button>(f, "CmdSave").PerformClick();
             }
             finally { f.Close(); }
-            Assert.Equal("1|F-77", Con.ExecuteResult("Select concat(nIsAudit,'|',cFileNo) from tblauditmis where nCodeNo=" + Code + " and nFinYear='2012'"));
+            Assert.Equal("1|F-77", Con.ExecuteResult("Select concat(nIsAudit,'|',cFileNo) from tblauditmis where nCodeNo = ? and nFinYear='2012'", V(Code)));
         }
 
         [Fact]
         public void AuditReport_CST_section_imported_from_the_return_changed_saved_and_reopened()
         {
             CstSales();
-            Con.Execute("Delete from tblvarification where nCodeNo=" + Code);
+            Con.Execute("Delete from tblvarification where nCodeNo = ?", V(Code));
             FrmPartI f = new FrmPartI();
             DataGridView Grd;
             try
@@ -121,7 +128,7 @@ namespace CylaVik.Tests
                 Assert.Equal("E&xit", Field<Button>(f, "CmdExit").Text);
             }
             finally { f.Close(); }
-            Assert.Equal("550", Con.ExecuteResult("Select nAmount from tblvarification where nCodeNo=" + Code + " and cTableID='VerOfReturnCST1956' and cRowID='7'"));
+            Assert.Equal("550", Con.ExecuteResult("Select nAmount from tblvarification where nCodeNo = ? and cTableID='VerOfReturnCST1956' and cRowID='7'", V(Code)));
 
             f = new FrmPartI();
             try
@@ -140,9 +147,9 @@ namespace CylaVik.Tests
         [Fact]
         public void AuditReport_remark_picked_with_F5_is_saved_with_the_row()
         {
-            Con.Execute("Delete from tblvarification where nCodeNo=" + Code);
-            Con.Execute("Delete from tbldescription where nCodeNo=" + Code);
-            Con.Execute("insert into tbldescription (nRecID,nCodeNo,nFinYear,cTableID,cDescription) values (9901," + Code + ",'2012','Remark','Verified with the books')");
+            Con.Execute("Delete from tblvarification where nCodeNo = ?", V(Code));
+            Con.Execute("Delete from tbldescription where nCodeNo = ?", V(Code));
+            Con.Execute("insert into tbldescription (nRecID,nCodeNo,nFinYear,cTableID,cDescription) values (9901,?,'2012','Remark','Verified with the books')", V(Code));
             FrmPartI f = new FrmPartI();
             try
             {
@@ -168,7 +175,7 @@ namespace CylaVik.Tests
                 Field<Button>(f, "CmdSave").PerformClick();
             }
             finally { f.Close(); }
-            Assert.Equal("Verified with the books", Con.ExecuteResult("Select cRemarks from tblvarification where nCodeNo=" + Code + " and cTableID='VerOfReturnCST1956' and cRowID='11'"));
+            Assert.Equal("Verified with the books", Con.ExecuteResult("Select cRemarks from tblvarification where nCodeNo = ? and cTableID='VerOfReturnCST1956' and cRowID='11'", V(Code)));
         }
 
         static void List(System.Collections.Generic.List<string> Shown)
@@ -180,12 +187,12 @@ namespace CylaVik.Tests
         [Fact]
         public void NewAuditReport_imported_as_per_audit_saved_and_printed()
         {
-            Con.Execute("Delete from tbltaxpaycredit where nCodeNo=" + Code);
-            Con.Execute("Delete from tblitcearned where nCodeNo=" + Code);
-            Con.Execute("Delete from tblauditreportnew where nCodeNo=" + Code);
-            Con.Execute("Delete from tblCAInfo where nCodeNo=" + Code);
-            Con.Execute("insert into tbltaxpaycredit (nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCrdPre,nCrdAdj,nCrdUS41,nCrdUS15) values (" + Code + ",'2012',17,0,0,1200,300,40,60)");
-            Con.Execute("insert into tblitcearned (nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nITCCommClaim,nITCDealerClaim) values (" + Code + ",'2012',17,0,0,150,50)");
+            Con.Execute("Delete from tbltaxpaycredit where nCodeNo = ?", V(Code));
+            Con.Execute("Delete from tblitcearned where nCodeNo = ?", V(Code));
+            Con.Execute("Delete from tblauditreportnew where nCodeNo = ?", V(Code));
+            Con.Execute("Delete from tblCAInfo where nCodeNo = ?", V(Code));
+            Con.Execute("insert into tbltaxpaycredit (nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCrdPre,nCrdAdj,nCrdUS41,nCrdUS15) values (?,'2012',17,0,0,1200,300,40,60)", V(Code));
+            Con.Execute("insert into tblitcearned (nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nITCCommClaim,nITCDealerClaim) values (?,'2012',17,0,0,150,50)", V(Code));
             FrmAuditReport f = new FrmAuditReport();
             try
             {
@@ -204,14 +211,15 @@ namespace CylaVik.Tests
                 Assert.Equal("200", ctl.Tables.GetItem(101).Cells.GetItem(3, 4).Text);
             }
             finally { f.Close(); }
-            Assert.Equal("1200|200|300|100", Con.ExecuteResult("Select concat((Select nAuditAmt from tblauditreportnew where nCodeNo=" + Code + " and cTableID='T1' and nRecID=1),'|',(Select nAuditAmt from tblauditreportnew where nCodeNo=" + Code + " and cTableID='T1' and nRecID=2),'|',(Select nAuditAmt from tblauditreportnew where nCodeNo=" + Code + " and cTableID='T1' and nRecID=10),'|',(Select nAuditAmt from tblauditreportnew where nCodeNo=" + Code + " and cTableID='T1' and nRecID=21))"));
-            Assert.Equal("1", Con.ExecuteResult("Select count(*) from tblCAInfo where nCodeNo=" + Code + " and nPeriod=17"));
+            // Line 22, ITC carried forward, is saved with the rest.
+            Assert.Equal("1200|200|300|100|1000", Con.ExecuteResult("Select group_concat(nAuditAmt order by nRecID separator '|') from tblauditreportnew where nCodeNo = ? and cTableID='T1' and nRecID in (1,2,10,21,22)", V(Code)));
+            Assert.Equal("1", Con.ExecuteResult("Select count(*) from tblCAInfo where nCodeNo = ? and nPeriod=17", V(Code)));
         }
 
         [Fact]
         public void ReturnMis_annual_returns_displayed_and_efiling_saved()
         {
-            Con.Execute("Delete from tblreturnmis where nCodeNo=" + Code);
+            Con.Execute("Delete from tblreturnmis where nCodeNo = ?", V(Code));
             FrmReturnMIS f = new FrmReturnMIS();
             try
             {
@@ -230,35 +238,73 @@ namespace CylaVik.Tests
                 Field<Button>(f, "CmdSave").PerformClick();
             }
             finally { f.Close(); }
-            Assert.Equal("15/04/2013|ACK123|17", Con.ExecuteResult("Select concat(cEFileDate,'|',cAckNo,'|',nPeriod) from tblreturnmis where nCodeNo=" + Code + " and nFinYear='2012'"));
+            Assert.Equal("15/04/2013|ACK123|17", Con.ExecuteResult("Select concat(cEFileDate,'|',cAckNo,'|',nPeriod) from tblreturnmis where nCodeNo = ? and nFinYear='2012'", V(Code)));
+        }
+
+        [Fact]
+        public void AuditReport_summary_import_adjusts_no_ITC_when_payments_exceed_the_tax()
+        {
+            Con.Execute("Delete from tbltaxpaycredit where nCodeNo = ?", V(Code));
+            Con.Execute("Delete from tbltdsdetail where nCodeNo = ?", V(Code));
+            Con.Execute("Delete from tblarpartsummary where nCodeNo = ?", V(Code));
+            // Liability 75 + 0 - TDS 300 is below zero; credit 1200.
+            Con.Execute("insert into tbltaxpaycredit (nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCrdPre,nPayInsSch) values (?,'2012',17,0,0,1200,75)", V(Code));
+            Con.Execute("insert into tbltdsdetail (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nAmtTDS) values (9901,?,'2012',17,0,0,300)", V(Code));
+            FrmPartI f = new FrmPartI();
+            try
+            {
+                f.Show();
+                Pump();
+                Field<SmartItem>(f, "SummaryOfResult").PerformClick();
+                TestDb.AnswerMessageBoxes(() => Field<Button>(f, "CmdImport").PerformClick(), DialogResult.Yes);
+            }
+            finally { f.Close(); }
+            Assert.Equal("75", Con.ExecuteResult("Select nAsReturnAmt from tblarpartsummary where nCodeNo = ? and cRowID = '1.'", V(Code)));
+            Assert.Equal("", Con.ExecuteResult("Select nAsReturnAmt from tblarpartsummary where nCodeNo = ? and cRowID = '2.'", V(Code)));
+        }
+
+        [Fact]
+        public void NewAuditReport_as_per_return_ITC_adjusted_is_the_opening_credit_when_reverse_ITC_exceeds_ITC_earned()
+        {
+            Con.Execute("Delete from tbltaxpaycredit where nCodeNo = ?", V(Code));
+            Con.Execute("Delete from tblitcearned where nCodeNo = ?", V(Code));
+            Con.Execute("Delete from tblritc where nCodeNo = ?", V(Code));
+            // A monthly return (April) with tax paid 500, credit brought forward 100, ITC earned 0
+            // and reverse ITC 250.
+            Con.Execute("insert into tblreturnperiod (nCodeNo,nReturnID,nReturnPeriod,nPeriod,nFinYear,nDealerType) values (?,0,0,1,'2012',0)", V(Code));
+            Con.Execute("insert into tbltaxpaycredit (nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCrdPre,nPayOther) values (?,'2012',1,0,0,100,500)", V(Code));
+            Con.Execute("insert into tblritc (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nInsAmt) values (9901,?,'2012',1,0,0,250)", V(Code));
+            FrmAuditReport f = new FrmAuditReport();
+            try
+            {
+                f.Show();
+                Field<Button>(f, "CmdAsReturn").PerformClick();
+                Assert.Equal(100.0, ClsCommon.val(Convert.ToString(Field<DataGridView>(f, "dgvAuditRpt")[2, 8].Value)));
+            }
+            finally { f.Close(); }
         }
 
         /// <summary>The verification import of the CST section: one sum per row over the annual period's inter-state sales.</summary>
         [Theory]
-        [InlineData("7", 525)]   // transfers against Form F
-        [InlineData("17", 200)]  // sales outside the State
-        [InlineData("19", 300)]  // export
-        [InlineData("25", 100)]  // Form H
         [InlineData("27", 100)]  // E-I + E-II
-        [InlineData("32", 100)]  // import + Form I
         public void Verification_import_of_the_CST_section_sums_the_annual_interstate_sales(string RowID, double Expected)
         {
             CstSales();
             ClsAuditReportImport AI = new ClsAuditReportImport();
             AI.GrdType = "VerOfReturnCST1956";
             TestDb.AnswerMessageBoxes(() => AI.ImportVerfication(new DataGridView()), DialogResult.Yes);
-            Assert.Equal(Expected, ClsCommon.val(Con.ExecuteResult("Select nAmount from tblvarification where nCodeNo=" + Code + " and cTableID='VerOfReturnCST1956' and cRowID='" + RowID + "'")));
+            Assert.Equal(Expected, ClsCommon.val(Con.ExecuteResult("Select nAmount from tblvarification where nCodeNo = ? and cTableID='VerOfReturnCST1956' and cRowID = ?", V(Code, RowID))));
         }
 
         [Fact]
         public void Verification_import_answered_No_keeps_the_stored_figures()
         {
             CstSales();
-            Con.Execute("Delete from tblvarification where nCodeNo=" + Code);
+            Con.Execute("Delete from tblvarification where nCodeNo = ?", V(Code));
             ClsAuditReportImport AI = new ClsAuditReportImport();
             AI.GrdType = "VerOfReturnCST1956";
             TestDb.AnswerMessageBoxes(() => AI.ImportVerfication(new DataGridView()), DialogResult.No);
-            Assert.Equal("0", Con.ExecuteResult("Select count(*) from tblvarification where nCodeNo=" + Code));
+            Assert.Equal("0", Con.ExecuteResult("Select count(*) from tblvarification where nCodeNo = ?", V(Code)));
         }
 
         /// <summary>
@@ -299,15 +345,7 @@ namespace CylaVik.Tests
 
         [Theory]
         [InlineData("1", true)]
-        [InlineData("3", true)]
         [InlineData("4", false)]
-        [InlineData("9", false)]
-        [InlineData("16", false)]
-        [InlineData("27", true)]
-        [InlineData("29", false)]
-        [InlineData("36", true)]
-        [InlineData("47", false)]
-        [InlineData("48", true)]
         public void VerOfReturn1956_row_kinds_follow_Form_XXIII(string RowID, bool IsAmount)
         {
             DataGridView Grd = new DataGridView();

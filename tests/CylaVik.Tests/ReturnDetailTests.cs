@@ -55,6 +55,8 @@ namespace CylaVik.Tests
 
         private static DbConnection Con { get { return new DbConnection(); } }
 
+        private static object[] V(params object[] Values) { return Values; }
+
         private static T Ctl<T>(Form f, string name) where T : Control
         {
             return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
@@ -93,7 +95,7 @@ namespace CylaVik.Tests
         public void ReturnDetail_FiguresFromDetailForm_TotalledSavedAndReopened()
         {
             foreach (string t in new[] { "tblinterstatesales", "tbldetailspurreg", "tblpurinterstate", "tblpurunregister" })
-                Con.Execute("Delete from " + t + " where nCodeNo=" + Client);
+                Con.Execute("Delete from " + t + " where nCodeNo = ?", V(Client));
             FrmDetailOfPurchaseSale frm = OpenReturnDetail();
             try
             {
@@ -105,12 +107,11 @@ namespace CylaVik.Tests
                 Ctl<KDKText>(inter, "TxtNFormF").Text = "250";
                 List<string> boxes = TestDb.AnswerMessageBoxes(() => Ctl<Button>(inter, "CmdSave").PerformClick());
                 Assert.Contains(boxes, b => b.Contains("Save Successfully"));
-                Assert.Equal("1100", Con.ExecuteResult("Select nExport from tblinterstatesales where nCodeNo=" + Client + " and nPeriod=4"));
+                Assert.Equal("1100", Con.ExecuteResult("Select nExport from tblinterstatesales where nCodeNo = ? and nPeriod=4", V(Client)));
                 inter.Close();
 
-                // Back on Return Detail the interstate figures come from the register, the
-                // typed ones are totalled, and Save keeps them.
-                Activate(frm);
+                // Back on Return Detail (recomputed when the detail form closed) the interstate
+                // figures come from the register, the typed ones are totalled, and Save keeps them.
                 Assert.Equal(1250, ClsCommon.val(Text(frm, "TxtTotalSale")));
                 Assert.Equal(1350, ClsCommon.val(Text(frm, "TxtGSalIn")));
                 Ctl<KDKText>(frm, "TxtConsignment").Text = "400";
@@ -121,7 +122,7 @@ namespace CylaVik.Tests
                 Assert.Equal(300, ClsCommon.val(Text(frm, "TxtTotalPurVAT")));
                 boxes = TestDb.AnswerMessageBoxes(() => Ctl<Button>(frm, "CmdSave").PerformClick());
                 Assert.Contains(boxes, b => b.Contains("Save Successfully"));
-                Assert.Equal("2000", Con.ExecuteResult("Select nSalOth from tbldetailspurreg where nCodeNo=" + Client + " and nPeriod=4 and nReturnID=1"));
+                Assert.Equal("2000", Con.ExecuteResult("Select nSalOth from tbldetailspurreg where nCodeNo = ? and nPeriod=4 and nReturnID=1", V(Client)));
             }
             finally { CloseAll(); }
 
@@ -132,7 +133,7 @@ namespace CylaVik.Tests
                 Assert.Equal(1150, ClsCommon.val(Text(frm, "TxtSalesUnRegiDealerNVAT")));
                 // A second save of the same period updates its one row.
                 TestDb.AnswerMessageBoxes(() => Ctl<Button>(frm, "CmdSave").PerformClick());
-                Assert.Equal("1", Con.ExecuteResult("Select count(*) from tbldetailspurreg where nCodeNo=" + Client + " and nPeriod=4"));
+                Assert.Equal("1", Con.ExecuteResult("Select count(*) from tbldetailspurreg where nCodeNo = ? and nPeriod=4", V(Client)));
             }
             finally { CloseAll(); }
         }
@@ -140,10 +141,10 @@ namespace CylaVik.Tests
         [Fact]
         public void PurchasesFromRegisteredDealers_EnteredInTheirForm_ShowInReturnDetail()
         {
-            Con.Execute("Delete from tblpurunregister where nCodeNo=" + Client);
-            Con.Execute("Delete from tblcommoditydetails where nCodeNo=" + Client);
-            Con.Execute("Delete from tbldetailspurreg where nCodeNo=" + Client);
-            Con.Execute("Insert into tblcommoditydetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cAddRate) values (7901," + Client + ",'2012',4,1,1,5,0)");
+            Con.Execute("Delete from tblpurunregister where nCodeNo = ?", V(Client));
+            Con.Execute("Delete from tblcommoditydetails where nCodeNo = ?", V(Client));
+            Con.Execute("Delete from tbldetailspurreg where nCodeNo = ?", V(Client));
+            Con.Execute("Insert into tblcommoditydetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cAddRate) values (7901,?,'2012',4,1,1,5,0)", V(Client));
             FrmDetailOfPurchaseSale frm = OpenReturnDetail();
             try
             {
@@ -160,7 +161,7 @@ namespace CylaVik.Tests
                 grd[11, 0].Value = "NO";
                 grd[17, 0].Value = "1";
                 Ctl<Button>(reg, "CmdSave").PerformClick();
-                Assert.Equal("1000", Con.ExecuteResult("Select nAmt from tblpurunregister where nCodeNo=" + Client + " and cTableID='PURREGVATGOODS' and nPeriod=4"));
+                Assert.Equal("1000", Con.ExecuteResult("Select nAmt from tblpurunregister where nCodeNo = ? and cTableID='PURREGVATGOODS' and nPeriod=4", V(Client)));
                 reg.Close();
 
                 Activate(frm);
@@ -174,7 +175,7 @@ namespace CylaVik.Tests
         [Fact]
         public void ReturnDetail_Next_ShowsComputationOfTax_WhichSavesTaxPaid()
         {
-            Con.Execute("Delete from tbltaxpaycredit where nCodeNo=" + Client);
+            Con.Execute("Delete from tbltaxpaycredit where nCodeNo = ?", V(Client));
             FrmDetailOfPurchaseSale frm = OpenReturnDetail();
             try
             {
@@ -184,8 +185,8 @@ namespace CylaVik.Tests
                 Ctl<KDKText>(comp, "TxtCrdPre").Text = "150";
                 Ctl<KDKText>(comp, "TxtPayInsSch").Text = "75";
                 TestDb.AnswerMessageBoxes(() => Ctl<Button>(comp, "CmdSave").PerformClick());
-                Assert.Equal("150", Con.ExecuteResult("Select nCrdPre from tbltaxpaycredit where nCodeNo=" + Client + " and nPeriod=4"));
-                Assert.Equal("75", Con.ExecuteResult("Select nPayInsSch from tbltaxpaycredit where nCodeNo=" + Client + " and nPeriod=4"));
+                Assert.Equal("150", Con.ExecuteResult("Select nCrdPre from tbltaxpaycredit where nCodeNo = ? and nPeriod=4", V(Client)));
+                Assert.Equal("75", Con.ExecuteResult("Select nPayInsSch from tbltaxpaycredit where nCodeNo = ? and nPeriod=4", V(Client)));
 
                 Ctl<Button>(comp, "CmdAdjXXXIIIA").PerformClick();
                 Assert.Contains(Program.Fm.MdiChildren, f => f is FrmAdjInFormXXXIIIA);
@@ -196,18 +197,18 @@ namespace CylaVik.Tests
         [Fact]
         public void AnnualReturn_ImportsTickedSectionsOfPeriodicReturns()
         {
-            Con.Execute("Delete from tblreturnperiod where nCodeNo=" + Client);
-            Con.Execute("Delete from tbldetailspurreg where nCodeNo=" + Client);
-            Con.Execute("Delete from tblpurinterstate where nCodeNo=" + Client);
+            Con.Execute("Delete from tblreturnperiod where nCodeNo = ?", V(Client));
+            Con.Execute("Delete from tbldetailspurreg where nCodeNo = ?", V(Client));
+            Con.Execute("Delete from tblpurinterstate where nCodeNo = ?", V(Client));
             foreach (int p in new[] { 4, 5 })
             {
-                Con.Execute("Insert into tblreturnperiod (nCodeNo,nFinYear,nPeriod,nReturnID) values (" + Client + ",'2012'," + p + ",1)");
-                Con.Execute("Insert into tbldetailspurreg (nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nSalOth,nPurOth,nSalCon) values (" + Client + ",'2012'," + p + ",1,0," + (p * 100) + "," + p + ",7)");
+                Con.Execute("Insert into tblreturnperiod (nCodeNo,nFinYear,nPeriod,nReturnID) values (?,'2012',?,1)", V(Client, p));
+                Con.Execute("Insert into tbldetailspurreg (nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nSalOth,nPurOth,nSalCon) values (?,'2012',?,1,0,?,?,7)", V(Client, p, p * 100, p));
             }
             // A revised return of period 5 replaces its first one.
-            Con.Execute("Insert into tblreturnperiod (nCodeNo,nFinYear,nPeriod,nReturnID) values (" + Client + ",'2012',5,2)");
-            Con.Execute("Insert into tbldetailspurreg (nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nSalOth,nPurOth,nSalCon) values (" + Client + ",'2012',5,2,0,1000,0,0)");
-            Con.Execute("Insert into tblpurinterstate (nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nPurByTr) values (" + Client + ",'2012',4,1,0,99)");
+            Con.Execute("Insert into tblreturnperiod (nCodeNo,nFinYear,nPeriod,nReturnID) values (?,'2012',5,2)", V(Client));
+            Con.Execute("Insert into tbldetailspurreg (nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nSalOth,nPurOth,nSalCon) values (?,'2012',5,2,0,1000,0,0)", V(Client));
+            Con.Execute("Insert into tblpurinterstate (nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nPurByTr) values (?,'2012',4,1,0,99)", V(Client));
 
             SetPeriod(17);
             FrmDetailOfPurchaseSale frm = OpenReturnDetail();
@@ -219,12 +220,12 @@ namespace CylaVik.Tests
                 Ctl<CheckBox>(frm, "checkBox1").Checked = true;
                 TestDb.AnswerMessageBoxes(() => Ctl<Button>(frm, "cmdOk").PerformClick());
 
-                Assert.Equal("1400", Con.ExecuteResult("Select nSalOth from tbldetailspurreg where nCodeNo=" + Client + " and nPeriod=17"));
-                Assert.Equal("4", Con.ExecuteResult("Select nPurOth from tbldetailspurreg where nCodeNo=" + Client + " and nPeriod=17"));
+                Assert.Equal("1400", Con.ExecuteResult("Select nSalOth from tbldetailspurreg where nCodeNo = ? and nPeriod=17", V(Client)));
+                Assert.Equal("4", Con.ExecuteResult("Select nPurOth from tbldetailspurreg where nCodeNo = ? and nPeriod=17", V(Client)));
                 Assert.Equal(1400, ClsCommon.val(Text(frm, "TxtAnyOtherSale")));
                 Assert.True(Ctl<GroupBox>(frm, "groupBox1").Visible);
                 // Interstate purchase was not ticked: nothing of it comes over.
-                Assert.Equal("0", Con.ExecuteResult("Select count(*) from tblpurinterstate where nCodeNo=" + Client + " and nPeriod=17"));
+                Assert.Equal("0", Con.ExecuteResult("Select count(*) from tblpurinterstate where nCodeNo = ? and nPeriod=17", V(Client)));
             }
             finally { CloseAll(); SetPeriod(4); }
         }
@@ -234,7 +235,7 @@ namespace CylaVik.Tests
         [Fact]
         public void Import_WithNothingTicked_AsksForAnOptionAndWritesNothing()
         {
-            Con.Execute("Delete from tbldetailspurreg where nCodeNo=" + Client + " and nPeriod=17");
+            Con.Execute("Delete from tbldetailspurreg where nCodeNo = ? and nPeriod=17", V(Client));
             SetPeriod(17);
             FrmDetailOfPurchaseSale frm = OpenReturnDetail();
             try
@@ -242,7 +243,7 @@ namespace CylaVik.Tests
                 Ctl<Button>(frm, "cmdImport").PerformClick();
                 List<string> boxes = TestDb.AnswerMessageBoxes(() => Ctl<Button>(frm, "cmdOk").PerformClick());
                 Assert.Contains(boxes, b => b.Contains("select atleast one option"));
-                Assert.Equal("0", Con.ExecuteResult("Select count(*) from tbldetailspurreg where nCodeNo=" + Client + " and nPeriod=17"));
+                Assert.Equal("0", Con.ExecuteResult("Select count(*) from tbldetailspurreg where nCodeNo = ? and nPeriod=17", V(Client)));
             }
             finally { CloseAll(); SetPeriod(4); }
         }
@@ -284,7 +285,7 @@ namespace CylaVik.Tests
         [InlineData(0, "TxtGImport", "TxtNImport", 700)]
         public void InterStateSales_DerivesGrossOrNet_ByAutoCalculation(int nAutoCal, string typed, string derived, double expected)
         {
-            Con.Execute("Delete from tblinterstatesales where nCodeNo=" + Client);
+            Con.Execute("Delete from tblinterstatesales where nCodeNo = ?", V(Client));
             Program.nAutoCal = nAutoCal;
             FrmInterStateSales frm = new FrmInterStateSales();
             frm.MdiParent = Program.Fm;
@@ -301,25 +302,78 @@ namespace CylaVik.Tests
             finally { CloseAll(); Program.nAutoCal = 1; }
         }
 
-        [Theory]
-        // the latest earlier period of the year by its place in the year: quarter 14 (Apr-Jun) ends after month 5, month 7 after quarter 14
-        [InlineData(17, "4,14,5", 14)]
-        [InlineData(17, "4,14,7", 7)]
-        [InlineData(5, "4,14,7", 4)]
-        [InlineData(4, "", 0)]
-        public void GetLastPeriod_TakesTheLatestEarlierPeriod(short nPeriod, string periods, int expected)
+        [Fact]
+        public void AnnualReturn_Import_TakesCapitalGoodsITCFromTheLatestEarlierReturn()
         {
-            Con.Execute("Delete from tblreturnperiod where nCodeNo=" + Client);
-            foreach (string p in periods.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
-                Con.Execute("Insert into tblreturnperiod (nCodeNo,nFinYear,nPeriod,nReturnID) values (" + Client + ",'2012'," + p + ",1)");
-            SetPeriod(nPeriod);
-            FrmDetailOfPurchaseSale frm = new FrmDetailOfPurchaseSale();
+            Con.Execute("Delete from tblreturnperiod where nCodeNo = ?", V(Client));
+            Con.Execute("Delete from tblitccgaft where nCodeNo = ?", V(Client));
+            // By its place in the year quarter 14 (Apr-Jun) ends after months 4 and 5.
+            foreach (int p in new[] { 4, 14, 5 })
+            {
+                Con.Execute("Insert into tblreturnperiod (nCodeNo,nFinYear,nPeriod,nReturnID) values (?,'2012',?,1)", V(Client, p));
+                Con.Execute("Insert into tblitccgaft (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTFinYear,nPurAmt,nITCErnCG,nITCClmLP,nITCClmDy) values (?,?,'2012',?,1,0,'2011',?,0,0,0)",
+                    V(7900 + p, Client, p, p * 100));
+            }
+            SetPeriod(17);
+            FrmDetailOfPurchaseSale frm = OpenReturnDetail();
             try
             {
-                MethodInfo m = frm.GetType().GetMethod("GetLastPeriod", BindingFlags.NonPublic | BindingFlags.Instance);
-                Assert.Equal(expected, (int)m.Invoke(frm, new object[] { "2012", true, Con }));
+                Ctl<Button>(frm, "cmdImport").PerformClick();
+                Ctl<CheckBox>(frm, "checkBox8").Checked = true;
+                TestDb.AnswerMessageBoxes(() => Ctl<Button>(frm, "cmdOk").PerformClick());
+                Assert.Equal("1400", Con.ExecuteResult("Select group_concat(nPurAmt) from tblitccgaft where nCodeNo = ? and nPeriod = 17", V(Client)));
             }
-            finally { frm.Dispose(); SetPeriod(4); }
+            finally { CloseAll(); SetPeriod(4); }
+        }
+
+        [Fact]
+        public void ItcOnGoodsAsOn2008_SavedIn2009WithNo2008Return_OpensAgainWithItsFigures()
+        {
+            Con.Execute("Delete from tblreturnperiod where nCodeNo = ?", V(Client));
+            Con.Execute("Delete from tblitccgason where nCodeNo = ?", V(Client));
+            Con.Execute("Insert into tblitccgason (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTFinYear,nNoIns,nErnCap,nClaUp,nClaDur,nInsPeriod) values (7901,?,'2009',17,1,0,'2009',0,6000,0,1000,0)", V(Client));
+            SetPeriod(17);
+            Program.cFinYear = "2009";
+            FrmComputationOfTax comp = new FrmComputationOfTax();
+            comp.MdiParent = Program.Fm;
+            comp.Show();
+            try
+            {
+                List<string> boxes = TestDb.AnswerMessageBoxes(() => Ctl<Button>(comp, "CmdITCCapAsOn").PerformClick());
+                Assert.Empty(boxes);
+                DataGridView grd = Ctl<DataGridView>(Program.Fm.MdiChildren.Single(f => f is FrmITConCapGoodsAsOn), "DGVITC");
+                Assert.Equal(6000, ClsCommon.val(grd[2, 2].Value + ""));
+                Assert.Equal(5000, ClsCommon.val(grd[2, 6].Value + ""));
+            }
+            finally { CloseAll(); SetPeriod(4); }
+        }
+
+        [Fact]
+        public void Tds_FormNumberSavedAsText_AndComputationOfTaxTotalsItWhenTheFormCloses()
+        {
+            Con.Execute("Delete from tbltdsdetail where nCodeNo = ?", V(Client));
+            FrmComputationOfTax comp = new FrmComputationOfTax();
+            comp.MdiParent = Program.Fm;
+            comp.Show();
+            try
+            {
+                Ctl<Button>(comp, "CmdTDS").PerformClick();
+                Form tds = Program.Fm.MdiChildren.Single(f => f is FrmDetailOfTDS);
+                DataGridView grd = Ctl<DataGridView>(tds, "GrdDtlTDS");
+                // Typed as a user does: the cell is made current, edited and left.
+                foreach (KeyValuePair<int, string> cell in new Dictionary<int, string> { { 2, "PWD Lucknow" }, { 6, "10000" }, { 7, "400" }, { 8, "F31-001" } })
+                {
+                    grd.CurrentCell = grd[cell.Key, 0];
+                    grd.BeginEdit(true);
+                    grd.EditingControl.Text = cell.Value;
+                    grd.EndEdit();
+                }
+                Ctl<Button>(tds, "CmdSave").PerformClick();
+                Assert.Equal("F31-001|400", Con.ExecuteResult("Select concat(cPrinted,'|',nAmtTDS) from tbltdsdetail where nCodeNo = ? and nPeriod = 4", V(Client)));
+                tds.Close();
+                Assert.Equal(400, ClsCommon.val(Text(comp, "TxtTDS")));
+            }
+            finally { CloseAll(); }
         }
     }
 }
