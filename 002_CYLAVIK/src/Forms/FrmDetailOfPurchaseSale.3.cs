@@ -26,11 +26,11 @@ namespace CYLAVIK.Forms
         {
             int iPeriod = 0;
             string sqry = "Select if(nPeriod<13,nPeriod*10,if(nPeriod<17,(nPeriod-12)*30+1,121))Last ,nFinYear,nPeriod from tblreturnperiod";
-            sqry = sqry + " Where nCodeNo=" + Program.nCodeNo + " and (nFinYear='" + strFinYear + "') ";
+            sqry = sqry + " Where nCodeNo = ? and (nFinYear = ?) ";
             if (blnCurYear)
-                sqry = sqry + " And nPeriod <" + Program.nPeriod;
+                sqry = sqry + " And nPeriod < ?";
             sqry += " order by 2 desc,1 desc";
-            DataTable dt = Con.Execute(sqry, "Data");
+            DataTable dt = Con.Execute(sqry, "Data", blnCurYear ? new object[] { Program.nCodeNo, strFinYear, Program.nPeriod } : new object[] { Program.nCodeNo, strFinYear });
             if (dt.Rows.Count > 0)
                 iPeriod = Convert.ToInt32(dt.Rows[0]["nPeriod"]);
             return iPeriod;
@@ -41,8 +41,8 @@ namespace CYLAVIK.Forms
         /// </summary>
         private int GetLastReturnID(string strFYear, int iPeriod, DbConnection Con)
         {
-            return Convert.ToInt32(Con.ExecuteResult("Select ifnull(max(nReturnId),-1) As maxRid from tblreturnperiod Where nFinYear='" + strFYear
-                        + "' And nPeriod=" + iPeriod + " And nCodeNo=" + Program.nCodeNo));
+            return Convert.ToInt32(Con.ExecuteResult("Select ifnull(max(nReturnId),-1) As maxRid from tblreturnperiod Where nFinYear = ? And nPeriod = ? And nCodeNo = ?",
+                        new object[] { strFYear, iPeriod, Program.nCodeNo }));
         }
 
         private void CmdDetails4_Click(object sender, EventArgs e)
