@@ -56,6 +56,21 @@ namespace CylaVik.Tests
             Assert.Equal(Db.CommID, Convert.ToInt32(dt.Rows[0]["nCommID"]));
         }
     
+        [Fact]
+        public void CommodityDetail_TheCommodityPickedFirstInTheBlankNewRowIsSavedByItsId()
+        {
+            new DbConnection().Execute("delete from tblcommoditydetails where nCodeNo=? and nRecID<>?", new object[] { 1, Db.CommID });
+            using (FrmCommodityDetail fm = Ui.Open(new FrmCommodityDetail()))
+            {
+                int r = Ui.Get<DataGridView>(fm, "GrdDtlCommodity").NewRowIndex;
+                Pick(fm, "GrdDtlCommodity", r, 2, "Sugar");
+                TypeInCell(fm, "GrdDtlCommodity", r, 4, "5");
+                Ui.Click(fm, "CmdSave");
+            }
+            Assert.Equal(new DbConnection().ExecuteResult("select nRecID from tblcommoditymaster where cName=?", new object[] { "Sugar" }),
+                new DbConnection().ExecuteResult("select group_concat(cCommID) from tblcommoditydetails where nCodeNo=? and nRecID<>?", new object[] { 1, Db.CommID }));
+        }
+
         /// <summary>Types text into a grid's text cell through the grid's own editing control.</summary>
         public static void TypeInCell(Form f, string grid, int row, int col, string text)
         {

@@ -232,8 +232,8 @@ namespace CYLAVIK
             c.HeaderText = Header;
             c.Name = Header;
             Grd.Columns.Add(c);
-            Grd.UserAddedRow -= RowAddedByUser;
-            Grd.UserAddedRow += RowAddedByUser;
+            Grd.CellValidating -= RowAddedByUser;
+            Grd.CellValidating += RowAddedByUser;
         }
 
         public static void AddColumnText(DataGridView Grd, string Header, int MaxLength)
@@ -364,12 +364,20 @@ namespace CYLAVIK
         }
 
         /// <summary>
-        /// Mono adds the row a user starts typing in without raising RowsAdded, where the forms number
-        /// their Sr.No: raise it then, as Windows does.
+        /// Mono keeps the row a user starts typing in as the grid's new row, whose cells read as empty, until
+        /// the edit has ended and its events have run, and raises no RowsAdded (where the forms number their
+        /// Sr.No): make it a row when its first value is committed, and raise RowsAdded, as Windows does.
         /// </summary>
-        private static void RowAddedByUser(object sender, DataGridViewRowEventArgs e)
+        private static void RowAddedByUser(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            typeof(DataGridView).GetMethod("OnRowsAdded", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(sender, new object[] { new DataGridViewRowsAddedEventArgs(e.Row.Index, 1) });
+            DataGridView Grd = (DataGridView)sender;
+            FieldInfo Editing = typeof(DataGridView).GetField("editing_row", BindingFlags.Instance | BindingFlags.NonPublic);
+            if (Editing == null || e.RowIndex != Grd.NewRowIndex || Convert.ToString(e.FormattedValue) == "")
+                return;
+            typeof(DataGridView).GetField("new_row_editing", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Grd, false);
+            Editing.SetValue(Grd, null);
+            typeof(DataGridView).GetMethod("PrepareEditingRow", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Grd, new object[] { true, false });
+            typeof(DataGridView).GetMethod("OnRowsAdded", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Grd, new object[] { new DataGridViewRowsAddedEventArgs(Grd.NewRowIndex, 1) });
         }
 
         public static void SetNonSort(DataGridView Grd)
