@@ -317,8 +317,8 @@ namespace CYLAVIK
 
                 wordobj.TableText(117, i + 3, 2, dt.Rows[i]["nRate"].ToString() + "%");
                 wordobj.TableText(117, i + 3, 3, dt.Rows[i]["AddRate"].ToString() + "%");
-                // Tax plus additional tax for this row only. After the loop vTax holds the last
-                // row's value.
+                // Tax plus additional tax for this row only. After the loop vTax is set to the
+                // sum of column 4.
                 vTax = ClsCommon.val(dt.Rows[i]["Tax"].ToString()) +  ClsCommon.val(dt.Rows[i]["AddTax"].ToString());
 
                 // Column 4 shows the larger of the computed tax and the tax actually collected.
@@ -349,6 +349,8 @@ namespace CYLAVIK
             // using vTotRemTax. It therefore reflects the values as written, including the gross
             // amounts of UnRegistered rows.
             wordobj.TableText(117, nStart + 1, 1, Convert.ToString("Total:          " + wordobj.GetSum(117, 1, 1, nStart + 1)));
+            vTax = wordobj.GetSum(117, 4, 3, nStart);
+            wordobj.TableText(117, nStart + 1, 4, Convert.ToString(vTax));
 
             vTaxN = 0;
             vRemTaxN = 0;
@@ -375,8 +377,8 @@ namespace CYLAVIK
                
                 wordobj.TableText(118, i + 3, 2, dt.Rows[i]["nRate"].ToString() + "%");
                 wordobj.TableText(118, i + 3, 3, dt.Rows[i]["AddRate"].ToString() + "%");
-                // Holds the current row's combined tax. After the loop it keeps only the last
-                // row's value.
+                // Holds the current row's combined tax. After the loop it is set to the sum of
+                // column 4.
                 vTaxN = ClsCommon.val(dt.Rows[i]["Tax"].ToString()) + ClsCommon.val(dt.Rows[i]["AddTax"].ToString());
 
                 if (vTaxN > ClsCommon.val(dt.Rows[i]["nTaxCollected"].ToString()))
@@ -397,6 +399,7 @@ namespace CYLAVIK
             }
             
             
+            vTaxN = wordobj.GetSum(118, 4, 3, nStart);
             wordobj.TableText(118, nStart + 1, 1, "Total:          " + Convert.ToString(vRemTaxN));
             wordobj.TableText(118, nStart + 1, 4, Convert.ToString(vTaxN));
 
