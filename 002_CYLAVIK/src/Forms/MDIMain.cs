@@ -1032,7 +1032,7 @@ namespace CYLAVIK.Forms
             CYLAVIK.ReportClass.ClsForm24N oForm24N = new CYLAVIK.ReportClass.ClsForm24N();
             this.Refresh();
             string strMsg;
-            strMsg = oForm24N.Form24N("");
+            strMsg = oForm24N.Form24N("and nOfficeID = " + Program.nOfficeID);
             if (strMsg != "")
             {
                 MessageBox.Show(strMsg, "UP VAT", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1550,15 +1550,15 @@ namespace CYLAVIK.Forms
         }
 
         /// <summary>
-        /// This handler filters to the current office, while MnuRptNFormXXIV_Click passes "" for
-        /// all offices.
+        /// This handler passes "" for all offices, while MnuRptNFormXXIV_Click filters to the
+        /// current office.
         /// </summary>
         private void toolStripMenuItem1_Click_1(object sender, EventArgs e)
         {
             this.Refresh();
             CYLAVIK.ReportClass.ClsForm24N oForm24N = new CYLAVIK.ReportClass.ClsForm24N();
             this.Refresh();
-            string wrStr = "and nOfficeID = " + Program.nOfficeID;
+            string wrStr = "";
             string strMsg = "";
             strMsg = oForm24N.Form24N(wrStr);
             if (strMsg != "")
