@@ -12,7 +12,7 @@ namespace CYLAVIK
 		} 
 		public double PurchaseRegisteredVAT(string WhereString) 
 		{ 
-			return PurchaseRegisteredVAT("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return PurchaseRegisteredVAT(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double PurchaseRegisteredVAT(string WhereString, int nPeriod) 
 		{ 
@@ -35,7 +35,7 @@ namespace CYLAVIK
 		} 
 		public double PurchaseRegisteredGVAT(string WhereString) 
 		{ 
-			return PurchaseRegisteredGVAT("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return PurchaseRegisteredGVAT(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double PurchaseRegisteredGVAT(string WhereString, int nPeriod) 
 		{ 
@@ -64,7 +64,7 @@ namespace CYLAVIK
 		} 
 		public double PurchaseRegisteredRVAT(string WhereString) 
 		{ 
-			return PurchaseRegisteredRVAT("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return PurchaseRegisteredRVAT(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double PurchaseRegisteredRVAT(string WhereString, int nPeriod) 
 		{ 
@@ -84,7 +84,7 @@ namespace CYLAVIK
 		} 
 		public double PurchaseRegisteredNonVAT(string WhereString) 
 		{ 
-			return PurchaseRegisteredNonVAT("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return PurchaseRegisteredNonVAT(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double PurchaseRegisteredNonVAT(string WhereString, int nPeriod) 
 		{ 
@@ -104,7 +104,7 @@ namespace CYLAVIK
 		} 
 		public double PurchaseRegisteredGNonVAT(string WhereString) 
 		{ 
-			return PurchaseRegisteredGNonVAT("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return PurchaseRegisteredGNonVAT(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double PurchaseRegisteredGNonVAT(string WhereString, int nPeriod) 
 		{ 
@@ -124,7 +124,7 @@ namespace CYLAVIK
 		} 
 		public double PurchaseRegisteredRNonVAT(string WhereString) 
 		{ 
-			return PurchaseRegisteredRNonVAT("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return PurchaseRegisteredRNonVAT(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double PurchaseRegisteredRNonVAT(string WhereString, int nPeriod) 
 		{ 
@@ -144,7 +144,7 @@ namespace CYLAVIK
 		} 
 		public string InterStatePurchaseGVAT(string WhereString) 
 		{ 
-			return InterStatePurchaseGVAT("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return InterStatePurchaseGVAT(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public string InterStatePurchaseGVAT(string WhereString, int nPeriod) 
 		{ 
@@ -159,7 +159,7 @@ namespace CYLAVIK
 		} 
 		public string InterStatePurchaseRVAT(string WhereString) 
 		{ 
-			return InterStatePurchaseRVAT("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return InterStatePurchaseRVAT(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public string InterStatePurchaseRVAT(string WhereString, int nPeriod) 
 		{ 
@@ -174,7 +174,7 @@ namespace CYLAVIK
 		} 
 		public string InterStatePurchaseGVATN(string WhereString) 
 		{ 
-			return InterStatePurchaseGVATN("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return InterStatePurchaseGVATN(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public string InterStatePurchaseGVATN(string WhereString, int nPeriod) 
 		{ 
@@ -189,7 +189,7 @@ namespace CYLAVIK
 		} 
 		public string InterStatePurchaseRVATN(string WhereString) 
 		{ 
-			return InterStatePurchaseRVATN("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return InterStatePurchaseRVATN(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public string InterStatePurchaseRVATN(string WhereString, int nPeriod) 
 		{ 
@@ -204,7 +204,7 @@ namespace CYLAVIK
 		} 
 		public double PurchaseUnRegisteredVAT(string WhereString) 
 		{ 
-			return PurchaseUnRegisteredVAT("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return PurchaseUnRegisteredVAT(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double PurchaseUnRegisteredVAT(string WhereString, int nPeriod) 
 		{ 
@@ -227,7 +227,7 @@ namespace CYLAVIK
 		} 
 		public double PurchaseUnRegisteredGVAT(string WhereString) 
 		{ 
-			return PurchaseUnRegisteredGVAT("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return PurchaseUnRegisteredGVAT(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double PurchaseUnRegisteredGVAT(string WhereString, int nPeriod) 
 		{ 
@@ -256,7 +256,7 @@ namespace CYLAVIK
 		} 
 		public double PurchaseUnRegisteredRVAT(string WhereString) 
 		{ 
-			return PurchaseUnRegisteredRVAT("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return PurchaseUnRegisteredRVAT(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double PurchaseUnRegisteredRVAT(string WhereString, int nPeriod) 
 		{ 
@@ -276,7 +276,7 @@ namespace CYLAVIK
 		} 
 		public double PurchasePrincipalAC(string WhereString) 
 		{ 
-			return PurchasePrincipalAC("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return PurchasePrincipalAC(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double PurchasePrincipalAC(string WhereString, int nPeriod) 
 		{ 
@@ -299,7 +299,7 @@ namespace CYLAVIK
 		} 
 		public double PurchasePrincipalGAC(string WhereString) 
 		{ 
-			return PurchasePrincipalGAC("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return PurchasePrincipalGAC(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double PurchasePrincipalGAC(string WhereString, int nPeriod) 
 		{ 
@@ -322,7 +322,7 @@ namespace CYLAVIK
 		} 
 		public double PurchasePrincipalRAC(string WhereString) 
 		{ 
-			return PurchasePrincipalRAC("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return PurchasePrincipalRAC(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double PurchasePrincipalRAC(string WhereString, int nPeriod) 
 		{ 
@@ -342,7 +342,7 @@ namespace CYLAVIK
 		} 
 		public double PurchasePrincipalACNONVAT(string WhereString) 
 		{ 
-			return PurchasePrincipalACNONVAT("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return PurchasePrincipalACNONVAT(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double PurchasePrincipalACNONVAT(string WhereString, int nPeriod) 
 		{ 
@@ -365,7 +365,7 @@ namespace CYLAVIK
 		} 
 		public double PurchasePrincipalGACNONVAT(string WhereString) 
 		{ 
-			return PurchasePrincipalGACNONVAT("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return PurchasePrincipalGACNONVAT(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double PurchasePrincipalGACNONVAT(string WhereString, int nPeriod) 
 		{ 
@@ -388,7 +388,7 @@ namespace CYLAVIK
 		} 
 		public double PurchasePrincipalRACNONVAT(string WhereString) 
 		{ 
-			return PurchasePrincipalRACNONVAT("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return PurchasePrincipalRACNONVAT(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double PurchasePrincipalRACNONVAT(string WhereString, int nPeriod) 
 		{ 
@@ -408,7 +408,7 @@ namespace CYLAVIK
 		} 
 		public double PurchaseUnRegisteredNonVAT(string WhereString) 
 		{ 
-			return PurchaseUnRegisteredNonVAT("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return PurchaseUnRegisteredNonVAT(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double PurchaseUnRegisteredNonVAT(string WhereString, int nPeriod) 
 		{ 
@@ -428,7 +428,7 @@ namespace CYLAVIK
 		} 
 		public double PurchaseUnRegisteredGNonVAT(string WhereString) 
 		{ 
-			return PurchaseUnRegisteredGNonVAT("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return PurchaseUnRegisteredGNonVAT(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double PurchaseUnRegisteredGNonVAT(string WhereString, int nPeriod) 
 		{ 
@@ -448,7 +448,7 @@ namespace CYLAVIK
 		} 
 		public double PurchaseUnRegisteredRNonVAT(string WhereString) 
 		{ 
-			return PurchaseUnRegisteredRNonVAT("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return PurchaseUnRegisteredRNonVAT(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double PurchaseUnRegisteredRNonVAT(string WhereString, int nPeriod) 
 		{ 
@@ -468,7 +468,7 @@ namespace CYLAVIK
 		} 
 		public string InterStatePurchaseVAT(string WhereString) 
 		{ 
-			return InterStatePurchaseVAT("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return InterStatePurchaseVAT(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public string InterStatePurchaseVAT(string WhereString, int nPeriod) 
 		{ 
@@ -483,7 +483,7 @@ namespace CYLAVIK
 		} 
 		public string InterStatePurchaseNONVAT(string WhereString) 
 		{ 
-			return InterStatePurchaseNONVAT("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return InterStatePurchaseNONVAT(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public string InterStatePurchaseNONVAT(string WhereString, int nPeriod) 
 		{ 
@@ -498,7 +498,7 @@ namespace CYLAVIK
 		} 
 		public double SalesAgTaxIncRegVAT(string WhereString) 
 		{ 
-			return SalesAgTaxIncRegVAT("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return SalesAgTaxIncRegVAT(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double SalesAgTaxIncRegVAT(string WhereString, int nPeriod) 
 		{ 
@@ -521,7 +521,7 @@ namespace CYLAVIK
 		} 
 		public double SalesAgTaxIncGRegVAT(string WhereString) 
 		{ 
-			return SalesAgTaxIncGRegVAT("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return SalesAgTaxIncGRegVAT(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double SalesAgTaxIncGRegVAT(string WhereString, int nPeriod) 
 		{ 
@@ -550,7 +550,7 @@ namespace CYLAVIK
 		} 
 		public double SalesAgTaxIncRRegVAT(string WhereString) 
 		{ 
-			return SalesAgTaxIncRRegVAT("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return SalesAgTaxIncRRegVAT(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double SalesAgTaxIncRRegVAT(string WhereString, int nPeriod) 
 		{ 
@@ -570,7 +570,7 @@ namespace CYLAVIK
 		} 
 		public double SalesAgTaxIncRegNonVAT(string WhereString) 
 		{ 
-			return SalesAgTaxIncRegNonVAT("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return SalesAgTaxIncRegNonVAT(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double SalesAgTaxIncRegNonVAT(string WhereString, int nPeriod) 
 		{ 
@@ -590,7 +590,7 @@ namespace CYLAVIK
 		} 
 		public double SalesAgTaxIncRegGNonVAT(string WhereString) 
 		{ 
-			return SalesAgTaxIncRegGNonVAT("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return SalesAgTaxIncRegGNonVAT(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double SalesAgTaxIncRegGNonVAT(string WhereString, int nPeriod) 
 		{ 
@@ -610,7 +610,7 @@ namespace CYLAVIK
 		} 
 		public double SalesAgTaxIncRegRNonVAT(string WhereString) 
 		{ 
-			return SalesAgTaxIncRegRNonVAT("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return SalesAgTaxIncRegRNonVAT(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double SalesAgTaxIncRegRNonVAT(string WhereString, int nPeriod) 
 		{ 
@@ -630,7 +630,7 @@ namespace CYLAVIK
 		} 
 		public double SalesAgTaxIncUnRegVAT(string WhereString) 
 		{ 
-			return SalesAgTaxIncUnRegVAT("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return SalesAgTaxIncUnRegVAT(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double SalesAgTaxIncUnRegVAT(string WhereString, int nPeriod) 
 		{ 
@@ -650,7 +650,7 @@ namespace CYLAVIK
 		} 
 		public double SalesAgTaxIncUnGRegVAT(string WhereString) 
 		{ 
-			return SalesAgTaxIncUnGRegVAT("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return SalesAgTaxIncUnGRegVAT(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double SalesAgTaxIncUnGRegVAT(string WhereString, int nPeriod) 
 		{ 
@@ -670,7 +670,7 @@ namespace CYLAVIK
 		} 
 		public double SalesAgTaxIncUnRRegVAT(string WhereString) 
 		{ 
-			return SalesAgTaxIncUnRRegVAT("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return SalesAgTaxIncUnRRegVAT(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double SalesAgTaxIncUnRRegVAT(string WhereString, int nPeriod) 
 		{ 
@@ -690,7 +690,7 @@ namespace CYLAVIK
 		} 
 		public double SalesAgTaxIncUnRegNonVAT(string WhereString) 
 		{ 
-			return SalesAgTaxIncUnRegNonVAT("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return SalesAgTaxIncUnRegNonVAT(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double SalesAgTaxIncUnRegNonVAT(string WhereString, int nPeriod) 
 		{ 
@@ -710,7 +710,7 @@ namespace CYLAVIK
 		} 
 		public double SalesAgTaxIncUnGRegNonVAT(string WhereString) 
 		{ 
-			return SalesAgTaxIncUnGRegNonVAT("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return SalesAgTaxIncUnGRegNonVAT(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double SalesAgTaxIncUnGRegNonVAT(string WhereString, int nPeriod) 
 		{ 
@@ -730,7 +730,7 @@ namespace CYLAVIK
 		} 
 		public double SalesAgTaxIncUnRRegNonVAT(string WhereString) 
 		{ 
-			return SalesAgTaxIncUnRRegNonVAT("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return SalesAgTaxIncUnRRegNonVAT(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double SalesAgTaxIncUnRRegNonVAT(string WhereString, int nPeriod) 
 		{ 
@@ -766,7 +766,7 @@ namespace CYLAVIK
 		} 
 		public double SaleInterStateVATGoods(string WhereString) 
 		{ 
-			return SaleInterStateVATGoods("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return SaleInterStateVATGoods(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double SaleInterStateVATGoods(string WhereString, int nPeriod) 
 		{ 
@@ -790,7 +790,7 @@ namespace CYLAVIK
 		} 
 		public double SaleInterStateGVATGoods(string WhereString) 
 		{ 
-			return SaleInterStateGVATGoods("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return SaleInterStateGVATGoods(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double SaleInterStateGVATGoods(string WhereString, int nPeriod) 
 		{ 
@@ -814,7 +814,7 @@ namespace CYLAVIK
 		} 
 		public double SaleInterStateRVATGoods(string WhereString) 
 		{ 
-			return SaleInterStateRVATGoods("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return SaleInterStateRVATGoods(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double SaleInterStateRVATGoods(string WhereString, int nPeriod) 
 		{ 
@@ -838,7 +838,7 @@ namespace CYLAVIK
 		} 
 		public double SaleInterStateNonVATGoods(string WhereString) 
 		{ 
-			return SaleInterStateNonVATGoods("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return SaleInterStateNonVATGoods(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double SaleInterStateNonVATGoods(string WhereString, int nPeriod) 
 		{ 
@@ -858,7 +858,7 @@ namespace CYLAVIK
 		} 
 		public double SaleInterStateGNonVATGoods(string WhereString) 
 		{ 
-			return SaleInterStateGNonVATGoods("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return SaleInterStateGNonVATGoods(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double SaleInterStateGNonVATGoods(string WhereString, int nPeriod) 
 		{ 
@@ -878,7 +878,7 @@ namespace CYLAVIK
 		} 
 		public double SaleInterStateRNonVATGoods(string WhereString) 
 		{ 
-			return SaleInterStateRNonVATGoods("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return SaleInterStateRNonVATGoods(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double SaleInterStateRNonVATGoods(string WhereString, int nPeriod) 
 		{ 
@@ -898,7 +898,7 @@ namespace CYLAVIK
 		} 
 		public double SalePrincipalGAC(string WhereString) 
 		{ 
-			return SalePrincipalGAC("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return SalePrincipalGAC(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double SalePrincipalGAC(string WhereString, int nPeriod) 
 		{ 
@@ -921,7 +921,7 @@ namespace CYLAVIK
 		} 
 		public double SalePrincipalRAC(string WhereString) 
 		{ 
-			return SalePrincipalRAC("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return SalePrincipalRAC(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double SalePrincipalRAC(string WhereString, int nPeriod) 
 		{ 
@@ -941,7 +941,7 @@ namespace CYLAVIK
 		} 
 		public double SalePrincipalNAC(string WhereString) 
 		{ 
-			return SalePrincipalNAC("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return SalePrincipalNAC(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double SalePrincipalNAC(string WhereString, int nPeriod) 
 		{ 
@@ -964,7 +964,7 @@ namespace CYLAVIK
 		} 
 		public double SalePrincipalGACNONVAT(string WhereString) 
 		{ 
-			return SalePrincipalGACNONVAT("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return SalePrincipalGACNONVAT(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double SalePrincipalGACNONVAT(string WhereString, int nPeriod) 
 		{ 
@@ -987,7 +987,7 @@ namespace CYLAVIK
 		} 
 		public double SalePrincipalRACNONVAT(string WhereString) 
 		{ 
-			return SalePrincipalRACNONVAT("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return SalePrincipalRACNONVAT(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double SalePrincipalRACNONVAT(string WhereString, int nPeriod) 
 		{ 
@@ -1007,7 +1007,7 @@ namespace CYLAVIK
 		} 
 		public double SalePrincipalNACNONVAT(string WhereString) 
 		{ 
-			return SalePrincipalNACNONVAT("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "", Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
+			return SalePrincipalNACNONVAT(WhereString, Convert.ToInt32(CYLAVIK.Forms.Program.nPeriod)); 
 		} 
 		public double SalePrincipalNACNONVAT(string WhereString, int nPeriod) 
 		{ 
