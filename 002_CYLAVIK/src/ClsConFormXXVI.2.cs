@@ -59,7 +59,7 @@ namespace CYLAVIK
             locKdkWord.TableText(104, 3, 3, Convert.ToString(VATPURTOTAL(WhereString) + NonVATPURTOTAL(WhereString)));
             locKdkWord.TableText(104, 4, 3, Convert.ToString(TotalPurVAT));
             locPayment = Con.ExecuteResult("Select nPayTaxSourse+nPayXXVIB+nPayInsSch+nPayOther From tbltaxpaycredit  Where nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = '17' and nReturnID =" + Program.nReturnID + "  " + WhereString + "");
-            locKdkWord.TableText(104, 5, 3, Convert.ToString(ObCompTax.TotalTaxTurnSaleWithIn((short)Program.nPeriod) + ObCompTax.TotalTaxSP() + ObCompTax.TotalCompTax(Program.nPeriod) + ClsCommon.val(locPayment)));
+            locKdkWord.TableText(104, 5, 3, Convert.ToString(ObCompTax.TotalTaxTurnSaleWithIn((short)Program.nPeriod, WhereString) + ObCompTax.TotalTaxSP() + ObCompTax.TotalCompTax(Program.nPeriod, WhereString) + ClsCommon.val(locPayment)));
 
             locKdkWord.TableText(104, 6, 3, Convert.ToString(ObCompTax.TotalTaxTurnPurchase(Program.nPeriod)));
             locKdkWord.TableText(104, 7, 3, Con.ExecuteResult("Select IFNULL(sum(nGrossTO),0) - IFNULL(sum(nDeductI + nDeductII + nDeductIIA + nDeductIIB + nDeductIIC),0) as  `Total` From tblcomptaxable  Where nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = '17' and nReturnID =" + Program.nReturnID + " " + WhereString + ""));

@@ -84,7 +84,7 @@ namespace CYLAVIK
 
             // Row 5 adds the computed sale and composition taxes to the extra payment columns read
             // into Total. ClsCommon.val turns the string result into a number.
-            doc.TableText(104, 5, 3, Convert.ToString(Ret.TotalTaxTurnSaleWithIn(Program.nPeriod) + Ret.TotalTaxSP() + Ret.TotalCompTax(Program.nPeriod) + ClsCommon.val(Total)));
+            doc.TableText(104, 5, 3, Convert.ToString(Ret.TotalTaxTurnSaleWithIn(Program.nPeriod, WhereString) + Ret.TotalTaxSP() + Ret.TotalCompTax(Program.nPeriod, WhereString) + ClsCommon.val(Total)));
 
             doc.TableText(104, 6, 3, Convert.ToString(Ret.TotalTaxTurnPurchase(Program.nPeriod)));
             // GetSum(table, column, fromRow, toRow) reads back what is already in the document.
