@@ -54,25 +54,25 @@ internal class ClsConForm1
 			double num9 = ClsCommon.val(dsRecord.Tables["TPI"].Rows[0]["nPurImport"].ToString()) + ClsCommon.val(dsRecord.Tables["TPI"].Rows[0]["nPurExport"].ToString()) + ClsCommon.val(dsRecord.Tables["TPI"].Rows[0]["nTaxable"].ToString()) + ClsCommon.val(dsRecord.Tables["TPI"].Rows[0]["nOther"].ToString()) + ClsCommon.val(dsRecord.Tables["TPI"].Rows[0]["nPurEx"].ToString());
 			double num10 = ClsCommon.val(dsRecord.Tables["TPI"].Rows[0]["nPurImportN"].ToString()) + ClsCommon.val(dsRecord.Tables["TPI"].Rows[0]["nPurExportN"].ToString()) + ClsCommon.val(dsRecord.Tables["TPI"].Rows[0]["nTaxableN"].ToString()) + ClsCommon.val(dsRecord.Tables["TPI"].Rows[0]["nOtherN"].ToString()) + ClsCommon.val(dsRecord.Tables["TPI"].Rows[0]["nPurExN"].ToString());
 			// The Form1N template takes its purchase columns 3 and 4 from the e-filing totals for
-			// the current office. Other templates build those columns from local register sums and
+			// the form's offices. Other templates build those columns from local register sums and
 			// net purchase helpers instead.
 			if (RPTNAME == "Form1N(CST).ZEN")
 			{
 				ClsCommon.FillBlockText(Word, dsRecord.Tables["TPI"].Rows[0]["nPurNEXUP"].ToString(), 107, 1, 3, 15);
 				ClsCommon.FillBlockText(Word, dsRecord.Tables["TPI"].Rows[0]["nPurNPrin"].ToString(), 107, 2, 3, 15);
-				// Column 3 adds the office's VAT purchase total to the inter-state VAT purchase
+				// Column 3 adds the VAT purchase total to the inter-state VAT purchase
 				// sum. Column 4 then repeats these same two amounts and adds them to the nPurNEXUP
 				// and nPurNPrin figures.
-				ClsCommon.FillBlockText(Word, (ClsCommon.val(Convert.ToString(frmEFiling.NETVATPURTOTAL26("and nOfficeID = " + Program.nOfficeID))) + ClsCommon.val(InterStatePurchaseVAT26("and nOfficeID = " + Program.nOfficeID))).ToString(), 107, 3, 3, 15);
-				double num11 = ClsCommon.val(dsRecord.Tables["TPI"].Rows[0]["nPurNEXUP"].ToString()) + ClsCommon.val(dsRecord.Tables["TPI"].Rows[0]["nPurNPrin"].ToString()) + ClsCommon.val(Convert.ToString(frmEFiling.NETVATPURTOTAL26("and nOfficeID = " + Program.nOfficeID))) + ClsCommon.val(InterStatePurchaseVAT26("and nOfficeID = " + Program.nOfficeID));
+				ClsCommon.FillBlockText(Word, (ClsCommon.val(Convert.ToString(frmEFiling.NETVATPURTOTAL26(WhereString))) + ClsCommon.val(InterStatePurchaseVAT26(WhereString))).ToString(), 107, 3, 3, 15);
+				double num11 = ClsCommon.val(dsRecord.Tables["TPI"].Rows[0]["nPurNEXUP"].ToString()) + ClsCommon.val(dsRecord.Tables["TPI"].Rows[0]["nPurNPrin"].ToString()) + ClsCommon.val(Convert.ToString(frmEFiling.NETVATPURTOTAL26(WhereString))) + ClsCommon.val(InterStatePurchaseVAT26(WhereString));
 				ClsCommon.FillBlockText(Word, Convert.ToString(num11), 107, 4, 3, 15, false);
 				ClsCommon.FillBlockText(Word, dsRecord.Tables["TPI"].Rows[0]["nPurNEXUPN"].ToString(), 109, 1, 3, 18);
 				ClsCommon.FillBlockText(Word, dsRecord.Tables["TPI"].Rows[0]["nPurNPrinN"].ToString(), 109, 2, 3, 18);
-				ClsCommon.FillBlockText(Word, (ClsCommon.val(Convert.ToString(frmEFiling.NETNonVATPURTOTAL("and nOfficeID = " + Program.nOfficeID))) + ClsCommon.val(InterStatePurchaseNONVAT26("and nOfficeID = " + Program.nOfficeID))).ToString(), 109, 3, 3, 18);
-				double num12 = ClsCommon.val(dsRecord.Tables["TPI"].Rows[0]["nPurNEXUPN"].ToString()) + ClsCommon.val(dsRecord.Tables["TPI"].Rows[0]["nPurNPrinN"].ToString()) + ClsCommon.val(Convert.ToString(frmEFiling.NETNonVATPURTOTAL("and nOfficeID = " + Program.nOfficeID))) + ClsCommon.val(InterStatePurchaseNONVAT26("and nOfficeID = " + Program.nOfficeID));
+				ClsCommon.FillBlockText(Word, (ClsCommon.val(Convert.ToString(frmEFiling.NETNonVATPURTOTAL(WhereString))) + ClsCommon.val(InterStatePurchaseNONVAT26(WhereString))).ToString(), 109, 3, 3, 18);
+				double num12 = ClsCommon.val(dsRecord.Tables["TPI"].Rows[0]["nPurNEXUPN"].ToString()) + ClsCommon.val(dsRecord.Tables["TPI"].Rows[0]["nPurNPrinN"].ToString()) + ClsCommon.val(Convert.ToString(frmEFiling.NETNonVATPURTOTAL(WhereString))) + ClsCommon.val(InterStatePurchaseNONVAT26(WhereString));
 				ClsCommon.FillBlockText(Word, Convert.ToString(num12), 109, 4, 3, 18, false);
 				ClsCommon.FillBlockText(Word, Convert.ToString(ClsCommon.val(num11.ToString()) + ClsCommon.val(num12.ToString())), 109, 5, 3, 18, false);
-				double num13 = ClsCommon.val(Convert.ToString(frmEFiling.VATSaleTOTAL("and nOfficeID = " + Program.nOfficeID))) + ClsCommon.val(Convert.ToString(frmEFiling.NonVATSaleTOTAL("and nOfficeID = " + Program.nOfficeID)));
+				double num13 = ClsCommon.val(Convert.ToString(frmEFiling.VATSaleTOTAL(WhereString))) + ClsCommon.val(Convert.ToString(frmEFiling.NonVATSaleTOTAL(WhereString)));
 				ClsCommon.FillBlockText(Word, Convert.ToString(num13), 111, 1, 3, 15, false);
 			}
 			else
@@ -91,7 +91,7 @@ internal class ClsConForm1
 				ClsCommon.FillBlockText(Word, Convert.ToString(num15), 109, 4, 3, 18, false);
 				double num16 = ClsCommon.val(num14.ToString()) + ClsCommon.val(num15.ToString());
 				ClsCommon.FillBlockText(Word, Convert.ToString(num16), 109, 5, 3, 18, false);
-				double num13 = ClsCommon.val(Convert.ToString(frmEFiling.VATSaleTOTAL("and nOfficeID = " + Program.nOfficeID))) + ClsCommon.val(Convert.ToString(frmEFiling.NonVATSaleTOTAL("and nOfficeID = " + Program.nOfficeID)));
+				double num13 = ClsCommon.val(Convert.ToString(frmEFiling.VATSaleTOTAL(WhereString))) + ClsCommon.val(Convert.ToString(frmEFiling.NonVATSaleTOTAL(WhereString)));
 				ClsCommon.FillBlockText(Word, Convert.ToString(num13), 111, 1, 3, 15);
 			}
 		}
@@ -145,7 +145,7 @@ internal class ClsConForm1
 		}
 		// This is the gross sales from the e-filing totals minus the inter-state, export, import,
 		// branch and return figures shown in row 113.
-		ClsCommon.FillBlockText(Word, Convert.ToString(ClsCommon.val(Convert.ToString(frmEFiling.VATSaleTOTAL("and nOfficeID = " + Program.nOfficeID))) + ClsCommon.val(Convert.ToString(frmEFiling.NonVATSaleTOTAL("and nOfficeID = " + Program.nOfficeID))) - (ClsCommon.val(num17.ToString()) + ClsCommon.val(VATSaleTOTAL(WhereString).ToString()) + ClsCommon.val(NonVATSaleTOTAL(WhereString).ToString()) + ClsCommon.val(num3.ToString()))), 113, 9, 3, 15, false);
+		ClsCommon.FillBlockText(Word, Convert.ToString(ClsCommon.val(Convert.ToString(frmEFiling.VATSaleTOTAL(WhereString))) + ClsCommon.val(Convert.ToString(frmEFiling.NonVATSaleTOTAL(WhereString))) - (ClsCommon.val(num17.ToString()) + ClsCommon.val(VATSaleTOTAL(WhereString).ToString()) + ClsCommon.val(NonVATSaleTOTAL(WhereString).ToString()) + ClsCommon.val(num3.ToString()))), 113, 9, 3, 15, false);
 		ClsCommon.FillBlockText(Word, Convert.ToString(TotalInterCompTax(Program.nPeriod, WhereString)), 117, 1, 3, 19, false);
 		double num21 = 0.0;
 		short num22 = 0;
