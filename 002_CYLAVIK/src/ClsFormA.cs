@@ -143,10 +143,10 @@ namespace CYLAVIK
                 iWord.TableText(102, i + 2, 4, myDS.Tables["tblownerdetails"].Rows[i]["nExtentInterest"].ToString());
                 iWord.TableText(102, i + 2, 5, myDS.Tables["tblownerdetails"].Rows[i]["Address"].ToString());
             }
-            // nPeriod 0 prints Monthly and 1 prints Quarterly; any other value, including NULL,
+            // nReturnPeriod 0 prints Monthly and 1 prints Quarterly; any other value, including NULL,
             // prints Annual.
-            myDS.Merge(Con.Execute("select  IF(nPeriod =0,'Monthly',IF(nPeriod=1,'Quarterly','Annual')) as `nPeriod` from tblreturnperiod  where nCodeNo = '" +
-                CYLAVIK.Forms.Program.nCodeNo + "' and nReturnPeriod = '" + CYLAVIK.Forms.Program.nPeriod + "' and nFinYear = '" + CYLAVIK.Forms.Program.cFinYear + "' ", "tblreturnperiod"));
+            myDS.Merge(Con.Execute("select  IF(nReturnPeriod =0,'Monthly',IF(nReturnPeriod=1,'Quarterly','Annual')) as `nPeriod` from tblreturnperiod  where nCodeNo = '" +
+                CYLAVIK.Forms.Program.nCodeNo + "' and nPeriod = '" + CYLAVIK.Forms.Program.nPeriod + "' and nFinYear = '" + CYLAVIK.Forms.Program.cFinYear + "' ", "tblreturnperiod"));
             if (myDS.Tables["tblreturnperiod"].Rows.Count > 0)
             {
                 iWord.TableText(104, 1, 2, myDS.Tables["tblreturnperiod"].Rows[0]["nPeriod"].ToString());
