@@ -40,7 +40,7 @@ namespace CYLAVIK
         void ANNEXUREIII(int TbID, int Row, string RowID, DbConnection Con, KDKWord.KDKWord kd, string WhereString)
         {
             TID = Con.ExecuteResult("Select cName from tblListFill where cType ='Opt_Annual'");
-            DataTable dt = Con.Execute("Select c.cName as `cName`, concat_ws('+',b.cRate,b.cAddRate) as `cRate`, IFNULL(SUM(a.nTaxableAmt),0) as `nTaxable`, IFNULL(SUM(a.nTaxCollected),0) as `nTax` From tblsalestatedetails as `a` left join tblcommoditydetails as `b` On a.nCommID=b.nRecId left join tblcommoditymaster as `c` ON b.cCommId=c.nRecId Where a.nCodeNo=" + Program.nCodeNo + " and a.nFinYear = '" + Program.cFinYear + "' and a.nPeriod ='17' and a.nReturnID = " + Program.nReturnID + " and a.cGoodsType<>'Exempt' " + WhereString + " group By a.nCommID order by c.cName", "ANNIII");
+            DataTable dt = Con.Execute("Select c.cName as `cName`, concat_ws('+',b.cRate,b.cAddRate) as `cRate`, IFNULL(SUM(a.nTaxableAmt),0) as `nTaxable`, IFNULL(SUM(a.nTaxCollected),0) as `nTax` From tblsalestatedetails as `a` left join tblcommoditydetails as `b` On a.nCommID=b.nRecId left join tblcommoditymaster as `c` ON b.cCommId=c.nRecId Where a.nCodeNo=? and a.nFinYear = ? and a.nPeriod ='17' and a.nReturnID = ? and a.cGoodsType<>'Exempt' " + WhereString + " group By a.nCommID order by c.cName", "ANNIII", new object[] { Program.nCodeNo, Program.cFinYear, Program.nReturnID });
             FillList(TbID, Row, kd, dt, 4);
         }
 
@@ -51,7 +51,7 @@ namespace CYLAVIK
         void ANNEXUREV(int TbID, int Row, string RowID, DbConnection Con, KDKWord.KDKWord kd, string WhereString)
         {
             TID = Con.ExecuteResult("Select cName from tblListFill where cType ='Opt_Annual'");
-            DataTable dt = Con.Execute("Select c.cName as `cName`, (Select IFNULL(SUM(p.nGPurchase),0) From tblpurunregister as p Where p.nCommID=b.nRecId and p.nCodeNo=" + Program.nCodeNo + " and p.nFinYear='" + Program.cFinYear + "' and p.nPeriod='17' and p.nReturnID=" + Program.nReturnID + " " + WhereString + ") as `nPurchase`, (Select IFNULL(SUM(s.nGAmount),0) From tblsalestatedetails as s Where s.nCommID=b.nRecId and s.nCodeNo=" + Program.nCodeNo + " and s.nFinYear='" + Program.cFinYear + "' and s.nPeriod='17' and s.nReturnID=" + Program.nReturnID + " " + WhereString + ") as `nSale` From tblcommoditydetails as `b` left join tblcommoditymaster as `c` ON b.cCommId=c.nRecId Where b.nCodeNo=" + Program.nCodeNo + " and b.nFinYear = '" + Program.cFinYear + "' and b.nPeriod ='17' and b.nReturnID = " + Program.nReturnID + " having nPurchase<>0 or nSale<>0 order by c.cName", "ANNV");
+            DataTable dt = Con.Execute("Select c.cName as `cName`, (Select IFNULL(SUM(p.nGPurchase),0) From tblpurunregister as p Where p.nCommID=b.nRecId and p.nCodeNo=? and p.nFinYear=? and p.nPeriod='17' and p.nReturnID=? " + WhereString + ") as `nPurchase`, (Select IFNULL(SUM(s.nGAmount),0) From tblsalestatedetails as s Where s.nCommID=b.nRecId and s.nCodeNo=? and s.nFinYear=? and s.nPeriod='17' and s.nReturnID=? " + WhereString + ") as `nSale` From tblcommoditydetails as `b` left join tblcommoditymaster as `c` ON b.cCommId=c.nRecId Where b.nCodeNo=? and b.nFinYear = ? and b.nPeriod ='17' and b.nReturnID = ? having nPurchase<>0 or nSale<>0 order by c.cName", "ANNV", new object[] { Program.nCodeNo, Program.cFinYear, Program.nReturnID, Program.nCodeNo, Program.cFinYear, Program.nReturnID, Program.nCodeNo, Program.cFinYear, Program.nReturnID });
             FillList(TbID, Row, kd, dt, 3);
         }
 
@@ -59,7 +59,7 @@ namespace CYLAVIK
         void ANNEXUREVIII(int TbID, int Row, string RowID, DbConnection Con, KDKWord.KDKWord kd, string WhereString)
         {
             TID = Con.ExecuteResult("Select cName from tblListFill where cType ='Opt_Annual'");
-            DataTable dt = Con.Execute("Select concat_ws(', ',b.cName,b.cCity) as `cName`, b.cTin as `cTin`, concat_ws(',',a.cInvoiceNo,a.cInvoiceDate) as `NoDate`, a.cReturnDate as `cReturnDate`, a.nRAmt as `nRAmt`, a.nRTaxVal as `nRTaxVal` From tblpurretdet as a left join tblcustomer as b On a.nDealerID=b.nRecID Where a.nCodeNo=" + Program.nCodeNo + " and a.nFinYear ='" + Program.cFinYear + "' and a.nPeriod = '17' and a.nReturnID =" + Program.nReturnID + " " + WhereString + " order By a.nRecID", "ANNVIII");
+            DataTable dt = Con.Execute("Select concat_ws(', ',b.cName,b.cCity) as `cName`, b.cTin as `cTin`, concat_ws(',',a.cInvoiceNo,a.cInvoiceDate) as `NoDate`, a.cReturnDate as `cReturnDate`, a.nRAmt as `nRAmt`, a.nRTaxVal as `nRTaxVal` From tblpurretdet as a left join tblcustomer as b On a.nDealerID=b.nRecID Where a.nCodeNo=? and a.nFinYear =? and a.nPeriod = '17' and a.nReturnID =? " + WhereString + " order By a.nRecID", "ANNVIII", new object[] { Program.nCodeNo, Program.cFinYear, Program.nReturnID });
             FillList(TbID, Row, kd, dt, 6);
         }
 
@@ -67,7 +67,7 @@ namespace CYLAVIK
         void ANNEXUREVIII1(int TbID, int Row, string RowID, DbConnection Con, KDKWord.KDKWord kd, string WhereString)
         {
             TID = Con.ExecuteResult("Select cName from tblListFill where cType ='Opt_Annual'");
-            DataTable dt = Con.Execute("Select concat_ws(', ',b.cName,b.cCity) as `cName`, b.cTin as `cTin`, concat_ws(',',a.cInvoiceNo,a.cInvoiceDate) as `NoDate`, a.cReturnDate as `cReturnDate`, a.nRAmt as `nRAmt`, a.nRTaxVal as `nRTaxVal` From tblsaleretdet as a left join tblcustomer as b On a.nPurID=b.nRecID Where a.nCodeNo=" + Program.nCodeNo + " and a.nFinYear ='" + Program.cFinYear + "' and a.nPeriod = '17' and a.nReturnID =" + Program.nReturnID + " " + WhereString + " order By a.nRecID", "ANNVIII1");
+            DataTable dt = Con.Execute("Select concat_ws(', ',b.cName,b.cCity) as `cName`, b.cTin as `cTin`, concat_ws(',',a.cInvoiceNo,a.cInvoiceDate) as `NoDate`, a.cReturnDate as `cReturnDate`, a.nRAmt as `nRAmt`, a.nRTaxVal as `nRTaxVal` From tblsaleretdet as a left join tblcustomer as b On a.nPurID=b.nRecID Where a.nCodeNo=? and a.nFinYear =? and a.nPeriod = '17' and a.nReturnID =? " + WhereString + " order By a.nRecID", "ANNVIII1", new object[] { Program.nCodeNo, Program.cFinYear, Program.nReturnID });
             FillList(TbID, Row, kd, dt, 6);
         }
 
@@ -75,7 +75,7 @@ namespace CYLAVIK
         void ANNEXUREIX(int TbID, int Row, string RowID, DbConnection Con, KDKWord.KDKWord kd, string WhereString)
         {
             TID = Con.ExecuteResult("Select cName from tblListFill where cType ='Opt_Annual'");
-            DataTable dt = Con.Execute("Select concat_ws(', ',cBank,cBranch) as `cBank`, cChallan, cDatePay, nCSTVATAmt, nIntAmount From tblvatcstpay Where nCodeNo=" + Program.nCodeNo + " and nFinYear ='" + Program.cFinYear + "' and nReturnID =" + Program.nReturnID + " and cType='VAT' " + WhereString + " order By nRecID", "ANNIX");
+            DataTable dt = Con.Execute("Select concat_ws(', ',cBank,cBranch) as `cBank`, cChallan, cDatePay, nCSTVATAmt, nIntAmount From tblvatcstpay Where nCodeNo=? and nFinYear =? and nReturnID =? and cType='VAT' " + WhereString + " order By nRecID", "ANNIX", new object[] { Program.nCodeNo, Program.cFinYear, Program.nReturnID });
             FillList(TbID, Row, kd, dt, 5);
         }
 

@@ -191,11 +191,7 @@ namespace KDKWord
             file.DropDownItems.Add(new ToolStripMenuItem("Print Pre&view", null, (s, e) => Preview()));
             file.DropDownItems.Add(new ToolStripSeparator());
             file.DropDownItems.Add(new ToolStripMenuItem("&Close", null, (s, e) => f.Close()));
-            ToolStripMenuItem view = new ToolStripMenuItem("&View");
-            view.DropDownItems.Add(new ToolStripMenuItem("Zoom &In", null, (s, e) => ctl.ZoomFactor += 10));
-            view.DropDownItems.Add(new ToolStripMenuItem("Zoom &Out", null, (s, e) => ctl.ZoomFactor -= 10));
             menu.Items.Add(file);
-            menu.Items.Add(view);
 
             ToolStrip tools = new ToolStrip();
             tools.Items.Add(new ToolStripButton("Print", null, (s, e) => Print()) { Name = "Print" });

@@ -35,7 +35,6 @@ namespace TXTextControl
         // The tables and the selection of the part being edited: the main text, or the activated header.
         public TableCollection Tables { get { return Active.Tables; } }
         public Selection Selection { get { return Active.Selection; } }
-        public TextFieldCollection TextFields { get { return Main.TextFields; } }
         public HeaderFooterCollection HeadersAndFooters { get; }
 
         public int ZoomFactor

@@ -122,7 +122,7 @@ namespace CYLAVIK
                 x.Append("  <p>").Append(Xml(line.Replace("\t", " "))).Append("</p>\n");
             if (clientHeader && Con != null)
             {
-                DataTable DT = Con.Execute("Select " + ClsSecurity.GFSFields(fReturnFields.fAll) + " from tblClientmaster where nCodeNo=" + Program.nCodeNo, "CM");
+                DataTable DT = Con.Execute("Select " + ClsSecurity.GFSFields(fReturnFields.fAll) + " from tblClientmaster where nCodeNo=?", "CM", new object[] { Program.nCodeNo });
                 if (DT.Rows.Count > 0)
                 {
                     x.Append("  <p>Name of Dealer : ").Append(Xml(DT.Rows[0]["cClientName"].ToString())).Append("</p>\n");
