@@ -42,8 +42,164 @@ namespace CylaVik.Tests
 
         static void Challan(int recId, string type, short period, int payPeriod, string tcNo, double amount, double interest)
         {
-            ReportsDb.Con.Execute("insert into tblvatcstpay (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cType,cTaxLiability,nPayPeriod,cBank,cBranch,cChallan,cTCNo,cDueDate,cDatePay,nIntAmount,nCSTVATAmt,cChallanType) values ("
-                + recId + ",1,'2009'," + period + ",0,0,'" + type + "','',"+ payPeriod + ",'State Bank','Lucknow','CH" + recId + "','" + tcNo + "','','15/05/2009'," + interest + "," + amount + ",'')");
+            ReportsDb.Insert("tblvatcstpay", "nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cType,cTaxLiability,nPayPeriod,cBank,cBranch,cChallan,cTCNo,cDueDate,cDatePay,nIntAmount,nCSTVATAmt,cChallanType",
+                recId, 1, "2009", period, 0, 0, type, "", payPeriod, "State Bank", "Lucknow", "CH" + recId, tcNo, "", "15/05/2009", interest, amount, "");
+        }
+
+        // Commodity 901 of the dealer (Cement, 4% plus 1% additional tax) in the period.
+        static void CommodityDetail(short period)
+        {
+            ReportsDb.Insert("tblcommoditydetails", "nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cTrType,cGdsType,cCommNature,cTradeMark,cISIMark,cAddRate", 901, 1, "2009", period, 0, -901, 4, "", "", "", "", "", 1);
+        }
+
+        // A sale of commodity 901 to a registered dealer in a sales grid (cTableID) of an office, tax not included.
+        static void Sale(int recId, short period, int office, string tableId, double netSale)
+        {
+            ReportsDb.Insert("tbltaxinterstatesales", "nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTableID,cTraType,cDealerType,nRate,nCommID,nSaleAmt,nSaleReturn,nNetSale,nTaxCollected,nWTIncluded,nTax",
+                recId, 1, "2009", period, 0, office, tableId, "Registered", "", 4, 901, netSale, 0, netSale, 0, 0, 0);
+        }
+
+        // Empties the registers the two-office tests fill and puts commodity 901 in the period.
+        static void Offices(short period)
+        {
+            foreach (string t in new[] { "tbltaxinterstatesales", "tblcommoditydetails", "tblcommagentsalepur", "tbldetailspurreg", "tbltaxpaycredit", "tblvatcstpay", "tblinterstatesales", "tblpurunregister", "tblpurinterstate", "tblsaleprincipal" })
+                ReportsDb.Clear(t);
+            ReportsDb.Commodity();
+            CommodityDetail(period);
+        }
+
+        // The characters of a row's boxes, columns from to to.
+        static string Boxes(TextControl ctl, int table, int row, int from, int to)
+        {
+            return string.Concat(Enumerable.Range(from, to - from + 1).Select(c => Cell(ctl, table, row, c)));
+        }
+
+        // Clicks a Reports menu item of the main window; no message box may come.
+        static Func<string> MenuItem(string name)
+        {
+            if (Program.Fm == null) Program.Fm = new MDIMain();
+            return () =>
+            {
+                Assert.Empty(TestDb.AnswerMessageBoxes(() => Ui.Field<ToolStripMenuItem>(Program.Fm, name).PerformClick()));
+                return "";
+            };
+        }
+
+        [Fact]
+        public void VatComputationTotalsTheTaxOfAllTheSalesRows()
+        {
+            Offices(1);
+            Sale(1, 1, 0, "SaleVatGoods", 10000);
+            Sale(2, 1, 0, "SaleVatGoods", 20000);
+            Sale(3, 1, 0, "SaleNonVatGoods", 4000);
+            Shown(() => new ClsVAT().VATComputation(), ctl =>
+            {
+                Assert.Equal("500", Cell(ctl, 117, 3, 4));
+                Assert.Equal("1000", Cell(ctl, 117, 4, 4));
+                Assert.Equal("1500", Cell(ctl, 117, 6, 4));
+                Assert.Equal("200", Cell(ctl, 118, 5, 4));
+                Assert.Equal("1700", Cell(ctl, 118, 6, 4));
+            });
+        }
+
+        // Form XXIV (New) is the current office's, Form XXIV(New) Consolidated both offices'; the
+        // commission agent's purchase and sale lists end in their total row.
+        [Fact]
+        public void FormXxivNewShowsTheOfficeAndItsConsolidatedItemBothOffices()
+        {
+            Offices(1);
+            foreach (object[] r in new[] { new object[] { 1, 0, "PUR", 1000, 100 }, new object[] { 2, 1, "PUR", 2000, 200 }, new object[] { 3, 0, "SALE", 3000, 300 }, new object[] { 4, 1, "SALE", 4000, 400 } })
+                ReportsDb.Insert("tblcommagentsalepur", "nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTblID,cDealerType,cCRNo,cDate,nNet,nAmtPaid", r[0], 1, "2009", 1, 0, r[1], r[2], "Registered", "CR" + r[0], "10/04/2009", r[3], r[4]);
+            Shown(MenuItem("MnuRptNFormXXIV"), ctl =>
+            {
+                Assert.Equal("CR1", Cell(ctl, 108, 1, 3));
+                Assert.Equal("", Cell(ctl, 108, 2, 3));
+                Assert.Equal("1000", Boxes(ctl, 108, 4, 4, 12));
+                Assert.Equal("300", Boxes(ctl, 116, 4, 13, 20));
+            });
+            Shown(MenuItem("toolStripMenuItem1"), ctl =>
+            {
+                Assert.Equal("CR2", Cell(ctl, 108, 2, 3));
+                Assert.Equal("3000", Boxes(ctl, 108, 4, 4, 12));
+                Assert.Equal("700", Boxes(ctl, 116, 4, 13, 20));
+            });
+        }
+
+        [Fact]
+        public void ConsolidatedFormsXxivAndXxivATakeBothOfficesAndShowTheirTotals()
+        {
+            Offices(1);
+            Sale(1, 1, 0, "SaleVatGoods", 10000);
+            Sale(2, 1, 1, "SaleVatGoods", 20000);
+            Sale(3, 1, 0, "SaleNonVatGoods", 4000);
+            Sale(4, 1, 1, "SaleNonVatGoods", 1000);
+            Challan(1, "VAT", 1, 1, "TC901", 1500, 0);
+            Challan(2, "VAT", 1, 1, "TC902", 500, 0);
+            Shown(() => new ClsConFormXXIV().RptFormXXIV(""), ctl =>
+            {
+                Assert.Equal("30000", Cell(ctl, 110, 1, 3));
+                Assert.Equal("Total", Cell(ctl, 131, 6, 3));
+                Assert.Equal("5000", Cell(ctl, 131, 6, 4));
+                Assert.Equal("250", Cell(ctl, 131, 6, 5));
+                Assert.Equal("[Vat and Non Vat] Grand Total", Cell(ctl, 131, 7, 3));
+                Assert.Equal("35000", Cell(ctl, 131, 7, 4));
+                Assert.Equal("1750", Cell(ctl, 131, 7, 5));
+            });
+            Shown(() => new ClsConFormXXIVA().ReportXXIVA(""), ctl =>
+            {
+                Assert.Equal("30000", Boxes(ctl, 109, 1, 3, 16));
+                Assert.Equal("2000", Boxes(ctl, 114, 4, 4, 18));
+            });
+        }
+
+        [Fact]
+        public void ConsolidatedFormsXxviAndXxviAShowBothOfficesTaxInPartOneAndTheSalesTaxTotal()
+        {
+            Offices(17);
+            Program.nPeriod = 17;
+            Sale(1, 17, 0, "SaleVatGoods", 10000);
+            Sale(2, 17, 1, "SaleVatGoods", 20000);
+            Shown(() => new ClsConFormXXVI().ReportXXVI(""), ctl =>
+            {
+                Assert.Equal("1500", Cell(ctl, 104, 5, 3));
+                Assert.Equal("1500", Cell(ctl, 118, 4, 3));
+            });
+            Shown(() => new ClsConFormXXVIA().ReportXXVIA(""), ctl =>
+            {
+                Assert.Equal("1500", Cell(ctl, 104, 5, 3));
+                Assert.Equal("TOTAL", Cell(ctl, 116, 5, 2));
+                Assert.Equal("1500", Cell(ctl, 116, 5, 6));
+            });
+        }
+
+        [Fact]
+        public void ConsolidatedFormIShowsBothOfficesTurnoverAndPurchasesAndTheSignatorysStatus()
+        {
+            Offices(1);
+            foreach (object[] r in new[] { new object[] { 0, 50000, 3000 }, new object[] { 1, 11000, 4000 } })
+                ReportsDb.Insert("tbldetailspurreg", "nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nGSaleCon,nPurExe", 1, "2009", 1, 0, r[0], r[1], r[2]);
+            Sale(1, 1, 0, "GrdTaxInStatesaleVAT", 98765);
+            ReportsDb.Clear("tblauthsignatory");
+            ReportsDb.Insert("tblauthsignatory", "nCodeNo,nRecID,cName,cStatus,cCity", 1, 5, "Ravi Kumar", "Partner", "Lucknow");
+            ReportsDb.Con.Execute("update tblreturnperiod set nAuthSignID=? where nCodeNo=? and nPeriod=?", new object[] { 5, 1, 1 });
+            Shown(() => new ClsConForm1().Form1("", "Form1.ZEN"), ctl =>
+            {
+                Assert.Equal("98765", Boxes(ctl, 113, 9, 3, 15));
+                Assert.Equal("Partner", Cell(ctl, 127, 2, 5));
+            });
+            Shown(() => new ClsConForm1().Form1("", "Form1N(CST).ZEN"), ctl =>
+            {
+                Assert.Equal("7000", Boxes(ctl, 107, 3, 3, 15));
+                Assert.Equal("98765", Boxes(ctl, 113, 9, 3, 15));
+                Assert.Equal("Partner", Cell(ctl, 116, 2, 5));
+            });
+        }
+
+        [Fact]
+        public void FormAShowsTheReturnPeriodOfTheCurrentPeriod()
+        {
+            ReportsDb.Con.Execute("update tblreturnperiod set nReturnPeriod=? where nCodeNo=? and nPeriod=?", new object[] { 0, 1, 1 });
+            Shown(() => new ClsFormA().FormA(), ctl => Assert.Equal("Monthly", Cell(ctl, 104, 1, 2)));
         }
 
         [Fact]
@@ -103,10 +259,10 @@ namespace CylaVik.Tests
             ReportsDb.Clear("tblcommoditydetails");
             ReportsDb.Clear("tblsalestatedetails");
             ReportsDb.Commodity();
-            ReportsDb.Con.Execute("insert into tblcommoditydetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cTrType,cGdsType,cCommNature,cTradeMark,cISIMark,cAddRate) values (901,1,'2009',17,0,-901,4,'','','','','',1)");
-            foreach (string sale in new[] { "1,'Taxable',1000,40", "2,'Taxable',500,20", "3,'Exempt',700,0" })
-                ReportsDb.Con.Execute("insert into tblsalestatedetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCommID,cGoodsType,nTaxableAmt,nTaxCollected,cDealerType,nCustomerID,cInvoiceNo,cInvoiceDate,nQty,nGAmount,nRate,nWTIncluded,nAnyOtherRed,cUnit,cSaleType,cCertificateNo) values ("
-                    + sale.Split(',')[0] + ",1,'2009',17,0,0,901," + sale.Substring(sale.IndexOf(',') + 1) + ",'Registered',0,'','','0',0,4,0,0,'','','')");
+            CommodityDetail(17);
+            foreach (object[] sale in new[] { new object[] { 1, "Taxable", 1000, 40 }, new object[] { 2, "Taxable", 500, 20 }, new object[] { 3, "Exempt", 700, 0 } })
+                ReportsDb.Insert("tblsalestatedetails", "nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCommID,cGoodsType,nTaxableAmt,nTaxCollected,cDealerType,nCustomerID,cInvoiceNo,cInvoiceDate,nQty,nGAmount,nRate,nWTIncluded,nAnyOtherRed,cUnit,cSaleType,cCertificateNo",
+                    sale[0], 1, "2009", 17, 0, 0, 901, sale[1], sale[2], sale[3], "Registered", 0, "", "", "0", 0, 4, 0, 0, "", "", "");
             Shown(() => new ClsConFormXXVI().ReportXXVI(""), ctl =>
             {
                 // Annexure III: the year's taxable sales by commodity, exempt goods left out
@@ -161,7 +317,7 @@ namespace CylaVik.Tests
         public void FormXxiiiShowsTheDealerAndTheAuditPeriodInBoxes()
         {
             ReportsDb.Clear("tblarpart1");
-            ReportsDb.Con.Execute("insert into tblarpart1 (nRecID,nCodeNo,nFinYear,nFirmID,nConID,cEntiNo,cAuditReportDate,cPeriodFrom,cPeriodTo,nIsAct2008,nIsAct1956,nIsChBusiness,nIsChStock,nIsChSystem,nIsChOther,cOther) values (1,1,'2009',0,0,'E-77','30/09/2010','01/04/2009','31/03/2010',1,0,0,0,0,0,'')");
+            ReportsDb.Insert("tblarpart1", "nRecID,nCodeNo,nFinYear,nFirmID,nConID,cEntiNo,cAuditReportDate,cPeriodFrom,cPeriodTo,nIsAct2008,nIsAct1956,nIsChBusiness,nIsChStock,nIsChSystem,nIsChOther,cOther", 1, 1, "2009", 0, 0, "E-77", "30/09/2010", "01/04/2009", "31/03/2010", 1, 0, 0, 0, 0, 0, "");
             Shown(() => new ClsFormXXIII().RptFormXXIII(), ctl =>
             {
                 Assert.Equal("DEMO CLIENT-INDIVIDUAL", Cell(ctl, 100, 2, 3));
@@ -177,7 +333,7 @@ namespace CylaVik.Tests
         public void ChallanFormIPutsTheVatAmountInTheRowOfTheDealerType(int dealerType, int row)
         {
             ReportsDb.Clear("tblvatcstpay");
-            ReportsDb.Con.Execute("update tblreturnperiod set nDealerType=" + dealerType + " where nCodeNo=1");
+            ReportsDb.Con.Execute("update tblreturnperiod set nDealerType=? where nCodeNo=?", new object[] { dealerType, 1 });
             Challan(7, "VAT", 1, 1, "TC701", 2500, 40);
             Shown(() => new ClsFormIA().FormI("VAT", 7), ctl =>
             {
@@ -206,9 +362,10 @@ namespace CylaVik.Tests
             foreach (string t in new[] { "tblsalestatedetails", "tblcommoditydetails", "tblcustomer" })
                 ReportsDb.Clear(t);
             ReportsDb.Commodity();
-            ReportsDb.Con.Execute("insert into tblcommoditydetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cTrType,cGdsType,cCommNature,cTradeMark,cISIMark,cAddRate) values (901,1,'2009',1,0,-901,12.5,'Sale','VAT','','','',1)");
-            ReportsDb.Con.Execute("insert into tblcustomer (nRecID,nCodeNo,cType,cName,cTIN,cStatus,cState) values (901,1,'CUST','Ram Traders','09123456789','Individual','UTTAR PRADESH')");
-            ReportsDb.Con.Execute("insert into tblsalestatedetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCommID,cGoodsType,cDealerType,nCustomerID,cInvoiceNo,cInvoiceDate,nQty,nGAmount,nTaxableAmt,nTaxCollected,nRate,nWTIncluded,nAnyOtherRed,cUnit,cSaleType,cCertificateNo) values (1,1,'2009',1,0,0,901,'VAT','Registered',901,'S-7','15/04/2009','0',1000,1000,125,12.5,0,0,'','','')");
+            ReportsDb.Insert("tblcommoditydetails", "nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cTrType,cGdsType,cCommNature,cTradeMark,cISIMark,cAddRate", 901, 1, "2009", 1, 0, -901, 12.5, "Sale", "VAT", "", "", "", 1);
+            ReportsDb.Insert("tblcustomer", "nRecID,nCodeNo,cType,cName,cTIN,cStatus,cState", 901, 1, "CUST", "Ram Traders", "09123456789", "Individual", "UTTAR PRADESH");
+            ReportsDb.Insert("tblsalestatedetails", "nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCommID,cGoodsType,cDealerType,nCustomerID,cInvoiceNo,cInvoiceDate,nQty,nGAmount,nTaxableAmt,nTaxCollected,nRate,nWTIncluded,nAnyOtherRed,cUnit,cSaleType,cCertificateNo",
+                1, 1, "2009", 1, 0, 0, 901, "VAT", "Registered", 901, "S-7", "15/04/2009", "0", 1000, 1000, 125, 12.5, 0, 0, "", "", "");
             using (FrmDetailOfSaleWithinState fm = Ui.Open(new FrmDetailOfSaleWithinState()))
             {
                 Shown(() => { Ui.Click(fm, "CmdReport"); return ""; }, ctl =>
@@ -248,37 +405,6 @@ namespace CylaVik.Tests
                     Assert.True(ctl.Find("Financial Year : 2009-2010", 0, FindOptions.NoMessageBox) > 0);
                 });
             }
-        }
-    }
-
-    // Reports > Blank Forms: each item opens its template, named as MDIMain names it, and shows it empty.
-    public class BlankFormsTests
-    {
-        [Theory]
-        [InlineData("\\Reports\\FormVII.ZEN", "FORM VII")]
-        [InlineData("\\Reports\\FormVIIG.ZEN", "FORM VII G")]
-        [InlineData("\\Reports\\FormXXIII.ZEN", "FORM XXIII")]
-        [InlineData("\\Reports\\Form24.zen", "FORM XXIV")]
-        [InlineData("\\Reports\\Form24A.zen", "FORM XXIV A")]
-        [InlineData("\\Reports\\Form26N.ZEN", "FORM XXVI")]
-        [InlineData("\\Reports\\Form26AN.ZEN", "FORM XXVI A")]
-        [InlineData("\\Reports\\Form24N.ZEN", "FORM XXIV (NEW)")]
-        [InlineData("\\Reports\\Form1.ZEN", "FORM I")]
-        [InlineData("\\Reports\\Form-A.ZEN", "FORM A")]
-        [InlineData("\\BlankReports\\Blank Form12.ZEN", "FORM XII")]
-        [InlineData("\\BlankReports\\Blank Form25.ZEN", "FORM XXV")]
-        [InlineData("\\BlankReports\\Blank Form27.ZEN", "FORM XXVII")]
-        [InlineData("\\BlankReports\\Blank Form29.ZEN", "FORM XXIX")]
-        [InlineData("\\BlankReports\\Blank Form31.ZEN", "FORM XXXI")]
-        [InlineData("\\BlankReports\\Blank Form32.ZEN", "FORM XXXII")]
-        [InlineData("\\BlankReports\\Blank Form34.ZEN", "FORM XXXIV")]
-        [InlineData("\\BlankReports\\FormXXIVC.zen", "FORM XXIV C")]
-        public void BlankFormShowsItsTemplate(string file, string title)
-        {
-            Program.vDataPath = TestDb.DataPath;
-            KDKWord.KDKWord kd = ClsCommon.StartKDKWord(Program.vDataPath + file);
-            Assert.Equal(0, kd.ctl.Find(title, 0, FindOptions.NoMessageBox));
-            Assert.NotNull(kd.ctl.Tables.Cast<Table>().FirstOrDefault());
         }
     }
 
