@@ -44,7 +44,7 @@ namespace ReturnForm24
             ColErr = colErr;
             Text = "Remove Errors - " + tableName;
             Label1.Text = RowErr.Count + " error(s) marked in red. Correct them in the Excel sheet and check the sheet again.";
-            DataGridView1.DataSource = dt;
+            DataGridView1.DataSource = dt.Copy();
             MarkErrors();
         }
 

@@ -830,6 +830,7 @@ namespace ReturnForm24
                 lblerr.ForeColor = System.Drawing.Color.Red;
                 lblerr.Visible = true;
                 LinkLabel5.Enabled = true;
+                LinkLabel5.Visible = true;
                 LinkLabel5.Text = "Remove Errors";
             }
             else

@@ -47,13 +47,16 @@ namespace ReturnForm24
         }
 
         // Annexures A, A2 and B: invoice-wise purchases or sales.
-        private static readonly string[] InvoiceTypes = { "Char", "Char", "Char", "Number", "Number", "Number", "Number", "Number", "Char", "Char", "Char" };
+        private static readonly string[] InvoiceTypes = { "Char", "Char", "Char", "Number", "Number", "Number", "Number", "Number", "TIN", "Char", "Char" };
         private static readonly string[] InvoiceLengths = { "30", "25", "20", "18", "18", "18", "18", "18", "11", "20", "1" };
         private static readonly string[] InvoiceHeaders = { "Invoice No", "Invoice Date", "Commodity Code", "Quantity", "Taxable Amount", "Tax Amount", "Additional Tax", "Total Amount", "TIN of Dealer", "Unit", "Type" };
         private static readonly string[] InvoiceFields = { "invoice_no", "invoice_date", "commodity_code", "quantity", "taxable_amount", "tax_amount", "add_tax_amount", "total_amount", "dealer_tin", "unit", "type" };
 
+        // Annexure A2 holds purchases from non-registered dealers too, whose TIN is empty.
+        private static readonly string[] CapitalTypes = { "Char", "Char", "Char", "Number", "Number", "Number", "Number", "Number", "NullTIN", "Char", "Char" };
+
         // Annexures A1 and B1: returns against credit and debit notes.
-        private static readonly string[] ReturnTypes = { "Char", "Char", "Char", "Number", "Number", "Number", "Number", "Number", "Char", "Char", "Char", "Char", "Char", "Char", "Char" };
+        private static readonly string[] ReturnTypes = { "Char", "Char", "Char", "Number", "Number", "Number", "Number", "Number", "NullTIN", "Char", "Char", "Char", "Char", "Char", "Char" };
         private static readonly string[] ReturnLengths = { "30", "25", "20", "18", "18", "18", "18", "18", "11", "20", "30", "25", "30", "25", "2" };
         private static readonly string[] ReturnHeaders = { "Invoice No", "Invoice Date", "Commodity Code", "Returned Quantity", "Taxable Amount", "Tax Amount", "Additional Tax", "Total Amount", "TIN of Dealer", "Unit", "Credit Note No", "Credit Note Date", "Debit Note No", "Debit Note Date", "Goods Type" };
         private static readonly string[] ReturnFields = { "invoice_no", "invoice_date", "commodity_code", "return_qty", "taxable_amount", "tax_amount", "add_tax_amount", "total_amount", "dealer_tin", "unit", "credit_note_no", "credit_note_date", "debit_note_no", "debit_note_date", "goods_type" };
@@ -70,7 +73,7 @@ namespace ReturnForm24
 
         private void lnkAnnxA2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            ChkSheet("Form24_Annexure_A2", "Form24AnnxA2", LinkLabel10, InvoiceTypes, InvoiceLengths, InvoiceHeaders, InvoiceFields);
+            ChkSheet("Form24_Annexure_A2", "Form24AnnxA2", LinkLabel10, CapitalTypes, InvoiceLengths, InvoiceHeaders, InvoiceFields);
         }
 
         private void lnkAnnxB_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -95,7 +98,7 @@ namespace ReturnForm24
         private void LinkLabel2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             ChkSheet("Form24_Annexure_C", "Form24AnnxC", LinkLabel13,
-                new[] { "Char", "Char", "Char", "Char", "Char", "Char", "Char", "Char", "Char", "Char", "Number", "Char", "Number", "Number", "Number", "Char" },
+                new[] { "TIN", "Char", "Char", "Char", "Char", "Char", "Char", "Char", "Char", "Char", "Number", "Char", "Number", "Number", "Number", "Char" },
                 new[] { "11", "100", "200", "50", "30", "30", "25", "30", "25", "100", "18", "20", "18", "18", "18", "20" },
                 new[] { "TIN of Seller", "Name of Seller", "Address", "State", "S.No of Form 38", "Tax Invoice No", "Invoice Date", "Purchase Order No", "Purchase Order Date", "Name of Commodity", "Quantity", "Unit", "Taxable Amount", "Tax Amount", "Total Amount", "Purchase ID" },
                 new[] { "seller_tin", "seller_name", "address", "state", "form38_no", "invoice_no", "invoice_date", "order_no", "order_date", "commodity", "quantity", "unit", "taxable_amount", "tax_amount", "total_amount", "pur_id" });
@@ -161,6 +164,7 @@ namespace ReturnForm24
                 lblerr.ForeColor = System.Drawing.Color.Red;
                 lblerr.Visible = true;
                 lnkResult.Enabled = true;
+                lnkResult.Visible = true;
                 lnkResult.Text = "Remove Errors";
             }
             else

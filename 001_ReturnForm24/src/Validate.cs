@@ -103,6 +103,9 @@ namespace ReturnForm24
             switch (dataType)
             {
                 case "TIN":
+                case "NullTIN":
+                    if (value.Length == 0 && dataType == "NullTIN")
+                        return "";
                     return Regex.IsMatch(value, "^[0-9]{" + len + "}$") ? "" : "TIN must be of " + len + " digits";
                 case "AYear":
                     Match m = Regex.Match(value, "^([0-9]{4})-([0-9]{4})$");

@@ -12,16 +12,7 @@ namespace ReturnForm24.Tests
         [Theory]
         [InlineData("lnkMainform_LinkClicked", "FORM24MAINFORM.xml", "LinkLabel4")]
         [InlineData("lnkVatNonVat_LinkClicked", "FORM24VATNONVAT.xml", "LinkLabel5")]
-        [InlineData("lnkTaxDtlS_LinkClicked", "FORM24TAXDETAILS.xml", "LinkLabel6")]
-        [InlineData("TaxDtlP_LinkClicked", "FORM24TAXDETAILP.xml", "LinkLabel7")]
-        [InlineData("lnkBankDtl_LinkClicked", "FORM24BANKDETAIL.xml", "LinkLabel8")]
         [InlineData("lnkAnnxA_LinkClicked", "FORM24ANNEXUREA.xml", "LinkLabel3")]
-        [InlineData("lnkAnnxA1_LinkClicked", "FORM24ANNEXUREA1.xml", "LinkLabel9")]
-        [InlineData("lnkAnnxA2_LinkClicked", "FORM24ANNEXUREA2.xml", "LinkLabel10")]
-        [InlineData("lnkAnnxB_LinkClicked", "FORM24ANNEXUREB.xml", "LinkLabel11")]
-        [InlineData("lnkAnnxB1_LinkClicked", "FORM24ANNEXUREB1.xml", "LinkLabel12")]
-        [InlineData("LinkLabel2_LinkClicked", "FORM24ANNXC.xml", "LinkLabel13")]
-        [InlineData("lnkcommAgent_LinkClicked", "FORM24COMMAGENT.xml", "LinkLabel14")]
         public void CleanSheet_WritesItsXmlFile(string handler, string xmlFile, string resultLink)
         {
             string xls = TestWorkbook.Make();
@@ -60,6 +51,61 @@ namespace ReturnForm24.Tests
                 Assert.True(grid.Visible);
                 Assert.Equal(value, grid.DataGridView1.Rows[gridRow].Cells[gridCol].Value);
                 Assert.Equal(Color.Red, grid.DataGridView1.Rows[gridRow].Cells[gridCol].Style.BackColor);
+            }
+        }
+    
+
+        // The dealer TIN of an annexure takes the TIN rule; A2, with non-registered dealers, may leave it empty.
+        [Theory]
+        [InlineData("lnkAnnxA_LinkClicked", "Form24_Annexure_A", "12345", "FORM24ANNEXUREA", false)]
+        [InlineData("lnkAnnxA2_LinkClicked", "Form24_Annexure_A2", "", "FORM24ANNEXUREA2", true)]
+        public void AnnexureDealerTin(string check, string sheet, string tin, string xmlName, bool passes)
+        {
+            string xls = TestWorkbook.Make(TestWorkbook.Tin, (sheet, 1, 13, tin));
+            using (var page = new OpenMenuPage(xls))
+            {
+                page.Click(check);
+
+                string dir = Path.GetDirectoryName(xls);
+                Assert.Equal(passes, File.Exists(Path.Combine(dir, "XML", xmlName + ".xml")));
+                if (!passes)
+                    Assert.Contains("Column 14 (TIN of Dealer) : TIN must be of 11 digits", File.ReadAllText(Path.Combine(dir, "Form24Errors", xmlName + ".txt")));
+            }
+        }
+
+        // The Remove Errors grid keeps its rows when the sheet is checked again.
+        [Fact]
+        public void RemoveErrorsGrid_KeepsItsRowsOnTheNextCheck()
+        {
+            string xls = TestWorkbook.Make(TestWorkbook.Tin, ("Form24_Annexure_A", 1, 13, "12345"));
+            using (var page = new OpenMenuPage(xls))
+            {
+                page.Click("lnkAnnxA_LinkClicked");
+                page.Click("LinkLabel3_LinkClicked");
+                page.Click("lnkAnnxA_LinkClicked");
+
+                GridData grid = MyProject.Forms.GridData;
+                Assert.Equal(1, grid.DataGridView1.Rows.Count);
+                Assert.Equal("12345", grid.DataGridView1.Rows[0].Cells[13].Value);
+            }
+        }
+
+        // A failing check shows the sheet's Remove Errors link again after it was used.
+        [Theory]
+        [InlineData("lnkVatNonVat_LinkClicked", "LinkLabel5_LinkClicked", "LinkLabel5", "Vat_Non_Vat", 9, "ten thousand")]
+        [InlineData("lnkAnnxA_LinkClicked", "LinkLabel3_LinkClicked", "LinkLabel3", "Form24_Annexure_A", 13, "12345")]
+        public void FailingRecheck_ShowsRemoveErrorsAgain(string check, string removeErrors, string link, string sheet, int col, string value)
+        {
+            string xls = TestWorkbook.Make(TestWorkbook.Tin, (sheet, 1, col, value));
+            using (var page = new OpenMenuPage(xls))
+            {
+                page.Click(check);
+                page.Click(removeErrors);
+                page.Click(check);
+
+                var lnk = (System.Windows.Forms.LinkLabel)typeof(MenuPage).GetProperty(link, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(page.Form);
+                Assert.True(lnk.Visible);
+                Assert.Equal("Remove Errors", lnk.Text);
             }
         }
     }

@@ -13,7 +13,8 @@ using Xunit;
 namespace ReturnForm24.Tests
 {
     // A Form 24 workbook laid out as CylaVik writes it (Main_Form down the sheet, the other sheets a
-    // record a row with TIN, assessment year, tax period, month and quarter first), with valid values.
+    // record a row with TIN, assessment year, tax period, month and quarter first, and the TIN again in
+    // the annexures' dealer TIN column), with valid values.
     internal static class TestWorkbook
     {
         public const string Tin = "09123456789";
@@ -51,6 +52,9 @@ namespace ReturnForm24.Tests
                     row.CreateCell(c).SetCellValue(c < 5 ? stat[c] : "1");
                 }
             }
+            foreach (string sheet in new[] { "Form24_Annexure_A", "Form24_Annexure_A1", "Form24_Annexure_A2", "Form24_Annexure_B", "Form24_Annexure_B1" })
+                wb.GetSheet(sheet).GetRow(1).GetCell(13).SetCellValue(tin);
+            wb.GetSheet("Form24_Annexure_C").GetRow(1).GetCell(5).SetCellValue(tin);
             foreach (var ch in changes)
                 wb.GetSheet(ch.sheet).GetRow(ch.row).GetCell(ch.col).SetCellValue(ch.value);
             string file = Path.Combine(dir, "ReturnForm24.xls");
