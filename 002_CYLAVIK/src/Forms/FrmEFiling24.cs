@@ -31,7 +31,7 @@ namespace CYLAVIK.Forms
             // Required for Windows Form Designer support
             //
             InitializeComponent();
-            ePath = "164.100.181.20";
+            ePath = System.Configuration.ConfigurationManager.AppSettings["EReturnHost"];
         }
 
 
