@@ -210,7 +210,7 @@ namespace CylaVik.Tests
             finally { f.Close(); }
 
             Assert.Contains(boxes, b => b.Contains("1 Record Import Successfully"));
-            DataTable dt = new DbConnection().Execute("select s.cInvoiceNo, s.cInvoiceDate, s.nGAmount, s.nQty, c.cName, c.cTIN from tblsalestatedetails s join tblcustomer c on c.nRecID = s.nCustomerID where s.nCodeNo=1 and s.nFinYear='2010' and s.nPeriod=1", "S");
+            DataTable dt = new DbConnection().Execute("select s.cInvoiceNo, s.cInvoiceDate, s.nGAmount, s.nQty, c.cName, c.cTIN from tblsalestatedetails s join tblcustomer c on c.nRecID = s.nCustomerID where s.nCodeNo=? and s.nFinYear=? and s.nPeriod=?", "S", new object[] { 1, "2010", 1 });
             Assert.Equal(1, dt.Rows.Count);
             Assert.Equal("INV-1", dt.Rows[0]["cInvoiceNo"].ToString());
             Assert.Equal(10000, ClsCommon.val(dt.Rows[0]["nGAmount"].ToString()));
@@ -235,7 +235,7 @@ namespace CylaVik.Tests
             tags.Rows[row].Cells[5].Value = "VOUCHERNUMBER";
             Call(set, "GrdSeeting_CellEndEdit", tags, new DataGridViewCellEventArgs(5, row));
             Call(set, "CmdUpdate_Click", set, EventArgs.Empty);
-            Assert.Equal("VOUCHERNUMBER", EFilingDb.Result("select cDefaultTag from tblTAGSeeting where nRecID=2 and cTallyVer='VER9'"));
+            Assert.Equal("VOUCHERNUMBER", EFilingDb.Result("select cDefaultTag from tblTAGSeeting where nRecID=? and cTallyVer=?", 2, "VER9"));
 
             var f = OpenTally(TallyMaster, TallySales.Replace("REFERENCE>", "VOUCHERNUMBER>"));
             try
@@ -327,7 +327,7 @@ namespace CylaVik.Tests
         public void NewForm24_WritesTheClientsFiguresIntoReturnForm24()
         {
             EFilingDb.Period("2010", 1);
-            EFilingDb.Exec("insert into tblvatcstpay (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cType,cTaxLiability,nPayPeriod,cBank,cBranch,cChallan,cTCNo,cDueDate,cDatePay,nIntAmount,nCSTVATAmt,cChallanType,cDistrict,cBankCode) values (1,1,'2010',1,0,0,'VAT','',1,'State Bank of India','Hazratganj','CH123','','','20/05/2010',50,4950,'','Lucknow','0001')");
+            EFilingDb.Challan(1, "VAT", "State Bank of India", "Hazratganj", "CH123", "20/05/2010", 50, 4950, "0001");
             var f = OpenEFiling();
             try
             {
@@ -360,7 +360,7 @@ namespace CylaVik.Tests
         public void Form24Files_AreWrittenWithTheClientsFigures()
         {
             EFilingDb.Period("2010", 1);
-            EFilingDb.Exec("insert into tblvatcstpay (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cType,cTaxLiability,nPayPeriod,cBank,cBranch,cChallan,cTCNo,cDueDate,cDatePay,nIntAmount,nCSTVATAmt,cChallanType,cDistrict,cBankCode) values (1,1,'2010',1,0,0,'VAT','',1,'State Bank of India','Hazratganj','CH123','','','20/05/2010',50,4950,'','Lucknow','0001')");
+            EFilingDb.Challan(1, "VAT", "State Bank of India", "Hazratganj", "CH123", "20/05/2010", 50, 4950, "0001");
             var f = OpenEFiling();
             try
             {
@@ -409,7 +409,7 @@ namespace CylaVik.Tests
         public void CstReturn_WritesFormCST()
         {
             EFilingDb.Period("2010", 1);
-            EFilingDb.Exec("insert into tblvatcstpay (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cType,cTaxLiability,nPayPeriod,cBank,cBranch,cChallan,cTCNo,cDueDate,cDatePay,nIntAmount,nCSTVATAmt,cChallanType,cDistrict,cBankCode) values (2,1,'2010',1,0,0,'CST','',1,'Canara Bank','Aminabad','CST77','','','21/05/2010',0,1200,'','Lucknow','0005')");
+            EFilingDb.Challan(2, "CST", "Canara Bank", "Aminabad", "CST77", "21/05/2010", 0, 1200, "0005");
             var f = OpenEFiling();
             try
             {
@@ -444,7 +444,7 @@ namespace CylaVik.Tests
             Program.nReturnID = 0;
             Program.nOfficeID = 0;
             Program.IsRegister = false;
-            Exec("update tblclientmaster set cTINNO=" + ClsSecurity.GFF("'09123456789'", "") + " where nCodeNo=1");
+            Exec("update tblclientmaster set cTINNO=" + ClsSecurity.GFF("?", "") + " where nCodeNo=?", "09123456789", 1);
             Clean();
         }
 
@@ -452,11 +452,11 @@ namespace CylaVik.Tests
         // commodity, the Tally settings.
         public static void Clean()
         {
-            Exec("delete from tblvatcstpay where nCodeNo=1 and nFinYear='2010'");
-            Exec("delete from tblsalestatedetails where nCodeNo=1 and nFinYear='2010'");
-            Exec("delete from tblcommoditydetails where nCodeNo=1 and nFinYear='2010'");
-            Exec("delete from tblcustomer where nCodeNo=1 and cName='Ram Traders'");
-            Exec("delete from tblcommoditymaster where cName='Steel Almirah'");
+            Exec("delete from tblvatcstpay where nCodeNo=? and nFinYear=?", 1, "2010");
+            Exec("delete from tblsalestatedetails where nCodeNo=? and nFinYear=?", 1, "2010");
+            Exec("delete from tblcommoditydetails where nCodeNo=? and nFinYear=?", 1, "2010");
+            Exec("delete from tblcustomer where nCodeNo=? and cName=?", 1, "Ram Traders");
+            Exec("delete from tblcommoditymaster where cName=?", "Steel Almirah");
             Exec("delete from tblTAGSeeting");
         }
 
@@ -466,14 +466,21 @@ namespace CylaVik.Tests
             Program.nPeriod = period;
         }
 
-        public static void Exec(string sql)
+        public static void Exec(string sql, params object[] values)
         {
-            new DbConnection().Execute(sql);
+            new DbConnection().Execute(sql, values);
         }
 
-        public static string Result(string sql)
+        public static string Result(string sql, params object[] values)
         {
-            return new DbConnection().ExecuteResult(sql);
+            return new DbConnection().ExecuteResult(sql, values);
+        }
+
+        // A challan of client 1 for April 2010 (period 1), paid at the bank's branch in Lucknow.
+        public static void Challan(int id, string type, string bank, string branch, string challan, string paid, double interest, double amount, string bankCode)
+        {
+            Exec("insert into tblvatcstpay (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cType,cTaxLiability,nPayPeriod,cBank,cBranch,cChallan,cTCNo,cDueDate,cDatePay,nIntAmount,nCSTVATAmt,cChallanType,cDistrict,cBankCode) values (?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)",
+                id, 1, "2010", 1, 0, 0, type, "", 1, bank, branch, challan, "", "", paid, interest, amount, "", "Lucknow", bankCode);
         }
     }
 }
