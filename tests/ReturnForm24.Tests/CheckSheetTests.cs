@@ -53,7 +53,6 @@ namespace ReturnForm24.Tests
                 Assert.Equal(Color.Red, grid.DataGridView1.Rows[gridRow].Cells[gridCol].Style.BackColor);
             }
         }
-    
 
         // The dealer TIN of an annexure takes the TIN rule; A2, with non-registered dealers, may leave it empty.
         [Theory]
