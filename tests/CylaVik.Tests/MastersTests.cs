@@ -53,6 +53,12 @@ namespace CylaVik.Tests
             fm.GetType().GetMethod("txt_TextChange", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fm, new object[] { fm, new KeyPressEventArgs('a') });
         }
 
+        /// <summary>A click on a row of a master form's list, which shows that record.</summary>
+        private static void ListClick(Form f, int Row)
+        {
+            f.GetType().GetMethod("GrdList_CellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { C<DataGridView>(f, "GrdList"), new DataGridViewCellEventArgs(1, Row) });
+        }
+
         private static int Row(DataGridView g, int Col, string Value)
         {
             for (int i = 0; i < g.Rows.Count; i++)
@@ -78,7 +84,7 @@ namespace CylaVik.Tests
 
         private int ClientCodeOf(string Code)
         {
-            return Convert.ToInt32(Con.ExecuteResult("select nCodeNo from tblclientmaster where nDisplayCodeNo='" + Code + "'"));
+            return Convert.ToInt32(Con.ExecuteResult("select nCodeNo from tblclientmaster where nDisplayCodeNo=?", new object[] { Code }));
         }
 
         [Fact]
@@ -135,14 +141,14 @@ namespace CylaVik.Tests
             g[6, r].Value = "Agra";
             Typed(fm);
             Assert.Empty(Boxes(() => Click(fm, "CmdNew")));
-            Assert.Equal("Agra", Con.ExecuteResult("select cCity from tbladdbusplace where nCodeNo=" + Code));
+            Assert.Equal("Agra", Con.ExecuteResult("select cCity from tbladdbusplace where nCodeNo=?", new object[] { Code }));
 
             C<Xceed.SmartUI.Controls.ExplorerTaskPane.Task>(fm, "taskBusinessDetail").PerformClick();
             C<CheckBox>(fm, "ChkRetail").Checked = true;
             C<KDKText>(fm, "TxtBABrief").Text = "Steel trading";
             Typed(fm);
             Assert.Empty(Boxes(() => Click(fm, "CmdNew")));
-            Assert.Equal("1", Con.ExecuteResult("select nIsRetail from tbladdbusdetails where nCodeNo=" + Code));
+            Assert.Equal("1", Con.ExecuteResult("select nIsRetail from tbladdbusdetails where nCodeNo=?", new object[] { Code }));
 
             C<Xceed.SmartUI.Controls.ExplorerTaskPane.Task>(fm, "taskRegistration").PerformClick();
             C<KDKText>(fm, "TxtName").Text = "Ravi Kumar";
@@ -150,14 +156,14 @@ namespace CylaVik.Tests
             C<KDKText>(fm, "txtRegFee").Text = "500";
             Typed(fm);
             Assert.Empty(Boxes(() => Click(fm, "CmdNew")));
-            Assert.Equal("CH42|500", Con.ExecuteResult("select concat(cCHNo,'|',nCHRegFee) from tblregistration where nCodeNo=" + Code));
+            Assert.Equal("CH42|500", Con.ExecuteResult("select concat(cCHNo,'|',nCHRegFee) from tblregistration where nCodeNo=?", new object[] { Code }));
 
             C<Xceed.SmartUI.Controls.ExplorerTaskPane.Task>(fm, "taskChangeBusiness").PerformClick();
             C<KDKText>(fm, "TxtDate").Text = "01/05/2009";
             C<CheckBox>(fm, "ChkB").Checked = true;
             Typed(fm);
             Assert.Empty(Boxes(() => Click(fm, "CmdNew")));
-            Assert.Equal("01/05/2009|1", Con.ExecuteResult("select concat(cDateEvent,'|',nEventB) from tblbusinesschange where nCodeNo=" + Code));
+            Assert.Equal("01/05/2009|1", Con.ExecuteResult("select concat(cDateEvent,'|',nEventB) from tblbusinesschange where nCodeNo=?", new object[] { Code }));
             fm.Close();
         }
 
@@ -191,7 +197,7 @@ namespace CylaVik.Tests
             Boxes(() => Click(fc, "CmdNew"));
             fc.Close();
             short Code = (short)ClientCodeOf("M103");
-            Con.Execute("delete from tblreturnperiod where nCodeNo=" + Code);
+            Con.Execute("delete from tblreturnperiod where nCodeNo=?", new object[] { Code });
             Program.nCodeNo = Code;
             Program.cFinYear = "2009";
 
@@ -205,12 +211,12 @@ namespace CylaVik.Tests
             C<ComboBox>(fm, "CmbDealerType").SelectedIndex = 0;
             C<ComboBox>(fm, "CmbRtnType").SelectedIndex = 0;
             Boxes(() => Click(fm, "CmdNew"), DialogResult.Yes);
-            Assert.Equal("1", Con.ExecuteResult("select count(*) from tblreturnperiod where nCodeNo=" + Code));
+            Assert.Equal("1", Con.ExecuteResult("select count(*) from tblreturnperiod where nCodeNo=?", new object[] { Code }));
 
             // Auto generation fills the remaining months of the year.
             Boxes(() => Click(fm, "CmdAutoG"), DialogResult.Yes);
             fm.Close();
-            Assert.Equal("12", Con.ExecuteResult("select count(*) from tblreturnperiod where nCodeNo=" + Code + " and nFinYear='2009' and nPeriod between 1 and 12"));
+            Assert.Equal("12", Con.ExecuteResult("select count(*) from tblreturnperiod where nCodeNo=? and nFinYear='2009' and nPeriod between 1 and 12", new object[] { Code }));
 
             FrmSelectPeriod sp = new FrmSelectPeriod(Code);
             sp.Show();
@@ -229,18 +235,18 @@ namespace CylaVik.Tests
         public void Customer_or_supplier_is_added_and_offered_in_the_registers_combo(string Type)
         {
             Program.nCodeNo = 1;
-            Con.Execute("delete from tblcustomer where nCodeNo=1 and cName='Mehta " + Type + "'");
+            Con.Execute("delete from tblcustomer where nCodeNo=1 and cName=?", new object[] { "Mehta " + Type });
             ComboBox Target = new ComboBox();
             FrmDtlCustomerSupplier fm = new FrmDtlCustomerSupplier(Target);
             FrmDtlCustomerSupplier.vType = Type;
             fm.Show();
             Application.DoEvents();
             fm.CmdNew.PerformClick();
-            C<Dictionary<string, Control>>(fm, "Fld")["cName"].Text = "Mehta " + Type;
-            C<Dictionary<string, Control>>(fm, "Fld")["cTIN"].Text = "09123456789";
+            C<TextBox>(fm, "TxtName").Text = "Mehta " + Type;
+            C<TextBox>(fm, "TxtTIN").Text = "09123456789";
             Assert.Empty(Boxes(() => fm.CmdNew.PerformClick()));
             fm.Close();
-            Assert.Equal(Type, Con.ExecuteResult("select cType from tblcustomer where nCodeNo=1 and cName='Mehta " + Type + "'"));
+            Assert.Equal(Type, Con.ExecuteResult("select cType from tblcustomer where nCodeNo=1 and cName=?", new object[] { "Mehta " + Type }));
             Assert.Contains("Mehta " + Type, ((DataTable)Target.DataSource).Rows.Cast<DataRow>().Select(r => r["Name"].ToString()));
         }
 
@@ -296,21 +302,21 @@ namespace CylaVik.Tests
             fm.Show();
             Application.DoEvents();
             fm.CmdNew.PerformClick();
-            C<Dictionary<string, Control>>(fm, "Fld")["cName"].Text = "Sharma and Co.";
-            C<Dictionary<string, Control>>(fm, "Fld")["cCity"].Text = "Lucknow";
+            C<TextBox>(fm, "TxtName").Text = "Sharma and Co.";
+            C<TextBox>(fm, "TxtCity").Text = "Lucknow";
             fm.GrdMember.Rows.Add("A. K. Sharma", "071234");
             Assert.Empty(Boxes(() => fm.CmdNew.PerformClick()));
             fm.Close();
             string Id = Con.ExecuteResult("select nRecID from tblconsultant where cName='Sharma and Co.'");
-            Assert.Equal("071234", Con.ExecuteResult("select cMembershipNo from tblconsultantmem where nConID=" + Id));
+            Assert.Equal("071234", Con.ExecuteResult("select cMembershipNo from tblconsultantmem where nConID=?", new object[] { Id }));
 
             fm = new FrmConsultantInformation();
             fm.Show();
             Application.DoEvents();
             int r = Row(fm.GrdList, 0, Id);
             fm.GrdList.CurrentCell = fm.GrdList[1, r];
-            typeof(FrmMasterBase).GetMethod("GrdList_CellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fm, new object[] { fm.GrdList, new DataGridViewCellEventArgs(1, r) });
-            Assert.Equal("Lucknow", C<Dictionary<string, Control>>(fm, "Fld")["cCity"].Text);
+            ListClick(fm, r);
+            Assert.Equal("Lucknow", C<TextBox>(fm, "TxtCity").Text);
             Assert.Equal("A. K. Sharma", fm.GrdMember[0, 0].Value);
             fm.Close();
 
@@ -319,12 +325,102 @@ namespace CylaVik.Tests
             fc.Show();
             Application.DoEvents();
             fc.CmdNew.PerformClick();
-            C<Dictionary<string, Control>>(fc, "Fld")["cConName"].Text = "Verma Builders";
-            C<Dictionary<string, Control>>(fc, "Fld")["cConCode"].Text = "VB1";
+            C<TextBox>(fc, "TxtConName").Text = "Verma Builders";
+            C<TextBox>(fc, "TxtConCode").Text = "VB1";
             Assert.Empty(Boxes(() => fc.CmdNew.PerformClick()));
             Assert.Equal(1, fc.GrdList.Rows.Cast<DataGridViewRow>().Count(x => x.Cells[1].Value + "" == "Verma Builders"));
             fc.Close();
             Assert.Equal("VB1", Con.ExecuteResult("select cConCode from tblcontractormaster where nCodeNo=1 and cConName='Verma Builders'"));
+        }
+
+        [Fact]
+        public void Contractor_is_edited_and_deleted_from_the_list()
+        {
+            Program.nCodeNo = 1;
+            Con.Execute("delete from tblcontractormaster where cConName=?", new object[] { "Yadav Constructions" });
+            FrmContractorMaster fc = new FrmContractorMaster();
+            fc.Show();
+            Application.DoEvents();
+            fc.CmdNew.PerformClick();
+            C<TextBox>(fc, "TxtConName").Text = "Yadav Constructions";
+            Boxes(() => fc.CmdNew.PerformClick());
+            ListClick(fc, Row(fc.GrdList, 1, "Yadav Constructions"));
+            fc.CmdEdit.PerformClick();
+            C<TextBox>(fc, "TxtCity").Text = "Meerut";
+            Assert.Empty(Boxes(() => fc.CmdEdit.PerformClick()));
+            Assert.Equal("Meerut", Con.ExecuteResult("select cCity from tblcontractormaster where nCodeNo=1 and cConName=?", new object[] { "Yadav Constructions" }));
+            Boxes(() => fc.CmdDelete.PerformClick(), DialogResult.Yes);
+            fc.Close();
+            Assert.Equal("0", Con.ExecuteResult("select count(*) from tblcontractormaster where cConName=?", new object[] { "Yadav Constructions" }));
+        }
+
+        [Fact]
+        public void Consultant_New_starts_the_next_firm_without_the_last_firms_members()
+        {
+            Con.Execute("delete from tblconsultant where cName in (?,?)", new object[] { "Gupta and Co.", "Singh and Co." });
+            FrmConsultantInformation fm = new FrmConsultantInformation();
+            fm.Show();
+            Application.DoEvents();
+            fm.CmdNew.PerformClick();
+            C<TextBox>(fm, "TxtName").Text = "Gupta and Co.";
+            fm.GrdMember.Rows.Add("R. Gupta", "070001");
+            fm.GrdMember.Rows.Add("S. Gupta", "070002");
+            Boxes(() => fm.CmdNew.PerformClick());
+            fm.CmdNew.PerformClick();
+            C<TextBox>(fm, "TxtName").Text = "Singh and Co.";
+            Boxes(() => fm.CmdNew.PerformClick());
+            fm.Close();
+            string Sql = "select count(*) from tblconsultantmem m join tblconsultant c on c.nRecID=m.nConID where c.cName=?";
+            Assert.Equal("2", Con.ExecuteResult(Sql, new object[] { "Gupta and Co." }));
+            Assert.Equal("0", Con.ExecuteResult(Sql, new object[] { "Singh and Co." }));
+        }
+
+        [Fact]
+        public void Customer_list_leaves_its_buttons_in_sight_when_maximized()
+        {
+            Form Mdi = new Form { IsMdiContainer = true, Size = new System.Drawing.Size(1000, 700) };
+            Mdi.Show();
+            FrmDtlCustomerSupplier fm = new FrmDtlCustomerSupplier { MdiParent = Mdi, WindowState = FormWindowState.Maximized };
+            fm.Show();
+            Application.DoEvents();
+            int ExitTop = fm.PointToClient(fm.CmdExit.PointToScreen(System.Drawing.Point.Empty)).Y;
+            Mdi.Close();
+            Assert.True(fm.GrdList.Bottom <= ExitTop, "grid ends at " + fm.GrdList.Bottom + ", Exit starts at " + ExitTop);
+            Assert.True(ExitTop + fm.CmdExit.Height <= fm.ClientSize.Height);
+        }
+
+        [Fact]
+        public void Commodities_added_by_the_user_get_ids_the_lists_from_2010_take()
+        {
+            Con.Execute("delete from tblcommoditymaster where cName in (?,?)", new object[] { "Gur (own)", "Khandsari (own)" });
+            FrmCommodityMaster fm = new FrmCommodityMaster();
+            fm.Show();
+            Application.DoEvents();
+            foreach (string Name in new[] { "Gur (own)", "Khandsari (own)" })
+            {
+                fm.CmdNew.PerformClick();
+                C<TextBox>(fm, "TxtName").Text = Name;
+                C<TextBox>(fm, "TxtCode").Text = "1701";
+                Assert.Empty(Boxes(() => fm.CmdNew.PerformClick()));
+            }
+            fm.Close();
+            Assert.Equal("2", Con.ExecuteResult("select count(distinct nRecID) from tblcommoditymaster where cName in (?,?) and (nRecID >=2757 or nRecID <0)", new object[] { "Gur (own)", "Khandsari (own)" }));
+        }
+
+        [Fact]
+        public void Licensee_details_are_refused_without_the_company_and_saved_with_it()
+        {
+            FrmCustomerInfo fm = new FrmCustomerInfo();
+            fm.Show();
+            Application.DoEvents();
+            C<TextBox>(fm, "TxtPersonName").Text = "Anil Verma";
+            C<TextBox>(fm, "TxtCompName").Text = " ";
+            Assert.StartsWith("Name of Company can't Blank", Assert.Single(Boxes(() => Click(fm, "CmdSave"))));
+            Assert.True(fm.Visible);
+            C<TextBox>(fm, "TxtCompName").Text = "Verma Associates";
+            Assert.Empty(Boxes(() => Click(fm, "CmdSave")));
+            Assert.False(fm.Visible);
+            Assert.Equal("Anil Verma|Verma Associates", Con.ExecuteResult("select group_concat(person_name,'|',comp_name) from customerinfo"));
         }
 
         [Fact]
@@ -450,7 +546,7 @@ namespace CylaVik.Tests
             Program.cFinYear = "2009";
             Con.Execute("delete from tblreturnperiod where nCodeNo=77");
             foreach (short p in Existing)
-                Con.Execute("insert into tblreturnperiod (nCodeNo,nReturnID,nReturnPeriod,nPeriod,nFinYear,nDealerType,nReturnType,nIsReseller,nIsCivil,nIsElectrical,nIsOther,cOther,cAuthDesig,nAuthSignID) values (77,0," + (p == 17 ? 2 : 1) + "," + p + ",'2009',0,0,0,0,0,0,'','',0)");
+                Con.Execute("insert into tblreturnperiod (nCodeNo,nReturnID,nReturnPeriod,nPeriod,nFinYear,nDealerType,nReturnType,nIsReseller,nIsCivil,nIsElectrical,nIsOther,cOther,cAuthDesig,nAuthSignID) values (77,0,?,?,'2009',0,0,0,0,0,0,'','',0)", new object[] { p == 17 ? 2 : 1, p });
             FrmReturnPeriod fm = new FrmReturnPeriod(77);
             fm.Show();
             Application.DoEvents();

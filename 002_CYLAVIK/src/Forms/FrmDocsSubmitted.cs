@@ -1,5 +1,5 @@
+using System;
 using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace CYLAVIK.Forms
@@ -9,52 +9,55 @@ namespace CYLAVIK.Forms
     /// the proofs ticked (TblCheckedSubmit) and further documents listed (TblDocsToSubmit), both
     /// read by the e-filing workbook.
     /// </summary>
-    public class FrmDocsSubmitted : FrmMasterBase
+    public partial class FrmDocsSubmitted : Form
     {
-        internal DataGridView GrdDocs;
+        private DbConnection Con = new DbConnection();
+        private static readonly string[] cCols = { "nRAD", "nBPAD", "nBDAD", "nBD", "nRPDD", "nAM", "nRSD", "nRD1", "nRD2", "nRD3" };
 
         public FrmDocsSubmitted()
         {
-            Text = "Documents Submitted";
-            Table = "tblcheckedsubmit";
-            SingleRecord = true;
-            Where = "nCodeNo=" + Program.nCodeNo + " and nFinYear=" + SqlText(Program.cFinYear);
-            Fixed["nCodeNo"] = Program.nCodeNo.ToString();
-            Fixed["nFinYear"] = SqlText(Program.cFinYear);
-            Fixed["nID"] = "1";
-            Fields = new[] { "nRAD|Proof of Residential Address|check", "nBPAD|Proof of Business Place Address|check", "nBDAD|Proof of Branch/Depot Address|check",
-                "nBD|Bank Document|check", "nRPDD|Registered Property Deed|check", "nAM|Articles/Memorandum|check", "nRSD|Registered Society Document|check",
-                "nRD1|Residential Address to be Charged|check", "nRD2|Business Address to be Charged|check", "nRD3|Depot Address to be Charged|check" };
-            BuildView(160);
-            GrdDocs = new DataGridView { Location = new Point(0, PanFields.Height - 158), Size = new Size(600, 154), RowHeadersVisible = false };
-            GrdDocs.Columns.Add("cDocuments", "Other Documents Submitted");
-            GrdDocs.Columns[0].Width = 560;
-            PanFields.Controls.Add(GrdDocs);
+            InitializeComponent();
         }
 
-        protected override void OnRecordShown()
+        private CheckBox[] Fields()
         {
-            GrdDocs.Rows.Clear();
-            foreach (DataRow r in Con.Execute("select cDocuments from tbldocstosubmit where " + Where + " order by nRecID", "DOCS").Rows)
+            return new CheckBox[] { ChkRAD, ChkBPAD, ChkBDAD, ChkBD, ChkRPDD, ChkAM, ChkRSD, ChkRD1, ChkRD2, ChkRD3 };
+        }
+
+        private void FrmDocsSubmitted_Load(object sender, EventArgs e)
+        {
+            DataTable dt = Con.Execute("select * from tblcheckedsubmit where nCodeNo=? and nFinYear=?", "DATA", new object[] { Program.nCodeNo, Program.cFinYear });
+            if (dt.Rows.Count > 0)
+                for (int i = 0; i < cCols.Length; i++)
+                    Fields()[i].Checked = dt.Rows[0][cCols[i]].ToString() == "1";
+            foreach (DataRow r in Con.Execute("select cDocuments from tbldocstosubmit where nCodeNo=? and nFinYear=? order by nRecID", "DOCS", new object[] { Program.nCodeNo, Program.cFinYear }).Rows)
                 GrdDocs.Rows.Add(r["cDocuments"].ToString());
         }
 
-        protected override bool Validation()
+        private void CmdSave_Click(object sender, EventArgs e)
         {
-            return true;
-        }
-
-        protected override void OnSaved()
-        {
-            Con.Execute("delete from tbldocstosubmit where " + Where);
-            int i = 0;
+            object[] Values = new object[cCols.Length + 2];
+            for (int i = 0; i < cCols.Length; i++)
+                Values[i] = Fields()[i].Checked ? 1 : 0;
+            Values[cCols.Length] = Program.nCodeNo;
+            Values[cCols.Length + 1] = Program.cFinYear;
+            Con.Execute("delete from tblcheckedsubmit where nCodeNo=? and nFinYear=?", new object[] { Program.nCodeNo, Program.cFinYear });
+            Con.Execute("insert into tblcheckedsubmit (nRAD,nBPAD,nBDAD,nBD,nRPDD,nAM,nRSD,nRD1,nRD2,nRD3,nCodeNo,nFinYear,nID) values (?,?,?,?,?,?,?,?,?,?,?,?,1)", Values);
+            Con.Execute("delete from tbldocstosubmit where nCodeNo=? and nFinYear=?", new object[] { Program.nCodeNo, Program.cFinYear });
+            int nID = 0;
             foreach (DataGridViewRow r in GrdDocs.Rows)
             {
                 if (r.IsNewRow || (r.Cells[0].Value + "").Trim() == "")
                     continue;
-                i++;
-                Con.Execute("insert into tbldocstosubmit (nID,cDocuments,nRecID,nCodeNo,nFinYear,nPeriod,nReturnID) values (" + i + "," + SqlText(r.Cells[0].Value) + "," + i + "," + Program.nCodeNo + "," + SqlText(Program.cFinYear) + "," + Program.nPeriod + "," + Program.nReturnID + ")");
+                nID++;
+                Con.Execute("insert into tbldocstosubmit (nID,cDocuments,nRecID,nCodeNo,nFinYear,nPeriod,nReturnID) values (?,?,?,?,?,?,?)", new object[] { nID, (r.Cells[0].Value + "").Trim(), nID, Program.nCodeNo, Program.cFinYear, Program.nPeriod, Program.nReturnID });
             }
+            Close();
+        }
+
+        private void CmdExit_Click(object sender, EventArgs e)
+        {
+            Close();
         }
     }
 }
