@@ -85,7 +85,6 @@ namespace CYLAVIK.Forms
             // GrdList
             //
             this.GrdList.AllowUserToAddRows = false;
-            this.GrdList.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
             this.GrdList.Dock = System.Windows.Forms.DockStyle.Fill;
             this.GrdList.Location = new System.Drawing.Point(0, 34);
             this.GrdList.Name = "GrdList";

@@ -35,6 +35,7 @@ namespace CYLAVIK.Forms
         {
             GrdList.DataSource = Con.Execute("select nRecID,cName as `Name of Commodity`,cCode as `Commodity Code` from tblcommoditymaster order by cName", "DATA");
             GrdList.Columns[0].Visible = false;
+            GrdList.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
         }
 
         private void GrdList_CellClick(object sender, DataGridViewCellEventArgs e)

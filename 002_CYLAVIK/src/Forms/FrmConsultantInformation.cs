@@ -38,6 +38,7 @@ namespace CYLAVIK.Forms
         {
             GrdList.DataSource = Con.Execute("select nRecID,cName as `Name of Firm`,cStatus as `Status`,cCity as `City`,cState as `State`,cPhone as `Phone` from tblconsultant order by nRecID", "DATA");
             GrdList.Columns[0].Visible = false;
+            GrdList.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
         }
 
         private void GrdList_CellClick(object sender, DataGridViewCellEventArgs e)

@@ -35,6 +35,7 @@ namespace CYLAVIK.Forms
         {
             GrdList.DataSource = Con.Execute("select nRecID,cConName as `Name of Contractor`,cConCode as `Contractor Code`,cTIN as `TIN No.`,cCity as `City`,cState as `State` from tblcontractormaster where nCodeNo=? order by nRecID", "DATA", new object[] { Program.nCodeNo });
             GrdList.Columns[0].Visible = false;
+            GrdList.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
         }
 
         private void GrdList_CellClick(object sender, DataGridViewCellEventArgs e)

@@ -322,7 +322,6 @@ namespace CYLAVIK.Forms
             // GrdList
             //
             this.GrdList.AllowUserToAddRows = false;
-            this.GrdList.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
             this.GrdList.Dock = System.Windows.Forms.DockStyle.Fill;
             this.GrdList.Location = new System.Drawing.Point(0, 216);
             this.GrdList.Name = "GrdList";

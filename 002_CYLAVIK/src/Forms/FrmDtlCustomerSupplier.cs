@@ -47,6 +47,7 @@ namespace CYLAVIK.Forms
         {
             GrdList.DataSource = Con.Execute("select nRecID,cName as `Name`,cTIN as `TIN No.`,cDealerType as `Dealer Type`,cCity as `City`,cState as `State`,cPhone as `Phone` from tblcustomer where nCodeNo=? and cType=? order by nRecID", "DATA", new object[] { Program.nCodeNo, vType });
             GrdList.Columns[0].Visible = false;
+            GrdList.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
         }
 
         private void GrdList_CellClick(object sender, DataGridViewCellEventArgs e)
