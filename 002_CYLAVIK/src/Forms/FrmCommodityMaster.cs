@@ -33,7 +33,7 @@ namespace CYLAVIK.Forms
 
         private void FillList()
         {
-            GrdList.DataSource = Con.Execute("select nRecID,cName as `Name of Commodity`,cCode as `Commodity Code` from tblcommoditymaster order by cName", "DATA");
+            GrdList.DataSource = Con.Execute("select nRecID,cName as `Name of Commodity`,cCode as `Commodity Code` from tblcommoditymaster order by nRecID", "DATA");
             GrdList.Columns[0].Visible = false;
             GrdList.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
         }
