@@ -21,10 +21,9 @@ namespace CYLAVIK
         {
             DataTable DTClient = new DataTable();
 
-            // Sums registration plus late fee over every row of tblregistration, with no
-            // per-client filter. On an empty table SUM yields NULL, which ToString writes as an
-            // empty cell.
-            DTClient = Con.Execute("select sum(nCHRegFee+nCHLateFee) Total from tblregistration ", "TOTAL");
+            // Sums registration plus late fee of this client's rows of tblregistration. With no
+            // row SUM yields NULL, which ToString writes as an empty cell.
+            DTClient = Con.Execute("select sum(nCHRegFee+nCHLateFee) Total from tblregistration where nCodeNo = ?", "TOTAL", new object[] { Forms.Program.nCodeNo });
 
             kd.TableText(108, 3, 17, DTClient.Rows[0]["Total"].ToString());
             // The total is read back from the document after the amount is written, so the write

@@ -394,12 +394,7 @@ namespace CYLAVIK.Forms
                         GrdDtlCommodity[1, i].Value = dt.Rows[i]["Sr"];
                         GrdDtlCommodity[2, i].Value = dt.Rows[i]["Comm"];
                         GrdDtlCommodity[3, i].Value = dt.Rows[i]["HSN"];
-                        // Only stored rates longer than four characters are divided by 100 here.
-                        // In this branch, column 4 is assigned only when that test is true.
-                        if (Convert.ToString(dt.Rows[i]["cRate"]).Length > 4)
-                        {
-                            GrdDtlCommodity[4, i].Value = Convert.ToDouble(dt.Rows[i]["cRate"]) / 100;
-                        }
+                        GrdDtlCommodity[4, i].Value = dt.Rows[i]["cRate"];
                         GrdDtlCommodity[5, i].Value = dt.Rows[i]["cAddRate"];
                         GrdDtlCommodity[6, i].Value = dt.Rows[i]["cTrType"];
                         GrdDtlCommodity[7, i].Value = dt.Rows[i]["cGdsType"];
@@ -557,7 +552,7 @@ namespace CYLAVIK.Forms
                         if (MessageBox.Show("Additional Rate applicable only on 4% or 12.5% \n\nDo you want continue?", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Question).ToString().ToUpper() == "NO")
                             GrdDtlCommodity[5, e.RowIndex].Value = "";
                 }
-                else if (GrdDtlCommodity[4, e.RowIndex].Value + "" == "4.00" && (GrdDtlCommodity[5, e.RowIndex].Value + "" != "0.50" && GrdDtlCommodity[5, e.RowIndex].Value + "" != ""))
+                else if (GrdDtlCommodity[4, e.RowIndex].Value + "" == "4.00" && (GrdDtlCommodity[5, e.RowIndex].Value + "" != "0.50" && ClsCommon.val(GrdDtlCommodity[5, e.RowIndex].Value + "") != 0))
                 {
                     // The expected additional rate on 4% is 0.5 or 1, depending on
                     // CheckLockPeriod. Only the message changes, since the condition above still

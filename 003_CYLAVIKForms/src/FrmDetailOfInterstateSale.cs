@@ -378,8 +378,8 @@ namespace CYLAVIK.Forms
         private void Calculation()
         {
             int nCalcType = 0;
-            TxtTaxableAmt.Text = System.Convert.ToString(ClsCommon.CheckNegative((ClsCommon.val(TxtGrossAmt.Text) - 
-                ClsCommon.val(TxtNonTaxable.Text))));
+            TxtTaxableAmt.Text = System.Convert.ToString(ClsCommon.CheckNegative((System.Convert.ToDouble(TxtGrossAmt.Text) - 
+                System.Convert.ToDouble(TxtNonTaxable.Text))));
             // Tax is worked out only when both the tax-included choice and a rate are selected.
             // Otherwise the earlier tax and CST values stay in their boxes.
             if ((CmbWTaxIncluded.SelectedIndex != -1 & CmbRate.SelectedIndex != -1))
@@ -389,12 +389,12 @@ namespace CYLAVIK.Forms
                 nCalcType = (CmbWTaxIncluded.SelectedIndex == 1) ? 0 : 1;
                 TxtTaxAmount.Text = System.Convert.ToString(Program.CalcTax(ClsCommon.val(
                     CmbRate.Text.ToString() ?? ""), 
-                    ClsCommon.val(TxtTaxableAmt.Text),nCalcType));
+                    System.Convert.ToDouble(TxtTaxableAmt.Text),nCalcType));
                 // CST collected is filled with the same CalcTax call as the tax amount, so the two
                 // boxes start out equal.
                 TxtCstCollected.Text = System.Convert.ToString(Program.CalcTax(ClsCommon.val(
                     CmbRate.Text.ToString() ?? ""),
-                    ClsCommon.val(TxtTaxableAmt.Text), nCalcType ));
+                    System.Convert.ToDouble(TxtTaxableAmt.Text), nCalcType ));
             }
 		}
 

@@ -49,9 +49,32 @@ namespace KDKWIN
             File.Copy(file, dir + fname, true);
         }
 
+        // The release text is long: a fixed-size window with a scrolling read-only box and OK.
         public void ShowWhatNew(string note)
         {
-            MessageBox.Show(note, "What's New");
+            using (Form f = new Form())
+            {
+                TextBox t = new TextBox();
+                Button ok = new Button();
+                f.Text = "What's New";
+                f.FormBorderStyle = FormBorderStyle.FixedDialog;
+                f.StartPosition = FormStartPosition.CenterScreen;
+                f.Width = 616;
+                f.Height = 480;
+                t.Multiline = true;
+                t.ReadOnly = true;
+                t.ScrollBars = ScrollBars.Vertical;
+                t.SetBounds(8, 8, 584, 392);
+                t.Text = note;
+                ok.Text = "OK";
+                ok.DialogResult = DialogResult.OK;
+                ok.SetBounds(262, 408, 75, 25);
+                f.Controls.Add(t);
+                f.Controls.Add(ok);
+                f.AcceptButton = ok;
+                f.ActiveControl = ok;
+                f.ShowDialog();
+            }
         }
 
         public void ShowAboutUs(string product, string args, string version, bool isRegister)

@@ -97,13 +97,17 @@ namespace CYLAVIK.BackupRestore
         {
             string SrcDB = Src.ExecuteResult("select database()");
             string TmpDB = Tmp.ExecuteResult("select database()");
-            string Codes = string.Join(",", Array.ConvertAll(ClientIDs.Split(','), s => Convert.ToInt32(s).ToString()));
+            object[] Codes = Array.ConvertAll(ClientIDs.Split(','), s => (object)Convert.ToInt32(s));
             ArrayList Names = ClientTables(Src);
+            // TMPBK keeps only the tables the clients' rows are copied into, so the backup made
+            // from it holds no empty copies of the other tables.
+            foreach (DataRow R in Tmp.Execute("show tables", "TABLES").Rows)
+                if (!Names.Contains(R[0].ToString())) Tmp.Execute("drop table `" + R[0] + "`");
             PB.Maximum = Names.Count + 1;
             PB.Value = 0;
             foreach (string Name in Names)
             {
-                Tmp.Execute("insert into `" + TmpDB + "`.`" + Name + "` select * from `" + SrcDB + "`.`" + Name + "` where nCodeNo in (" + Codes + ")");
+                Tmp.Execute("insert into `" + TmpDB + "`.`" + Name + "` select * from `" + SrcDB + "`.`" + Name + "` where nCodeNo in (" + string.Join(",", Array.ConvertAll(Codes, c => "?")) + ")", Codes);
                 PB.Value++;
                 Application.DoEvents();
             }
@@ -118,7 +122,7 @@ namespace CYLAVIK.BackupRestore
         {
             int Code = Convert.ToInt32(ClientID);
             int NewCode = Code;
-            if (Live.ExecuteResult("select count(*) from tblclientmaster where nCodeNo=" + Code) != "0")
+            if (Live.ExecuteResult("select count(*) from tblclientmaster where nCodeNo=?", new object[] { Code }) != "0")
             {
                 if (DuplicateID == 0)
                     DeleteClient(Live, Code.ToString(), PB);
@@ -134,8 +138,8 @@ namespace CYLAVIK.BackupRestore
             {
                 string Cols = "";
                 foreach (DataColumn C in Tmp.Execute("select * from `" + Name + "` limit 0", Name).Columns)
-                    Cols += (Cols == "" ? "" : ",") + (C.ColumnName.ToLower() == "ncodeno" ? NewCode.ToString() : "`" + C.ColumnName + "`");
-                Live.Execute("insert into `" + LiveDB + "`.`" + Name + "` select " + Cols + " from `" + TmpDB + "`.`" + Name + "` where nCodeNo=" + Code);
+                    Cols += (Cols == "" ? "" : ",") + (C.ColumnName.ToLower() == "ncodeno" ? "?" : "`" + C.ColumnName + "`");
+                Live.Execute("insert into `" + LiveDB + "`.`" + Name + "` select " + Cols + " from `" + TmpDB + "`.`" + Name + "` where nCodeNo=?", new object[] { NewCode, Code });
                 PB.Value++;
                 Application.DoEvents();
             }
@@ -150,7 +154,7 @@ namespace CYLAVIK.BackupRestore
             PB.Value = 0;
             foreach (string Name in Names)
             {
-                Con.Execute("delete from `" + Name + "` where nCodeNo=" + Code);
+                Con.Execute("delete from `" + Name + "` where nCodeNo=?", new object[] { Code });
                 PB.Value++;
             }
         }

@@ -283,6 +283,10 @@ namespace CYLAVIK
         {
             DataGridViewCheckBoxCell c = new DataGridViewCheckBoxCell();
             Grd.Rows[Row].Cells[Col] = c;
+            // Mono's cell setter inserts the cell instead of replacing it: drop the old one, so the
+            // cells after Col (the checklist's row id in column 5) keep their columns and values.
+            if (Grd.Rows[Row].Cells.Count > Grd.Columns.Count)
+                Grd.Rows[Row].Cells.RemoveAt(Col + 1);
             c.Value = Value;
         }
 

@@ -15,6 +15,7 @@ namespace CYLAVIK
         private enTextType _TextType = enTextType.typText;
         private double _LimitMax = 99999999999999D;
         private double _LimitMin = -99999999999999D;
+        private string _Cleared = "";
 
         public event EventHandler Change;
         public event EventHandler Load;
@@ -48,18 +49,25 @@ namespace CYLAVIK
             get { return _TextType == enTextType.typSingedReal || _TextType == enTextType.typUnsingedReal; }
         }
 
-        /// <summary>The text in its normal form: numbers as numbers (reals with 2 decimals), dates as dd/MM/yyyy.</summary>
+        /// <summary>
+        /// The text in its normal form: numbers as numbers (reals with 2 decimals), dates as dd/MM/yyyy.
+        /// The value the designer gives a number box (e.g. "0") is what it reads when cleared.
+        /// </summary>
         public string TextValue
         {
             get { return Normal(Text); }
-            set { Text = value; }
+            set
+            {
+                if (!IsHandleCreated && IsNumber) _Cleared = value;
+                Text = value;
+            }
         }
 
         private string Normal(string s)
         {
             if (IsNumber)
             {
-                if (s.Trim() == "")
+                if (s.Trim() == "" || s == _Cleared)
                     return s;
                 double d = Math.Max(_LimitMin, Math.Min(_LimitMax, ClsCommon.val(s)));
                 return IsReal ? d.ToString("0.00", CultureInfo.InvariantCulture) : Math.Round(d).ToString(CultureInfo.InvariantCulture);
@@ -99,6 +107,12 @@ namespace CYLAVIK
 
         protected override void OnTextChanged(EventArgs e)
         {
+            if (Text == "" && _Cleared != "")
+            {
+                Text = _Cleared;
+                SelectAll();
+                return;
+            }
             base.OnTextChanged(e);
             if (Change != null)
                 Change(this, e);

@@ -114,7 +114,7 @@ namespace CYLAVIK.Forms
 				// Index 1 of the tax-included combo maps to 0 for CalcTax and every other index
 				// maps to 1.
 				nWTIncl = CmbWTaxIncluded.SelectedIndex == 1 ? 0 : 1;
-				TxtTaxAmt.Text = Convert.ToString(Program.CalcTax(CYLAVIK.ClsCommon.val(CmbRateofTax.Text.ToString()), ClsCommon.val(TxtTaxableAmt.Text), nWTIncl));
+				TxtTaxAmt.Text = Convert.ToString(Program.CalcTax(CYLAVIK.ClsCommon.val(CmbRateofTax.Text.ToString()), Convert.ToDouble(TxtTaxableAmt.Text), nWTIncl));
 			}
 		}
 

@@ -267,6 +267,7 @@ namespace CYLAVIK.Forms
             this.tableLayoutPanel1.Controls.Add(this.label10, 2, 5);
             this.TxtTaxableAmt.Name = "TxtTaxableAmt";
             this.TxtTaxableAmt.TextType = CYLAVIK.enTextType.typSingedReal;
+            this.TxtTaxableAmt.TextValue = "0";
             this.TxtTaxableAmt.TabIndex = 14;
             this.TxtTaxableAmt.Leave += new System.EventHandler(this.TxtTaxableAmt_Leave);
             this.TxtTaxableAmt.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -179,6 +179,7 @@ namespace CYLAVIK.Forms
             this.tableLayoutPanel1.Controls.Add(this.label5, 0, 2);
             this.TxtGrossAmt.Name = "TxtGrossAmt";
             this.TxtGrossAmt.TextType = CYLAVIK.enTextType.typSingedReal;
+            this.TxtGrossAmt.TextValue = "0";
             this.TxtGrossAmt.TabIndex = 7;
             this.TxtGrossAmt.Leave += new System.EventHandler(this.TxtGrossAmt_Leave);
             this.TxtGrossAmt.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -205,6 +206,8 @@ namespace CYLAVIK.Forms
             this.label2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.label2, 2, 3);
             this.TxtNonTaxable.Name = "TxtNonTaxable";
+            this.TxtNonTaxable.TextType = CYLAVIK.enTextType.typSingedReal;
+            this.TxtNonTaxable.TextValue = "0";
             this.TxtNonTaxable.TabIndex = 10;
             this.TxtNonTaxable.Leave += new System.EventHandler(this.TxtNonTaxable_Leave);
             this.TxtNonTaxable.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -215,6 +218,7 @@ namespace CYLAVIK.Forms
             this.tableLayoutPanel1.Controls.Add(this.label1, 0, 4);
             this.TxtTaxableAmt.Name = "TxtTaxableAmt";
             this.TxtTaxableAmt.TextType = CYLAVIK.enTextType.typSingedReal;
+            this.TxtTaxableAmt.TextValue = "0";
             this.TxtTaxableAmt.TabIndex = 11;
             this.TxtTaxableAmt.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.TxtTaxableAmt, 1, 4);

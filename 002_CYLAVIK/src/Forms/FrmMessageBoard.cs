@@ -49,7 +49,7 @@ namespace CYLAVIK.Forms
         {
             if (GrdMsg.CurrentRow == null) return;
             DataGridViewRow Row = GrdMsg.CurrentRow;
-            Con.Execute("delete from tblMsgBoard where cMsgSub=? and cMsgText=? and cdate=?", new object[] { Row.Cells[0].Value, Row.Cells[1].Value, Row.Cells[2].Value });
+            Con.Execute("delete from tblMsgBoard where cMsgSub=? and cMsgText=? and cdate=? limit 1", new object[] { Row.Cells[0].Value, Row.Cells[1].Value, Row.Cells[2].Value });
             FillGrid();
         }
 

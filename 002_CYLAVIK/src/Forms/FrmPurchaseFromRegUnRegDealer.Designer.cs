@@ -273,6 +273,7 @@ namespace CYLAVIK.Forms
             this.tableLayoutPanel1.Controls.Add(this.label15, 0, 7);
             this.TxtTaxableAmt.Name = "TxtTaxableAmt";
             this.TxtTaxableAmt.TextType = CYLAVIK.enTextType.typSingedReal;
+            this.TxtTaxableAmt.TextValue = "0";
             this.TxtTaxableAmt.TabIndex = 17;
             this.TxtTaxableAmt.Leave += new System.EventHandler(this.TxtTaxableAmt_Leave);
             this.TxtTaxableAmt.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -292,7 +292,6 @@ namespace CYLAVIK.Forms
             this.lblESAmount.Location = new System.Drawing.Point(8, 260);
             this.lblESAmount.Size = new System.Drawing.Size(150, 20);
             this.TxtESAmount.Name = "TxtESAmount";
-            this.TxtESAmount.TextType = CYLAVIK.enTextType.typSingedReal;
             this.TxtESAmount.TabIndex = 18;
             this.Controls.Add(this.TxtESAmount);
             this.TxtESAmount.Location = new System.Drawing.Point(166, 260);

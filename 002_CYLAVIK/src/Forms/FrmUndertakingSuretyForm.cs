@@ -17,11 +17,6 @@ namespace CYLAVIK.Forms
             InitializeComponent();
         }
 
-        private static string SqlText(object value)
-        {
-            return Convert.ToString(value).Replace("\\", "\\\\").Replace("'", "''");
-        }
-
         private void FrmUndertakingSuretyForm_Load(object sender, EventArgs e)
         {
             this.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
@@ -31,7 +26,7 @@ namespace CYLAVIK.Forms
             CmbState.ValueMember = "Name";
             CmbState.Text = "UTTAR PRADESH";
             TxtCountry.Text = "INDIA";
-            dt = Con.Execute("Select * From tblSuretyMaster Where nCodeNo=" + Program.nCodeNo, "tblSuretyMaster");
+            dt = Con.Execute("Select * From tblSuretyMaster Where nCodeNo=?", "tblSuretyMaster", new object[] { Program.nCodeNo });
             if (dt.Rows.Count > 0)
             {
                 TxtName.Text = dt.Rows[0]["cName"].ToString();
@@ -73,10 +68,12 @@ namespace CYLAVIK.Forms
                 TxtDateBond.Focus();
                 return;
             }
-            string nID = Con.ExecuteResult("Select nID From tblSuretyMaster Where nCodeNo=" + Program.nCodeNo);
+            string nID = Con.ExecuteResult("Select nID From tblSuretyMaster Where nCodeNo=?", new object[] { Program.nCodeNo });
             if (nID == "") nID = Con.ExecuteResult("Select IFNULL(MAX(nID)+1,1) From tblSuretyMaster");
-            Con.Execute("Delete From tblSuretyMaster Where nCodeNo=" + Program.nCodeNo);
-            Con.Execute("Insert into tblSuretyMaster (nID,nCodeNo,cName,cFName,cTINNO,cStatus,cBldName,cBldNo,cStreet,cArea,cCity,cPIN,cDistrict,cState,cCountry,cMobNo,cSTD,cPhone,cEmail,nSAmount,nESAmount,cDateBond) values (" + nID + "," + Program.nCodeNo + ",'" + SqlText(TxtName.Text) + "','" + SqlText(TxtFName.Text) + "','" + SqlText(TxtTINNO.Text) + "','" + SqlText(TxtStatus.Text) + "','" + SqlText(TxtBldName.Text) + "','" + SqlText(TxtBldNo.Text) + "','" + SqlText(TxtStreet.Text) + "','" + SqlText(TxtArea.Text) + "','" + SqlText(TxtCity.Text) + "','" + SqlText(TxtPIN.Text) + "','" + SqlText(TxtDistrict.Text) + "','" + SqlText(CmbState.Text) + "','" + SqlText(TxtCountry.Text) + "','" + SqlText(TxtMobNo.Text) + "','" + SqlText(TxtSTD.Text) + "','" + SqlText(TxtPhone.Text) + "','" + SqlText(TxtEmail.Text) + "'," + ClsCommon.val(TxtSAmount.Text) + "," + ClsCommon.val(TxtESAmount.Text) + ",'" + SqlText(ClsCommon.GetDate(TxtDateBond.Text)) + "')");
+            Con.Execute("Delete From tblSuretyMaster Where nCodeNo=?", new object[] { Program.nCodeNo });
+            // nESAmount holds the surety amount in words, as Form XIII prints it.
+            Con.Execute("Insert into tblSuretyMaster (nID,nCodeNo,cName,cFName,cTINNO,cStatus,cBldName,cBldNo,cStreet,cArea,cCity,cPIN,cDistrict,cState,cCountry,cMobNo,cSTD,cPhone,cEmail,nSAmount,nESAmount,cDateBond) values (?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)",
+                new object[] { nID, Program.nCodeNo, TxtName.Text, TxtFName.Text, TxtTINNO.Text, TxtStatus.Text, TxtBldName.Text, TxtBldNo.Text, TxtStreet.Text, TxtArea.Text, TxtCity.Text, TxtPIN.Text, TxtDistrict.Text, CmbState.Text, TxtCountry.Text, TxtMobNo.Text, TxtSTD.Text, TxtPhone.Text, TxtEmail.Text, ClsCommon.val(TxtSAmount.Text), TxtESAmount.Text, ClsCommon.GetDate(TxtDateBond.Text) });
             MessageBox.Show("Record Saved Successfully", "CYLAVIK", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 

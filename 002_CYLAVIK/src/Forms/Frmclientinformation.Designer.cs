@@ -87,7 +87,7 @@ public partial class FrmClientInformation : Form
 			this.lblLocation.Name = "lblLocation";
 			this.lblLocation.Size = new System.Drawing.Size(93, 13);
 			this.lblLocation.TabIndex = 40;
-			this.lblLocation.Text = "Applied Office*";
+			this.lblLocation.Text = "Location *";
 			// 
 			// ddlAppOfc
 			// 
@@ -109,7 +109,7 @@ public partial class FrmClientInformation : Form
 			this.label85.Name = "label85";
 			this.label85.Size = new System.Drawing.Size(115, 13);
 			this.label85.TabIndex = 39;
-			this.label85.Text = "Location *";
+			this.label85.Text = "Applied Office*";
 			// 
 			// label84
 			// 
