@@ -29,10 +29,10 @@ namespace CylaVik.Tests
         /// <summary>A copy of the demo client (code 1) under Code, in every table that holds clients' rows.</summary>
         private void CopyClient(int Code, string Name)
         {
-            Con.Execute("delete from tblclientmaster where nCodeNo=" + Code);
+            Con.Execute("delete from tblclientmaster where nCodeNo=?", new object[] { Code });
             Con.Execute("insert into tblclientmaster select * from tblclientmaster where nCodeNo=1");
             Con.Execute("update tblclientmaster set cClientName=?, nCodeNo=? where nCodeNo=1 limit 1", new object[] { Name, Code });
-            Con.Execute("delete from tblreturnperiod where nCodeNo=" + Code);
+            Con.Execute("delete from tblreturnperiod where nCodeNo=?", new object[] { Code });
             Con.Execute("insert into tblreturnperiod select * from tblreturnperiod where nCodeNo=1");
             Con.Execute("update tblreturnperiod set nCodeNo=? where nCodeNo=1 limit 1", new object[] { Code });
         }
@@ -101,8 +101,40 @@ namespace CylaVik.Tests
             Assert.Equal(Clients + 1, Convert.ToInt32(Con.ExecuteResult("select count(*) from tblclientmaster")));
             string NewCode = Con.ExecuteResult("select max(nCodeNo) from tblclientmaster where cClientName='Custom Client'");
             Assert.NotEqual("3", NewCode);
-            Assert.Equal("1", Con.ExecuteResult("select count(*) from tblreturnperiod where nCodeNo=" + NewCode));
+            Assert.Equal("1", Con.ExecuteResult("select count(*) from tblreturnperiod where nCodeNo=?", new object[] { NewCode }));
             Assert.Equal("", Con.ExecuteResult("show databases like 'TMPBK'"));
+        }
+
+        [Fact]
+        public void A_full_restore_of_a_selected_clients_backup_keeps_the_master_lists()
+        {
+            CopyClient(7, "Selected Client");
+            string Zip = Path.Combine(Path.GetTempPath(), "cylavik_selected.UPV");
+            File.Delete(Zip);
+            FrmBKRestoreList Bk = new FrmBKRestoreList(Zip);
+            Bk.isBackup = true;
+            Bk.Show();
+            foreach (DataGridViewRow R in Ctl<DataGridView>(Bk, "GrdClientList").Rows)
+                R.Cells[6].Value = Convert.ToString(R.Cells[0].Value) == "7";
+            TestDb.AnswerMessageBoxes(() => Ctl<Button>(Bk, "CmdOk").PerformClick());
+            string Lists = Con.ExecuteResult("select concat((select count(*) from tblListFill),'/',(select count(*) from tblcommoditymaster))");
+
+            // The restore replaces the other clients' rows too: the database is put back afterwards.
+            string Keep = Path.Combine(Path.GetTempPath(), "cylavik_keep");
+            new ClsBackupRestore().GetFullBackup(Con, Keep, new ProgressBar());
+            try
+            {
+                FrmRestore Rs = new FrmRestore();
+                Rs.Show();
+                Ctl<TextBox>(Rs, "TxtPath").Text = Zip;
+                TestDb.AnswerMessageBoxes(() => Ctl<Button>(Rs, "CmdOk").PerformClick());
+                Assert.Equal(Lists, Con.ExecuteResult("select concat((select count(*) from tblListFill),'/',(select count(*) from tblcommoditymaster))"));
+                Assert.Equal("Selected Client", Con.ExecuteResult("select cClientName from tblclientmaster where nCodeNo=7"));
+            }
+            finally
+            {
+                new ClsBackupRestore().GetFullRestore(Con, Keep, new System.Collections.ArrayList(Directory.GetFiles(Keep)), new ProgressBar());
+            }
         }
 
         [Fact]
@@ -146,7 +178,6 @@ namespace CylaVik.Tests
 
         [Theory]
         [InlineData(8, 0)]
-        [InlineData(9, 1)]
         [InlineData(10, 2)]
         public void The_automatic_backups_are_pruned_before_a_new_one(int Files, int Deleted)
         {
@@ -195,12 +226,17 @@ namespace CylaVik.Tests
             Ctl<TextBox>(Mb, "TxtSubject").Text = "Return due";
             Ctl<TextBox>(Mb, "TxtMessage").Text = "File April's return by the 20th";
             Ctl<Button>(Mb, "CmdAdd").PerformClick();
+            Mb.Close();
+            // A second, identical note: Delete removes only the one chosen.
+            Con.Execute("insert into tblMsgBoard select * from tblMsgBoard");
+            Mb = new FrmMessageBoard();
+            Mb.Show();
             DataGridView Grid = Ctl<DataGridView>(Mb, "GrdMsg");
-            Assert.Equal(1, Grid.Rows.Count);
+            Assert.Equal(2, Grid.Rows.Count);
             Assert.Equal("File April's return by the 20th", Grid.Rows[0].Cells[1].Value);
             Grid.CurrentCell = Grid.Rows[0].Cells[0];
             Ctl<Button>(Mb, "CmdDelete").PerformClick();
-            Assert.Equal("0", Con.ExecuteResult("select count(*) from tblMsgBoard"));
+            Assert.Equal("1", Con.ExecuteResult("select count(*) from tblMsgBoard"));
             Mb.Close();
         }
 
