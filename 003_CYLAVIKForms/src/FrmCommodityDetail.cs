@@ -569,7 +569,7 @@ namespace CYLAVIK.Forms
 
                     }
                 }
-                else if (GrdDtlCommodity[4, e.RowIndex].Value + "" == "12.50" && (GrdDtlCommodity[5, e.RowIndex].Value + "" != "1.00" && GrdDtlCommodity[5, e.RowIndex].Value + "" != ""))
+                else if (GrdDtlCommodity[4, e.RowIndex].Value + "" == "12.50" && (GrdDtlCommodity[5, e.RowIndex].Value + "" != "1.00" && ClsCommon.val(GrdDtlCommodity[5, e.RowIndex].Value + "") != 0))
                 {
                     if (MessageBox.Show("Additional Rate 1% applicable only on 12.50% \n\nDo you want continue?", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Question).ToString().ToUpper() == "NO")
                         GrdDtlCommodity[5, e.RowIndex].Value = "";

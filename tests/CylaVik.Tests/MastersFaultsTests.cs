@@ -90,7 +90,7 @@ namespace CylaVik.Tests
         }
 
         [Fact]
-        public void A_4_percent_rate_without_additional_rate_asks_nothing()
+        public void A_4_or_12_5_percent_rate_without_additional_rate_asks_nothing()
         {
             using (FrmCommodityDetail fm = Ui.Open(new FrmCommodityDetail()))
             {
@@ -98,6 +98,7 @@ namespace CylaVik.Tests
                 Ui.Get<DataGridView>(fm, "GrdDtlCommodity").Rows.Add();
                 Ui.EditCell(fm, "GrdDtlCommodity", 0, 2, 1);
                 Assert.Empty(TestDb.AnswerMessageBoxes(() => Ui.EditCell(fm, "GrdDtlCommodity", 0, 4, "4")));
+                Assert.Empty(TestDb.AnswerMessageBoxes(() => Ui.EditCell(fm, "GrdDtlCommodity", 0, 4, "12.5")));
             }
         }
 
