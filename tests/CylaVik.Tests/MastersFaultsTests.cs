@@ -92,6 +92,7 @@ namespace CylaVik.Tests
         [Fact]
         public void A_4_or_12_5_percent_rate_without_additional_rate_asks_nothing()
         {
+            Con.Execute("delete from tblcommoditydetails where nCodeNo=?", new object[] { 1 });
             using (FrmCommodityDetail fm = Ui.Open(new FrmCommodityDetail()))
             {
                 // Typing into the grid's new row adds a row, as here.

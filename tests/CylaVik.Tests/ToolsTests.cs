@@ -99,7 +99,7 @@ namespace CylaVik.Tests
             Grid.Rows[0].Cells[6].Value = true;
             TestDb.AnswerMessageBoxes(() => Ctl<Button>(Rs, "CmdOk").PerformClick());
             Assert.Equal(Clients + 1, Convert.ToInt32(Con.ExecuteResult("select count(*) from tblclientmaster")));
-            string NewCode = Con.ExecuteResult("select max(nCodeNo) from tblclientmaster where cClientName='Custom Client'");
+            string NewCode = Con.ExecuteResult("select max(nCodeNo) from tblclientmaster where cClientName=?", new object[] { "Custom Client" });
             Assert.NotEqual("3", NewCode);
             Assert.Equal("1", Con.ExecuteResult("select count(*) from tblreturnperiod where nCodeNo=?", new object[] { NewCode }));
             Assert.Equal("", Con.ExecuteResult("show databases like 'TMPBK'"));
@@ -144,7 +144,7 @@ namespace CylaVik.Tests
             new ClsBackupRestore().DeleteClient(Con, "5", new ProgressBar());
             DbConnection Tmp = TempDatabase();
             new ClsBackupRestore().GetCustomBackup(Con, Tmp, "4", new ProgressBar());
-            Con.Execute("update tblclientmaster set cClientName='Changed' where nCodeNo=4");
+            Con.Execute("update tblclientmaster set cClientName=? where nCodeNo=?", new object[] { "Changed", 4 });
             int Clients = Convert.ToInt32(Con.ExecuteResult("select count(*) from tblclientmaster"));
 
             new ClsBackupRestore().GetCustomRestore(Tmp, Con, "4", 0, new ProgressBar());
@@ -168,7 +168,7 @@ namespace CylaVik.Tests
         public void DeleteClient_removes_the_clients_rows_from_every_table_and_leaves_the_others()
         {
             CopyClient(6, "Delete Client");
-            Con.Execute("insert into tblMsgBoard (cMsgSub,cMsgText,cdate) values ('keep','keep','')");
+            Con.Execute("insert into tblMsgBoard (cMsgSub,cMsgText,cdate) values (?,?,?)", new object[] { "keep", "keep", "" });
             string Others = Con.ExecuteResult("select concat((select count(*) from tblclientmaster where nCodeNo<>6),'/',(select count(*) from tblreturnperiod where nCodeNo<>6),'/',(select count(*) from tblMsgBoard))");
             new ClsBackupRestore().DeleteClient(Con, "6", new ProgressBar());
             Assert.Equal("0", Con.ExecuteResult("select count(*) from tblclientmaster where nCodeNo=6"));
