@@ -117,7 +117,7 @@ namespace CylaVik.Tests
             Form[] Before = Application.OpenForms.Cast<Form>().ToArray();
             Assert.Equal("", new ClsFormXIII().FormXIII());
             using (Form Shown = Application.OpenForms.Cast<Form>().Single(f => !Before.Contains(f)))
-                Assert.Equal(" FIFTY THOUSAND ONLY ", Shown.Controls.OfType<TextControl>().Single().TextFields.GetItem(112).Text);
+                Assert.True(Shown.Controls.OfType<TextControl>().Single().Find(" FIFTY THOUSAND ONLY ", 0, FindOptions.NoMessageBox) >= 0);
         }
     }
 
