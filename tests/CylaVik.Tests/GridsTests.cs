@@ -22,7 +22,7 @@ namespace CylaVik.Tests
         }
 
         /// <summary>Picks the item shown as text in a grid's combo cell, through the grid's own editing control.</summary>
-        public static void Pick(Form f, string grid, int row, int col, string text)
+        static void Pick(Form f, string grid, int row, int col, string text)
         {
             DataGridView g = Ui.Get<DataGridView>(f, grid);
             g.CurrentCell = g[col, row];
@@ -72,7 +72,7 @@ namespace CylaVik.Tests
         }
 
         /// <summary>Types text into a grid's text cell through the grid's own editing control.</summary>
-        public static void TypeInCell(Form f, string grid, int row, int col, string text)
+        static void TypeInCell(Form f, string grid, int row, int col, string text)
         {
             DataGridView g = Ui.Get<DataGridView>(f, grid);
             g.CurrentCell = g[col, row];
