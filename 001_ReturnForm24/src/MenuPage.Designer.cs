@@ -839,6 +839,7 @@ namespace ReturnForm24
                 lblerr.ForeColor = System.Drawing.Color.Green;
                 lblerr.Visible = true;
                 LinkLabel5.Enabled = false;
+                LinkLabel5.Visible = true;
                 LinkLabel5.Text = "Success";
                 LinkLabel5.ForeColor = System.Drawing.Color.Green;
             }

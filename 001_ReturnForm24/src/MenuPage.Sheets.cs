@@ -173,6 +173,7 @@ namespace ReturnForm24
                 lblerr.ForeColor = System.Drawing.Color.Green;
                 lblerr.Visible = true;
                 lnkResult.Enabled = false;
+                lnkResult.Visible = true;
                 lnkResult.Text = "Success";
                 lnkResult.ForeColor = System.Drawing.Color.Green;
             }

@@ -89,11 +89,11 @@ namespace ReturnForm24.Tests
             }
         }
 
-        // A failing check shows the sheet's Remove Errors link again after it was used.
+        // After Remove Errors, a failing check shows the sheet's Remove Errors link again, and once the cell is corrected a passing one shows "Success".
         [Theory]
         [InlineData("lnkVatNonVat_LinkClicked", "LinkLabel5_LinkClicked", "LinkLabel5", "Vat_Non_Vat", 9, "ten thousand")]
         [InlineData("lnkAnnxA_LinkClicked", "LinkLabel3_LinkClicked", "LinkLabel3", "Form24_Annexure_A", 13, "12345")]
-        public void FailingRecheck_ShowsRemoveErrorsAgain(string check, string removeErrors, string link, string sheet, int col, string value)
+        public void Recheck_ShowsTheResultLinkAgain(string check, string removeErrors, string link, string sheet, int col, string value)
         {
             string xls = TestWorkbook.Make(TestWorkbook.Tin, (sheet, 1, col, value));
             using (var page = new OpenMenuPage(xls))
@@ -105,6 +105,14 @@ namespace ReturnForm24.Tests
                 var lnk = (System.Windows.Forms.LinkLabel)typeof(MenuPage).GetProperty(link, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(page.Form);
                 Assert.True(lnk.Visible);
                 Assert.Equal("Remove Errors", lnk.Text);
+
+                page.Click(removeErrors);
+                string good = TestWorkbook.Make();
+                File.Copy(good, xls, true);
+                Directory.Delete(Path.GetDirectoryName(good), true);
+                page.Click(check);
+                Assert.True(lnk.Visible);
+                Assert.Equal("Success", lnk.Text);
             }
         }
     }
