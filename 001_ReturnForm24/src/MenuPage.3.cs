@@ -250,20 +250,6 @@ namespace ReturnForm24
                     if (Strings.UCase(strReturnVal) == "SUCCESS")
                         lblIsValid.Text = "True";
                 }
-
-                if (Strings.UCase(str3.Name) == "FORM24COMMAGENT.XML")
-                {
-                    //Commission Agent
-                    var documentCommAgent = new XmlDocument();
-                    documentCommAgent.Load(str3.FullName);
-                    var elementsByTagName12 = documentCommAgent.DocumentElement.GetElementsByTagName("Record");
-                    string EncryptSecretKeyMain = elementsByTagName12[0].ChildNodes[0].InnerText.Trim();
-                    DecryptNewPwd = Strings.UCase(GetMD5Hash(Strings.LCase(GetMD5Hash(txtUPwd.Text + EncryptSecretKeyMain)) + UploadLogID));
-                    strReturnVal = FileUploadRef.UploadRemXmlFile(documentCommAgent, Strings.Trim(txtURcpt.Text), "LOADFORM24XMLFILE", "Form24CommAgent", "Tool7.1", DecryptNewPwd, UploadLogID, blnFileDMS);
-                    txtmsg1.Text += ">> Form-24 CommAgent : " + strReturnVal + "\r\n";
-                    if (Strings.UCase(strReturnVal) == "SUCCESS")
-                        lblIsValid.Text = "True";
-                }
             }
         }
 

@@ -154,7 +154,6 @@ namespace ReturnForm24.Tests
 
                 Assert.Contains(">> Main Form : " + answer, page.Form.txtmsg1.Text);
                 Assert.Contains(">> Form-24 Vat Non-Vat : : " + answer, page.Form.txtmsg1.Text);
-                Assert.Contains(">> Form-24 CommAgent : " + answer, page.Form.txtmsg1.Text);
                 Assert.Equal(isValid, page.Form.lblIsValid.Text);
                 Assert.Equal(answer == "SUCCESS", File.Exists(Path.Combine(service.DataDir, "files", receipt, "Form24VatNonVat.xml")));
             }
