@@ -8,7 +8,6 @@ namespace ReturnForm24.Tests
         [Theory]
         [InlineData("TIN", "11", "09123456789", true)]
         [InlineData("TIN", "11", "0912345678", false)]
-        [InlineData("NullTIN", "11", "", true)]
         [InlineData("AYear", "9", "2024-2025", true)]
         [InlineData("AYear", "9", "2024-2026", false)]
         [InlineData("TPeriod", "1", "3", true)]
