@@ -69,6 +69,30 @@ namespace CylaVik.Tests
         }
 
         [Fact]
+        public void Commodity_search_picks_a_commodity_the_user_added()
+        {
+            Con.Execute("delete from tblcommoditydetails where nCodeNo=?", new object[] { 1 });
+            Con.Execute("delete from tblcommoditymaster where cName=?", new object[] { "Jaggery Powder" });
+            // Below zero, as Commodity Master gives it.
+            Con.Execute("insert into tblcommoditymaster (nRecID,cName,cCode) select least(ifnull(min(nRecID),0),0)-1,?,? from tblcommoditymaster", new object[] { "Jaggery Powder", "17011" });
+            using (FrmCommodityDetail fm = Ui.Open(new FrmCommodityDetail()))
+            {
+                DataGridView g = Ui.Get<DataGridView>(fm, "GrdDtlCommodity");
+                g.CurrentCell = g[3, 0];
+                FrmCommoditySearch.vTypeC = "OLDCOMM";
+                using (FrmCommoditySearch fs = Ui.Open(new FrmCommoditySearch(g)))
+                {
+                    Ui.Get<KDKText>(fs, "txtCommSearch").Text = "Jaggery";
+                    Application.DoEvents();
+                    Ui.Click(fs, "Cmdselect");
+                }
+                Ui.Click(fm, "CmdSave");
+            }
+            Assert.Equal(Con.ExecuteResult("select nRecID from tblcommoditymaster where cName=?", new object[] { "Jaggery Powder" }),
+                Con.ExecuteResult("select cCommID from tblcommoditydetails where nCodeNo=?", new object[] { 1 }));
+        }
+
+        [Fact]
         public void Commodity_rate_comes_back_on_reopening_and_stays_after_another_edit()
         {
             Con.Execute("delete from tblcommoditydetails where nCodeNo=?", new object[] { 1 });

@@ -209,7 +209,7 @@ namespace CYLAVIK.Forms
                             vRecID = System.Convert.ToInt32(Con.ExecuteResult("Select nRecId From tblCommoditymaster Where cName ='" +
                                 SqlText(GrdCommoditySearch.Rows[
                                     GrdCommoditySearch.CurrentRow.Index].Cells[
-                                        1].Value) + "' and (nRecID <=2756 and  nRecID >0)"));
+                                        1].Value) + "' and nRecID <=2756 "));
                             DGrid[2, DGrid.CurrentRow.Index].Value = vRecID;
                             DGrid[3, DGrid.CurrentRow.Index].Value =
                                 GrdCommoditySearch.Rows[
