@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace CYLAVIK.Forms
@@ -73,14 +74,14 @@ namespace CYLAVIK.Forms
         private void FillCmbFromDatabase()
         {
             DataTable dtbl = new DataTable();
-            dtbl = Con.Execute("Select cName  as `Name` ,nRecID from tblcustomer Where nCodeno =" + Program.nCodeNo + " and cType ='SUPP' ", "tblcustomer");
+            dtbl = Con.Execute("Select cName  as `Name` ,nRecID from tblcustomer Where nCodeno = ? and cType ='SUPP' ", "tblcustomer", new object[] { Program.nCodeNo });
             CmbNameSeller.DataSource = dtbl;
             CmbNameSeller.DisplayMember = "Name";
             CmbNameSeller.ValueMember = "nRecID";
             dtbl = Con.Execute("select Concat('( ', GI.cRate,'+',GI.cAddRate, ' )',TP.cName) as `CNAME`, GI.nRecID as `cCommID` From " +
                                " tblcommoditydetails GI Inner join tblcommoditymaster TP " +
-                               " on GI.cCommID = TP.nRecID where nCodeNo = '" + Program.nCodeNo + "'" +
-                               "and nFinYear = '" + Program.cFinYear + "' and nReturnID=" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " ", "DATA");
+                               " on GI.cCommID = TP.nRecID where nCodeNo = ? and nFinYear = ? and nReturnID = ? and nPeriod = ?", "DATA",
+                               new object[] { Program.nCodeNo, Program.cFinYear, Program.nReturnID, Program.nPeriod });
             CmbNameOfCommodity.DataSource = dtbl;
             CmbNameOfCommodity.DisplayMember = "CNAME";
             CmbNameOfCommodity.ValueMember = "cCommID";
@@ -213,7 +214,8 @@ namespace CYLAVIK.Forms
             DataTable ds = new DataTable();
             GrdDetailInPurchase.RowHeadersVisible = false;
             GrdDetailInPurchase.ColumnHeadersVisible = true;
-            string cWhere = " where tblintpur.nCodeNo = " + Program.nCodeNo + " and tblintpur.nFinYear = '" + Program.cFinYear + "' and tblintpur.nPeriod = " + Program.nPeriod + " and tblintpur.nReturnID = " + Program.nReturnID + " and tblintpur.nOfficeID = " + Program.nOfficeID;
+            string cWhere = " where tblintpur.nCodeNo = ? and tblintpur.nFinYear = ? and tblintpur.nPeriod = ? and tblintpur.nReturnID = ? and tblintpur.nOfficeID = ?";
+            object[] Keys = { Program.nCodeNo, Program.cFinYear, Program.nPeriod, Program.nReturnID, Program.nOfficeID };
             string cFrom = " from tblintpur Left join tblcommoditydetails on nCommID=tblcommoditydetails.nRecID Left join tblcommoditymaster on tblcommoditymaster.nRecID=tblcommoditydetails.cCommID left join tblcustomer as `Cust` ON tblintpur.nSuppID=Cust.nRecID";
             string cRows = "Select tblintpur.nRecID as `UnId`,tblintpur.cInvoiceNo as `Tax Invoice No`,tblintpur.cInvoiceDate as `Invoice Date`,Cust.cName as `Name of Seller`,Cust.cTin as `TIN No.`,tblcommoditymaster.cName as `Name of Commodity`,cGoodsType as `Type of Goods`,cPurType as `Type of Purchase`,cFormType as `Form`,if(nRate=0,'-',nRate) as `Rate of Tax`,nTaxableAmt as `Taxable Amount`,round(.000001+if(nWTIncluded=0,(nTaxableAmt*nRate/(100+nRate)),nTaxableAmt*nRate/100),2) as `Tax Amount`";
             string cTotal = " union Select max(tblintpur.nRecID)+1 as `UnId`,'Total' as `Tax Invoice No`,'' as `Invoice Date`,'' as `Name of Seller`,'' as `TIN No.`,'' as `Name of Commodity`,'' as `Type of Goods`,'' as `Type of Purchase`,'' as `Form`,'-' as `Rate of Tax`,sum(nTaxableAmt) as `Taxable Amount`,round(.000001+sum(if(nWTIncluded=0,(nTaxableAmt*nRate/(100+nRate)),nTaxableAmt*nRate/100)),2) as `Tax Amount`";
@@ -221,11 +223,12 @@ namespace CYLAVIK.Forms
             {
                 if (SFrom == "") SFrom = "0000000000";
                 if (STO == "") STO = "9999999999";
-                string cDate = " and concat(right(cInvoiceDate,4),mid(cInvoiceDate,4,2),left(cInvoiceDate,2)) between '" + SqlText(SFrom.Substring(6, 4) + SFrom.Substring(3, 2) + SFrom.Substring(0, 2)) + "' and '" + SqlText(STO.Substring(6, 4) + STO.Substring(3, 2) + STO.Substring(0, 2)) + "'";
-                ds = Con.Execute(cRows + cFrom + cWhere + cDate + cTotal + cFrom + cWhere + cDate + " order By 1", "tblintpur");
+                string cDate = " and concat(right(cInvoiceDate,4),mid(cInvoiceDate,4,2),left(cInvoiceDate,2)) between ? and ?";
+                object[] Dated = Keys.Concat(new object[] { SFrom.Substring(6, 4) + SFrom.Substring(3, 2) + SFrom.Substring(0, 2), STO.Substring(6, 4) + STO.Substring(3, 2) + STO.Substring(0, 2) }).ToArray();
+                ds = Con.Execute(cRows + cFrom + cWhere + cDate + cTotal + cFrom + cWhere + cDate + " order By 1", "tblintpur", Dated.Concat(Dated).ToArray());
             }
             if (ds.Rows.Count == 0)
-                ds = Con.Execute(cRows + cFrom + cWhere + cTotal + cFrom + cWhere + " order By 1", "tblintpur");
+                ds = Con.Execute(cRows + cFrom + cWhere + cTotal + cFrom + cWhere + " order By 1", "tblintpur", Keys.Concat(Keys).ToArray());
             GrdDetailInPurchase.DataSource = ds;
             GrdDetailInPurchase.Columns[0].Visible = false;
             for (int i = 1; i < GrdDetailInPurchase.Columns.Count; i++)

@@ -86,12 +86,12 @@ namespace CYLAVIK.Forms
                 return;
             if (GrdType == "taskOwnerDetail")
             {
-                Con.Execute("delete from tblownerdetails where nCodeNo=" + ClientCode + " and nRecID=" + nRecid);
+                Con.Execute("delete from tblownerdetails where nCodeNo=? and nRecID=?", new object[] { ClientCode, nRecid });
                 FillGridOwner();
             }
             else if (GrdType == "taskAuthSign")
             {
-                Con.Execute("delete from tblauthsignatory where nCodeNo=" + ClientCode + " and nRecID=" + nRecid);
+                Con.Execute("delete from tblauthsignatory where nCodeNo=? and nRecID=?", new object[] { ClientCode, nRecid });
                 FillAuthSigtory();
             }
             nRecid = 0;

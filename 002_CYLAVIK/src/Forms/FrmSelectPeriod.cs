@@ -60,7 +60,7 @@ namespace CYLAVIK.Forms
         private void FrmSelectPeriod_Load(object sender, EventArgs e)
         {
             BackColor = SystemColors.GradientInactiveCaption;
-            GrdPeriod.DataSource = Con.Execute("Select nFinYear,nPeriod,nReturnID,concat(nFinYear,'-',nFinYear+1) as `Financial Year`,cName as `Period`,IF(nReturnType=0,'Original','Revised') as `Type of Return`,IF(nDealerType=0,'VAT Dealer','Composition Dealer') as `Type of Dealer` from tblreturnperiod left join tbllistfill on nPeriod=nID and cType='Period' where nCodeNo=" + ClientCode + " order by nFinYear,nPeriod,nReturnID", "Period");
+            GrdPeriod.DataSource = Con.Execute("Select nFinYear,nPeriod,nReturnID,concat(nFinYear,'-',nFinYear+1) as `Financial Year`,cName as `Period`,IF(nReturnType=0,'Original','Revised') as `Type of Return`,IF(nDealerType=0,'VAT Dealer','Composition Dealer') as `Type of Dealer` from tblreturnperiod left join tbllistfill on nPeriod=nID and cType='Period' where nCodeNo=? order by nFinYear,nPeriod,nReturnID", "Period", new object[] { ClientCode });
             for (int i = 0; i < 3; i++)
                 GrdPeriod.Columns[i].Visible = false;
             GrdPeriod.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
