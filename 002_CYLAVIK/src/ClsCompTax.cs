@@ -396,6 +396,10 @@ namespace CYLAVIK
         }
         public double TotalTaxSP()
         {
+            return TotalTaxSP("and nOfficeID = " + Forms.Program.nOfficeID);
+        }
+        public double TotalTaxSP(string WhereString)
+        {
             System.Data.DataTable PUR = new System.Data.DataTable();
             System.Data.DataTable SALE = new System.Data.DataTable();
             
@@ -405,9 +409,9 @@ namespace CYLAVIK
             double TaxSALE= 0;
 
             //for purchase
-            PUR = this.Con.Execute("Select nAmtTax From tblcommagentsalepur Where nCodeNo=" + Forms.Program.nCodeNo + " and nFinYear='" + Forms.Program.cFinYear + "' and nPeriod = " + Forms.Program.nPeriod + " and nReturnID=" + Forms.Program.nReturnID + " and nOfficeID=" + Forms.Program.nOfficeID + " and cTblID = 'PUR'", "PDATA");
+            PUR = this.Con.Execute("Select nAmtTax From tblcommagentsalepur Where nCodeNo=" + Forms.Program.nCodeNo + " and nFinYear='" + Forms.Program.cFinYear + "' and nPeriod = " + Forms.Program.nPeriod + " and nReturnID=" + Forms.Program.nReturnID + " " + WhereString + " and cTblID = 'PUR'", "PDATA");
             //for sale
-            SALE = this.Con.Execute("Select nAmtTax From tblcommagentsalepur Where nCodeNo=" + Forms.Program.nCodeNo + " and nFinYear='" + Forms.Program.cFinYear + "' and nPeriod = " + Forms.Program.nPeriod + " and nReturnID=" + Forms.Program.nReturnID + " and nOfficeID=" + Forms.Program.nOfficeID + " and cTblID = 'SALE'", "SDATA");
+            SALE = this.Con.Execute("Select nAmtTax From tblcommagentsalepur Where nCodeNo=" + Forms.Program.nCodeNo + " and nFinYear='" + Forms.Program.cFinYear + "' and nPeriod = " + Forms.Program.nPeriod + " and nReturnID=" + Forms.Program.nReturnID + " " + WhereString + " and cTblID = 'SALE'", "SDATA");
 
             for (int i = 0; i < PUR.Rows.Count; i++)
             { TaxPUR = TaxPUR + ClsCommon.val("" + PUR.Rows[i]["nAmtTax"]); }

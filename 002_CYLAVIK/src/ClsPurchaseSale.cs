@@ -20,7 +20,7 @@ namespace CYLAVIK
 			DataTable dt = new DataTable(); 
 			double AgentPur = 0; 
 			double amt = 0; 
-			AgentPur = ClsCommon.val(myConnection.ExecuteResult("select IFNULL(sum(nNet),0) from tblcommagentsalepur Where nCodeNo = " + CYLAVIK.Forms.Program.nCodeNo + " and nFinYear=" + CYLAVIK.Forms.Program.cFinYear + " and nPeriod =" + nPeriod + " and nReturnID=" + CYLAVIK.Forms.Program.nReturnID + " and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + " and cDealerType = 'Registered' and cTblID = 'PUR' ")); 
+			AgentPur = ClsCommon.val(myConnection.ExecuteResult("select IFNULL(sum(nNet),0) from tblcommagentsalepur Where nCodeNo = " + CYLAVIK.Forms.Program.nCodeNo + " and nFinYear=" + CYLAVIK.Forms.Program.cFinYear + " and nPeriod =" + nPeriod + " and nReturnID=" + CYLAVIK.Forms.Program.nReturnID + " " + WhereString + " and cDealerType = 'Registered' and cTblID = 'PUR' ")); 
 			dt = myConnection.Execute("Select if(nWTIncluded=1,nAmt,0) as `amt1` , if(nWTIncluded=0,nAmt,0) as `amt2`, round(if(a.nWTIncluded=1,(a.nAmt*b.cRate/(100+b.cAddRate+b.cRate)),0)) as `Tax`, round(if(a.nWTIncluded=1,(a.nAmt*b.cAddRate/(100+b.cRate+b.cAddRate)),0)) as `AddTax`  From tblpurunregister as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID Where  a.nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  a.nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and a.nPeriod = " + nPeriod + " and a.nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " and a.cTableId ='PURREGVATGOODS' " + WhereString + " ", "DATA"); 
 			for (int i = 0; i <= dt.Rows.Count - 1; i++) 
 			{ 
@@ -49,7 +49,7 @@ namespace CYLAVIK
 			else 
 			{ 
 				double AgentPur = 0; 
-				AgentPur = ClsCommon.val(myConnection.ExecuteResult("select IFNULL(sum(nNet),0) from tblcommagentsalepur Where nCodeNo = " + CYLAVIK.Forms.Program.nCodeNo + " and nFinYear=" + CYLAVIK.Forms.Program.cFinYear + " and nPeriod =" + nPeriod + " and nReturnID=" + CYLAVIK.Forms.Program.nReturnID + " and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + " and cDealerType = 'Registered' ")); 
+				AgentPur = ClsCommon.val(myConnection.ExecuteResult("select IFNULL(sum(nNet),0) from tblcommagentsalepur Where nCodeNo = " + CYLAVIK.Forms.Program.nCodeNo + " and nFinYear=" + CYLAVIK.Forms.Program.cFinYear + " and nPeriod =" + nPeriod + " and nReturnID=" + CYLAVIK.Forms.Program.nReturnID + " " + WhereString + " and cDealerType = 'Registered' ")); 
 				amt = amt + AgentPur; 
 			} 
 			for (int i = 0; i <= dt.Rows.Count - 1; i++) 
@@ -212,7 +212,7 @@ namespace CYLAVIK
 			DataTable dt = new DataTable(); 
 			double AgentPur = 0; 
 			double amt = 0; 
-			AgentPur = ClsCommon.val(myConnection.ExecuteResult("select IFNULL(sum(nNet),0) from tblcommagentsalepur Where nCodeNo = " + CYLAVIK.Forms.Program.nCodeNo + " and nFinYear=" + CYLAVIK.Forms.Program.cFinYear + " and nPeriod =" + nPeriod + " and nReturnID=" + CYLAVIK.Forms.Program.nReturnID + " and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + " and cDealerType = 'Non Registered' and cTblID = 'PUR' ")); 
+			AgentPur = ClsCommon.val(myConnection.ExecuteResult("select IFNULL(sum(nNet),0) from tblcommagentsalepur Where nCodeNo = " + CYLAVIK.Forms.Program.nCodeNo + " and nFinYear=" + CYLAVIK.Forms.Program.cFinYear + " and nPeriod =" + nPeriod + " and nReturnID=" + CYLAVIK.Forms.Program.nReturnID + " " + WhereString + " and cDealerType = 'Non Registered' and cTblID = 'PUR' ")); 
 			dt = myConnection.Execute("Select if(nWTIncluded=1,nAmt,0) as `amt1` , if(nWTIncluded=0,nAmt,0) as `amt2`, round(if(a.nWTIncluded=1,(a.nAmt*b.cRate/(100+b.cAddRate+b.cRate)),0)) as `Tax`, round(if(a.nWTIncluded=1,(a.nAmt*b.cAddRate/(100+b.cRate+b.cAddRate)),0)) as `AddTax`  From tblpurunregister as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID Where  a.nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  a.nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and a.nPeriod = " + nPeriod + " and a.nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " and a.cTableId ='PURUNREGVATGOODS' " + WhereString + " ", "DATA"); 
 			for (int i = 0; i <= dt.Rows.Count - 1; i++) 
 			{ 
@@ -506,7 +506,7 @@ namespace CYLAVIK
 			DataTable dt = new DataTable(); 
 			double AgentSale = 0; 
 			double amt = 0; 
-			AgentSale = ClsCommon.val(myConnection.ExecuteResult("select IFNULL(sum(nNet),0) from tblcommagentsalepur Where nCodeNo = " + CYLAVIK.Forms.Program.nCodeNo + " and nFinYear=" + CYLAVIK.Forms.Program.cFinYear + " and nPeriod =" + nPeriod + " and nReturnID=" + CYLAVIK.Forms.Program.nReturnID + " and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "  and cTblID = 'SALE' ")); 
+			AgentSale = ClsCommon.val(myConnection.ExecuteResult("select IFNULL(sum(nNet),0) from tblcommagentsalepur Where nCodeNo = " + CYLAVIK.Forms.Program.nCodeNo + " and nFinYear=" + CYLAVIK.Forms.Program.cFinYear + " and nPeriod =" + nPeriod + " and nReturnID=" + CYLAVIK.Forms.Program.nReturnID + " " + WhereString + "  and cTblID = 'SALE' ")); 
 			dt = myConnection.Execute("Select if(nWTIncluded=1,nNetSale,0) as `amt1` , if(nWTIncluded=0,nNetSale,0) as `amt2`, round(if(a.nWTIncluded=1,(a.nNetSale*b.cRate/(100+b.cAddRate+b.cRate)),0)) as `Tax`, round(if(a.nWTIncluded=1,(a.nNetSale*b.cAddRate/(100+b.cRate+b.cAddRate)),0)) as `AddTax`  From tbltaxinterstatesales as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID Where  a.nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  a.nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and a.nPeriod = " + nPeriod + " and a.nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " and a.cTableId ='SaleVatGoods' and a.cTraType ='Registered' " + WhereString + " ", "DATA"); 
 			for (int i = 0; i <= dt.Rows.Count - 1; i++) 
 			{ 
@@ -534,7 +534,7 @@ namespace CYLAVIK
 			else 
 			{ 
 				double AgentSale = 0; 
-				AgentSale = ClsCommon.val(myConnection.ExecuteResult("select IFNULL(sum(nNet),0) from tblcommagentsalepur Where nCodeNo = " + CYLAVIK.Forms.Program.nCodeNo + " and nFinYear=" + CYLAVIK.Forms.Program.cFinYear + " and nPeriod =" + nPeriod + " and nReturnID=" + CYLAVIK.Forms.Program.nReturnID + " and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + "  and cTblID = 'SALE' ")); 
+				AgentSale = ClsCommon.val(myConnection.ExecuteResult("select IFNULL(sum(nNet),0) from tblcommagentsalepur Where nCodeNo = " + CYLAVIK.Forms.Program.nCodeNo + " and nFinYear=" + CYLAVIK.Forms.Program.cFinYear + " and nPeriod =" + nPeriod + " and nReturnID=" + CYLAVIK.Forms.Program.nReturnID + " " + WhereString + "  and cTblID = 'SALE' ")); 
 				amt = amt + AgentSale; 
 			} 
 			dt = myConnection.Execute("Select if(nWTIncluded=1,nSaleAmt,0) as `amt1` , if(nWTIncluded=0,nSaleAmt,0) as `amt2`, round(if(a.nWTIncluded=1,(a.nNetSale*b.cRate/(100+b.cAddRate+b.cRate)),0)) as `Tax`, round(if(a.nWTIncluded=1,(a.nNetSale*b.cAddRate/(100+b.cRate+b.cAddRate)),0)) as `AddTax`  From tbltaxinterstatesales as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID Where  a.nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  a.nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and a.nPeriod = " + nPeriod + " and a.nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " and a.cTableId ='SaleVatGoods' and a.cTraType ='Registered' " + WhereString + " ", "DATA"); 
