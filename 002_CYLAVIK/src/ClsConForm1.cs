@@ -576,15 +576,14 @@ internal class ClsConForm1
 
 	/// <summary>
 	/// This is the VAT sales total: the detail-register sums, plus registered VAT goods sales net
-	/// of included tax, plus two amounts from PurSale that take no filter and so ignore
-	/// WhereString.
+	/// of included tax, plus two amounts from PurSale for the same WhereString.
 	/// </summary>
 	public double VATSaleTOTAL(string WhereString)
 	{
 		DbConnection dbConnection = new DbConnection();
 		string text = "";
 		text = dbConnection.ExecuteResult("Select IFNULL(SUM(nGSaleCon+nGSalExe+nGSalOth),0)  as `amt`  From tbldetailspurreg  Where  nCodeNo = " + Program.nCodeNo + " and  nFinYear  = '" + Program.cFinYear + "' and nPeriod = '" + Program.nPeriod + "' and nReturnID =" + Program.nReturnID + " " + WhereString);
-		return ClsCommon.val((text ?? "").ToString()) + ClsCommon.val(SalesAgTaxIncGRegVAT(WhereString).ToString()) + ClsCommon.val(PurSale.SalesAgTaxIncRegGNonVAT().ToString()) + ClsCommon.val(PurSale.SalePrincipalGAC().ToString());
+		return ClsCommon.val((text ?? "").ToString()) + ClsCommon.val(SalesAgTaxIncGRegVAT(WhereString).ToString()) + ClsCommon.val(PurSale.SalesAgTaxIncRegGNonVAT(WhereString).ToString()) + ClsCommon.val(PurSale.SalePrincipalGAC(WhereString).ToString());
 	}
 
 	public double SalesAgTaxIncGRegVAT(string WhereString)

@@ -59,9 +59,9 @@ namespace CYLAVIK
             locKdkWord.TableText(104, 3, 3, Convert.ToString(VATPURTOTAL(WhereString) + NonVATPURTOTAL(WhereString)));
             locKdkWord.TableText(104, 4, 3, Convert.ToString(TotalPurVAT));
             locPayment = Con.ExecuteResult("Select nPayTaxSourse+nPayXXVIB+nPayInsSch+nPayOther From tbltaxpaycredit  Where nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = '17' and nReturnID =" + Program.nReturnID + "  " + WhereString + "");
-            locKdkWord.TableText(104, 5, 3, Convert.ToString(ObCompTax.TotalTaxTurnSaleWithIn((short)Program.nPeriod, WhereString) + ObCompTax.TotalTaxSP() + ObCompTax.TotalCompTax(Program.nPeriod, WhereString) + ClsCommon.val(locPayment)));
+            locKdkWord.TableText(104, 5, 3, Convert.ToString(ObCompTax.TotalTaxTurnSaleWithIn((short)Program.nPeriod, WhereString) + ObCompTax.TotalTaxSP(WhereString) + ObCompTax.TotalCompTax(Program.nPeriod, WhereString) + ClsCommon.val(locPayment)));
 
-            locKdkWord.TableText(104, 6, 3, Convert.ToString(ObCompTax.TotalTaxTurnPurchase(Program.nPeriod)));
+            locKdkWord.TableText(104, 6, 3, Convert.ToString(ObCompTax.TotalTaxTurnPurchase(Program.nPeriod, WhereString)));
             locKdkWord.TableText(104, 7, 3, Con.ExecuteResult("Select IFNULL(sum(nGrossTO),0) - IFNULL(sum(nDeductI + nDeductII + nDeductIIA + nDeductIIB + nDeductIIC),0) as  `Total` From tblcomptaxable  Where nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = '17' and nReturnID =" + Program.nReturnID + " " + WhereString + ""));
             locKdkWord.TableText(104, 8, 3, Con.ExecuteResult("Select IFNULL(sum(nTaxAmt),0)  From tblcomptax Where  nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = '17' and nReturnID =" + Program.nReturnID + "  " + WhereString + ""));
             locKdkWord.TableText(104, 9, 3, Convert.ToString(locKdkWord.GetSum(104, 3, 5, 6) + locKdkWord.GetSum(104, 3, 8, 8)));
@@ -161,10 +161,10 @@ namespace CYLAVIK
             locKdkWord.TableText(112, 12, 6, Convert.ToString(locKdkWord.GetSum(112, 3, 12, 12) + locKdkWord.GetSum(112, 4, 12, 12) + locKdkWord.GetSum(112, 5, 12, 12)));
             //ANNEXURE III
             locKdkWord.TableText(114, 3, 3, Convert.ToString(GrossVATSaleTOTAL(WhereString)));
-            locKdkWord.TableText(114, 4, 3, Convert.ToString(ObPurchSale.SaleInterStateGVATGoods()));
+            locKdkWord.TableText(114, 4, 3, Convert.ToString(ObPurchSale.SaleInterStateGVATGoods(WhereString)));
             locKdkWord.TableText(114, 5, 3, Convert.ToString(locKdkWord.GetSum(114, 3, 3, 3) - locKdkWord.GetSum(114, 3, 4, 4)));
             locKdkWord.TableText(114, 3, 4, Convert.ToString(GrossNonVATSaleTOTAL(WhereString)));
-            locKdkWord.TableText(114, 4, 4, Convert.ToString(ObPurchSale.SaleInterStateNonVATGoods()));
+            locKdkWord.TableText(114, 4, 4, Convert.ToString(ObPurchSale.SaleInterStateNonVATGoods(WhereString)));
             locKdkWord.TableText(114, 5, 4, Convert.ToString(locKdkWord.GetSum(114, 4, 3, 3) - locKdkWord.GetSum(114, 4, 4, 4)));
             locKdkWord.TableText(114, 8, 3, Convert.ToString(SalesAgTaxIncRegNonVAT26A(WhereString) + SalePrincipalGAC(WhereString)));
             locKdkWord.TableText(114, 8, 4, Convert.ToString(SalesAgTaxIncUnRegNonVAT26A(WhereString) + SalePrincipalNONVATGAC(WhereString)));
@@ -193,7 +193,7 @@ namespace CYLAVIK
             locKdkWord.TableText(118, 6, 3, Con.ExecuteResult("Select IFNULL(SUM(nPayTaxSourse),0) From tbltaxpaycredit Where nCodeno =" + Program.nCodeNo + " and nFinYear ='" + Program.cFinYear + "' and nPeriod ='17' and nReturnID = " + Program.nReturnID + " " + WhereString + " "));
             locKdkWord.TableText(118, 7, 3, Convert.ToString(ObCompTax.TotalCompTax(17, WhereString)));
             locKdkWord.TableText(118, 8, 3, Con.ExecuteResult("Select IFNULL(SUM(nPayXXVIB),0) From tbltaxpaycredit Where nCodeno =" + Program.nCodeNo + " and nFinYear ='" + Program.cFinYear + "' and nPeriod ='17' and nReturnID = " + Program.nReturnID + " " + WhereString + ""));
-            locKdkWord.TableText(118, 9, 3, Convert.ToString(ObCompTax.TotalTaxSP()));
+            locKdkWord.TableText(118, 9, 3, Convert.ToString(ObCompTax.TotalTaxSP(WhereString)));
             locKdkWord.TableText(118, 10, 3, Con.ExecuteResult("Select IFNULL(SUM(nPayOther),0) From tbltaxpaycredit Where nCodeno =" + Program.nCodeNo + " and nFinYear ='" + Program.cFinYear + "' and nPeriod ='17' and nReturnID = " + Program.nReturnID + " " + WhereString + ""));
             locKdkWord.TableText(118, 11, 3, Convert.ToString(locKdkWord.GetSum(118, 3, 3, 10)));
             locKdkWord.TableText(119, 3, 3, Con.ExecuteResult("Select IFNULL(SUM(nCrdPre),0) From tbltaxpaycredit  Where nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = '17' and nReturnID =" + Program.nReturnID + " " + WhereString + ""));

@@ -367,7 +367,7 @@ namespace CYLAVIK
             double nVATTotal = 0;
 
             TaxRegistered = Cont.ExecuteResult("Select IFNULL(SUM(nPurExe+nPurPri+nPurOth),0)  as `amt`  From tbldetailspurreg  Where  nCodeNo=" + Forms.Program.nCodeNo + " and  nFinYear  ='" + Forms.Program.cFinYear + "' and nPeriod = '17' and nReturnID =" + Forms.Program.nReturnID + " " + WhereString + "");
-            nVATTotal = ClsCommon.val(Convert.ToString(ObPurchSale.PurchaseUnRegisteredVAT()).ToString());
+            nVATTotal = ClsCommon.val(Convert.ToString(ObPurchSale.PurchaseUnRegisteredVAT(WhereString)).ToString());
 
             return nVATTotal;
         }
@@ -399,7 +399,7 @@ namespace CYLAVIK
             double nVATTotal = 0;
 
             TaxRegistered = Cont.ExecuteResult("Select IFNULL(SUM(nPurExeN+nPurPriN+nPurOthN),0)  as `amt`  From tbldetailspurreg  Where  nCodeNo=" + Forms.Program.nCodeNo + " and  nFinYear  ='" + Forms.Program.cFinYear + "' and nPeriod = '17' and nReturnID =" + Forms.Program.nReturnID + " " + WhereString + "");
-            nVATTotal = ClsCommon.val(Convert.ToString(ObPurchSale.PurchaseUnRegisteredNonVAT()).ToString());
+            nVATTotal = ClsCommon.val(Convert.ToString(ObPurchSale.PurchaseUnRegisteredNonVAT(WhereString)).ToString());
 
             return nVATTotal;
         }
@@ -418,7 +418,7 @@ namespace CYLAVIK
             // result from ExecuteResult.
             AGRegistered = Cont.ExecuteResult("Select IFNULL(SUM(nGSaleCon+nGSalExe+nGSalOth),0)  as `amt`  From tbldetailspurreg  Where  nCodeNo = " + Forms.Program.nCodeNo + " and  nFinYear  = '" + Forms.Program.cFinYear + "' and nPeriod = '17' and nReturnID =" + Forms.Program.nReturnID + " " + WhereString + "");
 
-            nVATTotal = ClsCommon.val((AGRegistered ?? "").ToString()) + ClsCommon.val(Convert.ToString(SalesAgTaxIncGRegVAT(WhereString)).ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncRegGNonVAT()).ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.SalePrincipalGAC()).ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.SaleInterStateGVATGoods()).ToString());
+            nVATTotal = ClsCommon.val((AGRegistered ?? "").ToString()) + ClsCommon.val(Convert.ToString(SalesAgTaxIncGRegVAT(WhereString)).ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncRegGNonVAT(WhereString)).ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.SalePrincipalGAC(WhereString)).ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.SaleInterStateGVATGoods(WhereString)).ToString());
 
             return nVATTotal;
         }

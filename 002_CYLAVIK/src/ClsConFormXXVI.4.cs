@@ -19,9 +19,9 @@ namespace CYLAVIK
 
             sStr = ObjDB.ExecuteResult("Select IFNULL(SUM(nGSalExeN+nGSalGoodsN+nGSalOthN),0)  as `amt`  From tbldetailspurreg  Where  nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + 
             " and  nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and nPeriod = '17' and nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " "+WhereString+"");
-            nTotalTax = ClsCommon.val((sStr ?? "").ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncUnGRegVAT()).ToString())
-                + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncUnGRegNonVAT()).ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.SalePrincipalGACNONVAT()).ToString())
-                + ClsCommon.val(Convert.ToString(ObPurchSale.SaleInterStateNonVATGoods()).ToString());
+            nTotalTax = ClsCommon.val((sStr ?? "").ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncUnGRegVAT(WhereString)).ToString())
+                + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncUnGRegNonVAT(WhereString)).ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.SalePrincipalGACNONVAT(WhereString)).ToString())
+                + ClsCommon.val(Convert.ToString(ObPurchSale.SaleInterStateNonVATGoods(WhereString)).ToString());
 
             return nTotalTax;
         }
@@ -33,8 +33,8 @@ namespace CYLAVIK
 
             sStr = ObjDB.ExecuteResult("Select IFNULL(SUM(nSalCon+nSalExe+nSalOth),0)  as `amt`  From tbldetailspurreg  Where  nCodeNo = " + CYLAVIK.Forms.Program.nCodeNo +
             " and  nFinYear  = '" + CYLAVIK.Forms.Program.cFinYear + "' and nPeriod = '17' and nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " " + WhereString + "");
-            nTotalTax = ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncRegVAT()).ToString())
-                + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncRegNonVAT()).ToString());
+            nTotalTax = ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncRegVAT(WhereString)).ToString())
+                + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncRegNonVAT(WhereString)).ToString());
 
             return nTotalTax;
         }
@@ -46,8 +46,8 @@ namespace CYLAVIK
 
             sStr = ObjDB.ExecuteResult("Select IFNULL(SUM(nSalExeN+nSalPriN+nSalGoodsN+nInterStateN+nSalOthN),0)  as `amt`  From tbldetailspurreg  Where  nCodeNo="+ CYLAVIK.Forms.Program.nCodeNo +
             " and  nFinYear  ='"+ CYLAVIK.Forms.Program.cFinYear +"' and nPeriod = '17' and nReturnID =" + CYLAVIK.Forms.Program.nReturnID+" "+WhereString+"");
-            nTotalTax = ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncUnRegVAT()).ToString())
-                + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncUnRegNonVAT()).ToString());
+            nTotalTax = ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncUnRegVAT(WhereString)).ToString())
+                + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncUnRegNonVAT(WhereString)).ToString());
 
             return nTotalTax;
         }
@@ -70,9 +70,9 @@ namespace CYLAVIK
             sStr = ObjDB.ExecuteResult("Select IFNULL(SUM(nGSaleCon+nGSalOth),0)  as `amt`  From tbldetailspurreg"+ 
             " Where  nCodeNo = " + CYLAVIK.Forms.Program.nCodeNo +
             " and  nFinYear  = '"+CYLAVIK.Forms.Program.cFinYear+"' and nPeriod = '17' and nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " " + WhereString + "");
-            nTotalTax = ClsCommon.val(sStr1??"") + ClsCommon.val((sStr??"").ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncGRegVAT()).ToString())
-                + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncRegGNonVAT()).ToString())
-                + ClsCommon.val(Convert.ToString(ObPurchSale.SalePrincipalGAC()).ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.SaleInterStateGVATGoods()).ToString());
+            nTotalTax = ClsCommon.val(sStr1??"") + ClsCommon.val((sStr??"").ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncGRegVAT(WhereString)).ToString())
+                + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncRegGNonVAT(WhereString)).ToString())
+                + ClsCommon.val(Convert.ToString(ObPurchSale.SalePrincipalGAC(WhereString)).ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.SaleInterStateGVATGoods(WhereString)).ToString());
 
             return nTotalTax;
         }
@@ -88,9 +88,9 @@ namespace CYLAVIK
             sStr = ObjDB.ExecuteResult("Select IFNULL(SUM(nGSalGoodsN+nGSalOthN),0)  as `amt`  From tbldetailspurreg  Where  nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo +
             " and  nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and nPeriod = '17' and nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " " + WhereString + "");
             
-            nTotalTax = ClsCommon.val((sStr??"").ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncUnGRegVAT()).ToString())
-                + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncUnGRegNonVAT()).ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.SalePrincipalGACNONVAT()).ToString())
-                + ClsCommon.val(Convert.ToString(ObPurchSale.SaleInterStateNonVATGoods()).ToString());
+            nTotalTax = ClsCommon.val((sStr??"").ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncUnGRegVAT(WhereString)).ToString())
+                + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncUnGRegNonVAT(WhereString)).ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.SalePrincipalGACNONVAT(WhereString)).ToString())
+                + ClsCommon.val(Convert.ToString(ObPurchSale.SaleInterStateNonVATGoods(WhereString)).ToString());
             
             return nTotalTax;
         }

@@ -84,9 +84,9 @@ namespace CYLAVIK
 
             // Row 5 adds the computed sale and composition taxes to the extra payment columns read
             // into Total. ClsCommon.val turns the string result into a number.
-            doc.TableText(104, 5, 3, Convert.ToString(Ret.TotalTaxTurnSaleWithIn(Program.nPeriod, WhereString) + Ret.TotalTaxSP() + Ret.TotalCompTax(Program.nPeriod, WhereString) + ClsCommon.val(Total)));
+            doc.TableText(104, 5, 3, Convert.ToString(Ret.TotalTaxTurnSaleWithIn(Program.nPeriod, WhereString) + Ret.TotalTaxSP(WhereString) + Ret.TotalCompTax(Program.nPeriod, WhereString) + ClsCommon.val(Total)));
 
-            doc.TableText(104, 6, 3, Convert.ToString(Ret.TotalTaxTurnPurchase(Program.nPeriod)));
+            doc.TableText(104, 6, 3, Convert.ToString(Ret.TotalTaxTurnPurchase(Program.nPeriod, WhereString)));
             // GetSum(table, column, fromRow, toRow) reads back what is already in the document.
             // Row 7 = rows 5 + 6, so rows 5 and 6 must be written first. The same holds for rows
             // 10, 13, 14, 17 and 18.
@@ -532,11 +532,10 @@ namespace CYLAVIK
 
             //Part 9
             doc.TableText(122, 3, 4, Convert.ToString(doc.GetSum(118, 3, 3, 14)));
-            // This query filters by nOfficeID and does not use WhereString, unlike its neighbours.
-            string a1 = ObjPro.ExecuteResult("Select SUM(nPayXXVIB+nPayOther) From tbltaxpaycredit Where nCodeno =" + Program.nCodeNo + " and nFinYear ='" + Program.cFinYear + "' and nPeriod = '" + 17 + "' and nReturnID = " + Program.nReturnID + " and nOfficeID = " + Program.nOfficeID + "");
+            string a1 = ObjPro.ExecuteResult("Select SUM(nPayXXVIB+nPayOther) From tbltaxpaycredit Where nCodeno =" + Program.nCodeNo + " and nFinYear ='" + Program.cFinYear + "' and nPeriod = '" + 17 + "' and nReturnID = " + Program.nReturnID + " " + WhereString + "");
             // Column 1 adds the computed turnover taxes to a1. ClsCommon.val converts a1 from
             // text.
-            doc.TableText(122, 3, 1, (Ret.TotalTaxTurnPurchase(Program.nPeriod) + Ret.TotalTaxTurnSaleWithIn(17, WhereString) + Ret.TotalTaxSP() + Ret.TotalTaxTransferRight(Program.nPeriod) + ClsCommon.val(a1 + "")).ToString("0.00"));
+            doc.TableText(122, 3, 1, (Ret.TotalTaxTurnPurchase(Program.nPeriod, WhereString) + Ret.TotalTaxTurnSaleWithIn(17, WhereString) + Ret.TotalTaxSP(WhereString) + Ret.TotalTaxTransferRight(Program.nPeriod, WhereString) + ClsCommon.val(a1 + "")).ToString("0.00"));
             // Column 2 is built from Part 6 rows 6 and 8 plus Total1, so Part 6 must be filled
             // before this line.
             doc.TableText(122, 3, 2, ((Convert.ToDouble(doc.GetSum(117, 3, 6, 6)) + Convert.ToDouble(doc.GetSum(117, 3, 8, 8)) + Convert.ToDouble(Total1)).ToString("0.00")));

@@ -276,7 +276,7 @@ namespace CYLAVIK.Forms
 
             double nExp = 0;
             vExp = DB.ExecuteResult("Select IFNULL(SUM(nGSaleCon+nGSalExe+nGSalOth),0)  as `amt`  From tbldetailspurreg  Where  nCodeNo = " + Program.nCodeNo + " and  nFinYear  = '" + Program.cFinYear + "' and nPeriod = " + Program.nPeriod + " and nReturnID =" + Program.nReturnID + " " + WhereString + "");
-            nExp = ClsCommon.val((vExp ?? "").ToString()) + ClsCommon.val(Convert.ToString(SalesAgTaxIncGRegVAT(WhereString))) + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncRegGNonVAT())) + ClsCommon.val(Convert.ToString(ObPurchSale.SalePrincipalGAC())) + ClsCommon.val(Convert.ToString(ObPurchSale.SaleInterStateGVATGoods()));
+            nExp = ClsCommon.val((vExp ?? "").ToString()) + ClsCommon.val(Convert.ToString(SalesAgTaxIncGRegVAT(WhereString))) + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncRegGNonVAT(WhereString))) + ClsCommon.val(Convert.ToString(ObPurchSale.SalePrincipalGAC(WhereString))) + ClsCommon.val(Convert.ToString(ObPurchSale.SaleInterStateGVATGoods(WhereString)));
             return nExp;
         }
         public double SalesAgTaxIncGRegVAT(string WhereString)     // Sales Agency commission
