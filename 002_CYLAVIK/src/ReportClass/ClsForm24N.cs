@@ -54,8 +54,8 @@ namespace CYLAVIK.ReportClass
             ClsCommon.FillBlockText(KDKWord1, Convert.ToString(Ds.Tables["CM"].Rows[0]["cTINNO"]).ToUpper(), 104, 4, 14, false);
             ClsCommon.FillBlockText(KDKWord1, Convert.ToString(Ds.Tables["CM"].Rows[0]["cPANNO"]).ToUpper(), 104, 2, 4, 14, false);
 
-            Ds.Merge(NewConn.Execute("Select nGPurExe,nGPurExeN,nGPurOth,nGPurOthN,(nRPurExe+nRPurOth)Sum1,(nRPurExeN+nRPurOthN)Sum2,nGSalExe From tbldetailspurreg "
-                              + " where nCodeNo = " + Forms.Program.nCodeNo + " and nReturnID =" + Forms.Program.nReturnID + " and nPeriod =" + Forms.Program.nPeriod + " and nFinYear ='" + Forms.Program.cFinYear + "'  " + WhereString + "", "TblVATNVAT"));
+            Ds.Merge(NewConn.Execute("Select sum(nGPurExe)nGPurExe,sum(nGPurExeN)nGPurExeN,sum(nGPurOth)nGPurOth,sum(nGPurOthN)nGPurOthN,sum(nRPurExe+nRPurOth)Sum1,sum(nRPurExeN+nRPurOthN)Sum2,sum(nGSalExe)nGSalExe From tbldetailspurreg "
+                              + " where nCodeNo = " + Forms.Program.nCodeNo + " and nReturnID =" + Forms.Program.nReturnID + " and nPeriod =" + Forms.Program.nPeriod + " and nFinYear ='" + Forms.Program.cFinYear + "'  " + WhereString + " group by nCodeNo", "TblVATNVAT"));
 
             Ds.Merge(NewConn.Execute("Select nPurEx,nPurExN,(nPurByTr+nPurPrin+nPurImport+nPurExport+nTaxable+nOther) VAT,(nPurByTrN+nPurPrinN+nPurImportN+nPurExportN+nTaxableN+nOtherN) NVAT From tblpurinterstate where nCodeNo=" + Forms.Program.nCodeNo + " and nReturnID =" + Forms.Program.nReturnID + " and nPeriod =" + Forms.Program.nPeriod + " and nFinYear ='" + Forms.Program.cFinYear + "'  " + WhereString + "", "TblVATNVAT1"));
 
