@@ -103,15 +103,19 @@ namespace CylaVik.Tests
         }
 
         // Form XXIV (New) is the current office's, Form XXIV(New) Consolidated both offices'; the
-        // commission agent's purchase and sale lists end in their total row.
+        // commission agent's purchase and sale lists end in their total row, and the exempt sales
+        // (table 125 row 3) add up the offices' detail rows.
         [Fact]
         public void FormXxivNewShowsTheOfficeAndItsConsolidatedItemBothOffices()
         {
             Offices(1);
             foreach (object[] r in new[] { new object[] { 1, 0, "PUR", 1000, 100 }, new object[] { 2, 1, "PUR", 2000, 200 }, new object[] { 3, 0, "SALE", 3000, 300 }, new object[] { 4, 1, "SALE", 4000, 400 } })
                 ReportsDb.Insert("tblcommagentsalepur", "nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTblID,cDealerType,cCRNo,cDate,nNet,nAmtPaid", r[0], 1, "2009", 1, 0, r[1], r[2], "Registered", "CR" + r[0], "10/04/2009", r[3], r[4]);
+            foreach (object[] r in new[] { new object[] { 0, 13579 }, new object[] { 1, 3000 } })
+                ReportsDb.Insert("tbldetailspurreg", "nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nGSalExe", 1, "2009", 1, 0, r[0], r[1]);
             Shown(MenuItem("MnuRptNFormXXIV"), ctl =>
             {
+                Assert.Equal("13579", Boxes(ctl, 125, 3, 5, 19));
                 Assert.Equal("CR1", Cell(ctl, 108, 1, 3));
                 Assert.Equal("", Cell(ctl, 108, 2, 3));
                 Assert.Equal("1000", Boxes(ctl, 108, 4, 4, 12));
@@ -120,6 +124,7 @@ namespace CylaVik.Tests
             Shown(MenuItem("toolStripMenuItem1"), ctl =>
             {
                 Assert.Equal("CR2", Cell(ctl, 108, 2, 3));
+                Assert.Equal("16579", Boxes(ctl, 125, 3, 5, 19));
                 Assert.Equal("3000", Boxes(ctl, 108, 4, 4, 12));
                 Assert.Equal("700", Boxes(ctl, 116, 4, 13, 20));
             });
@@ -133,11 +138,12 @@ namespace CylaVik.Tests
             Sale(2, 1, 1, "SaleVatGoods", 20000);
             Sale(3, 1, 0, "SaleNonVatGoods", 4000);
             Sale(4, 1, 1, "SaleNonVatGoods", 1000);
+            ReportsDb.Insert("tblcommagentsalepur", "nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTblID,cDealerType,nNet,nAmtTax", 1, 1, "2009", 1, 0, 1, "SALE", "Registered", 6000, 750);
             Challan(1, "VAT", 1, 1, "TC901", 1500, 0);
             Challan(2, "VAT", 1, 1, "TC902", 500, 0);
             Shown(() => new ClsConFormXXIV().RptFormXXIV(""), ctl =>
             {
-                Assert.Equal("30000", Cell(ctl, 110, 1, 3));
+                Assert.Equal("36000", Cell(ctl, 110, 1, 3));
                 Assert.Equal("Total", Cell(ctl, 131, 6, 3));
                 Assert.Equal("5000", Cell(ctl, 131, 6, 4));
                 Assert.Equal("250", Cell(ctl, 131, 6, 5));
@@ -147,11 +153,13 @@ namespace CylaVik.Tests
             });
             Shown(() => new ClsConFormXXIVA().ReportXXIVA(""), ctl =>
             {
-                Assert.Equal("30000", Boxes(ctl, 109, 1, 3, 16));
+                Assert.Equal("36000", Boxes(ctl, 109, 1, 3, 16));
                 Assert.Equal("2000", Boxes(ctl, 114, 4, 4, 18));
             });
         }
 
+        // Office 1 also has a Form C sale of 10000 (CST 400), a commission-agent sale of 6000 with
+        // tax 750 and an unregistered purchase of 4000 (tax 200).
         [Fact]
         public void ConsolidatedFormsXxviAndXxviAShowBothOfficesTaxInPartOneAndTheSalesTaxTotal()
         {
@@ -159,14 +167,26 @@ namespace CylaVik.Tests
             Program.nPeriod = 17;
             Sale(1, 17, 0, "SaleVatGoods", 10000);
             Sale(2, 17, 1, "SaleVatGoods", 20000);
+            Sale(3, 17, 1, "GrdTaxInStatesaleVAT", 10000);
+            ReportsDb.Insert("tblcommagentsalepur", "nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTblID,cDealerType,nNet,nAmtTax", 1, 1, "2009", 17, 0, 1, "SALE", "Registered", 6000, 750);
+            ReportsDb.Insert("tblpurunregister", "nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTableID,nCommID,nAmt,nWTIncluded", 1, 1, "2009", 17, 0, 1, "PURUNREGVATGOODS", 901, 4000, 0);
             Shown(() => new ClsConFormXXVI().ReportXXVI(""), ctl =>
             {
-                Assert.Equal("1500", Cell(ctl, 104, 5, 3));
+                Assert.Equal("46000", Cell(ctl, 104, 1, 3));
+                Assert.Equal("2650", Cell(ctl, 104, 5, 3));
+                Assert.Equal("200", Cell(ctl, 104, 6, 3));
+                Assert.Equal("10000", Cell(ctl, 114, 4, 3));
                 Assert.Equal("1500", Cell(ctl, 118, 4, 3));
+                Assert.Equal("750", Cell(ctl, 118, 9, 3));
             });
             Shown(() => new ClsConFormXXVIA().ReportXXVIA(""), ctl =>
             {
-                Assert.Equal("1500", Cell(ctl, 104, 5, 3));
+                Assert.Equal("46000", Cell(ctl, 104, 1, 3));
+                Assert.Equal("36000", Cell(ctl, 104, 2, 3));
+                Assert.Equal("4000", Cell(ctl, 104, 4, 3));
+                Assert.Equal("2650", Cell(ctl, 104, 5, 3));
+                Assert.Equal("200", Cell(ctl, 104, 6, 3));
+                Assert.Equal("2450.00", Cell(ctl, 122, 3, 1));
                 Assert.Equal("TOTAL", Cell(ctl, 116, 5, 2));
                 Assert.Equal("1500", Cell(ctl, 116, 5, 6));
             });
@@ -179,18 +199,19 @@ namespace CylaVik.Tests
             foreach (object[] r in new[] { new object[] { 0, 50000, 3000 }, new object[] { 1, 11000, 4000 } })
                 ReportsDb.Insert("tbldetailspurreg", "nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nGSaleCon,nPurExe", 1, "2009", 1, 0, r[0], r[1], r[2]);
             Sale(1, 1, 0, "GrdTaxInStatesaleVAT", 98765);
+            Sale(2, 1, 1, "GrdTaxInStatesaleVAT", 10000);
             ReportsDb.Clear("tblauthsignatory");
             ReportsDb.Insert("tblauthsignatory", "nCodeNo,nRecID,cName,cStatus,cCity", 1, 5, "Ravi Kumar", "Partner", "Lucknow");
             ReportsDb.Con.Execute("update tblreturnperiod set nAuthSignID=? where nCodeNo=? and nPeriod=?", new object[] { 5, 1, 1 });
             Shown(() => new ClsConForm1().Form1("", "Form1.ZEN"), ctl =>
             {
-                Assert.Equal("98765", Boxes(ctl, 113, 9, 3, 15));
+                Assert.Equal("108765", Boxes(ctl, 113, 9, 3, 15));
                 Assert.Equal("Partner", Cell(ctl, 127, 2, 5));
             });
             Shown(() => new ClsConForm1().Form1("", "Form1N(CST).ZEN"), ctl =>
             {
                 Assert.Equal("7000", Boxes(ctl, 107, 3, 3, 15));
-                Assert.Equal("98765", Boxes(ctl, 113, 9, 3, 15));
+                Assert.Equal("108765", Boxes(ctl, 113, 9, 3, 15));
                 Assert.Equal("Partner", Cell(ctl, 116, 2, 5));
             });
         }
