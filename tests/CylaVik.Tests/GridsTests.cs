@@ -29,7 +29,7 @@ namespace CylaVik.Tests
             g.BeginEdit(true);
             ComboBox cb = (ComboBox)g.EditingControl;
             cb.SelectedIndex = cb.FindStringExact(text);
-            g.EndEdit();
+            Assert.True(g.EndEdit(), text + " was not committed");
             Application.DoEvents();
         }
 
@@ -57,18 +57,36 @@ namespace CylaVik.Tests
         }
     
         [Fact]
-        public void CommodityDetail_TheCommodityPickedFirstInTheBlankNewRowIsSavedByItsId()
+        public void CommodityDetail_ACommodityPickedAndThenChangedIsSavedByTheNewOnesId()
         {
-            new DbConnection().Execute("delete from tblcommoditydetails where nCodeNo=? and nRecID<>?", new object[] { 1, Db.CommID });
+            DbConnection Con = new DbConnection();
+            Con.Execute("delete from tblcommoditydetails where nCodeNo=? and nRecID<>?", new object[] { 1, Db.CommID });
+            Func<string, string> id = name => Con.ExecuteResult("select nRecID from tblcommoditymaster where cName=?", new object[] { name });
+            Func<string> saved = () => Con.ExecuteResult("select group_concat(cCommID) from tblcommoditydetails where nCodeNo=? and nRecID<>?", new object[] { 1, Db.CommID });
             using (FrmCommodityDetail fm = Ui.Open(new FrmCommodityDetail()))
             {
                 int r = Ui.Get<DataGridView>(fm, "GrdDtlCommodity").NewRowIndex;
                 Pick(fm, "GrdDtlCommodity", r, 2, "Sugar");
+                // The cell now holds Sugar's id; Mono parses the next pick by the type of that value.
+                Pick(fm, "GrdDtlCommodity", r, 2, "Furniture");
                 TypeInCell(fm, "GrdDtlCommodity", r, 4, "5");
                 Ui.Click(fm, "CmdSave");
             }
-            Assert.Equal(new DbConnection().ExecuteResult("select nRecID from tblcommoditymaster where cName=?", new object[] { "Sugar" }),
-                new DbConnection().ExecuteResult("select group_concat(cCommID) from tblcommoditydetails where nCodeNo=? and nRecID<>?", new object[] { 1, Db.CommID }));
+            Assert.Equal(id("Furniture"), saved());
+            // A saved row, reopened, holds its id as read from the database.
+            using (FrmCommodityDetail fm = Ui.Open(new FrmCommodityDetail()))
+            {
+                DataGridView grd = Ui.Get<DataGridView>(fm, "GrdDtlCommodity");
+                int r = grd.Rows.Cast<DataGridViewRow>().Single(x => !x.IsNewRow && Convert.ToInt32(x.Cells[0].Value) != Db.CommID).Index;
+                // Its drop-down opens on Furniture, not the first item, so one opened and left unpicked keeps it.
+                grd.CurrentCell = grd[2, r];
+                grd.BeginEdit(true);
+                Assert.True(grd.EndEdit());
+                Assert.Equal(id("Furniture"), Convert.ToString(grd[2, r].Value));
+                Pick(fm, "GrdDtlCommodity", r, 2, "Footwear");
+                Ui.Click(fm, "CmdSave");
+            }
+            Assert.Equal(id("Footwear"), saved());
         }
 
         /// <summary>Types text into a grid's text cell through the grid's own editing control.</summary>

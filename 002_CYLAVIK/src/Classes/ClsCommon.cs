@@ -252,17 +252,20 @@ namespace CYLAVIK
             c.ValueMember = ValueMember;
             Grd.Columns.Add(c);
             // Mono's combo cell keeps the text picked and shows a stored value as it is: map them as Windows does.
+            // Mono parses a pick by the type of the value the cell holds, not the column's String, so a picked
+            // or stored id is held as text: a number there would fail the next pick's commit in silence.
             Grd.CellValueChanged += (s, e) =>
             {
-                DataRow r = e.RowIndex < 0 || Grd.Columns[e.ColumnIndex] != c ? null : ComboRow(Source, DisplayMember, Grd[e.ColumnIndex, e.RowIndex].Value);
-                if (r != null && !Equals(r[ValueMember], Grd[e.ColumnIndex, e.RowIndex].Value))
-                    Grd[e.ColumnIndex, e.RowIndex].Value = r[ValueMember];
+                DataRow r = e.RowIndex < 0 || Grd.Columns[e.ColumnIndex] != c ? null : ComboRow(Source, DisplayMember, Grd[e.ColumnIndex, e.RowIndex].Value) ?? ComboRow(Source, ValueMember, Grd[e.ColumnIndex, e.RowIndex].Value);
+                if (r != null && !Equals(Convert.ToString(r[ValueMember]), Grd[e.ColumnIndex, e.RowIndex].Value))
+                    Grd[e.ColumnIndex, e.RowIndex].Value = Convert.ToString(r[ValueMember]);
             };
             Grd.CellFormatting += (s, e) =>
             {
                 DataRow r = e.RowIndex < 0 || Grd.Columns[e.ColumnIndex] != c ? null : ComboRow(Source, ValueMember, e.Value);
                 if (r != null) { e.Value = Convert.ToString(r[DisplayMember]); e.FormattingApplied = true; }
             };
+            // Mono's combo editor opens on its first item, not the cell's, and commits that item when left: select the cell's.
             Grd.EditingControlShowing += (s, e) =>
             {
                 if (e.Control is ComboBox && Grd.Columns[Grd.CurrentCell.ColumnIndex] == c)
