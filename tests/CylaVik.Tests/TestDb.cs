@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using CYLAVIK;
 using CYLAVIK.Classes;
@@ -11,6 +12,7 @@ using Xunit;
 
 // The tests share one database and the program's static state (Program.nCodeNo, ...): one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: CylaVik.Tests.FinalizeBetweenTests]
 
 namespace CylaVik.Tests
 {
@@ -20,6 +22,55 @@ namespace CylaVik.Tests
     /// folder (where 002_CYLAVIK/data is copied), and on the first call of a run drops the
     /// database and builds it again with clsDataBase.CreatDB.
     /// </summary>
+    /// <summary>
+    /// Mono's finalizer thread deletes the GDI+ fonts of the forms a test is done with (libgdiplus'
+    /// GdipDeleteFont) while the test thread makes and draws others, which libgdiplus is not safe
+    /// for: now and then the run died of a corrupted heap ("double free or corruption",
+    /// "malloc_consolidate(): invalid chunk size"), or hung in Mono's crash report. So the finalizer
+    /// thread waits at a gate while a test runs, and finalizes what the test left after it.
+    /// </summary>
+    public class FinalizeBetweenTests : Xunit.Sdk.BeforeAfterTestAttribute
+    {
+        private static readonly System.Threading.ManualResetEvent Open = new System.Threading.ManualResetEvent(true);
+        private static readonly System.Threading.ManualResetEvent Parked = new System.Threading.ManualResetEvent(false);
+
+        private class Gate
+        {
+            ~Gate()
+            {
+                Parked.Set();
+                Open.WaitOne();
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void NewGate()
+        {
+            new Gate();
+        }
+
+        public override void Before(MethodInfo Method)
+        {
+            Open.Reset();
+            Parked.Reset();
+            NewGate();
+            // Mono scans stacks conservatively: collect until the gate is found unreachable.
+            for (int i = 0; i < 100; i++)
+            {
+                GC.Collect();
+                if (Parked.WaitOne(50))
+                    break;
+            }
+        }
+
+        public override void After(MethodInfo Method)
+        {
+            Open.Set();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+    }
+
     public static class TestDb
     {
         private static bool Created;
