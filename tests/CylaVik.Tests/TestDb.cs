@@ -17,12 +17,6 @@ using Xunit;
 namespace CylaVik.Tests
 {
     /// <summary>
-    /// The test database every test uses: its name comes from CYLAVIK_TEST_DB (default
-    /// UPVAT_TEST). Init() points Program.LenString and vDataPath at it and at the test output
-    /// folder (where 002_CYLAVIK/data is copied), and on the first call of a run drops the
-    /// database and builds it again with clsDataBase.CreatDB.
-    /// </summary>
-    /// <summary>
     /// Mono's finalizer thread deletes the GDI+ fonts of the forms a test is done with (libgdiplus'
     /// GdipDeleteFont) while the test thread makes and draws others, which libgdiplus is not safe
     /// for: now and then the run died of a corrupted heap ("double free or corruption",
@@ -71,6 +65,12 @@ namespace CylaVik.Tests
         }
     }
 
+    /// <summary>
+    /// The test database every test uses: its name comes from CYLAVIK_TEST_DB (default
+    /// UPVAT_TEST). Init() points Program.LenString and vDataPath at it and at the test output
+    /// folder (where 002_CYLAVIK/data is copied), and on the first call of a run drops the
+    /// database and builds it again with clsDataBase.CreatDB.
+    /// </summary>
     public static class TestDb
     {
         private static bool Created;
