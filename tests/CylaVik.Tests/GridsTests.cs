@@ -83,6 +83,12 @@ namespace CylaVik.Tests
                 grd.BeginEdit(true);
                 Assert.True(grd.EndEdit());
                 Assert.Equal(id("Furniture"), Convert.ToString(grd[2, r].Value));
+                // The new row's drop-down, opened after it and left unpicked, stays empty.
+                int n = grd.NewRowIndex;
+                grd.CurrentCell = grd[2, n];
+                grd.BeginEdit(true);
+                grd.EndEdit();
+                Assert.Equal("", Convert.ToString(grd[2, n].Value));
                 Pick(fm, "GrdDtlCommodity", r, 2, "Footwear");
                 Ui.Click(fm, "CmdSave");
             }

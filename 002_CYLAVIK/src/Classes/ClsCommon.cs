@@ -266,10 +266,12 @@ namespace CYLAVIK
                 if (r != null) { e.Value = Convert.ToString(r[DisplayMember]); e.FormattingApplied = true; }
             };
             // Mono's combo editor opens on its first item, not the cell's, and commits that item when left: select the cell's.
+            // From an index above 0, Mono's bound editor takes one set of -1 (an empty cell) as 0, the first item: the second set holds.
             Grd.EditingControlShowing += (s, e) =>
             {
                 if (e.Control is ComboBox && Grd.Columns[Grd.CurrentCell.ColumnIndex] == c)
-                    ((ComboBox)e.Control).SelectedIndex = ((ComboBox)e.Control).FindStringExact(Convert.ToString(Grd.CurrentCell.FormattedValue));
+                    for (int i = 0; i < 2; i++)
+                        ((ComboBox)e.Control).SelectedIndex = ((ComboBox)e.Control).FindStringExact(Convert.ToString(Grd.CurrentCell.FormattedValue));
             };
             // Mono makes the form's BindingContext on the first edit of a bound combo cell, and ends that edit: make it now.
             _ = Grd.BindingContext;
