@@ -605,14 +605,14 @@ internal class ClsConForm1
 	}
 
 	/// <summary>
-	/// This is the non-VAT sales total. The three PurSale amounts take no filter, so WhereString
-	/// applies only to the detail-register sum.
+	/// This is the non-VAT sales total: the detail-register sum plus three amounts from PurSale
+	/// for the same WhereString.
 	/// </summary>
 	public double NonVATSaleTOTAL(string WhereString)
 	{
 		DbConnection dbConnection = new DbConnection();
 		string text = "";
 		text = dbConnection.ExecuteResult("Select IFNULL(SUM(nGSalExeN+nGSalGoodsN+nGSalOthN),0)  as `amt`  From tbldetailspurreg  Where  nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = '" + Program.nPeriod + "' and nReturnID =" + Program.nReturnID + " " + WhereString);
-		return ClsCommon.val((text ?? "").ToString()) + ClsCommon.val(PurSale.SalesAgTaxIncUnGRegVAT().ToString()) + ClsCommon.val(PurSale.SalesAgTaxIncUnGRegNonVAT().ToString()) + ClsCommon.val(PurSale.SalePrincipalGACNONVAT().ToString());
+		return ClsCommon.val((text ?? "").ToString()) + ClsCommon.val(PurSale.SalesAgTaxIncUnGRegVAT(WhereString).ToString()) + ClsCommon.val(PurSale.SalesAgTaxIncUnGRegNonVAT(WhereString).ToString()) + ClsCommon.val(PurSale.SalePrincipalGACNONVAT(WhereString).ToString());
 	}
 }

@@ -303,7 +303,7 @@ namespace CYLAVIK.Forms
 
             double nExp = 0;
             vExp = DB.ExecuteResult("Select IFNULL(SUM(nGSalExeN+nGSalGoodsN+nGSalOthN),0)  as `amt`  From tbldetailspurreg  Where  nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = " + Program.nPeriod + " and nReturnID =" + Program.nReturnID + " " + WhereString + "");
-            nExp = ClsCommon.val((vExp ?? "").ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncUnGRegVAT())) + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncUnGRegNonVAT())) + ClsCommon.val(Convert.ToString(ObPurchSale.SalePrincipalGACNONVAT())) + ClsCommon.val(Convert.ToString(ObPurchSale.SaleInterStateNonVATGoods()));
+            nExp = ClsCommon.val((vExp ?? "").ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncUnGRegVAT(WhereString))) + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncUnGRegNonVAT(WhereString))) + ClsCommon.val(Convert.ToString(ObPurchSale.SalePrincipalGACNONVAT(WhereString))) + ClsCommon.val(Convert.ToString(ObPurchSale.SaleInterStateNonVATGoods(WhereString)));
             return nExp;
         }
 
@@ -314,7 +314,7 @@ namespace CYLAVIK.Forms
 
             double nExp = 0;
             vExp = DB.ExecuteResult("Select IFNULL(SUM(nPurExe+nPurOth+nPurPri),0)  as `amt`  From tbldetailspurreg  Where  nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "'and nPeriod = " + Program.nPeriod + " and nReturnID =" + Program.nReturnID + " " + WhereString + "");
-            nExp = ClsCommon.val(vExp ?? "") + ClsCommon.val(Convert.ToString(ObPurchSale.PurchaseRegisteredVAT())) + ClsCommon.val(Convert.ToString(ObPurchSale.PurchaseUnRegisteredVAT()));
+            nExp = ClsCommon.val(vExp ?? "") + ClsCommon.val(Convert.ToString(ObPurchSale.PurchaseRegisteredVAT(WhereString))) + ClsCommon.val(Convert.ToString(ObPurchSale.PurchaseUnRegisteredVAT(WhereString)));
             return nExp;
         }
 
@@ -343,7 +343,7 @@ namespace CYLAVIK.Forms
 
             double nExp = 0;
             vExp = DB.ExecuteResult("Select IFNULL(SUM(nPurExeN+nPurOthN+nPurPriN),0)  as `amt`  From tbldetailspurreg  Where  nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = " + Program.nPeriod + " and nReturnID =" + Program.nReturnID + " " + WhereString + "");
-            nExp = ClsCommon.val(vExp ?? "") + ClsCommon.val(Convert.ToString(ObPurchSale.PurchaseRegisteredNonVAT())) + ClsCommon.val(Convert.ToString(ObPurchSale.PurchaseUnRegisteredNonVAT()));
+            nExp = ClsCommon.val(vExp ?? "") + ClsCommon.val(Convert.ToString(ObPurchSale.PurchaseRegisteredNonVAT(WhereString))) + ClsCommon.val(Convert.ToString(ObPurchSale.PurchaseUnRegisteredNonVAT(WhereString)));
             return nExp;
         }
 
