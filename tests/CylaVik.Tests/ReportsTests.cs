@@ -200,18 +200,20 @@ namespace CylaVik.Tests
                 ReportsDb.Insert("tbldetailspurreg", "nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nGSaleCon,nPurExe", 1, "2009", 1, 0, r[0], r[1], r[2]);
             Sale(1, 1, 0, "GrdTaxInStatesaleVAT", 98765);
             Sale(2, 1, 1, "GrdTaxInStatesaleVAT", 10000);
+            Sale(3, 1, 1, "GrdTaxInStatesaleNVAT", 5000);
+            ReportsDb.Insert("tblpurunregister", "nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTableID,nCommID,nAmt,nWTIncluded", 1, 1, "2009", 1, 0, 1, "PURREGVATGOODS", 901, 2000, 0);
             ReportsDb.Clear("tblauthsignatory");
             ReportsDb.Insert("tblauthsignatory", "nCodeNo,nRecID,cName,cStatus,cCity", 1, 5, "Ravi Kumar", "Partner", "Lucknow");
             ReportsDb.Con.Execute("update tblreturnperiod set nAuthSignID=? where nCodeNo=? and nPeriod=?", new object[] { 5, 1, 1 });
             Shown(() => new ClsConForm1().Form1("", "Form1.ZEN"), ctl =>
             {
-                Assert.Equal("108765", Boxes(ctl, 113, 9, 3, 15));
+                Assert.Equal("113765", Boxes(ctl, 113, 9, 3, 15));
                 Assert.Equal("Partner", Cell(ctl, 127, 2, 5));
             });
             Shown(() => new ClsConForm1().Form1("", "Form1N(CST).ZEN"), ctl =>
             {
-                Assert.Equal("7000", Boxes(ctl, 107, 3, 3, 15));
-                Assert.Equal("108765", Boxes(ctl, 113, 9, 3, 15));
+                Assert.Equal("9000", Boxes(ctl, 107, 3, 3, 15));
+                Assert.Equal("113765", Boxes(ctl, 113, 9, 3, 15));
                 Assert.Equal("Partner", Cell(ctl, 116, 2, 5));
             });
         }
