@@ -150,7 +150,7 @@ namespace CYLAVIK
 		{ 
 			DbConnection myConnection = new DbConnection(); 
 			string VAT = ""; 
-			VAT = myConnection.ExecuteResult("Select (nPurRByTr + nPurRPrin + nPurRImport +  nPurRExport + nPurRTaxable + nPurRAnyO + nPurREXUP) as `VAT` From tblpurinterstate  Where  nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and nPeriod = " + nPeriod + " " + WhereString + " "); 
+			VAT = myConnection.ExecuteResult("Select sum(nPurRByTr + nPurRPrin + nPurRImport +  nPurRExport + nPurRTaxable + nPurRAnyO + nPurREXUP) as `VAT` From tblpurinterstate  Where  nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and nPeriod = " + nPeriod + " " + WhereString + " "); 
 			return VAT; 
 		} 
 		public string InterStatePurchaseRVAT() 
@@ -165,7 +165,7 @@ namespace CYLAVIK
 		{ 
 			DbConnection myConnection = new DbConnection(); 
 			string VAT = ""; 
-			VAT = myConnection.ExecuteResult("Select (nPurRByTrN + nPurRPrinN + nPurRImportN +  nPurRExportN + nPurRTaxableN + nPurRAnyON + nPurREXUPN) as `VAT` From tblpurinterstate  Where  nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and nPeriod = " + nPeriod + " " + WhereString + " "); 
+			VAT = myConnection.ExecuteResult("Select sum(nPurRByTrN + nPurRPrinN + nPurRImportN +  nPurRExportN + nPurRTaxableN + nPurRAnyON + nPurREXUPN) as `VAT` From tblpurinterstate  Where  nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and nPeriod = " + nPeriod + " " + WhereString + " "); 
 			return VAT; 
 		} 
 		public string InterStatePurchaseGVATN() 

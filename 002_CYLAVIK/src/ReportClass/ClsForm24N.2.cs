@@ -34,13 +34,13 @@ namespace CYLAVIK.ReportClass
             if (value == null) return null;
             return value.Replace("\\", "\\\\").Replace("'", "''");
         }
-        private double SalePrincipalGACNONVAT(string GTYPE, string TRATYPE)
+        private double SalePrincipalGACNONVAT(string GTYPE, string TRATYPE, string WhereString)
         {
             DbConnection dbSaleP = new DbConnection();
             System.Data.DataTable dtGross = new System.Data.DataTable(); double amt = 0; double NetSale = 0;
             // amt1 holds the gross only when tax is included, and amt2 holds it only when tax is
             // excluded. Each row therefore feeds exactly one of the two branches in the loop.
-            dtGross = dbSaleP.Execute("Select if(cTaxIncluded ='YES' ,nGross,0) as `amt1` , if(cTaxIncluded = 'NO',nGross,0) as `amt2`, nTaxAmt, nAddTaxAmt  From tblsaleprincipal as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID Where  a.nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  a.nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and a.nPeriod = " + CYLAVIK.Forms.Program.nPeriod + " and a.nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + " and a.cTranType =  '" + SqlText(TRATYPE) + "' and a.cGoodsType = '" + SqlText(GTYPE) + "' ", "DATA");
+            dtGross = dbSaleP.Execute("Select if(cTaxIncluded ='YES' ,nGross,0) as `amt1` , if(cTaxIncluded = 'NO',nGross,0) as `amt2`, nTaxAmt, nAddTaxAmt  From tblsaleprincipal as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID Where  a.nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  a.nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and a.nPeriod = " + CYLAVIK.Forms.Program.nPeriod + " and a.nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " " + WhereString + " and a.cTranType =  '" + SqlText(TRATYPE) + "' and a.cGoodsType = '" + SqlText(GTYPE) + "' ", "DATA");
             for (int j = 0; j < dtGross.Rows.Count; j++)
             {
                 // The included tax and additional tax are taken off only the tax-inclusive gross.
@@ -55,14 +55,14 @@ namespace CYLAVIK.ReportClass
 
         }
         /// <summary>
-        /// Same as the two-argument overload, with an extra filter on cDealerType. Keep the two
+        /// Same as the three-argument overload, with an extra filter on cDealerType. Keep the two
         /// queries in step when changing either one.
         /// </summary>
-        private double SalePrincipalGACNONVAT(string GTYPE, string TRATYPE, string DealerType)
+        private double SalePrincipalGACNONVAT(string GTYPE, string TRATYPE, string DealerType, string WhereString)
         {
             DbConnection dbSaleP = new DbConnection();
             System.Data.DataTable dtGross = new System.Data.DataTable(); double amt = 0; double NetSale = 0;
-            dtGross = dbSaleP.Execute("Select if(cTaxIncluded ='YES' ,nGross,0) as `amt1` , if(cTaxIncluded = 'NO',nGross,0) as `amt2`, nTaxAmt, nAddTaxAmt  From tblsaleprincipal as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID Where  a.nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  a.nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and a.nPeriod = " + CYLAVIK.Forms.Program.nPeriod + " and a.nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID + " and a.cTranType =  '" + SqlText(TRATYPE) + "' and a.cGoodsType = '" + SqlText(GTYPE) + "' and a.cDealerType = '" + SqlText(DealerType) + "' ", "DATA");
+            dtGross = dbSaleP.Execute("Select if(cTaxIncluded ='YES' ,nGross,0) as `amt1` , if(cTaxIncluded = 'NO',nGross,0) as `amt2`, nTaxAmt, nAddTaxAmt  From tblsaleprincipal as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID Where  a.nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  a.nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and a.nPeriod = " + CYLAVIK.Forms.Program.nPeriod + " and a.nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " " + WhereString + " and a.cTranType =  '" + SqlText(TRATYPE) + "' and a.cGoodsType = '" + SqlText(GTYPE) + "' and a.cDealerType = '" + SqlText(DealerType) + "' ", "DATA");
             for (int j = 0; j < dtGross.Rows.Count; j++)
             {
                 NetSale = ClsCommon.val(dtGross.Rows[j]["amt1"] + "") - (ClsCommon.val(dtGross.Rows[j]["nTaxAmt"] + "") + ClsCommon.val(dtGross.Rows[j]["nAddTaxAmt"] + ""));

@@ -57,7 +57,7 @@ namespace CYLAVIK.ReportClass
             Ds.Merge(NewConn.Execute("Select sum(nGPurExe)nGPurExe,sum(nGPurExeN)nGPurExeN,sum(nGPurOth)nGPurOth,sum(nGPurOthN)nGPurOthN,sum(nRPurExe+nRPurOth)Sum1,sum(nRPurExeN+nRPurOthN)Sum2,sum(nGSalExe)nGSalExe From tbldetailspurreg "
                               + " where nCodeNo = " + Forms.Program.nCodeNo + " and nReturnID =" + Forms.Program.nReturnID + " and nPeriod =" + Forms.Program.nPeriod + " and nFinYear ='" + Forms.Program.cFinYear + "'  " + WhereString + " group by nCodeNo", "TblVATNVAT"));
 
-            Ds.Merge(NewConn.Execute("Select nPurEx,nPurExN,(nPurByTr+nPurPrin+nPurImport+nPurExport+nTaxable+nOther) VAT,(nPurByTrN+nPurPrinN+nPurImportN+nPurExportN+nTaxableN+nOtherN) NVAT From tblpurinterstate where nCodeNo=" + Forms.Program.nCodeNo + " and nReturnID =" + Forms.Program.nReturnID + " and nPeriod =" + Forms.Program.nPeriod + " and nFinYear ='" + Forms.Program.cFinYear + "'  " + WhereString + "", "TblVATNVAT1"));
+            Ds.Merge(NewConn.Execute("Select sum(nPurEx)nPurEx,sum(nPurExN)nPurExN,sum(nPurByTr+nPurPrin+nPurImport+nPurExport+nTaxable+nOther) VAT,sum(nPurByTrN+nPurPrinN+nPurImportN+nPurExportN+nTaxableN+nOtherN) NVAT From tblpurinterstate where nCodeNo=" + Forms.Program.nCodeNo + " and nReturnID =" + Forms.Program.nReturnID + " and nPeriod =" + Forms.Program.nPeriod + " and nFinYear ='" + Forms.Program.cFinYear + "'  " + WhereString + " group by nCodeNo", "TblVATNVAT1"));
 
 
             // (G)(i)(a)
@@ -115,8 +115,8 @@ namespace CYLAVIK.ReportClass
 
             ClsCommon.FillBlockText(KDKWord1, vPur + "", 134, 3, 5, 19, false, true);
 
-            vResult = (PurchaseSale.PurchaseRegisteredRVAT() + PurchaseSale.PurchaseUnRegisteredRVAT() + PurchaseSale.PurchasePrincipalRAC()
-                            + ClsCommon.val(PurchaseSale.InterStatePurchaseGVAT())) + "";
+            vResult = (PurchaseSale.PurchaseRegisteredRVAT(WhereString) + PurchaseSale.PurchaseUnRegisteredRVAT(WhereString) + PurchaseSale.PurchasePrincipalRAC(WhereString)
+                            + ClsCommon.val(PurchaseSale.InterStatePurchaseGVAT(WhereString))) + "";
             if (Ds.Tables["TblVATNVAT"].Rows.Count > 0)
                 vResult = (ClsCommon.val(vResult) + ClsCommon.val(Ds.Tables["TblVATNVAT"].Rows[0]["Sum1"] + ""))+"";
             ClsCommon.FillBlockText(KDKWord1, vResult, 134, 4, 5, 19, false, true);
@@ -177,8 +177,8 @@ namespace CYLAVIK.ReportClass
 
             ClsCommon.FillBlockText(KDKWord1, vPur + "", 136, 9, 5, 19, false, true);
 
-            vResult = (PurchaseSale.PurchaseRegisteredRNonVAT() + PurchaseSale.PurchaseUnRegisteredRNonVAT() + PurchaseSale.PurchasePrincipalRACNONVAT()
-                + ClsCommon.val(PurchaseSale.InterStatePurchaseRVAT())) + "";
+            vResult = (PurchaseSale.PurchaseRegisteredRNonVAT(WhereString) + PurchaseSale.PurchaseUnRegisteredRNonVAT(WhereString) + PurchaseSale.PurchasePrincipalRACNONVAT(WhereString)
+                + ClsCommon.val(PurchaseSale.InterStatePurchaseRVAT(WhereString))) + "";
             if (Ds.Tables["TblVATNVAT"].Rows.Count > 0)
               vResult  = (ClsCommon.val(vResult) + ClsCommon.val(Ds.Tables["TblVATNVAT"].Rows[0]["Sum2"] + ""))+"";
             vPur = vPur - ClsCommon.val(vResult);
@@ -353,16 +353,16 @@ namespace CYLAVIK.ReportClass
             ClsCommon.FillBlockText(KDKWord1, vPur + "", 125, 3, 5, 19, false, true);
 
 
-            vPur = SalePrincipalGACNONVAT("VAT", "UP Principal", "Registered");
+            vPur = SalePrincipalGACNONVAT("VAT", "UP Principal", "Registered", WhereString);
             vSale += vPur;
             ClsCommon.FillBlockText(KDKWord1, vPur + "", 141, 1, 6, 20, false, true);
 
 
-            vPur = SalePrincipalGACNONVAT("VAT", "UP Principal", "UnRegistered");
+            vPur = SalePrincipalGACNONVAT("VAT", "UP Principal", "UnRegistered", WhereString);
             vSale += vPur;
             ClsCommon.FillBlockText(KDKWord1, vPur + "", 141, 2, 6, 20, false, true);
 
-            vPur = SalePrincipalGACNONVAT("VAT", "Ex.UP Principal");
+            vPur = SalePrincipalGACNONVAT("VAT", "Ex.UP Principal", WhereString);
             vSale += vPur;
             ClsCommon.FillBlockText(KDKWord1, vPur + "", 126, 1, 5, 19, false, true);
 
@@ -410,9 +410,9 @@ namespace CYLAVIK.ReportClass
 
             ClsCommon.FillBlockText(KDKWord1, vSale + "", 126, 9, 5, 19, false, true);
 
-            vPur = ClsCommon.val(NewConn.ExecuteResult("Select nRSaleCon+nRSalExe+nRSalOth  From tbldetailspurreg Where nCodeno =" + Forms.Program.nCodeNo + " and nFinYear ='" + Forms.Program.cFinYear + "' and nPeriod ="
+            vPur = ClsCommon.val(NewConn.ExecuteResult("Select sum(nRSaleCon+nRSalExe+nRSalOth)  From tbldetailspurreg Where nCodeno =" + Forms.Program.nCodeNo + " and nFinYear ='" + Forms.Program.cFinYear + "' and nPeriod ="
                             + Forms.Program.nPeriod + " and nReturnID = " + Forms.Program.nReturnID + " " + WhereString + " "));
-            vPur = vPur + (PurchaseSale.SalesAgTaxIncRRegVAT() + PurchaseSale.SalesAgTaxIncRegRNonVAT() + PurchaseSale.SalePrincipalRAC() + PurchaseSale.SaleInterStateRVATGoods());
+            vPur = vPur + (PurchaseSale.SalesAgTaxIncRRegVAT(WhereString) + PurchaseSale.SalesAgTaxIncRegRNonVAT(WhereString) + PurchaseSale.SalePrincipalRAC(WhereString) + PurchaseSale.SaleInterStateRVATGoods(WhereString));
             ClsCommon.FillBlockText(KDKWord1, vPur + "", 126, 10, 5, 19, false, true);
 
             double vNetVAT = vSale - vPur;
@@ -431,8 +431,8 @@ namespace CYLAVIK.ReportClass
 
 
 
-            Ds.Merge(NewConn.Execute("Select nGSalExeN,nSalGoodsN,nSalOthN,nGSalOthN,nGSalGoodsN,nRSalExeN,nRSalGoodsN,nRSalOthN,nRSaleCon,nRSalExe,nRSalOth From tbldetailspurreg Where nCodeno =" + Forms.Program.nCodeNo
-                           + " and nFinYear ='" + Forms.Program.cFinYear + "' and nPeriod =" + Forms.Program.nPeriod + " and nReturnID = " + Forms.Program.nReturnID + " and nOfficeID = " + Forms.Program.nOfficeID + " ", "TBLDSP"));
+            Ds.Merge(NewConn.Execute("Select sum(nGSalExeN)nGSalExeN,sum(nSalGoodsN)nSalGoodsN,sum(nSalOthN)nSalOthN,sum(nGSalOthN)nGSalOthN,sum(nGSalGoodsN)nGSalGoodsN,sum(nRSalExeN)nRSalExeN,sum(nRSalGoodsN)nRSalGoodsN,sum(nRSalOthN)nRSalOthN,sum(nRSaleCon)nRSaleCon,sum(nRSalExe)nRSalExe,sum(nRSalOth)nRSalOth From tbldetailspurreg Where nCodeno =" + Forms.Program.nCodeNo
+                           + " and nFinYear ='" + Forms.Program.cFinYear + "' and nPeriod =" + Forms.Program.nPeriod + " and nReturnID = " + Forms.Program.nReturnID + " " + WhereString + " group by nCodeNo", "TBLDSP"));
             if (Ds.Tables["TBLDSP"].Rows.Count > 0)
             {
                 vPur = ClsCommon.val(Ds.Tables["TBLDSP"].Rows[0]["nGSalExeN"] + "");
@@ -442,31 +442,31 @@ namespace CYLAVIK.ReportClass
                 vSale += vPur;
                 ClsCommon.FillBlockText(KDKWord1, vPur + "", 113, 3, 5, 19, false, true);
 
-                vPur = ClsCommon.val(Ds.Tables["TBLDSP"].Rows[0]["nGSalOthN"] + "") + PurchaseSale.SaleInterStateNonVATGoods();
+                vPur = ClsCommon.val(Ds.Tables["TBLDSP"].Rows[0]["nGSalOthN"] + "") + PurchaseSale.SaleInterStateNonVATGoods(WhereString);
                 vSale += vPur;
                 ClsCommon.FillBlockText(KDKWord1, vPur + "", 113, 7, 5, 19, false, true);
             }
             else
             {
-                vPur = PurchaseSale.SaleInterStateNonVATGoods();
+                vPur = PurchaseSale.SaleInterStateNonVATGoods(WhereString);
                 vSale += vPur;
                 ClsCommon.FillBlockText(KDKWord1, vPur + "", 113, 7, 5, 19, false, true);
             }
 
-            vPur = SalePrincipalGACNONVAT("Non VAT", "UP Principal");
+            vPur = SalePrincipalGACNONVAT("Non VAT", "UP Principal", WhereString);
             vSale += vPur;
             ClsCommon.FillBlockText(KDKWord1, vPur + "", 113, 5, 5, 19, false, true);
 
 
-            vPur = SalePrincipalGACNONVAT("Non VAT", "Ex.UP Principal");
+            vPur = SalePrincipalGACNONVAT("Non VAT", "Ex.UP Principal", WhereString);
             vSale += vPur;
             ClsCommon.FillBlockText(KDKWord1, vPur + "", 113, 6, 5, 19, false, true);
 
             ClsCommon.FillBlockText(KDKWord1, vSale + "", 113, 8, 5, 19, false, true);
 
-            vPur = ClsCommon.val(NewConn.ExecuteResult("Select nRSalExeN +nRSalGoodsN +nRSalOthN From tbldetailspurreg Where nCodeno =" + Forms.Program.nCodeNo + " and nFinYear ='" + Forms.Program.cFinYear + "' and nPeriod ="
+            vPur = ClsCommon.val(NewConn.ExecuteResult("Select sum(nRSalExeN +nRSalGoodsN +nRSalOthN) From tbldetailspurreg Where nCodeno =" + Forms.Program.nCodeNo + " and nFinYear ='" + Forms.Program.cFinYear + "' and nPeriod ="
                             + Forms.Program.nPeriod + " and nReturnID = " + Forms.Program.nReturnID + " " + WhereString + " "));
-            vPur = vPur + (PurchaseSale.SalesAgTaxIncUnRRegVAT() + PurchaseSale.SalesAgTaxIncUnRRegNonVAT() + PurchaseSale.SalePrincipalRACNONVAT() + PurchaseSale.SaleInterStateRNonVATGoods());
+            vPur = vPur + (PurchaseSale.SalesAgTaxIncUnRRegVAT(WhereString) + PurchaseSale.SalesAgTaxIncUnRRegNonVAT(WhereString) + PurchaseSale.SalePrincipalRACNONVAT(WhereString) + PurchaseSale.SaleInterStateRNonVATGoods(WhereString));
             ClsCommon.FillBlockText(KDKWord1, vPur + "", 113, 9, 5, 19, false, true);
 
             vPur = vSale - vPur;
@@ -752,8 +752,8 @@ namespace CYLAVIK.ReportClass
 
             vSale = vPur + vSale;
 
-            vPur = CompTax.TotalRITC(Forms.Program.nPeriod) + ClsCommon.val(NewConn.ExecuteResult("Select nAnyRITCClaim From tblitcearned Where nCodeno =" + Forms.Program.nCodeNo + " and nFinYear ='" + Forms.Program.cFinYear + "' and nPeriod ="
-                           + Forms.Program.nPeriod + " and nReturnID = " + Forms.Program.nReturnID + " and nOfficeID = " + Forms.Program.nOfficeID));
+            vPur = CompTax.TotalRITC(Forms.Program.nPeriod, WhereString) + ClsCommon.val(NewConn.ExecuteResult("Select sum(nAnyRITCClaim) From tblitcearned Where nCodeno =" + Forms.Program.nCodeNo + " and nFinYear ='" + Forms.Program.cFinYear + "' and nPeriod ="
+                           + Forms.Program.nPeriod + " and nReturnID = " + Forms.Program.nReturnID + " " + WhereString));
             ClsCommon.FillBlockText(KDKWord1, vPur + "", 122, 9, 5, 19, false, true);
 
 
