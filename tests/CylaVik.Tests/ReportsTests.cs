@@ -104,18 +104,25 @@ namespace CylaVik.Tests
 
         // Form XXIV (New) is the current office's, Form XXIV(New) Consolidated both offices'; the
         // commission agent's purchase and sale lists end in their total row, and the exempt sales
-        // (table 125 row 3) add up the offices' detail rows.
+        // (table 125 row 3) add up the offices' detail rows, as do the interstate exempt purchases
+        // (106 row 4), the non-VAT exempt and interstate sales (113 rows 2 and 7) and the non-VAT
+        // sales on the principal's account (113 row 5).
         [Fact]
         public void FormXxivNewShowsTheOfficeAndItsConsolidatedItemBothOffices()
         {
             Offices(1);
             foreach (object[] r in new[] { new object[] { 1, 0, "PUR", 1000, 100 }, new object[] { 2, 1, "PUR", 2000, 200 }, new object[] { 3, 0, "SALE", 3000, 300 }, new object[] { 4, 1, "SALE", 4000, 400 } })
                 ReportsDb.Insert("tblcommagentsalepur", "nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTblID,cDealerType,cCRNo,cDate,nNet,nAmtPaid", r[0], 1, "2009", 1, 0, r[1], r[2], "Registered", "CR" + r[0], "10/04/2009", r[3], r[4]);
-            foreach (object[] r in new[] { new object[] { 0, 13579 }, new object[] { 1, 3000 } })
-                ReportsDb.Insert("tbldetailspurreg", "nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nGSalExe", 1, "2009", 1, 0, r[0], r[1]);
+            foreach (object[] r in new[] { new object[] { 0, 13579, 100 }, new object[] { 1, 3000, 400 } })
+                ReportsDb.Insert("tbldetailspurreg", "nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nGSalExe,nGSalExeN", 1, "2009", 1, 0, r[0], r[1], r[2]);
+            foreach (object[] r in new[] { new object[] { 0, 1111 }, new object[] { 1, 900 } })
+                ReportsDb.Insert("tblpurinterstate", "nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nPurEx", 1, "2009", 1, 0, r[0], r[1]);
+            Sale(5, 1, 1, "GrdTaxInStatesaleNVAT", 3000);
+            ReportsDb.Insert("tblsaleprincipal", "nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cGoodsType,cTranType,nGross,cTaxIncluded", 1, 1, "2009", 1, 0, 1, "Non VAT", "UP Principal", 1400, "NO");
             Shown(MenuItem("MnuRptNFormXXIV"), ctl =>
             {
                 Assert.Equal("13579", Boxes(ctl, 125, 3, 5, 19));
+                Assert.Equal("100", Boxes(ctl, 113, 2, 5, 19));
                 Assert.Equal("CR1", Cell(ctl, 108, 1, 3));
                 Assert.Equal("", Cell(ctl, 108, 2, 3));
                 Assert.Equal("1000", Boxes(ctl, 108, 4, 4, 12));
@@ -125,6 +132,10 @@ namespace CylaVik.Tests
             {
                 Assert.Equal("CR2", Cell(ctl, 108, 2, 3));
                 Assert.Equal("16579", Boxes(ctl, 125, 3, 5, 19));
+                Assert.Equal("2011", Boxes(ctl, 106, 4, 5, 19));
+                Assert.Equal("500", Boxes(ctl, 113, 2, 5, 19));
+                Assert.Equal("3000", Boxes(ctl, 113, 7, 5, 19));
+                Assert.Equal("1400", Boxes(ctl, 113, 5, 5, 19));
                 Assert.Equal("3000", Boxes(ctl, 108, 4, 4, 12));
                 Assert.Equal("700", Boxes(ctl, 116, 4, 13, 20));
             });
