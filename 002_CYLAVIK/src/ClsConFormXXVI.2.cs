@@ -58,7 +58,7 @@ namespace CYLAVIK
             locKdkWord.TableText(104, 2, 3, Convert.ToString(TotalPurNetVAT));
             locKdkWord.TableText(104, 3, 3, Convert.ToString(VATPURTOTAL(WhereString) + NonVATPURTOTAL(WhereString)));
             locKdkWord.TableText(104, 4, 3, Convert.ToString(TotalPurVAT));
-            locPayment = Con.ExecuteResult("Select nPayTaxSourse+nPayXXVIB+nPayInsSch+nPayOther From tbltaxpaycredit  Where nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = '17' and nReturnID =" + Program.nReturnID + "  " + WhereString + "");
+            locPayment = Con.ExecuteResult("Select SUM(nPayTaxSourse+nPayXXVIB+nPayInsSch+nPayOther) From tbltaxpaycredit  Where nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = '17' and nReturnID =" + Program.nReturnID + "  " + WhereString + "");
             locKdkWord.TableText(104, 5, 3, Convert.ToString(ObCompTax.TotalTaxTurnSaleWithIn((short)Program.nPeriod, WhereString) + ObCompTax.TotalTaxSP(WhereString) + ObCompTax.TotalCompTax(Program.nPeriod, WhereString) + ClsCommon.val(locPayment)));
 
             locKdkWord.TableText(104, 6, 3, Convert.ToString(ObCompTax.TotalTaxTurnPurchase(Program.nPeriod, WhereString)));
@@ -175,7 +175,7 @@ namespace CYLAVIK
             TotalVat = Con.ExecuteResult("Select IFNULL(SUM(nNonTaxCharge),0) From tblinterstatedetails  Where nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = " + Program.nPeriod + " and nReturnID =" + Program.nReturnID + " " + WhereString + " and cGoodsType='Exempt' ");
             locKdkWord.TableText(114, 4, 5, Con.ExecuteResult("Select IFNULL(SUM(nGAmount),0) From tblinterstatedetails  Where nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = " + Program.nPeriod + "  and nReturnID =" + Program.nReturnID + " " + WhereString + " and cGoodsType='Exempt' "));
             string StateSalesDetailsTotal;
-            StateSalesDetailsTotal = Con.ExecuteResult("Select nSalExe  From tbldetailspurreg  Where nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = " + Program.nPeriod + "  and nReturnID =" + Program.nReturnID + " " + WhereString + " ");
+            StateSalesDetailsTotal = Con.ExecuteResult("Select SUM(nSalExe)  From tbldetailspurreg  Where nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = " + Program.nPeriod + "  and nReturnID =" + Program.nReturnID + " " + WhereString + " ");
             locKdkWord.TableText(114, 5, 5, Convert.ToString(ClsCommon.CheckNegative(ClsCommon.val(StateSalesDetailsTotal ?? "") - locKdkWord.GetSum(114, 5, 4, 4) + Convert.ToDouble(TotalVat))));
             locKdkWord.TableText(114, 3, 5, Convert.ToString(locKdkWord.GetSum(114, 5, 4, 5)));
             locKdkWord.TableText(114, 7, 5, Con.ExecuteResult("Select IFNULL(SUM(nTaxableAmt),0) From tblsalestatedetails  Where nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = '17' and nReturnID =" + Program.nReturnID + " " + WhereString + " and cGoodsType='Exempt' and cDealerType='Registered' "));
@@ -452,7 +452,7 @@ namespace CYLAVIK
                 locKdkWord.TableText(113, i + 3, 4, DS.Tables["DATA"].Rows[i]["nRate"].ToString() + " + " + DS.Tables["DATA"].Rows[i]["AddRate"]);
                 locKdkWord.TableText(113, i + 3, 5, Convert.ToString(ClsCommon.val(Convert.ToString(DS.Tables["DATA"].Rows[i]["Tax"])) + ClsCommon.val(Convert.ToString(DS.Tables["DATA"].Rows[i]["AddTax"]))));
             }
-            DS.Merge(Con.Execute("select a.nCommID,SUM(a.nNet) as `NET`,c.cName as `CommName`,b.cRate,b.cAddRate, SUM(a.nAmtTax) as `TAX` from tblcommagentsalepur as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID left join tblcommoditymaster  as c On b.cCommID=c.nRecID   Where  a.nCodeNo=" + Program.nCodeNo + " and  a.nFinYear  ='" + Program.cFinYear + "' and a.nPeriod = '17' and a.nReturnID =" + Program.nReturnID + " and a.nOfficeID = " + Program.nOfficeID + "  and cDealerType  = 'Non Registered' and a.cTblID='PUR' Group by a.nCommID  order By a.nRecid ", "DATACOM"));
+            DS.Merge(Con.Execute("select a.nCommID,SUM(a.nNet) as `NET`,c.cName as `CommName`,b.cRate,b.cAddRate, SUM(a.nAmtTax) as `TAX` from tblcommagentsalepur as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID left join tblcommoditymaster  as c On b.cCommID=c.nRecID   Where  a.nCodeNo=" + Program.nCodeNo + " and  a.nFinYear  ='" + Program.cFinYear + "' and a.nPeriod = '17' and a.nReturnID =" + Program.nReturnID + " " + WhereString + "  and cDealerType  = 'Non Registered' and a.cTblID='PUR' Group by a.nCommID  order By a.nRecid ", "DATACOM"));
             int h = 0;
             for (i = 0; i < DS.Tables["DATACOM"].Rows.Count; i++)
             {
@@ -545,7 +545,7 @@ namespace CYLAVIK
                     locKdkWord.TableText(115, j1 + 3, 6, Convert.ToString(locKdkWord.GetSum(115, 6, j1 + 3, j1 + 3) + ClsCommon.val(Convert.ToString(DS.Tables["TBLSALENV1"].Rows[i]["NTax"]))));
                 }
             }
-            DS.Merge(Con.Execute("select a.nCommID,SUM(a.nNet) as `NET`,c.cName as `CommName`,b.cRate,b.cAddRate, SUM(a.nAmtTax) as `TAX` from tblcommagentsalepur as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID left join tblcommoditymaster  as c On b.cCommID=c.nRecID   Where  a.nCodeNo=" + Program.nCodeNo + " and  a.nFinYear  ='" + Program.cFinYear + "' and a.nPeriod = '17' and a.nReturnID =" + Program.nReturnID + " and a.nOfficeID = " + Program.nOfficeID + "  and a.cTblID='SALE' Group by a.nCommID  order By a.nRecid ", "DATACOMSALE"));
+            DS.Merge(Con.Execute("select a.nCommID,SUM(a.nNet) as `NET`,c.cName as `CommName`,b.cRate,b.cAddRate, SUM(a.nAmtTax) as `TAX` from tblcommagentsalepur as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID left join tblcommoditymaster  as c On b.cCommID=c.nRecID   Where  a.nCodeNo=" + Program.nCodeNo + " and  a.nFinYear  ='" + Program.cFinYear + "' and a.nPeriod = '17' and a.nReturnID =" + Program.nReturnID + " " + WhereString + "  and a.cTblID='SALE' Group by a.nCommID  order By a.nRecid ", "DATACOMSALE"));
             int h2 = 0;
             for (i = 0; i < DS.Tables["DATACOMSALE"].Rows.Count; i++)
             {

@@ -334,9 +334,9 @@ namespace CYLAVIK
 
             TaxRegistered = Cont.ExecuteResult("Select IFNULL(SUM(nGPurExe+nGPurOth),0)  as `amt`  From tbldetailspurreg  Where  nCodeNo=" + Forms.Program.nCodeNo + " and  nFinYear  ='" + Forms.Program.cFinYear + "' and nPeriod = '17' and nReturnID =" + Forms.Program.nReturnID + " " + WhereString + "");
 
-            // A null result from ExecuteResult or InterStatePurchaseVAT is read as an empty string
+            // A null result from ExecuteResult or InterStatePurchaseVAT26 is read as an empty string
             // before it goes to ClsCommon.val.
-            nVATTotal = ClsCommon.val((TaxRegistered ?? "").ToString()) + ClsCommon.val(Convert.ToString(PurchaseRegisteredGVAT(WhereString)).ToString()) + ClsCommon.val(Convert.ToString(PurchaseUnRegisteredGVAT(WhereString)).ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.PurchasePrincipalGAC()).ToString()) + ClsCommon.val((ObPurchSale.InterStatePurchaseVAT() ?? "").ToString());
+            nVATTotal = ClsCommon.val((TaxRegistered ?? "").ToString()) + ClsCommon.val(Convert.ToString(PurchaseRegisteredGVAT(WhereString)).ToString()) + ClsCommon.val(Convert.ToString(PurchaseUnRegisteredGVAT(WhereString)).ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.PurchasePrincipalGAC(WhereString)).ToString()) + ClsCommon.val((InterStatePurchaseVAT26(WhereString) ?? "").ToString());
 
             return nVATTotal;
         }
@@ -352,7 +352,7 @@ namespace CYLAVIK
 
             TaxRegistered = Cont.ExecuteResult("Select IFNULL(SUM(nGPurExeN+nGPurOthN),0)  as `amt`  From tbldetailspurreg  Where  nCodeNo=" + Forms.Program.nCodeNo + " and  nFinYear  ='" + Forms.Program.cFinYear + "' and nPeriod = '17' and nReturnID =" + Forms.Program.nReturnID + " " + WhereString + "");
 
-            nVATTotal = ClsCommon.val((TaxRegistered ?? "").ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.PurchaseRegisteredGNonVAT()).ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.PurchaseUnRegisteredGNonVAT()).ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.PurchasePrincipalGACNONVAT()).ToString()) + ClsCommon.val((ObPurchSale.InterStatePurchaseNONVAT() ?? "").ToString());
+            nVATTotal = ClsCommon.val((TaxRegistered ?? "").ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.PurchaseRegisteredGNonVAT(WhereString)).ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.PurchaseUnRegisteredGNonVAT(WhereString)).ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.PurchasePrincipalGACNONVAT(WhereString)).ToString()) + ClsCommon.val((ObPurchSale.InterStatePurchaseNONVAT(WhereString) ?? "").ToString());
 
             return nVATTotal;
         }

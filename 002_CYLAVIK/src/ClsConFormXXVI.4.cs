@@ -105,7 +105,7 @@ namespace CYLAVIK
 
         public double SalePrincipalGAC(string WhereString)
         { 
-            return SalePrincipalGAC("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID, (int)CYLAVIK.Forms.Program.nPeriod);
+            return SalePrincipalGAC(WhereString, (int)CYLAVIK.Forms.Program.nPeriod);
         }
         /// <summary>
         /// Covers tax-inclusive or tax-exclusive principal sales by unregistered dealers in VAT
@@ -155,7 +155,7 @@ namespace CYLAVIK
 
         public double SalePrincipalNONVATGAC(string WhereString)
         {
-             return SalePrincipalNONVATGAC("and nOfficeID = " + CYLAVIK.Forms.Program.nOfficeID, (int)CYLAVIK.Forms.Program.nPeriod);
+             return SalePrincipalNONVATGAC(WhereString, (int)CYLAVIK.Forms.Program.nPeriod);
         }
         /// <summary>
         /// Does the same as SalePrincipalGAC(string, int), but for goods of type 'Non VAT'.
@@ -318,7 +318,7 @@ namespace CYLAVIK
         /// <summary>
         /// Net purchases of non-capital VAT goods from registered dealers. This is nAmt less any
         /// included tax and additional tax, plus the agent purchase total for registered dealers in
-        /// the current office.
+        /// the same WhereString.
         /// </summary>
         public double netPurchaseRegOtherThan(string WhereString)
         {
@@ -327,7 +327,7 @@ namespace CYLAVIK
             double nTotalTax = 0, nTotalTax1 = 0;
 
             string sStr = ObjDB.ExecuteResult("select IFNULL(sum(nNet),0) from tblcommagentsalepur Where nCodeNo = " + CYLAVIK.Forms.Program.nCodeNo + " and nFinYear=" + CYLAVIK.Forms.Program.cFinYear + 
-            " and  nPeriod = '17' and nReturnID=" + CYLAVIK.Forms.Program.nReturnID + " and nOfficeID = "+CYLAVIK.Forms.Program.nOfficeID+" and cDealerType = 'Registered' and cTblID = 'PUR' ");
+            " and  nPeriod = '17' and nReturnID=" + CYLAVIK.Forms.Program.nReturnID + " " + WhereString + " and cDealerType = 'Registered' and cTblID = 'PUR' ");
 
             // Tax and AddTax are non-zero only when nWTIncluded is 1, so tax-exclusive nAmt passes
             // through unchanged. Example: nAmt 1140 at 12% plus 2% gives 1140 - (120 + 20) = 1000.
@@ -392,7 +392,7 @@ namespace CYLAVIK
 
         /// <summary>
         /// Net unregistered VAT purchases plus the agent purchase total for 'Non Registered'
-        /// dealers in the current office.
+        /// dealers in the same WhereString.
         /// </summary>
         public double netPurchaseUnRegVAT(string WhereString)
         {
@@ -401,8 +401,8 @@ namespace CYLAVIK
             double nTotalTax = 0;
 
             string sStr = ObjDB.ExecuteResult("select IFNULL(sum(nNet),0) from tblcommagentsalepur Where nCodeNo = " + CYLAVIK.Forms.Program.nCodeNo + 
-            " and nFinYear=" + CYLAVIK.Forms.Program.cFinYear + " and  nPeriod = '17' and nReturnID=" + CYLAVIK.Forms.Program.nReturnID + " and nOfficeID = "+
-            CYLAVIK.Forms.Program.nOfficeID+" and cDealerType = 'Non Registered' and cTblID = 'PUR' ");
+            " and nFinYear=" + CYLAVIK.Forms.Program.cFinYear + " and  nPeriod = '17' and nReturnID=" + CYLAVIK.Forms.Program.nReturnID + " " +
+            WhereString + " and cDealerType = 'Non Registered' and cTblID = 'PUR' ");
 
             dtbl = ObjDB.Execute("Select round(if(a.nWTIncluded=1,(a.nAmt*b.cRate/(100+b.cAddRate+b.cRate)),0)) 'Tax',round(if(a.nWTIncluded=1,(a.nAmt*b.cAddRate/(100+b.cRate+b.cAddRate)),0)) 'AddTax', nAmt " +
             " from tblpurunregister as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID Where" +

@@ -145,9 +145,8 @@ namespace CYLAVIK
             double nPurchaseValue = 0; double CommAgent = 0;
             string nagentCommm;
 
-            // The IFNULL makes this return 0 rather than null when there are no agent rows. This
-            // query also filters on nOfficeID, which the main sales query below does not.
-            nagentCommm = Con.ExecuteResult("select IFNULL(sum(nNet),0) from tblcommagentsalepur Where nCodeNo = " + Forms.Program.nCodeNo + " and nFinYear=" + Forms.Program.cFinYear + " and nPeriod = '" + 17 + "' and nReturnID=" + Forms.Program.nReturnID + " and nOfficeID = " + Forms.Program.nOfficeID + "  and cTblID = 'SALE' ");
+            // The IFNULL makes this return 0 rather than null when there are no agent rows.
+            nagentCommm = Con.ExecuteResult("select IFNULL(sum(nNet),0) from tblcommagentsalepur Where nCodeNo = " + Forms.Program.nCodeNo + " and nFinYear=" + Forms.Program.cFinYear + " and nPeriod = '" + 17 + "' and nReturnID=" + Forms.Program.nReturnID + " " + WhereString + "  and cTblID = 'SALE' ");
             // The split is worked out on nNetSale, with the same inclusive-tax split as the
             // purchase totals.
             DTSelect = Con.Execute("Select if(nWTIncluded=1,nNetSale,0) as `amt1` , if(nWTIncluded=0,nNetSale,0) as `amt2`, " +

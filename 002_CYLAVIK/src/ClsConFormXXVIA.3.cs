@@ -54,7 +54,7 @@ namespace CYLAVIK
 			double Total = 0;
 			string CmdStr = "";
 
-			CmdStr = MyConn.ExecuteResult("select IFNULL(sum(nNet),0) from tblcommagentsalepur Where nCodeNo = " + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and  nPeriod = '17' and nReturnID=" + Program.nReturnID + " and nOfficeID = " + Program.nOfficeID + " and cDealerType = 'Registered' and cTblID = 'PUR' ");
+			CmdStr = MyConn.ExecuteResult("select IFNULL(sum(nNet),0) from tblcommagentsalepur Where nCodeNo = " + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and  nPeriod = '17' and nReturnID=" + Program.nReturnID + " " + WhereString + " and cDealerType = 'Registered' and cTblID = 'PUR' ");
 
 
 			DsEntry = MyConn.Execute("Select round(if(a.nWTIncluded=1,(a.nAmt*b.cRate/(100+b.cAddRate+b.cRate)),0)) 'Tax'," + "round(if(a.nWTIncluded=1,(a.nAmt*b.cAddRate/(100+b.cRate+b.cAddRate)),0)) 'AddTax', nAmt " + " from tblpurunregister as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID Where " + " a.nCodeNo=" + Program.nCodeNo + " and  a.nFinYear  ='" + Program.cFinYear + "' and a.nPeriod = '17' and a.nReturnID =" + Program.nReturnID + " " + " and  a.cTableid ='PURREGVATGOODS' " + WhereString + "  order By a.nRecid ", "DATA");
@@ -109,7 +109,7 @@ namespace CYLAVIK
 			double Total = 0;
 			string CmdStr = "";
 
-			CmdStr = MyConn.ExecuteResult("select IFNULL(sum(nNet),0) from tblcommagentsalepur Where nCodeNo = " + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and  nPeriod = '17' and nReturnID=" + Program.nReturnID + " and nOfficeID = " + Program.nOfficeID + " and cDealerType = 'Non Registered' and cTblID = 'PUR' ");
+			CmdStr = MyConn.ExecuteResult("select IFNULL(sum(nNet),0) from tblcommagentsalepur Where nCodeNo = " + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and  nPeriod = '17' and nReturnID=" + Program.nReturnID + " " + WhereString + " and cDealerType = 'Non Registered' and cTblID = 'PUR' ");
 
 			DsEntry = MyConn.Execute("Select round(if(a.nWTIncluded=1,(a.nAmt*b.cRate/(100+b.cAddRate+b.cRate)),0)) 'Tax'," + "round(if(a.nWTIncluded=1,(a.nAmt*b.cAddRate/(100+b.cRate+b.cAddRate)),0)) 'AddTax', nAmt " + " from tblpurunregister as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID Where " +
 				" a.nCodeNo=" + Program.nCodeNo + " and  a.nFinYear  ='" + Program.cFinYear + "' and a.nPeriod = '17' and a.nReturnID =" + Program.nReturnID + " " + " and  a.cTableid ='PURUNREGVATGOODS' " + WhereString + "  order By a.nRecid ", "DATA");

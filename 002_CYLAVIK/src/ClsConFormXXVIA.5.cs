@@ -386,7 +386,7 @@ namespace CYLAVIK
             // Unlike ExemptImport, the period here comes from Forms.Program.nPeriod, not the fixed
             // '17'. The declared figure further below is still read with period '17'.
             DataExe = db.Execute("Select IFNULL(sum(nTaxableAmt),0) as `nTaxableAmt` From tblsalestatedetails Where nCodeNo =" + Forms.Program.nCodeNo + " and nFinYear = '" + Forms.Program.cFinYear + "' and nPeriod = "+Forms.Program.nPeriod+" " +
-                " and nReturnID = " + Forms.Program.nReturnID + "  and nOfficeID = " + Forms.Program.nOfficeID + " and cGoodsType = 'Exempt'", "tblsalestatedetails");
+                " and nReturnID = " + Forms.Program.nReturnID + " " + WhereString + " and cGoodsType = 'Exempt'", "tblsalestatedetails");
             if (DataExe.Rows.Count > 0)
             {
                 dExe = Convert.ToDouble(DataExe.Rows[0]["nTaxableAmt"].ToString());
@@ -394,14 +394,14 @@ namespace CYLAVIK
             // Interstate exempt sales are taken net of non-taxable charges. IFNULL on both sums
             // keeps the difference at 0, not NULL, when no rows match.
             DataInterExe = db.Execute("Select (IFNULL(sum(nGAmount),0)-IFNULL(sum(nNonTaxCharge),0)) as `NetTaxAmt` From tblinterstatedetails Where nCodeNo =" + Forms.Program.nCodeNo + " and nFinYear = '" + Forms.Program.cFinYear + "' and nPeriod = " + Forms.Program.nPeriod + " " +
-                    " and nReturnID = " + Forms.Program.nReturnID + "  and nOfficeID = " + Forms.Program.nOfficeID + " and cGoodsType = 'Exempt'", "tblinterstatedetails");
+                    " and nReturnID = " + Forms.Program.nReturnID + " " + WhereString + " and cGoodsType = 'Exempt'", "tblinterstatedetails");
             if (DataInterExe.Rows.Count > 0)
             {
                 dIExe = Convert.ToDouble(DataInterExe.Rows[0]["NetTaxAmt"].ToString());
             }
             ExeTotal =Convert.ToDouble( dExe + dIExe);
             string dPurExe = "";
-            dPurExe = db.ExecuteResult("Select nSalExe  from tbldetailspurreg  Where  nCodeNo=" + Forms.Program.nCodeNo + " and  nFinYear  ='" + Forms.Program.cFinYear
+            dPurExe = db.ExecuteResult("Select SUM(nSalExe)  from tbldetailspurreg  Where  nCodeNo=" + Forms.Program.nCodeNo + " and  nFinYear  ='" + Forms.Program.cFinYear
                     + "' and nPeriod = '17' and nReturnID =" + Forms.Program.nReturnID + " " + WhereString + " ");
             // Same rule as for exempt purchases, applied to declared exempt sales. For example,
             // declared 8000 against recorded 5000 plus 1000 gives 2000. A declared amount at or

@@ -80,7 +80,7 @@ namespace CYLAVIK
             doc.TableText(104, 4, 3, Convert.ToString(ObjXXVI.NETVATPURTOTAL(WhereString) + ObjXXVI.NETNonVATPURTOTAL(WhereString)));
             // Every annual query filters on nPeriod 17 and the current nReturnID. Keep them
             // consistent, or sections of the form will disagree.
-            string Total = ObjPro.ExecuteResult("Select nPayTaxSourse+nPayXXVIB+nPayInsSch+nPayOther From tbltaxpaycredit  Where nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = '" + 17 + "' and nReturnID =" + Program.nReturnID + "  " + WhereString);
+            string Total = ObjPro.ExecuteResult("Select SUM(nPayTaxSourse+nPayXXVIB+nPayInsSch+nPayOther) From tbltaxpaycredit  Where nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = '" + 17 + "' and nReturnID =" + Program.nReturnID + "  " + WhereString);
 
             // Row 5 adds the computed sale and composition taxes to the extra payment columns read
             // into Total. ClsCommon.val turns the string result into a number.
