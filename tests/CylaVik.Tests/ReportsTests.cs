@@ -159,7 +159,8 @@ namespace CylaVik.Tests
         }
 
         // Office 1 also has a Form C sale of 10000 (CST 400), a commission-agent sale of 6000 with
-        // tax 750 and an unregistered purchase of 4000 (tax 200).
+        // tax 750, an unregistered purchase of 4000 (tax 200) and a registered non-VAT purchase of
+        // 1500; the offices declare exempt sales of 13579 and 3000.
         [Fact]
         public void ConsolidatedFormsXxviAndXxviAShowBothOfficesTaxInPartOneAndTheSalesTaxTotal()
         {
@@ -170,11 +171,19 @@ namespace CylaVik.Tests
             Sale(3, 17, 1, "GrdTaxInStatesaleVAT", 10000);
             ReportsDb.Insert("tblcommagentsalepur", "nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTblID,cDealerType,nNet,nAmtTax", 1, 1, "2009", 17, 0, 1, "SALE", "Registered", 6000, 750);
             ReportsDb.Insert("tblpurunregister", "nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTableID,nCommID,nAmt,nWTIncluded", 1, 1, "2009", 17, 0, 1, "PURUNREGVATGOODS", 901, 4000, 0);
+            ReportsDb.Insert("tblpurunregister", "nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTableID,nCommID,nAmt,nWTIncluded,nGPurchase", 2, 1, "2009", 17, 0, 1, "PURREGNVATGOODS", 901, 1500, 0, 1500);
+            foreach (object[] r in new[] { new object[] { 0, 13579 }, new object[] { 1, 3000 } })
+                ReportsDb.Insert("tbldetailspurreg", "nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nSalExe", 1, "2009", 17, 0, r[0], r[1]);
+            foreach (string t in new[] { "tblsalestatedetails", "tblinterstatedetails" })
+                ReportsDb.Clear(t);
             Shown(() => new ClsConFormXXVI().ReportXXVI(""), ctl =>
             {
                 Assert.Equal("46000", Cell(ctl, 104, 1, 3));
                 Assert.Equal("2650", Cell(ctl, 104, 5, 3));
                 Assert.Equal("200", Cell(ctl, 104, 6, 3));
+                Assert.Equal("1500", Cell(ctl, 104, 3, 3));
+                Assert.Equal("16579", Cell(ctl, 114, 5, 5));
+                Assert.Equal("6000", Cell(ctl, 115, 4, 4));
                 Assert.Equal("10000", Cell(ctl, 114, 4, 3));
                 Assert.Equal("1500", Cell(ctl, 118, 4, 3));
                 Assert.Equal("750", Cell(ctl, 118, 9, 3));
@@ -186,6 +195,9 @@ namespace CylaVik.Tests
                 Assert.Equal("4000", Cell(ctl, 104, 4, 3));
                 Assert.Equal("2650", Cell(ctl, 104, 5, 3));
                 Assert.Equal("200", Cell(ctl, 104, 6, 3));
+                Assert.Equal("1500", Cell(ctl, 104, 3, 3));
+                Assert.Equal("36000", Cell(ctl, 132, 3, 3));
+                Assert.Equal("16579", Cell(ctl, 132, 5, 5));
                 Assert.Equal("2450.00", Cell(ctl, 122, 3, 1));
                 Assert.Equal("TOTAL", Cell(ctl, 116, 5, 2));
                 Assert.Equal("1500", Cell(ctl, 116, 5, 6));
