@@ -333,13 +333,13 @@ namespace CYLAVIK
             // IFNULL turns an empty sum into 0, so the aggregate always yields one row with a
             // number.
             DataExe = db.Execute("Select IFNULL(sum(nTaxableAmt),0) as `nTaxableAmt` From tblpurreg Where nCodeNo =" + Forms.Program.nCodeNo + " and nFinYear = '" + Forms.Program.cFinYear + "' and nPeriod = '17' " +
-                " and nReturnID = " + Forms.Program.nReturnID + "  and nOfficeID = " + Forms.Program.nOfficeID + " and cGoodsType = 'Exempt'", "tblpurreg");
+                " and nReturnID = " + Forms.Program.nReturnID + " " + WhereString + " and cGoodsType = 'Exempt'", "tblpurreg");
             if (DataExe.Rows.Count > 0)
             {
                 dExe = ClsCommon.val(DataExe.Rows[0]["nTaxableAmt"].ToString() + "");
             }
             DataInterExe = db.Execute("Select IFNULL(sum(nTaxableAmt),0) as `nTaxableAmt` From tblintpur Where nCodeNo =" + Forms.Program.nCodeNo + " and nFinYear = '" + Forms.Program.cFinYear + "' and nPeriod = '17' " +
-                    " and nReturnID = " + Forms.Program.nReturnID + "  and nOfficeID = " + Forms.Program.nOfficeID + " and cGoodsType = 'Exempt'", "tblintpur");
+                    " and nReturnID = " + Forms.Program.nReturnID + " " + WhereString + " and cGoodsType = 'Exempt'", "tblintpur");
             if (DataInterExe.Rows.Count > 0)
             {
                 dIExe = ClsCommon.val(" " + DataInterExe.Rows[0]["nTaxableAmt"].ToString());
@@ -350,7 +350,7 @@ namespace CYLAVIK
             string dPurExe = "";
             // ExecuteResult returns a single value as a string. The + "" below guards the parse
             // against a null result.
-            dPurExe = db.ExecuteResult("Select nPurExe  from tbldetailspurreg  Where  nCodeNo=" + Forms.Program.nCodeNo + " and  nFinYear  ='" + Forms.Program.cFinYear
+            dPurExe = db.ExecuteResult("Select SUM(nPurExe)  from tbldetailspurreg  Where  nCodeNo=" + Forms.Program.nCodeNo + " and  nFinYear  ='" + Forms.Program.cFinYear
                     + "' and nPeriod = '17' and nReturnID =" + Forms.Program.nReturnID + " " + WhereString + " ");
             // Returns only the part of the declared exempt purchase amount that exceeds the
             // recorded exempt purchases. For example, declared 10000 against 6000 local plus 2500
