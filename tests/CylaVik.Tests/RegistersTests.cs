@@ -727,5 +727,72 @@ namespace CylaVik.Tests
                 Ui.Click(fm, "CmdExit");
             }
         }
+
+        [Fact]
+        public void PurchaseReturnRegister_APurchaseFoundTwiceIsListedAndSavedOnce()
+        {
+            RegistersDb.Result("delete from tblpurreg where nCodeNo=1");
+            RegistersDb.Result("delete from tblpurretdet where nCodeNo=1");
+            // A purchase of the commodity with an additional rate (12.5% + 1%): tax 125 + 10.
+            RegistersDb.Result("insert into tblpurreg (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCommID,cGoodsType,cDealerType,cSName,cVGUsed,cDatePur,cSTIN,cInvoiceNo,cInvoiceDate,nQty,nRate,nTaxableAmt,nWTIncluded,cSaleType,cCertificateNo,nTaxPaid,cPOrderNo,cPOrderDate,cInvoReceived,cUnit) values (980,1,'2009',1,0,0,?,'VAT','Registered',?,'','','','PF-1','08/04/2009',5,12.5,1000,2,'Purchase Own A/C','',0,'','','','')", Db.CommID, Db.SuppID);
+            using (FrmPurchaseReturnDetail fm = Ui.Open(new FrmPurchaseReturnDetail()))
+            {
+                for (int i = 0; i < 2; i++)
+                {
+                    Ui.Click(fm, "CmdFind");
+                    FrmSearchSalesReturn search = Application.OpenForms.OfType<FrmSearchSalesReturn>().Single();
+                    Ui.Get<DataGridView>(search, "GrdSearchSaleRtnDtl").Rows[0].Cells[0].Value = true;
+                    Ui.Click(search, "CmdOk");
+                    search.Close();
+                }
+                DataGridView grd = Ui.Get<DataGridView>(fm, "DGVPurR");
+                foreach (DataGridViewRow r in grd.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells[13].Value) == "PF-1").ToList())
+                {
+                    Ui.EditCell(fm, "DGVPurR", r.Index, 18, "20/04/2009");
+                    Ui.EditCell(fm, "DGVPurR", r.Index, 20, "400");
+                }
+                Ui.Click(fm, "CmdSave");
+            }
+            Assert.Equal("1", RegistersDb.Result("select count(*) from tblpurretdet where nCodeNo=1 and cInvoiceNo='PF-1'"));
+        }
+
+        [Fact]
+        public void PurchaseReturnRegister_AFromDateAloneListsTheInvoicesFromThatDateOn()
+        {
+            RegistersDb.Result("delete from tblpurretdet where nCodeNo=1");
+            foreach (string[] inv in new[] { new[] { "981", "PD-1", "05/04/2009" }, new[] { "982", "PD-2", "20/04/2009" } })
+                RegistersDb.Result("insert into tblpurretdet (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nDealerID,nCommID,cInvoiceNo,cInvoiceDate,cReturnDate,nTaxVal,nRTaxVal,cUnit) values (?,1,'2009',1,0,0,?,?,?,?,'25/04/2009',1000,100,'')", inv[0], Db.SuppID, Db.CommID, inv[1], inv[2]);
+            using (FrmPurchaseReturnDetail fm = Ui.Open(new FrmPurchaseReturnDetail()))
+            {
+                Ui.Get<ComboBox>(fm, "cboNM").SelectedValue = Db.SuppID;
+                Ui.Type(fm, "txtDF", "10/04/2009");
+                DataGridView grd = Ui.Get<DataGridView>(fm, "DGVPurR");
+                Assert.Equal("PD-2", string.Join(",", grd.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[13].Value)).Where(v => v != "")));
+            }
+        }
+
+        [Theory]
+        [InlineData("FrmDetailOfSaleWithinState", "cmdImport", "Sale Within state", "tblsalestatedetails")]
+        [InlineData("FrmDetailOfInterstateSale", "cmdImport", "Interstate Sale", "tblinterstatedetails")]
+        public void SaleRegisterImport_ThePurchasersBuildingNoAndNameAreKeptApart(string form, string button, string sheet, string table)
+        {
+            RegistersDb.Result("delete from " + table + " where nCodeNo=1");
+            RegistersDb.Result("delete from tblcustomer where nCodeNo=1 and cName='Mohan Stores'");
+            string[] cols = { "Name of Commodity", "HSN Code", "Type of Goods", "Type of Dealer", "Type of Sale", "Name of Purchaser", "TIN of Purchaser", "Building Name", "Building No", "Street", "Area", "City", "PINCode", "District", "Tax Invoice Number", "Invoice Date", "Measure/Quantity/Weight", "Units", "Gross Amount", "Any Other Reduction", "Taxable Amount", "Rate of Tax", "Additional Rate of Tax", "Total Tax", "Certificate Number", "Print No of Form", "Non Taxable Charges", "Tax Amount", "Certificate Number of Form 21", "S NO C Form" };
+            string[] vals = { "Tiles", "", "VAT", "Registered", "Sales Own A/C", "Mohan Stores", "09222222222", "Shanti Bhawan", "12", "", "", "Agra", "", "", "BN-1", "26/04/2009", "3", "", "2000", "0", "2000", "5", "0", "100", "", "", "0", "100", "", "" };
+            string file = Path.Combine(Path.GetTempPath(), "registers-building-" + table + ".xls");
+            NPOI.HSSF.UserModel.HSSFWorkbook wb = new NPOI.HSSF.UserModel.HSSFWorkbook();
+            NPOI.SS.UserModel.ISheet sh = wb.CreateSheet(sheet);
+            NPOI.SS.UserModel.IRow head = sh.CreateRow(0), row = sh.CreateRow(1);
+            for (int c = 0; c < cols.Length; c++)
+            {
+                head.CreateCell(c).SetCellValue(cols[c]);
+                row.CreateCell(c).SetCellValue(vals[c]);
+            }
+            using (FileStream fs = File.Create(file)) wb.Write(fs);
+            using (Form fm = Ui.Open((Form)Activator.CreateInstance(typeof(FrmDetailOfSaleWithinState).Assembly.GetType("CYLAVIK.Forms." + form))))
+                TestDb.AnswerMessageBoxes(() => Ui.ChoosingFile(Ui.Field<OpenFileDialog>(fm, "openFileDialog1"), file, () => Ui.Click(fm, button)));
+            Assert.Equal("12|Shanti Bhawan", RegistersDb.Result("select concat(cBldNo,'|',cBldName) from tblcustomer where nCodeNo=1 and cType='CUST' and cName='Mohan Stores'"));
+        }
     }
 }

@@ -141,16 +141,13 @@ namespace CYLAVIK.Forms
                                     if (dt.Rows.Count > 0)
                                     {
                                         nMaxid = Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcustomer");
-                                        // The Building Name value goes into cBldNo and Building No
-                                        // into cBldName. Both insert branches use this same column
-                                        // order.
-                                        Con.Execute("insert into  tblcustomer  (nRecID,nCodeNo,cType,cName,cTIN,cBldNo,cBldName,cStreet,cArea,cCity,cPIN,cDistrict,cStatus,cState) values ( '" + nMaxid + "','" + Program.nCodeNo + "','CUST','" + SqlText(Dt.Rows[i]["Name of Purchaser"].ToString()) + "','','" + SqlText(Dt.Rows[i]["Building Name"].ToString()) + "','" + SqlText(Dt.Rows[i]["Building No"].ToString()) + "','" + SqlText(Dt.Rows[i]["Street"].ToString()) + "','" + SqlText(Dt.Rows[i]["Area"].ToString()) + "','" + SqlText(Dt.Rows[i]["City"].ToString()) + "','" + SqlText(Dt.Rows[i]["PINCode"].ToString()) + "','" + SqlText(Dt.Rows[i]["District"].ToString()) + "','Individual','UTTAR PRADESH')");
+                                        Con.Execute("insert into  tblcustomer  (nRecID,nCodeNo,cType,cName,cTIN,cBldName,cBldNo,cStreet,cArea,cCity,cPIN,cDistrict,cStatus,cState) values ( '" + nMaxid + "','" + Program.nCodeNo + "','CUST','" + SqlText(Dt.Rows[i]["Name of Purchaser"].ToString()) + "','','" + SqlText(Dt.Rows[i]["Building Name"].ToString()) + "','" + SqlText(Dt.Rows[i]["Building No"].ToString()) + "','" + SqlText(Dt.Rows[i]["Street"].ToString()) + "','" + SqlText(Dt.Rows[i]["Area"].ToString()) + "','" + SqlText(Dt.Rows[i]["City"].ToString()) + "','" + SqlText(Dt.Rows[i]["PINCode"].ToString()) + "','" + SqlText(Dt.Rows[i]["District"].ToString()) + "','Individual','UTTAR PRADESH')");
 
                                     }
                                     else
                                     {
                                         nMaxid = Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcustomer");
-                                        Con.Execute("insert into  tblcustomer  (nRecID,nCodeNo,cType,cName,cTIN,cBldNo,cBldName,cStreet,cArea,cCity,cPIN,cDistrict,cStatus,cState) values ( '" + nMaxid + "','" + Program.nCodeNo + "','CUST','" + SqlText(Dt.Rows[i]["Name of Purchaser"].ToString()) + "','" + SqlText(Dt.Rows[i]["TIN of Purchaser"].ToString()) + "','" + SqlText(Dt.Rows[i]["Building Name"].ToString()) + "','" + SqlText(Dt.Rows[i]["Building No"].ToString()) + "','" + SqlText(Dt.Rows[i]["Street"].ToString()) + "','" + SqlText(Dt.Rows[i]["Area"].ToString()) + "','" + SqlText(Dt.Rows[i]["City"].ToString()) + "','" + SqlText(Dt.Rows[i]["PINCode"].ToString()) + "','" + SqlText(Dt.Rows[i]["District"].ToString()) + "','Individual','UTTAR PRADESH')");
+                                        Con.Execute("insert into  tblcustomer  (nRecID,nCodeNo,cType,cName,cTIN,cBldName,cBldNo,cStreet,cArea,cCity,cPIN,cDistrict,cStatus,cState) values ( '" + nMaxid + "','" + Program.nCodeNo + "','CUST','" + SqlText(Dt.Rows[i]["Name of Purchaser"].ToString()) + "','" + SqlText(Dt.Rows[i]["TIN of Purchaser"].ToString()) + "','" + SqlText(Dt.Rows[i]["Building Name"].ToString()) + "','" + SqlText(Dt.Rows[i]["Building No"].ToString()) + "','" + SqlText(Dt.Rows[i]["Street"].ToString()) + "','" + SqlText(Dt.Rows[i]["Area"].ToString()) + "','" + SqlText(Dt.Rows[i]["City"].ToString()) + "','" + SqlText(Dt.Rows[i]["PINCode"].ToString()) + "','" + SqlText(Dt.Rows[i]["District"].ToString()) + "','Individual','UTTAR PRADESH')");
 
                                     }
 

@@ -355,12 +355,12 @@ namespace CYLAVIK.Forms
             else
             {
                 this.SetButton(false, 0);
+                ClearData();
                 // On Cancel, the current grid row is reloaded so the fields show the saved record
-                // instead of the discarded edits. ClearData then still runs afterwards.
+                // instead of the discarded edits.
                 if (GrdPurFromDealer.CurrentRow != null) this.GridClick(GrdPurFromDealer.CurrentRow.Index);
                 else
                     CmdEdit.Enabled = false;
-                ClearData();
             }
         }
 

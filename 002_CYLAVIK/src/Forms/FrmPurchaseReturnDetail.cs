@@ -486,12 +486,12 @@ namespace CYLAVIK.Forms
                     if (strInvoice != "")
                         strSQL = strSQL + " And cInvoiceNo='" + EscapeSql(strInvoice) + "'";
                     // With both dates given, invoice dates are matched inclusively between them.
-                    // With only From given, dates on or before From are matched. A To date alone
+                    // With only From given, dates on or after From are matched. A To date alone
                     // is ignored. The comparison is on the stored text.
                     if (strdtFm != "" && strdtTo != "")
                         strSQL = strSQL + " And cInvoiceDate between '" + EscapeSql(strdtFm) + "' and '" + EscapeSql(strdtTo) + "'";
                     else if (strdtFm != "")
-                        strSQL = strSQL + " And cInvoiceDate <='" + EscapeSql(strdtFm) + "'";
+                        strSQL = strSQL + " And cInvoiceDate >='" + EscapeSql(strdtFm) + "'";
                 }
                 else
                 {
@@ -509,7 +509,7 @@ namespace CYLAVIK.Forms
                     if (strdtFm != "" && strdtTo != "")
                         strSQL = strSQL + " And cInvoiceDate between '" + EscapeSql(strdtFm) + "' and '" + EscapeSql(strdtTo) + "'";
                     else if (strdtFm != "")
-                        strSQL = strSQL + " And cInvoiceDate <='" + EscapeSql(strdtFm) + "'";
+                        strSQL = strSQL + " And cInvoiceDate >='" + EscapeSql(strdtFm) + "'";
                 }
                 DataTable dt = Con.Execute(strSQL, "TblPurRetDet");
                 rowNum = 0;

@@ -633,8 +633,7 @@ namespace CYLAVIK.Forms
                                 // The purchase layout differs from sales. In this comparison,
                                 // DGrid column 12 holds quantity, 13 invoice no, 14 date, 2 party
                                 // id, 4 TIN, 8 commodity id, 5 chosen type, 6 purchase type, 7
-                                // goods type, 9 rate, 15 taxable and 16 total tax. Column 16 here
-                                // is compared with search column 12, the tax amount alone.
+                                // goods type, 9 rate, 15 taxable and 16 total tax.
                                 if (ClsCommon.val(Convert.ToString(DGrid[12, Inner].Value)) == ClsCommon.val(Convert.ToString(GrdSearchSaleRtnDtl.Rows[Outer].Cells[16].Value)) && //nQty
                                 ClsCommon.val(Convert.ToString(DGrid[13, Inner].Value)) == ClsCommon.val(Convert.ToString(GrdSearchSaleRtnDtl.Rows[Outer].Cells[1].Value)) &&
                                 ClsCommon.val(Convert.ToString(DGrid[14, Inner].Value)) == ClsCommon.val(Convert.ToString(GrdSearchSaleRtnDtl.Rows[Outer].Cells[2].Value)) && 
@@ -646,7 +645,7 @@ namespace CYLAVIK.Forms
                                 Convert.ToString(DGrid[7, Inner].Value) == Convert.ToString(GrdSearchSaleRtnDtl.Rows[Outer].Cells[7].Value) &&
                                 ClsCommon.val(Convert.ToString(DGrid[9, Inner].Value)) == ClsCommon.val(Convert.ToString(GrdSearchSaleRtnDtl.Rows[Outer].Cells[9].Value)) &&
                                 ClsCommon.val(Convert.ToString(DGrid[15, Inner].Value)) == ClsCommon.val(Convert.ToString(GrdSearchSaleRtnDtl.Rows[Outer].Cells[11].Value)) &&
-                                ClsCommon.val(Convert.ToString(DGrid[16, Inner].Value)) == ClsCommon.val(Convert.ToString(GrdSearchSaleRtnDtl.Rows[Outer].Cells[12].Value))
+                                ClsCommon.val(Convert.ToString(DGrid[16, Inner].Value)) == ClsCommon.val(Convert.ToString(GrdSearchSaleRtnDtl.Rows[Outer].Cells[15].Value))
                                 )
                                 {
                                     txtFound = true;
