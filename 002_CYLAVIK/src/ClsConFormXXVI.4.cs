@@ -290,7 +290,7 @@ namespace CYLAVIK
         }
         /// <summary>
         /// Input tax credit earned equals the claimed credit columns minus the RITC claimed in
-        /// tblitcearned, minus ObjSales.TotalRITC(17).
+        /// tblitcearned, minus ObjSales.TotalRITC(17, WhereString).
         /// </summary>
         public double ITCEarned(string WhereString)
         {
@@ -311,7 +311,7 @@ namespace CYLAVIK
                 nRITCAmt = Math.Round(ClsCommon.val(Convert.ToString(dtbl.Rows[0]["nAnyRITCClaim"])),2);
             }
             // The result can be negative when the RITC amounts are larger than the claims.
-            nAmount = nTotalTax - (Convert.ToDouble(nRITCAmt) + Convert.ToDouble(ObjSales.TotalRITC(17)));
+            nAmount = nTotalTax - (Convert.ToDouble(nRITCAmt) + Convert.ToDouble(ObjSales.TotalRITC(17, WhereString)));
 
             return nAmount;
         }

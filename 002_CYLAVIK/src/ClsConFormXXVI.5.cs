@@ -11,10 +11,10 @@ namespace CYLAVIK
             double nQry = 0;
             TID = Con.ExecuteResult("Select cName from tblListFill where cType ='Opt_Annual'");
             DataTable dtA = Con.Execute("select concat('[',concat_ws('+',cRate,cAddRate),'] ')as cRate," +
-                      "c.cName as cName,a.nRecID,nCommID,cType,cFieldType,nQTY from tblquantitative as `a` "
+                      "c.cName as cName,a.nRecID,nCommID,cType,cFieldType,SUM(nQTY) as nQTY from tblquantitative as `a` "
                    + "left join tblcommoditydetails as `b`  On a.nCommID=b.nRecId left join tblcommoditymaster as `c` "
                      + "ON b.cCommId=c.nRecId  where a.nCodeNo= " + Forms.Program.nCodeNo + " and a.nFinYear = " + Forms.Program.cFinYear + " and "
-                    + "a.nPeriod = '17' and a.nReturnID = " + Forms.Program.nReturnID + " and a.nOfficeID = " + Forms.Program.nOfficeID + " " +
+                    + "a.nPeriod = '17' and a.nReturnID = " + Forms.Program.nReturnID + " " + WhereString + " " +
                     "and left(a.cFieldType,1)='Q' and a.cFieldType ='QCS' and a.cType='Same Form' " +
                   " Group by a.nCommID,a.cType order by a.nRecID", "ANNX");
             if (dtA.Rows.Count > 0)
@@ -27,9 +27,9 @@ namespace CYLAVIK
                     kd.TableText(140, j + 3, 2, dtA.Rows[j]["cRate"].ToString() + dtA.Rows[j]["cName"].ToString().ToUpper());
                     nQry = ClsCommon.val(dtA.Rows[j]["nQty"].ToString().ToUpper());
                     kd.TableText(140, j + 3, 3, (nQry.ToString()));
-                    double QCS = ClsCommon.val(Con.ExecuteResult("Select nValue from tblquantitative where nCodeNo= " + Forms.Program.nCodeNo + " and nFinYear = " + Forms.Program.cFinYear + " and nPeriod = '17' and nReturnID = " + Forms.Program.nReturnID + " and nOfficeID = " + Forms.Program.nOfficeID + " and cFieldType='QCS' and nCommID=" + dtA.Rows[j]["nCommID"] + " and cType='" + dtA.Rows[j]["cType"] + "'") ?? "");
+                    double QCS = ClsCommon.val(Con.ExecuteResult("Select SUM(nValue) from tblquantitative where nCodeNo= " + Forms.Program.nCodeNo + " and nFinYear = " + Forms.Program.cFinYear + " and nPeriod = '17' and nReturnID = " + Forms.Program.nReturnID + " " + WhereString + " and cFieldType='QCS' and nCommID=" + dtA.Rows[j]["nCommID"] + " and cType='" + dtA.Rows[j]["cType"] + "'") ?? "");
                     kd.TableText(140, j + 3, 4, (QCS.ToString()));
-                    double QCSClosed = ClsCommon.val(Con.ExecuteResult("Select nClosingValue from tblquantitative where nCodeNo= " + Forms.Program.nCodeNo + " and nFinYear = " + Forms.Program.cFinYear + " and nPeriod = '17' and nReturnID = " + Forms.Program.nReturnID + " and nOfficeID = " + Forms.Program.nOfficeID + " and cFieldType='QCS' and nCommID=" + dtA.Rows[j]["nCommID"] + " and cType='" + dtA.Rows[j]["cType"] + "'") ?? "");
+                    double QCSClosed = ClsCommon.val(Con.ExecuteResult("Select SUM(nClosingValue) from tblquantitative where nCodeNo= " + Forms.Program.nCodeNo + " and nFinYear = " + Forms.Program.cFinYear + " and nPeriod = '17' and nReturnID = " + Forms.Program.nReturnID + " " + WhereString + " and cFieldType='QCS' and nCommID=" + dtA.Rows[j]["nCommID"] + " and cType='" + dtA.Rows[j]["cType"] + "'") ?? "");
                     if (QCSClosed < 0)
                         QCSClosed = 0;
                     kd.TableText(140, j + 3, 5, (QCSClosed.ToString()));
@@ -50,10 +50,10 @@ namespace CYLAVIK
             double nQry = 0;
             TID = Con.ExecuteResult("Select cName from tblListFill where cType ='Opt_Annual'");
             DataTable dtA = Con.Execute("select concat('[',concat_ws('+',cRate,cAddRate),'] ')as cRate," +
-                     "c.cName as cName,a.nRecID,nCommID,cType,cFieldType,nQTY from tblquantitative as `a` "
+                     "c.cName as cName,a.nRecID,nCommID,cType,cFieldType,SUM(nQTY) as nQTY from tblquantitative as `a` "
                   + "left join tblcommoditydetails as `b`  On a.nCommID=b.nRecId left join tblcommoditymaster as `c` "
                     + "ON b.cCommId=c.nRecId  where a.nCodeNo= " + Forms.Program.nCodeNo + " and a.nFinYear = " + Forms.Program.cFinYear + " and " +
-                   "a.nPeriod = '17' and a.nReturnID = " + Forms.Program.nReturnID + " and a.nOfficeID = " + Forms.Program.nOfficeID + " " +
+                   "a.nPeriod = '17' and a.nReturnID = " + Forms.Program.nReturnID + " " + WhereString + " " +
                    "and left(a.cFieldType,1)='Q' and a.cFieldType ='QCS' and a.cType<>'Same Form' " +
                  " Group by a.nCommID,a.cType order by a.nRecID", "ANNX");
             if (dtA.Rows.Count > 0)
@@ -68,9 +68,9 @@ namespace CYLAVIK
                     nQry = ClsCommon.val(dtA.Rows[i]["nQty"].ToString().ToUpper());
                     kd.TableText(141, i + 3, 3, (nQry.ToString()));
 
-                    double QCS = ClsCommon.val(Con.ExecuteResult("Select nValue from tblquantitative where nCodeNo= " + Forms.Program.nCodeNo + " and nFinYear = " + Forms.Program.cFinYear + " and nPeriod =" + Forms.Program.nPeriod + " and nReturnID = " + Forms.Program.nReturnID + " and nOfficeID = " + Forms.Program.nOfficeID + " and cFieldType='QCS' and nCommID=" + dtA.Rows[i]["nCommID"] + " and cType='" + dtA.Rows[i]["cType"] + "'") ?? "");
+                    double QCS = ClsCommon.val(Con.ExecuteResult("Select SUM(nValue) from tblquantitative where nCodeNo= " + Forms.Program.nCodeNo + " and nFinYear = " + Forms.Program.cFinYear + " and nPeriod = '17' and nReturnID = " + Forms.Program.nReturnID + " " + WhereString + " and cFieldType='QCS' and nCommID=" + dtA.Rows[i]["nCommID"] + " and cType='" + dtA.Rows[i]["cType"] + "'") ?? "");
                     kd.TableText(141, i + 3, 4, (QCS.ToString()));
-                    double QCSClosed = ClsCommon.val(Con.ExecuteResult("Select nClosingValue from tblquantitative where nCodeNo= " + Forms.Program.nCodeNo + " and nFinYear = " + Forms.Program.cFinYear + " and nPeriod = '17' and nReturnID = " + Forms.Program.nReturnID + " and nOfficeID = " + Forms.Program.nOfficeID + " and cFieldType='QCS' and nCommID=" + dtA.Rows[i]["nCommID"] + " and cType='" + dtA.Rows[i]["cType"] + "'") ?? "");
+                    double QCSClosed = ClsCommon.val(Con.ExecuteResult("Select SUM(nClosingValue) from tblquantitative where nCodeNo= " + Forms.Program.nCodeNo + " and nFinYear = " + Forms.Program.cFinYear + " and nPeriod = '17' and nReturnID = " + Forms.Program.nReturnID + " " + WhereString + " and cFieldType='QCS' and nCommID=" + dtA.Rows[i]["nCommID"] + " and cType='" + dtA.Rows[i]["cType"] + "'") ?? "");
                     if (QCSClosed < 0)
                         QCSClosed = 0;
                     kd.TableText(141, i + 3, 5, (QCSClosed.ToString()));

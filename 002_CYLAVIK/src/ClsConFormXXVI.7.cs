@@ -114,15 +114,14 @@ namespace CYLAVIK {
 					
 					kd.TableText(147, I + 3, 5, Convert.ToString(ClsCommon.val(UTax ?? "") + ClsCommon.val(STax ?? "")));
 					
-					// Unregistered quantity is read from PURUNREGVATGOODS rows. This query is
-					// filtered by nOfficeID rather than by WhereString.
+					// Unregistered quantity is read from PURUNREGVATGOODS rows.
 					string UNPQty = Con.ExecuteResult("select sum(nQty) " +
 								"From tblpurunregister as PUR left join tblcommoditydetails as D " +
 								" On PUR.nCommID=D.nRecID left join tblcommoditymaster as C On D.cCommID=C.nRecID " +
 								"where PUR.cUsed='Same form' and cType = 'Other Than Capital Goods' and cTableID = 'PURUNREGVATGOODS' " +
 								"and PUR.nCodeNo=" + Forms.Program.nCodeNo + " and PUR.nFinYear= '" + Forms.Program.cFinYear + "' " +
 								"and PUR.nPeriod='17' and PUR.nReturnID = " + Forms.Program.nReturnID +
-								" and PUR.nOfficeID=" + Forms.Program.nOfficeID + " and PUR.ncommId =" + Convert.ToString(ClsCommon.val(Convert.ToString(Rs.Rows[I]["nRecId"]))));
+								" " + WhereString + " and PUR.ncommId =" + Convert.ToString(ClsCommon.val(Convert.ToString(Rs.Rows[I]["nRecId"]))));
 					
 					// Commission-agent purchases from non-registered dealers feed the unregistered
 					// columns 6 to 8.
@@ -142,7 +141,7 @@ namespace CYLAVIK {
 								" and cType = 'Other Than Capital Goods' and cTableID = 'PURUNREGVATGOODS' " +
 								"and PUR.nCodeNo=" + Forms.Program.nCodeNo + " and PUR.nFinYear= '" + Forms.Program.cFinYear + "' " +
 								"and PUR.nPeriod='17' and PUR.nReturnID = " + Forms.Program.nReturnID +
-								" and PUR.nOfficeID=" + Forms.Program.nOfficeID + " and PUR.ncommId =" + Convert.ToString(ClsCommon.val(Convert.ToString(Rs.Rows[I]["nRecId"]))));
+								" " + WhereString + " and PUR.ncommId =" + Convert.ToString(ClsCommon.val(Convert.ToString(Rs.Rows[I]["nRecId"]))));
 					
 					string SNPAmt = Con.ExecuteResult("select SUM(nNet) " +
 								"from tblcommagentsalepur as PUR left join tblcommoditydetails as b ON PUR.nCommID=b.nRecID " +

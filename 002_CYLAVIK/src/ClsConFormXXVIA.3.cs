@@ -39,7 +39,7 @@ namespace CYLAVIK
                 nAnyRITCClaim = Convert.ToDouble(DsEntry.Rows[0]["nAnyRITCClaim"]);
             }
 
-            TotalITCEarned = Amount - (Convert.ToDouble(nAnyRITCClaim) + Convert.ToDouble(clsTax.TotalRITC(17)));
+            TotalITCEarned = Amount - (Convert.ToDouble(nAnyRITCClaim) + Convert.ToDouble(clsTax.TotalRITC(17, WhereString)));
             return TotalITCEarned;
         }
 

@@ -215,6 +215,42 @@ namespace CylaVik.Tests
             });
         }
 
+        // Both offices' annual closing stocks (Annexures X and XI), unregistered purchases used in the
+        // same form (XVII, XXVI A Annexure II) and for manufacture (XVIII), ITC claimed and reversed
+        // (Part 1 row 11, XXVI A row 9 and Annexure IV row 9); April stays selected.
+        [Fact]
+        public void ConsolidatedFormsXxviAndXxviAAnnexuresTakeBothOffices()
+        {
+            Offices(17);
+            foreach (string t in new[] { "tblquantitative", "tblitcearned", "tblritc", "tblritcdetails" })
+                ReportsDb.Clear(t);
+            foreach (object[] r in new[] { new object[] { 0, 40, 250, 10000, 8, 9000, 360, 0, 1000, 70, "taskTaxableGoods", 800 }, new object[] { 1, 12, 260, 3120, 3, 1500, 60, 700, 500, 25, "taskManufProPac", 660 } })
+            {
+                int o = (int)r[0];
+                ReportsDb.Insert("tblquantitative", "nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCommID,cType,cFieldType,nQty,nValue,nClosingValue", 1 + 2 * o, 1, "2009", 17, 0, o, 901, "Same Form", "QCS", r[1], r[2], r[3]);
+                ReportsDb.Insert("tblquantitative", "nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCommID,cType,cFieldType,nQty,nValue,nClosingValue", 2 + 2 * o, 1, "2009", 17, 0, o, 901, "Finished, Semi Finished, Waste", "QCS", r[1], r[2], r[3]);
+                foreach (string used in new[] { "Same form", "Manuf/Processing/Packing" })
+                    ReportsDb.Insert("tblpurunregister", "nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTableID,cType,cUsed,nCommID,nQty,nAmt,nTaxPaid", used.Length + o, 1, "2009", 17, 0, o, "PURUNREGVATGOODS", "Other Than Capital Goods", used, 901, r[4], r[5], r[6]);
+                ReportsDb.Insert("tblitcearned", "nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nITCSold,nITCSoldClaim", 1, "2009", 17, 0, o, r[7], r[8]);
+                ReportsDb.Insert("tblritc", "nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nInsAmt", 1 + o, 1, "2009", 17, 0, o, r[9]);
+                ReportsDb.Insert("tblritcdetails", "nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTableId,nAdmAmt,nClaAmt", 1 + o, 1, "2009", 17, 0, o, r[10], 600, r[11]);
+            }
+            Shown(() => new ClsConFormXXVI().ReportXXVI(""), ctl =>
+            {
+                Assert.Equal("1405", Cell(ctl, 104, 11, 3));
+                foreach (int t in new[] { 140, 141 })
+                    Assert.Equal("52|510|13120", string.Join("|", Cell(ctl, t, 3, 3), Cell(ctl, t, 3, 4), Cell(ctl, t, 3, 5)));
+                Assert.Equal("11|10500", Cell(ctl, 147, 3, 6) + "|" + Cell(ctl, 147, 3, 7));
+                Assert.Equal("11|10500|420|420", string.Join("|", Cell(ctl, 148, 3, 6), Cell(ctl, 148, 3, 7), Cell(ctl, 148, 3, 8), Cell(ctl, 148, 4, 8)));
+            });
+            Shown(() => new ClsConFormXXVIA().ReportXXVIA(""), ctl =>
+            {
+                Assert.Equal("1405", Cell(ctl, 104, 9, 3));
+                Assert.Equal("11|10500", Cell(ctl, 126, 4, 6) + "|" + Cell(ctl, 126, 4, 7));
+                Assert.Equal("260", Cell(ctl, 128, 9, 3));
+            });
+        }
+
         [Fact]
         public void ConsolidatedFormIShowsBothOfficesTurnoverAndPurchasesAndTheSignatorysStatus()
         {
