@@ -383,9 +383,7 @@ namespace CYLAVIK
             double dIExe = 0.00;
             double ExeTotal = 0.00;
             double BalAmt = 0.00;
-            // Unlike ExemptImport, the period here comes from Forms.Program.nPeriod, not the fixed
-            // '17'. The declared figure further below is still read with period '17'.
-            DataExe = db.Execute("Select IFNULL(sum(nTaxableAmt),0) as `nTaxableAmt` From tblsalestatedetails Where nCodeNo =" + Forms.Program.nCodeNo + " and nFinYear = '" + Forms.Program.cFinYear + "' and nPeriod = "+Forms.Program.nPeriod+" " +
+            DataExe = db.Execute("Select IFNULL(sum(nTaxableAmt),0) as `nTaxableAmt` From tblsalestatedetails Where nCodeNo =" + Forms.Program.nCodeNo + " and nFinYear = '" + Forms.Program.cFinYear + "' and nPeriod = '17' " +
                 " and nReturnID = " + Forms.Program.nReturnID + " " + WhereString + " and cGoodsType = 'Exempt'", "tblsalestatedetails");
             if (DataExe.Rows.Count > 0)
             {
@@ -393,7 +391,7 @@ namespace CYLAVIK
             }
             // Interstate exempt sales are taken net of non-taxable charges. IFNULL on both sums
             // keeps the difference at 0, not NULL, when no rows match.
-            DataInterExe = db.Execute("Select (IFNULL(sum(nGAmount),0)-IFNULL(sum(nNonTaxCharge),0)) as `NetTaxAmt` From tblinterstatedetails Where nCodeNo =" + Forms.Program.nCodeNo + " and nFinYear = '" + Forms.Program.cFinYear + "' and nPeriod = " + Forms.Program.nPeriod + " " +
+            DataInterExe = db.Execute("Select (IFNULL(sum(nGAmount),0)-IFNULL(sum(nNonTaxCharge),0)) as `NetTaxAmt` From tblinterstatedetails Where nCodeNo =" + Forms.Program.nCodeNo + " and nFinYear = '" + Forms.Program.cFinYear + "' and nPeriod = '17' " +
                     " and nReturnID = " + Forms.Program.nReturnID + " " + WhereString + " and cGoodsType = 'Exempt'", "tblinterstatedetails");
             if (DataInterExe.Rows.Count > 0)
             {

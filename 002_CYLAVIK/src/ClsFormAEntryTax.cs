@@ -73,13 +73,6 @@ namespace CYLAVIK
                 oKDKWord.TableText(101, 3, 3, dataTable.Rows[0]["cName2"].ToString());
                 oKDKWord.TableText(101, 4, 3, dataTable.Rows[0]["cName3"].ToString());
             }
-             dataSet.Merge(dbConnection.Execute("select Concat_ws(',',cBldNo,cBldName,cStreet,cArea,cCity,cPIN,cDistrict,cState) as `Address`  from tblownerdetails where nCodeNo= '" + Forms.Program.nCodeNo + "' ", "tblownerdetails"));
-            // Each owner address overwrites the same cell (table 102, row 3, column 5), so the
-            // last owner row wins. It also replaces any signatory address written earlier.
-            for (int iCounter = 0; iCounter < dataSet.Tables["tblownerdetails"].Rows.Count; iCounter++)
-            {
-                oKDKWord.TableText(102, 3, 5, dataSet.Tables["tblownerdetails"].Rows[iCounter]["Address"].ToString());
-            }
              DateTime mydate = default(DateTime);
             string strpaydate = "";
             mydate = System.Convert.ToDateTime(DateTime.Now);

@@ -178,6 +178,63 @@ namespace CylaVik.Tests
             Assert.Equal("Verified with the books", Con.ExecuteResult("Select cRemarks from tblvarification where nCodeNo = ? and cTableID='VerOfReturnCST1956' and cRowID='11'", V(Code)));
         }
 
+        [Fact]
+        public void NewAuditReport_remark_picked_with_F5_in_the_year_wise_grid_is_saved_with_that_row()
+        {
+            Con.Execute("Delete from tblauditreportnew where nCodeNo = ?", V(Code));
+            Con.Execute("Delete from tbldescription where nCodeNo = ?", V(Code));
+            Con.Execute("insert into tbldescription (nRecID,nCodeNo,nFinYear,cTableID,cDescription) values (9901,?,'2012','Remark','Agreed with books')", V(Code));
+            Con.Execute("insert into tblauditreportnew (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cTableID,nReturnAmt,nAuditAmt,cRemarks,cAddInfo) values (1,?,'2012',17,0,'T1',0,1500,'',''),(9901,?,'2012',17,0,'T2',400,400,'','2011-2012')", V(Code, Code));
+            FrmAuditReport f = new FrmAuditReport();
+            try
+            {
+                f.Show();
+                DataGridView Upper = Field<DataGridView>(f, "dgvAuditRpt"), Lower = Field<DataGridView>(f, "dgv2");
+                Upper.CurrentCell = Upper[3, 0];
+                Lower.CurrentCell = Lower[4, 0];
+                PickingFirstRemark(() => Handler(f, "dgvAuditRpt_KeyDown", Lower, new KeyEventArgs(Keys.F5)));
+                Field<Button>(f, "btnSave").PerformClick();
+            }
+            finally { f.Close(); }
+            Assert.Equal("1500|Agreed with books", Con.ExecuteResult("Select group_concat(if(cTableID='T1',nAuditAmt,cRemarks) order by cTableID separator '|') from tblauditreportnew where nCodeNo = ? and nRecID in (1,9901)", V(Code)));
+        }
+
+        // The remark list is modal: its first line is picked from a timer, as a user would.
+        static void PickingFirstRemark(Action Act)
+        {
+            Timer t = new Timer();
+            t.Interval = 100;
+            t.Tick += (s, e) =>
+            {
+                foreach (Form x in Application.OpenForms.Cast<Form>().ToList())
+                    if (x is FrmAddRemark && x.Visible) Field<Button>(x, "CmdSelect").PerformClick();
+            };
+            t.Start();
+            try { Act(); }
+            finally { t.Stop(); t.Dispose(); }
+        }
+
+        [Fact]
+        public void AuditReport_CST_tax_payable_row_deleted_comes_off_the_total_turnover()
+        {
+            Con.Execute("Delete from tbltaxpayable where nCodeNo = ?", V(Code));
+            Con.Execute("Delete from tblgeninfocomm where nCodeNo = ?", V(Code));
+            Con.Execute("insert into tblgeninfocomm (nRecID,nCodeNo,nFinYear,cClassGoods,nCommID,nTaxRate,nAddTaxRate) values (9901,?,'2012','',1,4,0)", V(Code));
+            Con.Execute("insert into tbltaxpayable (nRecID,nCodeNo,nFinYear,cTableID,nCommID,cParticular,nTurnOver,nRate) values (9901,?,'2012','UnderCST',9901,'Against C Form',10000,2),(9902,?,'2012','UnderCST',9901,'Without Form',5000,4)", V(Code, Code));
+            FrmPartI f = new FrmPartI();
+            try
+            {
+                f.Show();
+                Pump();
+                Field<SmartItem>(f, "UnderCST").PerformClick();
+                KDKText Total = Field<KDKText>(f, "txtTotalTurnover");
+                Assert.Equal("15000", Total.Text);
+                TestDb.AnswerMessageBoxes(() => Handler(f, "dataGridView2_CellClick", Field<DataGridView>(f, "dataGridView2"), new DataGridViewCellEventArgs(6, 1)), DialogResult.Yes);
+                Assert.Equal("10000", Total.Text);
+            }
+            finally { f.Close(); }
+        }
+
         static void List(System.Collections.Generic.List<string> Shown)
         {
             Assert.Single(Shown);

@@ -248,6 +248,35 @@ namespace CylaVik.Tests
             Shown(() => new ClsFormA().FormA(), ctl => Assert.Equal("Monthly", Cell(ctl, 104, 1, 2)));
         }
 
+        // Entry Tax Form A: the signatory chosen for the period is named with his own address, not an owner's.
+        [Fact]
+        public void EntryTaxFormAPrintsTheSignatorysAddress()
+        {
+            ReportsDb.Clear("tblauthsignatory");
+            ReportsDb.Clear("tblownerdetails");
+            ReportsDb.Insert("tblauthsignatory", "nCodeNo,nRecID,cName,cStatus,cBldNo,cBldName,cCity", 1, 5, "Shyam Gupta", "Manager", "7", "Gupta Niwas", "Lucknow");
+            ReportsDb.Insert("tblownerdetails", "nCodeNo,nRecID,cName,cStatus,cBldNo,cBldName,cCity", 1, 1, "Ram Lal", "Proprietor", "12", "Ram Bhawan", "Kanpur");
+            ReportsDb.Con.Execute("update tblreturnperiod set nAuthSignID=? where nCodeNo=? and nPeriod=?", new object[] { 5, 1, 1 });
+            Shown(() => new ClsFormAEntryTax().FormAET(""), ctl =>
+            {
+                Assert.Equal("Manager", Cell(ctl, 102, 2, 5));
+                Assert.Equal("7,Gupta Niwas,,,Lucknow,,,", Cell(ctl, 102, 3, 5));
+            });
+        }
+
+        // Form XXVI A run from a monthly period: the exempt sales beyond the registers are the year's
+        // declared ones less the year's recorded ones (period 17), as ExemptImport takes them.
+        [Fact]
+        public void FormXxviAFromAMonthlyPeriodTakesTheYearsRecordedExemptSales()
+        {
+            foreach (string t in new[] { "tbldetailspurreg", "tblsalestatedetails", "tblinterstatedetails" })
+                ReportsDb.Clear(t);
+            ReportsDb.Insert("tbldetailspurreg", "nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nSalExe", 1, "2009", 17, 0, 0, 8000);
+            foreach (object[] sale in new[] { new object[] { 1, 17, 5000 }, new object[] { 2, 1, 1000 } })
+                ReportsDb.Insert("tblsalestatedetails", "nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCommID,cGoodsType,cDealerType,nTaxableAmt,nGAmount", sale[0], 1, "2009", sale[1], 0, 0, 901, "Exempt", "Registered", sale[2], sale[2]);
+            Shown(MenuItem("formXXVIAToolStripMenuItem1"), ctl => Assert.Equal("3000", Cell(ctl, 132, 5, 5)));
+        }
+
         [Fact]
         public void VatComputationListsTheChallansOfThePeriodWithTheirTotal()
         {

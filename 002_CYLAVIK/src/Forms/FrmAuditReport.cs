@@ -852,7 +852,7 @@ namespace CYLAVIK.Forms
 
         /// <summary>
         /// F5 in the Remarks column opens the remark picker, only on rows with an id; computed rows
-        /// have a blank id. Shared with dgv2, but it always passes dgvAuditRpt to the picker.
+        /// have a blank id. Shared with dgv2: the picker writes into the grid the key came from.
         /// </summary>
         private void dgvAuditRpt_KeyDown(object sender, KeyEventArgs e)
         {
@@ -862,9 +862,9 @@ namespace CYLAVIK.Forms
             {
                 if (intRow >= 0 && intCol == enumRmk)
                 {
-                    if (Convert.ToString(dgvAuditRpt[0, intRow].Value) != "")
+                    if (Convert.ToString(((DataGridView)sender)[0, intRow].Value) != "")
                     {
-                        FrmAddRemark frm = new FrmAddRemark(dgvAuditRpt, "Remark");
+                        FrmAddRemark frm = new FrmAddRemark((DataGridView)sender, "Remark");
                         frm.ShowDialog();
                         btnExit.Text = "&Cancel";
                         btnSave.Enabled = true;

@@ -300,7 +300,7 @@ namespace CYLAVIK.Forms
 						double TotAmt = 0;
 						double TotTurnover = 0;
 						TotAmt = ClsCommon.val(string.Concat(dataGridView2[5,e.RowIndex].Value))+ClsCommon.val(string.Concat(dataGridView2[6,e.RowIndex].Value));
-						TotTurnover = ClsCommon.val(string.Concat(dataGridView2[2,e.RowIndex].Value));
+						TotTurnover = ClsCommon.val(string.Concat(dataGridView2[3,e.RowIndex].Value));
 						// In this grid the record ID sits in column 8 rather than 9, because the
 						// delete button is in column 6.
 						Con.Execute("Delete From tbltaxpayable where nRecId ="+ClsCommon.val(string.Concat(dataGridView2[8,e.RowIndex].Value))+" and cTableID = '"+GrdType+"' ");
