@@ -57,7 +57,7 @@ namespace CYLAVIK
                 nOutsidePurN = ClsCommon.val(ObjDs.Tables["TBL1"].Rows[0]["nPurExeN"].ToString()) + ClsCommon.val(ObjDs.Tables["TBL1"].Rows[0]["nPurPriN"].ToString()) + ClsCommon.val(ObjDs.Tables["TBL1"].Rows[0]["nPurOthN"].ToString());
             }
             ///INTER STAE Pur VAT
-            ObjDs.Merge(ObjCon.Execute("select * from tblpurinterstate where nCodeNo=" + Forms.Program.nCodeNo + " and nReturnID =" + Forms.Program.nReturnID + " and nPeriod =" + Forms.Program.nPeriod + " and nFinYear ='" + Forms.Program.cFinYear + "'", "TPI"));
+            ObjDs.Merge(ObjCon.Execute("select * from tblpurinterstate where nCodeNo=" + Forms.Program.nCodeNo + " and nReturnID =" + Forms.Program.nReturnID + " and nPeriod =" + Forms.Program.nPeriod + " and nFinYear ='" + Forms.Program.cFinYear + "' and nOfficeID = " + Forms.Program.nOfficeID, "TPI"));
             // Only the first row of tblpurinterstate for the period is read. With no row, the
             // cells of table 103 keep their template text.
             if (ObjDs.Tables["TPI"].Rows.Count > 0)
@@ -87,7 +87,7 @@ namespace CYLAVIK
             ObjWord.TableText(105, 2, 2, Convert.ToString(ClsCommon.CheckNegative(ObjWord.GetSum(105, 2, 3, 3) + ObjWord.GetSum(105, 2, 4, 4)))); //Net Turn Over = NonVAT+VAT
 
             //CST Inter State Sales
-            ObjDs.Merge(ObjCon.Execute("select * from tblinterstatesales where nCodeNo=" + Forms.Program.nCodeNo + " and nReturnID =" + Forms.Program.nReturnID + " and nPeriod =" + Forms.Program.nPeriod + " and nFinYear ='" + Forms.Program.cFinYear + "'", "TIS"));
+            ObjDs.Merge(ObjCon.Execute("select * from tblinterstatesales where nCodeNo=" + Forms.Program.nCodeNo + " and nReturnID =" + Forms.Program.nReturnID + " and nPeriod =" + Forms.Program.nPeriod + " and nFinYear ='" + Forms.Program.cFinYear + "' and nOfficeID = " + Forms.Program.nOfficeID, "TIS"));
             // With no interstate sales row, rows 6 to 13 of table 105 keep their template text.
             // Row 14 is still filled from NetSale.
             if (ObjDs.Tables["TIS"].Rows.Count > 0)

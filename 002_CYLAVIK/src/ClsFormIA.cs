@@ -69,7 +69,7 @@ namespace CYLAVIK
 
             // The left join keeps the payment row even without a return-period row. nDealerType is
             // then DBNull, whose ToString is empty, so that case takes the non-"0" row.
-            DtVat = Con.Execute(" select RP.nDealerType ,VC.* from tblvatcstpay VC left join tblreturnperiod RP on RP.nCodeNo = VC.nCodeNo where nRecID=" + nRecID + " and VC.cType='VAT' and VC.nCodeNo=" + Forms.Program.nCodeNo + " and VC.nReturnID =" + Forms.Program.nReturnID + " and VC.nPeriod =" + Forms.Program.nPeriod + " and VC.nFinYear ='" + Forms.Program.cFinYear + "'", "Data");
+            DtVat = Con.Execute(" select RP.nDealerType ,VC.* from tblvatcstpay VC left join tblreturnperiod RP on RP.nCodeNo = VC.nCodeNo and RP.nFinYear = VC.nFinYear and RP.nPeriod = VC.nPeriod and RP.nReturnID = VC.nReturnID where nRecID=" + nRecID + " and VC.cType='VAT' and VC.nCodeNo=" + Forms.Program.nCodeNo + " and VC.nReturnID =" + Forms.Program.nReturnID + " and VC.nPeriod =" + Forms.Program.nPeriod + " and VC.nFinYear ='" + Forms.Program.cFinYear + "'", "Data");
 
 
             if (DtVat.Rows.Count > 0)
@@ -208,7 +208,7 @@ namespace CYLAVIK
             DataTable DtETAX = new DataTable();
             int nVVal = 0;
 
-            DtETAX = Con.Execute(" select RP.nDealerType ,VC.* from tblvatcstpay VC left join tblreturnperiod RP on RP.nCodeNo = VC.nCodeNo where nRecID=" + nRecID + " and VC.cType='ETAX' and VC.nCodeNo=" + Forms.Program.nCodeNo + " and VC.nReturnID =" + Forms.Program.nReturnID + " and VC.nPeriod =" + Forms.Program.nPeriod + " and VC.nFinYear ='" + Forms.Program.cFinYear + "'", "Data");
+            DtETAX = Con.Execute(" select RP.nDealerType ,VC.* from tblvatcstpay VC left join tblreturnperiod RP on RP.nCodeNo = VC.nCodeNo and RP.nFinYear = VC.nFinYear and RP.nPeriod = VC.nPeriod and RP.nReturnID = VC.nReturnID where nRecID=" + nRecID + " and VC.cType='ETAX' and VC.nCodeNo=" + Forms.Program.nCodeNo + " and VC.nReturnID =" + Forms.Program.nReturnID + " and VC.nPeriod =" + Forms.Program.nPeriod + " and VC.nFinYear ='" + Forms.Program.cFinYear + "'", "Data");
 
 
             if (DtETAX.Rows.Count > 0)

@@ -50,7 +50,7 @@ namespace CYLAVIK
         { 
             int j = 0;
             DataTable dt = new DataTable();
-            dt = Con.Execute(" select RP.nDealerType ,VC.* from tblvatcstpay VC left join tblreturnperiod RP on RP.nCodeNo = VC.nCodeNo where nRecID=" + nRecID + " and VC.cType='VAT' and VC.nCodeNo=" + Program.nCodeNo + " and VC.nReturnID =" + Program.nReturnID + " and VC.nPeriod =" + Program.nPeriod + " and VC.nFinYear ='" + Program.cFinYear + "'", "Data");
+            dt = Con.Execute(" select RP.nDealerType ,VC.* from tblvatcstpay VC left join tblreturnperiod RP on RP.nCodeNo = VC.nCodeNo and RP.nFinYear = VC.nFinYear and RP.nPeriod = VC.nPeriod and RP.nReturnID = VC.nReturnID where nRecID=" + nRecID + " and VC.cType='VAT' and VC.nCodeNo=" + Program.nCodeNo + " and VC.nReturnID =" + Program.nReturnID + " and VC.nPeriod =" + Program.nPeriod + " and VC.nFinYear ='" + Program.cFinYear + "'", "Data");
             if (dt.Rows.Count > 0)
             {
                 //Storing 5 point 1

@@ -264,10 +264,10 @@ namespace CYLAVIK
 
             // Interstate purchases against forms C, H and I. When nWtincluded is 0, tax is
             // rate/(100+rate) of the amount; otherwise it is rate/100. For example, 100 at 5 %
-            // with the flag set gives round(100 + 5) = 105. This query has no nOfficeID filter.
-            oSheet.Cells[21, 10] = ClsCommon.val(Con.ExecuteResult("Select sum(round(IPur.nTaxableAmt + if(IPur.nWtincluded=0,(IPur.nTaxableAmt*IPur.nRate/(100+IPur.nRate)),IPur.nTaxableAmt*IPur.nRate/100))) as 'TaxABleAMt' From tblIntPur IPur Where IPur.nCodeNo=" + Forms.Program.nCodeNo + " and IPur.nFinYear=" + Forms.Program.cFinYear + " and IPur.nPeriod=" + Forms.Program.nPeriod + " and IPur.nReturnID=" + Forms.Program.nReturnID + " and IPur.cFormType in ('Form C','Form H','Form I')") ?? "");
+            // with the flag set gives round(100 + 5) = 105.
+            oSheet.Cells[21, 10] = ClsCommon.val(Con.ExecuteResult("Select sum(round(IPur.nTaxableAmt + if(IPur.nWtincluded=0,(IPur.nTaxableAmt*IPur.nRate/(100+IPur.nRate)),IPur.nTaxableAmt*IPur.nRate/100))) as 'TaxABleAMt' From tblIntPur IPur Where IPur.nCodeNo=" + Forms.Program.nCodeNo + " and IPur.nFinYear=" + Forms.Program.cFinYear + " and IPur.nPeriod=" + Forms.Program.nPeriod + " and IPur.nReturnID=" + Forms.Program.nReturnID + " and IPur.cFormType in ('Form C','Form H','Form I') and nOfficeID = " + Forms.Program.nOfficeID) ?? "");
             // The same calculation for form F purchases only.
-            oSheet.Cells[22, 10] = ClsCommon.val(Con.ExecuteResult("Select sum(round(IPur.nTaxableAmt + if(IPur.nWtincluded=0,(IPur.nTaxableAmt*IPur.nRate/(100+IPur.nRate)),IPur.nTaxableAmt*IPur.nRate/100))) as 'TaxABleAMt' From tblIntPur IPur Where IPur.nCodeNo=" + Forms.Program.nCodeNo + " and IPur.nFinYear=" + Forms.Program.cFinYear + " and IPur.nPeriod=" + Forms.Program.nPeriod + " and IPur.nReturnID=" + Forms.Program.nReturnID + " and IPur.cFormType='Form F'") ?? "");
+            oSheet.Cells[22, 10] = ClsCommon.val(Con.ExecuteResult("Select sum(round(IPur.nTaxableAmt + if(IPur.nWtincluded=0,(IPur.nTaxableAmt*IPur.nRate/(100+IPur.nRate)),IPur.nTaxableAmt*IPur.nRate/100))) as 'TaxABleAMt' From tblIntPur IPur Where IPur.nCodeNo=" + Forms.Program.nCodeNo + " and IPur.nFinYear=" + Forms.Program.cFinYear + " and IPur.nPeriod=" + Forms.Program.nPeriod + " and IPur.nReturnID=" + Forms.Program.nReturnID + " and IPur.cFormType='Form F' and nOfficeID = " + Forms.Program.nOfficeID) ?? "");
 
             oSheet.Cells[(21 + j), 10] = ClsCommon.val(Con.ExecuteResult("Select sum(nNetSale-(if(PUR.nWTIncluded=1,round(nNetSale*(COM.cAddRate+COM.cRate)/(100+COM.cAddRate+COM.cRate)),0))) as `TaxableAmount`  From tbltaxinterstatesales as PUR left join tblcommoditydetails as `COM` On PUR.nCommID = COM.nRecId Where cTraType='Registered' and PUR.nCodeNo=" + Forms.Program.nCodeNo + " and PUR.nFinYear=" + Forms.Program.cFinYear + " and PUR.nPeriod =" + Forms.Program.nPeriod + " and PUR.nReturnID=" + Forms.Program.nReturnID + " and nOfficeID = " + Forms.Program.nOfficeID + " and PUR.cTableID ='SaleVatGoods'") ?? "");
             oSheet.Cells[(22 + j), 10] = ClsCommon.val(Con.ExecuteResult("Select sum(nNetSale-(if(PUR.nWTIncluded=1,round(nNetSale*(COM.cAddRate+COM.cRate)/(100+COM.cAddRate+COM.cRate)),0))) as `TaxableAmount`  From tbltaxinterstatesales as PUR left join tblcommoditydetails as `COM` On PUR.nCommID = COM.nRecId Where cTraType='UnRegistered' and PUR.nCodeNo=" + Forms.Program.nCodeNo + " and PUR.nFinYear=" + Forms.Program.cFinYear + " and PUR.nPeriod =" + Forms.Program.nPeriod + " and PUR.nReturnID=" + Forms.Program.nReturnID + " and nOfficeID = " + Forms.Program.nOfficeID + " and PUR.cTableID ='SaleVatGoods'") ?? "");
@@ -306,7 +306,7 @@ namespace CYLAVIK
         }
         /// <summary>
         /// Lists VAT payments on worksheet 5, one row per challan, starting at row 2. The amount
-        /// includes interest. The query has no nOfficeID filter.
+        /// includes interest.
         /// </summary>
         private void BankDetail()
         {
@@ -316,7 +316,7 @@ namespace CYLAVIK
 
             DT = Con.Execute("Select cChallan,cBank, cBranch , cDatePay , (nCSTVATAmt+nIntAmount) as `nCSTVATAmt` ,cDistrict,cBankCode  from tblvatcstpay" +
                 " Where nCodeno =" + Forms.Program.nCodeNo + " and nfinYear ='" + Forms.Program.cFinYear + "' and nPeriod = " + Forms.Program.nPeriod +
-                " and nReturnId = " + Forms.Program.nReturnID + " and cType ='VAT'", "tblvatcstpay");
+                " and nReturnId = " + Forms.Program.nReturnID + " and cType ='VAT' and nOfficeID = " + Forms.Program.nOfficeID, "tblvatcstpay");
 
             for (int i = 0; i < DT.Rows.Count; i++)
             {
@@ -815,7 +815,7 @@ namespace CYLAVIK
   "and CommDetail.cCommID=CommMaster.nRecID   and CommDetail.nRecID=IPur.nCommID and IPur.nFinYear=CommDetail.nFinYear" +
   " and IPur.nReturnID=CommDetail.nReturnID   and Cust.nRecID= IPur.nSuppID   and CommDetail.cCommID=CommMaster.nRecID and CommDetail.nRecID=IPur.nCommID and IPur.nCodeNo=" + Forms.Program.nCodeNo +
                 " and IPur.nFinYear=" + Forms.Program.cFinYear + " and IPur.nPeriod=" + Forms.Program.nPeriod + " and IPur.nReturnID=" + Forms.Program.nReturnID +
-                " and IPur.cFormType='Form F'";
+                " and IPur.cFormType='Form F' and IPur.nOfficeID = " + Forms.Program.nOfficeID;
             DS.Merge(Con.Execute(vQry, "TBLAnnD"));
             for (i = 0; i < DS.Tables["TBLAnnD"].Rows.Count; i++)
             {
@@ -866,7 +866,7 @@ namespace CYLAVIK
   " from tblintpur IPur,tblcustomer Cust,tblcommoditydetails CommDetail,tblcommoditymaster CommMaster,tblClientmaster as CustM" +
   " Where CustM.nCodeNo=Cust.nCodeNo and IPur.nCodeNo =CustM.nCodeNo and Cust.nRecID= IPur.nSuppID  and CommDetail.cCommID=CommMaster.nRecID and CommDetail.nRecID=IPur.nCommID and IPur.nFinYear=CommDetail.nFinYear and IPur.nReturnID=CommDetail.nReturnID and Cust.nRecID= IPur.nSuppID   and  CommDetail.cCommID=CommMaster.nRecID and CommDetail.nRecID=IPur.nCommID" +
                 " and IPur.nCodeNo=" + Forms.Program.nCodeNo + " and IPur.nFinYear=" + Forms.Program.cFinYear + " and IPur.nPeriod=" + Forms.Program.nPeriod + " and IPur.nReturnID=" + Forms.Program.nReturnID +
-                " and IPur.cFormType='Form H'";
+                " and IPur.cFormType='Form H' and IPur.nOfficeID = " + Forms.Program.nOfficeID;
             DS.Merge(Con.Execute(vQry, "TBLAnnE"));
 
             for (i = 0; i < DS.Tables["TBLAnnE"].Rows.Count; i++)
@@ -929,7 +929,7 @@ namespace CYLAVIK
  "  and CommDetail.cCommID=CommMaster.nRecID and CommDetail.nRecID=IPur.nCommID and IPur.nFinYear=CommDetail.nFinYear" +
   " and IPur.nReturnID=CommDetail.nReturnID and Cust.nRecID= IPur.nSuppID   and  CommDetail.cCommID=CommMaster.nRecID and CommDetail.nRecID=IPur.nCommID and IPur.nCodeNo=" + Forms.Program.nCodeNo +
                 " and IPur.nFinYear=" + Forms.Program.cFinYear + " and IPur.nPeriod=" + Forms.Program.nPeriod + " and IPur.nReturnID=" + Forms.Program.nReturnID +
-                " and IPur.cFormType='Form I'";
+                " and IPur.cFormType='Form I' and IPur.nOfficeID = " + Forms.Program.nOfficeID;
            
 
             DS.Merge(Con.Execute(vQry, "TBLAnnF"));

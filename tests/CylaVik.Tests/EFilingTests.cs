@@ -385,6 +385,41 @@ namespace CylaVik.Tests
             Assert.Equal("4950", Cell(bank, 2, 11));
         }
 
+        // Office 0's workbooks: Vat_Bank_Detail and Form24BankDetail.xls list office 0's challan only,
+        // and Vat_Non_Vat rows 21-22 hold office 0's purchases against Forms C and F.
+        [Fact]
+        public void Form24Workbooks_TakeTheCurrentOfficesChallansAndPurchasesOnly()
+        {
+            EFilingDb.Period("2010", 1);
+            EFilingDb.Challan(2, "VAT", "Canara Bank", "Aminabad", "CH201", "21/05/2010", 0, 700, "0005", 1);
+            EFilingDb.Challan(1, "VAT", "State Bank of India", "Hazratganj", "CH123", "20/05/2010", 0, 4950, "0001");
+            foreach (object[] r in new[] { new object[] { 1, 1, "Form C", 2000 }, new object[] { 2, 0, "Form C", 5000 }, new object[] { 3, 1, "Form F", 3000 }, new object[] { 4, 0, "Form F", 6000 } })
+                EFilingDb.Exec("insert into tblintpur (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cFormType,nTaxableAmt,nRate,nWTIncluded) values (?,?,?,?,?,?,?,?,?,?)", r[0], 1, "2010", 1, 0, r[1], r[2], r[3], 0, 0);
+            foreach (string[] opt in new[] { new[] { "OptNewFrom24", "ChkNewFile" }, new[] { "optForm24", "chkBankDetail" } })
+            {
+                var f = OpenEFiling();
+                try
+                {
+                    Field<RadioButton>(f, opt[0]).Checked = true;
+                    Field<CheckBox>(f, opt[1]).Checked = true;
+                    Field<TextBox>(f, "txtFolderName").Text = outDir;
+                    Run(() => Call(f, "button1_Click", f, EventArgs.Empty));
+                }
+                finally { f.Close(); }
+            }
+
+            string file = Path.Combine(outDir, "ReturnForm24.xls");
+            foreach (ISheet bank in new[] { Sheet(file, 4), Sheet(Path.Combine(outDir, "Form24BankDetail.xls"), 0) })
+            {
+                Assert.Equal("CH123", Cell(bank, 2, 9));
+                Assert.Equal("", Cell(bank, 3, 9));
+            }
+            ISheet vat = Sheet(file, 1);
+            Assert.Equal("Vat_Non_Vat", vat.SheetName);
+            Assert.Equal("5000", Cell(vat, 21, 10));
+            Assert.Equal("6000", Cell(vat, 22, 10));
+        }
+
         [Fact]
         public void DemoCopy_RefusesTheFourthExport()
         {
@@ -448,7 +483,7 @@ namespace CylaVik.Tests
             Clean();
         }
 
-        // The rows these tests write: challans and sales of 2010, the imported party and
+        // The rows these tests write: challans, sales and interstate purchases of 2010, the imported party and
         // commodity, the Tally settings.
         public static void Clean()
         {
@@ -457,6 +492,7 @@ namespace CylaVik.Tests
             Exec("delete from tblcommoditydetails where nCodeNo=? and nFinYear=?", 1, "2010");
             Exec("delete from tblcustomer where nCodeNo=? and cName=?", 1, "Ram Traders");
             Exec("delete from tblcommoditymaster where cName=?", "Steel Almirah");
+            Exec("delete from tblintpur where nCodeNo=? and nFinYear=?", 1, "2010");
             Exec("delete from tblTAGSeeting");
         }
 
@@ -476,11 +512,11 @@ namespace CylaVik.Tests
             return new DbConnection().ExecuteResult(sql, values);
         }
 
-        // A challan of client 1 for April 2010 (period 1), paid at the bank's branch in Lucknow.
-        public static void Challan(int id, string type, string bank, string branch, string challan, string paid, double interest, double amount, string bankCode)
+        // A challan of client 1 for April 2010 (period 1) in an office, paid at the bank's branch in Lucknow.
+        public static void Challan(int id, string type, string bank, string branch, string challan, string paid, double interest, double amount, string bankCode, int office = 0)
         {
             Exec("insert into tblvatcstpay (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cType,cTaxLiability,nPayPeriod,cBank,cBranch,cChallan,cTCNo,cDueDate,cDatePay,nIntAmount,nCSTVATAmt,cChallanType,cDistrict,cBankCode) values (?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)",
-                id, 1, "2010", 1, 0, 0, type, "", 1, bank, branch, challan, "", "", paid, interest, amount, "", "Lucknow", bankCode);
+                id, 1, "2010", 1, 0, office, type, "", 1, bank, branch, challan, "", "", paid, interest, amount, "", "Lucknow", bankCode);
         }
     }
 }

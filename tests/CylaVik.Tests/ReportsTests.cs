@@ -402,6 +402,63 @@ namespace CylaVik.Tests
             });
         }
 
+        // The single-office forms take the current office's rows only, where each office has its own.
+
+        // Form XXIV (New) table 5556 row 1 (Forms C, H, I) and Form 1 (New) Annexure A (Form E1)
+        // show office 0's interstate purchases against forms, not both offices'.
+        [Fact]
+        public void SingleOfficeFormsListTheOfficesOwnPurchasesAgainstForms()
+        {
+            Offices(1);
+            foreach (string t in new[] { "tblintpur", "tblcustomer" })
+                ReportsDb.Clear(t);
+            ReportsDb.Insert("tblcustomer", "nRecID,nCodeNo,cType,cName,cTIN,cStatus,cState", 902, 1, "SUPP", "Delhi Traders", "07123456789", "Dealer", "DELHI");
+            foreach (object[] r in new[] { new object[] { 1, 1, "Form C", 2000 }, new object[] { 2, 0, "Form C", 5000 }, new object[] { 3, 1, "Form E1", 3000 }, new object[] { 4, 0, "Form E1", 7000 } })
+                ReportsDb.Insert("tblintpur", "nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCommID,nSuppID,cFormType,nTaxableAmt,nRate,nWTIncluded,nPURID", r[0], 1, "2009", 1, 0, r[1], 901, 902, r[2], r[3], 0, 0, "1");
+            Shown(MenuItem("MnuRptNFormXXIV"), ctl => Assert.Equal("5000", Boxes(ctl, 5556, 1, 4, 18)));
+            Shown(MenuItem("form1NewToolStripMenuItem"), ctl => Assert.Equal("7000", Cell(ctl, 503, 1, 2)));
+        }
+
+        // Computation of CST for office 1: the interstate purchases (table 103) and sales (105) of office 1.
+        [Fact]
+        public void CstComputationShowsTheCurrentOfficesInterstateFigures()
+        {
+            Offices(1);
+            Program.nOfficeID = 1;
+            foreach (object[] r in new[] { new object[] { 0, 700, 9000 }, new object[] { 1, 300, 4000 } })
+            {
+                ReportsDb.Insert("tblpurinterstate", "nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nPurNByTr", 1, "2009", 1, 0, r[0], r[1]);
+                ReportsDb.Insert("tblinterstatesales", "nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nExport", 1, "2009", 1, 0, r[0], r[2]);
+            }
+            Shown(MenuItem("MnuRptFormCST"), ctl =>
+            {
+                Assert.Equal("300", Cell(ctl, 103, 2, 2));
+                Assert.Equal("4000", Cell(ctl, 105, 7, 2));
+            });
+        }
+
+        // A client whose dealer type changed: the challan's amount goes in the row of its own
+        // period's dealer type (period 17: 1), not of the period stored first (period 1: 0).
+        [Theory]
+        [InlineData("IA", "VAT", 108, 8, 17)]
+        [InlineData("IA", "ETAX", 108, 16, 17)]
+        [InlineData("NI", "VAT", 105, 9, 5)]
+        public void ChallanTakesTheDealerTypeOfItsOwnPeriod(string form, string type, int table, int row, int col)
+        {
+            Program.nPeriod = 17;
+            ReportsDb.Clear("tblvatcstpay");
+            ReportsDb.Con.Execute("update tblreturnperiod set nDealerType=if(nPeriod=?,1,0) where nCodeNo=?", new object[] { 17, 1 });
+            Challan(9, type, 17, 1, "TC901", 2500, 0);
+            try
+            {
+                Shown(() => form == "IA" ? new ClsFormIA().FormI(type, 9) : new ClsFormNI().FormI(type, 9, 0), ctl => Assert.Equal("2500", Cell(ctl, table, row, col)));
+            }
+            finally
+            {
+                ReportsDb.Con.Execute("update tblreturnperiod set nDealerType=0 where nCodeNo=?", new object[] { 1 });
+            }
+        }
+
         [Fact]
         public void SaleRegisterPrintsAsANumberedRegisterWithTheDealer()
         {

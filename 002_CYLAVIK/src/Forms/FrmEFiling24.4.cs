@@ -279,7 +279,7 @@ namespace CYLAVIK.Forms
                 oSheet = (Microsoft.Office.Interop.Excel.Worksheet)oBook.Worksheets[1];
                 oApp.Visible = false;
                 // Only VAT payments are exported here. Rows with any other cType are left out.
-                DtExcel = DbConnection.Execute("Select cChallan,cBank, cBranch , cDatePay , nCSTVATAmt   from tblvatcstpay Where nCodeno =" + Program.nCodeNo + " and nfinYear ='" + Program.cFinYear + "' and nPeriod = " + Program.nPeriod + " and nReturnId = " + Program.nReturnID + " and cType ='VAT'", "tblvatcstpay");
+                DtExcel = DbConnection.Execute("Select cChallan,cBank, cBranch , cDatePay , nCSTVATAmt   from tblvatcstpay Where nCodeno =" + Program.nCodeNo + " and nfinYear ='" + Program.cFinYear + "' and nPeriod = " + Program.nPeriod + " and nReturnId = " + Program.nReturnID + " and cType ='VAT' and nOfficeID = " + Program.nOfficeID, "tblvatcstpay");
                 int iRow = 0;
 
                 for (iRow = 0; iRow < DtExcel.Rows.Count; iRow++)

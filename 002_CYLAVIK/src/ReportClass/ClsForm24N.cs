@@ -240,7 +240,7 @@ namespace CYLAVIK.ReportClass
             // Import i, i+ii.h taxable amt
             vResult = NewConn.ExecuteResult("Select sum(round(IPur.nTaxableAmt + if(IPur.nWtincluded=0,(IPur.nTaxableAmt*IPur.nRate/(100+IPur.nRate)),IPur.nTaxableAmt*IPur.nRate/100))) as 'TaxABleAMt' From tblIntPur IPur Where "
                             + "IPur.nCodeNo=" + Forms.Program.nCodeNo + " and IPur.nFinYear=" + Forms.Program.cFinYear + " and IPur.nPeriod=" + Forms.Program.nPeriod
-                            + "  and IPur.nReturnID=" + Forms.Program.nReturnID + " and IPur.cFormType in ('Form C','Form H','Form I')");
+                            + "  and IPur.nReturnID=" + Forms.Program.nReturnID + " and IPur.cFormType in ('Form C','Form H','Form I') " + WhereString);
             string vJ = vResult;
             ClsCommon.FillBlockText(KDKWord1, vResult, 5556, 1, 4, 18, false, true);
 
@@ -249,7 +249,7 @@ namespace CYLAVIK.ReportClass
             // U
             vResult = NewConn.ExecuteResult("Select sum(round(IPur.nTaxableAmt + if(IPur.nWtincluded=0,(IPur.nTaxableAmt*IPur.nRate/(100+IPur.nRate)),IPur.nTaxableAmt*IPur.nRate/100))) as 'TaxABleAMt' From tblIntPur IPur Where "
                                     + "IPur.nCodeNo=" + Forms.Program.nCodeNo + " and IPur.nFinYear=" + Forms.Program.cFinYear + " and IPur.nPeriod=" + Forms.Program.nPeriod
-                                    + " and IPur.nReturnID=" + Forms.Program.nReturnID + " and IPur.cFormType='Form F'");
+                                    + " and IPur.nReturnID=" + Forms.Program.nReturnID + " and IPur.cFormType='Form F' " + WhereString);
 
             ClsCommon.FillBlockText(KDKWord1, vResult, 5556, 2, 4, 18, false, true);
             string vS = Convert.ToString(ClsCommon.val(vJ) + ClsCommon.val(vResult));
@@ -1272,7 +1272,7 @@ namespace CYLAVIK.ReportClass
                          " IPur,tblcustomer Cust,tblcommoditydetails CommDetail,tblcommoditymaster CommMaster,tblClientmaster as CustM"+
                          "   Where CustM.nCodeNo=Cust.nCodeNo and Cust.nRecID= IPur.nSuppID "+
                          "   and  CommDetail.cCommID=CommMaster.nRecID and CommDetail.nRecID=IPur.nCommID and IPur.nCodeNo="+Forms.Program.nCodeNo+" and IPur.nFinYear="+Forms.Program.cFinYear+
-                         " and IPur.nPeriod="+Forms.Program.nPeriod+" and IPur.nReturnID="+Forms.Program.nReturnID+" and IPur.cFormType='Form F'";
+                         " and IPur.nPeriod="+Forms.Program.nPeriod+" and IPur.nReturnID="+Forms.Program.nReturnID+" and IPur.cFormType='Form F' "+WhereString;
             Ds.Merge(NewConn.Execute(vQS, "TBLAnnD"));
 
 
@@ -1320,7 +1320,7 @@ namespace CYLAVIK.ReportClass
                 + " IPur,tblcustomer Cust,tblcommoditydetails CommDetail,tblcommoditymaster CommMaster,tblClientmaster as CustM"
                 + "   Where CustM.nCodeNo=Cust.nCodeNo and Cust.nRecID= IPur.nSuppID "
                 + "   and  CommDetail.cCommID=CommMaster.nRecID and CommDetail.nRecID=IPur.nCommID and IPur.nCodeNo=" + Forms.Program.nCodeNo + " and IPur.nFinYear=" + Forms.Program.cFinYear
-                  + " and IPur.nPeriod=" + Forms.Program.nPeriod + " and IPur.nReturnID=" + Forms.Program.nReturnID + " and IPur.cFormType='Form C'";
+                  + " and IPur.nPeriod=" + Forms.Program.nPeriod + " and IPur.nReturnID=" + Forms.Program.nReturnID + " and IPur.cFormType='Form C' " + WhereString;
             Ds.Merge(NewConn.Execute(vQS, "TBLAnnC"));
 
 
@@ -1369,7 +1369,7 @@ namespace CYLAVIK.ReportClass
                 + " IPur,tblcustomer Cust,tblcommoditydetails CommDetail,tblcommoditymaster CommMaster,tblClientmaster as CustM"
                 + "   Where CustM.nCodeNo=Cust.nCodeNo and Cust.nRecID= IPur.nSuppID "
                 + "   and  CommDetail.cCommID=CommMaster.nRecID and CommDetail.nRecID=IPur.nCommID and IPur.nCodeNo=" + Forms.Program.nCodeNo + " and IPur.nFinYear=" + Forms.Program.cFinYear
-                + " and IPur.nPeriod=" + Forms.Program.nPeriod + " and IPur.nReturnID=" + Forms.Program.nReturnID + " and IPur.cFormType='Form H'";
+                + " and IPur.nPeriod=" + Forms.Program.nPeriod + " and IPur.nReturnID=" + Forms.Program.nReturnID + " and IPur.cFormType='Form H' " + WhereString;
             Ds.Merge(NewConn.Execute(vQS, "TBLAnnE"));
 
 
@@ -1442,7 +1442,7 @@ namespace CYLAVIK.ReportClass
                  + " IPur,tblcustomer Cust,tblcommoditydetails CommDetail,tblcommoditymaster CommMaster,tblClientmaster as CustM"
                  + "   Where CustM.nCodeNo=Cust.nCodeNo and Cust.nRecID= IPur.nSuppID "
                  + "   and  CommDetail.cCommID=CommMaster.nRecID and CommDetail.nRecID=IPur.nCommID and IPur.nCodeNo=" + Forms.Program.nCodeNo + " and IPur.nFinYear=" + Forms.Program.cFinYear
-                 + " and IPur.nPeriod=" + Forms.Program.nPeriod + " and IPur.nReturnID=" + Forms.Program.nReturnID + " and IPur.cFormType='Form I'";
+                 + " and IPur.nPeriod=" + Forms.Program.nPeriod + " and IPur.nReturnID=" + Forms.Program.nReturnID + " and IPur.cFormType='Form I' " + WhereString;
             Ds.Merge(NewConn.Execute(vQS, "TBLAnnF"));
 
 
