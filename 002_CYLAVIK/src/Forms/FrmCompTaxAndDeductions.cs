@@ -694,9 +694,10 @@ namespace CYLAVIK.Forms
         private void GrdDeductions_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             // Any change marks the row dirty so CmdSave_Click writes it. Filling the grid from the
-            // database also raises this event.
+            // database also raises this event. The total (column 9) is not recomputed from its own
+            // write (Mono raises this event again for every write, which recursed).
             GrdDeductions[11, e.RowIndex].Value = "1";
-            if (Convert.ToString(GrdDeductions[5, e.RowIndex].Value) != "" || Convert.ToString(GrdDeductions[8, e.RowIndex].Value) != "")
+            if (e.ColumnIndex != 9 && (Convert.ToString(GrdDeductions[5, e.RowIndex].Value) != "" || Convert.ToString(GrdDeductions[8, e.RowIndex].Value) != ""))
             {
                 // Total rebate is the purchase-side rebate (column 5) plus the sales-side rebate
                 // (column 8). For example, 120.50 + 30 = 150.50. An empty cell counts as 0 only
@@ -707,9 +708,11 @@ namespace CYLAVIK.Forms
 
         private void GrdCompOfTax_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            // Marks the row dirty for CmdSave_Click. Programmatic fills raise this event too.
+            // Marks the row dirty for CmdSave_Click. Programmatic fills raise this event too. The
+            // taxable value (column 6) is not recomputed from its own write (Mono raises this
+            // event again for every write, which recursed).
             GrdCompOfTax[10, e.RowIndex].Value = "1";
-            if (Convert.ToString(GrdCompOfTax[3, e.RowIndex].Value) != "" || Convert.ToString(GrdCompOfTax[4, e.RowIndex].Value) != "" || Convert.ToString(GrdCompOfTax[5, e.RowIndex].Value) != "")
+            if (e.ColumnIndex != 6 && (Convert.ToString(GrdCompOfTax[3, e.RowIndex].Value) != "" || Convert.ToString(GrdCompOfTax[4, e.RowIndex].Value) != "" || Convert.ToString(GrdCompOfTax[5, e.RowIndex].Value) != ""))
             {
                 // Taxable value = total purchase − (value taxed at preceding stage + value where
                 // the transferee is liable). For example, 1000 − (300 + 200) = 500. The result can
