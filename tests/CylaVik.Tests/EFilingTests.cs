@@ -219,7 +219,8 @@ namespace CylaVik.Tests
             Assert.Equal("09876543210", dt.Rows[0]["cTIN"].ToString());
         }
 
-        // Tally settings: a changed tag is saved in tblTAGSeeting and the import reads it.
+        // Tally settings: a changed tag is saved in tblTAGSeeting, kept by a later Update with no
+        // edit, and the import reads it.
         [Fact]
         public void TallySettings_ChangedTagIsSavedAndUsedByTheImport()
         {
@@ -234,6 +235,11 @@ namespace CylaVik.Tests
                     row = i;
             tags.Rows[row].Cells[5].Value = "VOUCHERNUMBER";
             Call(set, "GrdSeeting_CellEndEdit", tags, new DataGridViewCellEventArgs(5, row));
+            Call(set, "CmdUpdate_Click", set, EventArgs.Empty);
+            Assert.Equal("VOUCHERNUMBER", EFilingDb.Result("select cDefaultTag from tblTAGSeeting where nRecID=? and cTallyVer=?", 2, "VER9"));
+            set = new FrmTAGSeeting();
+            set.Show();
+            Application.DoEvents();
             Call(set, "CmdUpdate_Click", set, EventArgs.Empty);
             Assert.Equal("VOUCHERNUMBER", EFilingDb.Result("select cDefaultTag from tblTAGSeeting where nRecID=? and cTallyVer=?", 2, "VER9"));
 

@@ -375,5 +375,86 @@ namespace CylaVik.Tests
             }
             finally { CloseAll(); }
         }
+    
+
+        private static FrmCompTaxAndDeductions OpenEntryTax(string vType)
+        {
+            // As Entry Tax > Return Detail's Computation of Tax and Deductions buttons open it.
+            FrmCompTaxAndDeductions.vType = vType;
+            FrmCompTaxAndDeductions frm = new FrmCompTaxAndDeductions(4);
+            frm.MdiParent = Program.Fm;
+            frm.Show();
+            return frm;
+        }
+
+        [Fact]
+        public void EntryTaxDeductions_ImportFromPurchase_SumsTheLinesOfOneCommodity()
+        {
+            foreach (string t in new[] { "tblcopmtaxordeduction", "tblpurunregister", "tblcommoditydetails" })
+                Con.Execute("Delete from " + t + " where nCodeNo = ?", V(Client));
+            Program.nReturnID = 0;
+            Con.Execute("Insert into tblcommoditydetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cAddRate) values (7911,?,'2012',4,0,1,4,1)", V(Client));
+            foreach (int amt in new[] { 40000, 60000 })
+                Con.Execute("Insert into tblpurunregister (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTableID,nCommID,nAmt,nWTIncluded) values (?,?,'2012',4,0,0,'PURUNREGVATGOODS',7911,?,0)", V(amt, Client, amt));
+            FrmCompTaxAndDeductions frm = OpenEntryTax("DEDUCTION");
+            try
+            {
+                // A repeated import gives the same figures.
+                for (int i = 0; i < 2; i++)
+                    TestDb.AnswerMessageBoxes(() => Ctl<Button>(frm, "CmdImportPur").PerformClick());
+                Assert.Equal("100000|5000", Con.ExecuteResult("Select group_concat(concat(nTotPur,'|',nPurValuePS)) from tblcopmtaxordeduction where nCodeNo = ?", V(Client)));
+            }
+            finally { CloseAll(); SetPeriod(4); }
+        }
+
+        [Theory]
+        [InlineData("CTAX", "GrdCompOfTax", "GrdComptTax", 9)]
+        [InlineData("DEDUCTION", "GrdDeductions", "GrdDeductions", 10)]
+        public void EntryTax_DeleteOfOneRow_DeletesOnlyItsRecord(string vType, string grid, string grdType, int delCol)
+        {
+            Con.Execute("Delete from tblcopmtaxordeduction where nCodeNo = ?", V(Client));
+            foreach (int id in new[] { 7921, 7922 })
+                Con.Execute("Insert into tblcopmtaxordeduction (nRecID,nCodeNo,nFinYear,nPeriod,nOfficeID,cGrdType,nTotPur,nPurValueLT,cRate) values (?,?,'2012',4,0,?,1000,100,0)", V(id, Client, grdType));
+            FrmCompTaxAndDeductions frm = OpenEntryTax(vType);
+            try
+            {
+                TestDb.AnswerMessageBoxes(() => Call(frm, grid + "_CellClick", Ctl<DataGridView>(frm, grid), new DataGridViewCellEventArgs(delCol, 0)));
+                Assert.Equal("7922", Con.ExecuteResult("Select group_concat(nRecID) from tblcopmtaxordeduction where nCodeNo = ?", V(Client)));
+            }
+            finally { CloseAll(); }
+        }
+
+        [Fact]
+        public void TdsCertificateDetails_OfTheMonthsOnlyDeduction_SavedAndShownAgain()
+        {
+            foreach (string t in new[] { "tblannexa", "tblannexb", "tblcertificateno" })
+                Con.Execute("Delete from " + t + " where nCodeNo = ?", V(Client));
+            Con.Execute("Insert into tblannexa (nRecID,nCodeno,nFinYear,nPeriod,nReturnID,nMonthId,nContId,nRefId,cBillNo,cBillDate,nGrossPAmt,nRate,nAmtVAT,cPayDate,nChallanId,cTDSCerNo) values (7931,?,2012,0,1,1,0,0,'B-1','10/04/2012',100000,4,4000,'',0,'')", V(Client));
+            for (int pass = 0; pass < 2; pass++)
+            {
+                // Transaction > TDS Details, Certificate Details (April).
+                FrmWCTDSDetail.vPayType = "TDS";
+                FrmWCTDSDetail frm = new FrmWCTDSDetail();
+                frm.MdiParent = Program.Fm;
+                frm.Show();
+                try
+                {
+                    ((Xceed.SmartUI.SmartItem)frm.GetType().GetField("TaskCertiDetails", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm)).PerformClick();
+                    DataGridView grd = Ctl<DataGridView>(frm, "GrdCertificateDetails");
+                    if (pass == 1)
+                    {
+                        Assert.Equal("CERT-7", grd[5, 0].Value + "");
+                        break;
+                    }
+                    grd.CurrentCell = grd[5, 0];
+                    grd.BeginEdit(true);
+                    grd.EditingControl.Text = "CERT-7";
+                    grd.EndEdit();
+                    TestDb.AnswerMessageBoxes(() => Ctl<Button>(frm, "CmdNew").PerformClick());
+                    Assert.Equal("CERT-7", Con.ExecuteResult("Select group_concat(cCertificateNo) from tblcertificateno where nCodeNo = ?", V(Client)));
+                }
+                finally { CloseAll(); }
+            }
+        }
     }
 }

@@ -251,7 +251,7 @@ namespace CYLAVIK.Forms
             {
                 if (MessageBox.Show("Are You Sure...???? You want to Delete Current Record", "CylaVik", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == System.Windows.Forms.DialogResult.Yes)
                 {
-                    Con.Execute("Delete From tblcopmtaxordeduction where nCodeNo = '" + Program.nCodeNo + "'and nFinYear = '" + Program.cFinYear + "' and nPeriod ='" + Program.EReturnID + "' and cGrdType = 'GrdComptTax' and nOfficeID = " + Program.nOfficeID + "  ");
+                    Con.Execute("Delete From tblcopmtaxordeduction where nCodeNo = '" + Program.nCodeNo + "'and nFinYear = '" + Program.cFinYear + "' and nPeriod ='" + Program.EReturnID + "' and cGrdType = 'GrdComptTax' and nOfficeID = " + Program.nOfficeID + " and nRecID = ? ", new object[] { GrdCompOfTax[0, e.RowIndex].Value });
                     GrdCompOfTax.Rows.RemoveAt(e.RowIndex);
                     // The remaining rows are renumbered after removal so the Sr.No. column stays
                     // consecutive.
@@ -503,7 +503,7 @@ namespace CYLAVIK.Forms
             {
                 if (MessageBox.Show("Are You Sure...???? You want to Delete Current Record", "CylaVik", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == System.Windows.Forms.DialogResult.Yes)
                 {
-                    Con.Execute("Delete From tblcopmtaxordeduction where nCodeNo = '" + Program.nCodeNo + "'and nFinYear = '" + Program.cFinYear + "' and nPeriod ='" + Program.EReturnID + "' and cGrdType = 'GrdDeductions' and nOfficeID = " + Program.nOfficeID + "  ");
+                    Con.Execute("Delete From tblcopmtaxordeduction where nCodeNo = '" + Program.nCodeNo + "'and nFinYear = '" + Program.cFinYear + "' and nPeriod ='" + Program.EReturnID + "' and cGrdType = 'GrdDeductions' and nOfficeID = " + Program.nOfficeID + " and nRecID = ? ", new object[] { GrdDeductions[0, e.RowIndex].Value });
                     GrdDeductions.Rows.RemoveAt(e.RowIndex);
                     ClsCommon.SetReIndex(GrdDeductions, 1, 0);
                 }
@@ -730,9 +730,10 @@ namespace CYLAVIK.Forms
             // (100 + rate + addRate). Otherwise each part is amount × rate / 100. For example,
             // 1050 tax-inclusive at 4+1 gives 40 + 10 = 50, and 1000 tax-exclusive at 4+1 also
             // gives 40 + 10 = 50. The .000001 nudge pushes exact halves like 0.125 up before
-            // rounding.
-            DT = Con.Execute("Select a.nPeriod,b.nRecId as `CommId` ,b.cRate  as  `nRate`,b.cAddRate  as `AddRate`,a.nWTIncluded  as `nWTI`,(round(.000001+if(a.nWTIncluded=1,(a.nAmt*b.cRate/(100+b.cAddRate+b.cRate)),a.nAmt*b.cRate/100),2) +round(.000001+if(a.nWTIncluded=1,(a.nAmt*b.cAddRate/(100+b.cRate+b.cAddRate)),a.nAmt*b.cAddRate/100),2)) as `Tax`,a.nAmt  as `PurAmt`,a.nReturnID as `nReturnID` from tblpurunregister as a left join tblcommoditydetails as b ON a.nCommID=b.nRecId Where  a.nCodeNo=" + Program.nCodeNo + " and  a.nFinYear  ='" + Program.cFinYear + "' and a.nPeriod = " + Program.EReturnID + " and a.nReturnID =" + Program.nReturnID + " and  a.cTableid IN('PURUNREGVATGOODS','PURUNREGNVATGOODS') and a.nOfficeID=" + Program.nOfficeID +
-                " order By a.nRecid ", "DATA");
+            // rounding. The lines are summed per commodity, rate and additional rate, the key on
+            // which CheckComm maps them to one annual row.
+            DT = Con.Execute("Select a.nPeriod,b.nRecId as `CommId` ,b.cRate  as  `nRate`,b.cAddRate  as `AddRate`,a.nWTIncluded  as `nWTI`,SUM(round(.000001+if(a.nWTIncluded=1,(a.nAmt*b.cRate/(100+b.cAddRate+b.cRate)),a.nAmt*b.cRate/100),2) +round(.000001+if(a.nWTIncluded=1,(a.nAmt*b.cAddRate/(100+b.cRate+b.cAddRate)),a.nAmt*b.cAddRate/100),2)) as `Tax`,SUM(a.nAmt)  as `PurAmt`,a.nReturnID as `nReturnID` from tblpurunregister as a left join tblcommoditydetails as b ON a.nCommID=b.nRecId Where  a.nCodeNo=" + Program.nCodeNo + " and  a.nFinYear  ='" + Program.cFinYear + "' and a.nPeriod = " + Program.EReturnID + " and a.nReturnID =" + Program.nReturnID + " and  a.cTableid IN('PURUNREGVATGOODS','PURUNREGNVATGOODS') and a.nOfficeID=" + Program.nOfficeID +
+                " group By b.cCommID, b.cRate, b.cAddRate order By a.nRecid ", "DATA");
             for (int i = 0; i < DT.Rows.Count; i++)
             {
                 // Each purchase line's commodity is translated to its annual row first. Lookups
@@ -752,9 +753,8 @@ namespace CYLAVIK.Forms
                 {
                     int npr = Convert.ToInt16(Con.ExecuteResult("select nRecID from tblcopmtaxordeduction where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.EReturnID + "'  and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + ClsCommon.val(Convert.ToString(ncom)) + "' " +
                     "   and cGrdType = 'GrdDeductions' "));
-                    // The update writes this line's values rather than adding to them. When
-                    // several purchase lines map to one commodity, the row keeps the last line's
-                    // figures.
+                    // Overwrites the row with the summed figures. Repeating the import gives the
+                    // same result rather than doubling.
                     Con.Execute("UPDATE tblcopmtaxordeduction SET nTotPur ='" + DT.Rows[i]["PurAmt"] + "',nPurValuePS ='" + DT.Rows[i]["Tax"] + "'  where  nRecID=" + npr + " and nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.EReturnID + "'  and nOfficeID = '" + Program.nOfficeID + "'   and cGrdType = 'GrdDeductions' ");
                 }
             }

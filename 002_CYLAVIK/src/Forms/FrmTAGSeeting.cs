@@ -246,8 +246,8 @@ namespace CYLAVIK.Forms
         {
             if (RptTally9.Checked == true)
             {
-                // Clears the table before inserting, so only rows whose edit flag is "1" get a row
-                // written by this save.
+                // Clears the table before inserting, so only rows whose edit flag is "1" (edited
+                // here, or loaded by FILLDATA) get a row written by this save.
                 Con.Execute("Delete From tblTAGSeeting ");
                 for (int I = 0; I < GrdSeeting.Rows.Count; I++)
                 {
@@ -287,8 +287,8 @@ namespace CYLAVIK.Forms
         }
         /// <summary>
         /// Copies saved replacement tables and tags into columns 3 and 5 of the visible grid,
-        /// looking up one row per field. Fields with no saved row keep whatever those columns
-        /// already hold.
+        /// looking up one row per field, and flags those rows so that Update writes them back.
+        /// Fields with no saved row keep whatever those columns already hold.
         /// </summary>
         private void FILLDATA()
         {
@@ -305,6 +305,7 @@ namespace CYLAVIK.Forms
                     {
                         GrdSeeting.Rows[I].Cells[3].Value = DT.Rows[0]["cDefaultTable"].ToString();
                         GrdSeeting.Rows[I].Cells[5].Value = DT.Rows[0]["cDefaultTag"].ToString();
+                        GrdSeeting.Rows[I].Cells[6].Value = "1";
                     }
                 }
             }
@@ -319,6 +320,7 @@ namespace CYLAVIK.Forms
                         {
                             GRdTally9.Rows[I].Cells[3].Value = DT.Rows[0]["cDefaultTable"].ToString();
                             GRdTally9.Rows[I].Cells[5].Value = DT.Rows[0]["cDefaultTag"].ToString();
+                            GRdTally9.Rows[I].Cells[6].Value = "1";
                         }
                     }
                 }

@@ -821,7 +821,7 @@ namespace CYLAVIK.Forms
             this.CmbMonthCer.Location = new System.Drawing.Point(502, 20);
             this.CmbMonthCer.Size = new System.Drawing.Size(170, 22);
             this.GrdCertificateDetails.Name = "GrdCertificateDetails";
-            this.GrdCertificateDetails.AllowUserToAddRows = false;
+            this.GrdCertificateDetails.AllowUserToAddRows = true;
             this.GrdCertificateDetails.AllowUserToDeleteRows = false;
             this.GrdCertificateDetails.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.GrdCertificateDetails.TabIndex = 64;

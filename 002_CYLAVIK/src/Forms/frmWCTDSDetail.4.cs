@@ -280,10 +280,9 @@ namespace CYLAVIK.Forms
 
         private void TxtInterest_Change(object sender, EventArgs e)
         {
-            // The total is recalculated only when the amount or interest box holds a non-zero
-            // value. The sum uses the TDS amount box rather than the amount box, and when both
-            // tested boxes are zero the old total is left as it was.
-            if (ClsCommon.val(TxtAmount.Text + "") != 0 || ClsCommon.val(TxtInterest.Text + "") != 0)
+            // The total is recalculated only when the TDS amount or interest box holds a
+            // non-zero value; when both are zero the old total is left as it was.
+            if (ClsCommon.val(TxtTDSAmt.Text + "") != 0 || ClsCommon.val(TxtInterest.Text + "") != 0)
             {
                 TxtTotal.Text = System.Convert.ToString(ClsCommon.val(TxtTDSAmt.Text + "") + ClsCommon.val(TxtInterest.Text + ""));
             }
