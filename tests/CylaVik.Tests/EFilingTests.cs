@@ -392,16 +392,17 @@ namespace CylaVik.Tests
         }
 
         // Office 0's workbooks: Vat_Bank_Detail and Form24BankDetail.xls list office 0's challan only,
-        // and Vat_Non_Vat rows 21-22 hold office 0's purchases against Forms C and F.
+        // Vat_Non_Vat rows 21-22 hold office 0's purchases against Forms C and F, and the CST workbook's
+        // Annexures A and B office 0's purchases against Forms E1 and E2.
         [Fact]
-        public void Form24Workbooks_TakeTheCurrentOfficesChallansAndPurchasesOnly()
+        public void EFilingWorkbooks_TakeTheCurrentOfficesChallansAndPurchasesOnly()
         {
             EFilingDb.Period("2010", 1);
             EFilingDb.Challan(2, "VAT", "Canara Bank", "Aminabad", "CH201", "21/05/2010", 0, 700, "0005", 1);
             EFilingDb.Challan(1, "VAT", "State Bank of India", "Hazratganj", "CH123", "20/05/2010", 0, 4950, "0001");
-            foreach (object[] r in new[] { new object[] { 1, 1, "Form C", 2000 }, new object[] { 2, 0, "Form C", 5000 }, new object[] { 3, 1, "Form F", 3000 }, new object[] { 4, 0, "Form F", 6000 } })
-                EFilingDb.Exec("insert into tblintpur (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cFormType,nTaxableAmt,nRate,nWTIncluded) values (?,?,?,?,?,?,?,?,?,?)", r[0], 1, "2010", 1, 0, r[1], r[2], r[3], 0, 0);
-            foreach (string[] opt in new[] { new[] { "OptNewFrom24", "ChkNewFile" }, new[] { "optForm24", "chkBankDetail" } })
+            EFilingDb.IntPur(new object[] { 1, 1, "Form C", 2000 }, new object[] { 2, 0, "Form C", 5000 }, new object[] { 3, 1, "Form F", 3000 }, new object[] { 4, 0, "Form F", 6000 },
+                new object[] { 5, 1, "Form E1", 1500 }, new object[] { 6, 0, "Form E1", 2500 }, new object[] { 7, 1, "Form E2", 3500 }, new object[] { 8, 0, "Form E2", 4500 });
+            foreach (string[] opt in new[] { new[] { "OptNewFrom24", "ChkNewFile" }, new[] { "optForm24", "chkBankDetail" }, new[] { "optCSTReturn", "ChkCstMainF" } })
             {
                 var f = OpenEFiling();
                 try
@@ -424,6 +425,12 @@ namespace CylaVik.Tests
             Assert.Equal("Vat_Non_Vat", vat.SheetName);
             Assert.Equal("5000", Cell(vat, 21, 10));
             Assert.Equal("6000", Cell(vat, 22, 10));
+            foreach (string[] ann in new[] { new[] { "3", "2500" }, new[] { "4", "4500" } })
+            {
+                ISheet cst = Sheet(Path.Combine(outDir, "FormCST.xls"), int.Parse(ann[0]));
+                Assert.Equal(ann[1], Cell(cst, 2, 19));
+                Assert.Equal("", Cell(cst, 3, 19));
+            }
         }
 
         [Fact]
@@ -516,6 +523,15 @@ namespace CylaVik.Tests
         public static string Result(string sql, params object[] values)
         {
             return new DbConnection().ExecuteResult(sql, values);
+        }
+
+        // Purchases of client 1 in April 2010 against forms ({ id, office, form, amount }), of cement from Ram Traders.
+        public static void IntPur(params object[][] rows)
+        {
+            Exec("insert into tblcustomer (nRecID,nCodeNo,cName) values (?,?,?)", 9001, 1, "Ram Traders");
+            Exec("insert into tblcommoditydetails (nRecID,nCodeNo,nFinYear,nPeriod,cCommID) values (?,?,?,?,?)", 9001, 1, "2010", 1, 1);
+            foreach (object[] r in rows)
+                Exec("insert into tblintpur (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cFormType,nTaxableAmt,nRate,nWTIncluded,nSuppID,nCommID) values (?,?,?,?,?,?,?,?,?,?,?,?)", r[0], 1, "2010", 1, 0, r[1], r[2], r[3], 0, 0, 9001, 9001);
         }
 
         // A challan of client 1 for April 2010 (period 1) in an office, paid at the bank's branch in Lucknow.

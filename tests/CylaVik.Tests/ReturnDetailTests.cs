@@ -407,10 +407,35 @@ namespace CylaVik.Tests
             finally { CloseAll(); SetPeriod(4); }
         }
 
+        // Deductions, Import From Sales: the period's sales and commission-agent sales of a commodity, summed
+        // into its row's sales-side value and VAT (grid columns 6 and 7); a repeated import gives the same.
+        [Fact]
+        public void EntryTaxDeductions_ImportFromSales_SumsTheSalesOfOneCommodity()
+        {
+            foreach (string t in new[] { "tblcopmtaxordeduction", "tbltaxinterstatesales", "tblcommagentsalepur", "tblcommoditydetails" })
+                Con.Execute("Delete from " + t + " where nCodeNo = ?", V(Client));
+            Program.nReturnID = 0;
+            Con.Execute("Insert into tblcommoditydetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cAddRate) values (7912,?,'2012',4,0,1,4,1)", V(Client));
+            Con.Execute("Insert into tbltaxinterstatesales (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTableID,nCommID,nNetSale,nTaxCollected) values (7913,?,'2012',4,0,0,'SaleVatGoods',7912,30000,1200)", V(Client));
+            Con.Execute("Insert into tblcommagentsalepur (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTblID,nCommID,nNet,nAmtPaid) values (7914,?,'2012',4,0,0,'SALE',7912,10000,400)", V(Client));
+            FrmCompTaxAndDeductions frm = OpenEntryTax("DEDUCTION");
+            try
+            {
+                for (int i = 0; i < 2; i++)
+                    TestDb.AnswerMessageBoxes(() => Ctl<Button>(frm, "CmdImportSale").PerformClick());
+                Assert.Equal("40000|1600", Con.ExecuteResult("Select group_concat(concat(nAmtOfTax,'|',nValueofGoods)) from tblcopmtaxordeduction where nCodeNo = ?", V(Client)));
+                DataGridView grd = Ctl<DataGridView>(frm, "GrdDeductions");
+                Assert.Equal("40000|1600", grd[6, 0].Value + "|" + grd[7, 0].Value);
+            }
+            finally { CloseAll(); SetPeriod(4); }
+        }
+
+        // A Delete removes only its row's record; <<Back after it, with the current cell on the new row where
+        // the mouse Delete leaves it, opens Return Detail.
         [Theory]
         [InlineData("CTAX", "GrdCompOfTax", "GrdComptTax", 9)]
         [InlineData("DEDUCTION", "GrdDeductions", "GrdDeductions", 10)]
-        public void EntryTax_DeleteOfOneRow_DeletesOnlyItsRecord(string vType, string grid, string grdType, int delCol)
+        public void EntryTax_DeleteOfOneRow_DeletesOnlyItsRecord_AndBackOpensReturnDetail(string vType, string grid, string grdType, int delCol)
         {
             Con.Execute("Delete from tblcopmtaxordeduction where nCodeNo = ?", V(Client));
             foreach (int id in new[] { 7921, 7922 })
@@ -420,6 +445,10 @@ namespace CylaVik.Tests
             {
                 TestDb.AnswerMessageBoxes(() => Call(frm, grid + "_CellClick", Ctl<DataGridView>(frm, grid), new DataGridViewCellEventArgs(delCol, 0)));
                 Assert.Equal("7922", Con.ExecuteResult("Select group_concat(nRecID) from tblcopmtaxordeduction where nCodeNo = ?", V(Client)));
+                DataGridView grd = Ctl<DataGridView>(frm, grid);
+                grd.CurrentCell = grd[delCol, grd.Rows.Count - 1];
+                Ctl<Button>(frm, "CmdExit").PerformClick();
+                Assert.Single(Program.Fm.MdiChildren.OfType<FrmDetailOfEntrytax>());
             }
             finally { CloseAll(); }
         }

@@ -17,7 +17,7 @@ namespace CYLAVIK.Forms
         private int Cb;
         /// <summary>
         /// The caller sets this before Show. "CTAX" shows the computation grid; any other value
-        /// shows deductions, and the sales import acts only on "DEDUCT".
+        /// shows deductions, and the sales import acts only on "DEDUCTION", which Deductions sets.
         /// </summary>
         public static string vType;
         public FrmCompTaxAndDeductions()
@@ -111,8 +111,12 @@ namespace CYLAVIK.Forms
                 fd.MdiParent = Program.Fm;
                 ClsCommon.CloseAllForm(fd);
                 fd.Show();
+                // CloseAllForm has closed this form, whose grids are not refilled: Mono's disposed grid whose current
+                // cell was on the new row (as after a Delete) takes the next added row for its new row, whose cells read
+                // back empty, so each write raised CellValueChanged again, which recursed and ended the program.
+                return;
             }
-            // Both grids are rebuilt on either path, which discards any unsaved edits.
+            // Cancel rebuilds both grids, which discards any unsaved edits.
             DesignGridComp(GrdCompOfTax);
             DesignGridDeductions(GrdDeductions);
             FillGridCompTax();
@@ -544,7 +548,7 @@ namespace CYLAVIK.Forms
         {
             DataTable dt = new DataTable();
             DataTable dtPre = new DataTable();
-            if (vType == "DEDUCT")
+            if (vType == "DEDUCTION")
             {
                 if (System.Windows.Forms.MessageBox.Show("Are You Sure...????  You want to Import Data !" + "\n" + "After Importing Data All Current Data is OverWrite", "Zen e UPVAT", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == System.Windows.Forms.DialogResult.No)
                     return;
@@ -555,7 +559,7 @@ namespace CYLAVIK.Forms
                 Con.Execute("create table if not exists  temp1(nperiod int(11),commid int(11),nNetSale double,Taxcollected double,nReturnID int(11))");
                 dtPre = Con.Execute(" insert into temp1 Select a.nPeriod,COM.nRecId as `CommId` ,SUM(a.nNetSale)  as `nNetSale`,SUM(nTaxCollected) as 'TaxCollected',a.nReturnID from tbltaxinterstatesales  as `a` left join tblcommoditydetails as `COM` ON a.nCommID=COM.nRecId   Where a.nCodeNo ="
                             + Program.nCodeNo + " and a.nFinYear = '" + Program.cFinYear + "' and a.nPeriod = '" + Program.EReturnID + "'   and a.nOfficeID = " + Program.nOfficeID + " and  a.cTableid IN('SaleNonVatGoods','SaleVatGoods') Group by COM.nRecId union select TCA.nPeriod,COM.nRecId as `CommId` ,SUM(nNet) as `nNetSale`,SUM(nAmtPaid) as `TaxCollected`,TCA.nReturnID from tblcommagentsalepur as `TCA` left join tblcommoditydetails as `COM` on TCA.nCommID=COM.nRecID left join tblcommoditymaster as `c` ON COM.cCommId=c.nRecId  Where TCA.nCodeNo = " + Program.nCodeNo +
-                                    " and TCA.nFinYear=" + Program.cFinYear + " and TCA.nPeriod =" + Program.EReturnID + "   and TCA.nOfficeID = " + Program.nOfficeID + "  and TCA.cTblID = 'SALE' Group by COM.nRecId order by COM.CommId ", "tblpurreg");
+                                    " and TCA.nFinYear=" + Program.cFinYear + " and TCA.nPeriod =" + Program.EReturnID + "   and TCA.nOfficeID = " + Program.nOfficeID + "  and TCA.cTblID = 'SALE' Group by COM.nRecId order by CommId ", "tblpurreg");
 
                 // Regroups the union by commodity. The same commodity can appear once from each
                 // source, and this adds the two together.

@@ -57,7 +57,7 @@ namespace CYLAVIK.Forms
                "IPur.cNameAirport as `cNameAirport`,round(IPur.nTaxableAmt + if(IPur.nWtincluded=0,(IPur.nTaxableAmt*IPur.nRate/(100+IPur.nRate)),IPur.nTaxableAmt*IPur.nRate/100)) as 'TaxABleAMt'," +
               "IPur.cRecoIDFrom as `cRecoIDFrom`,IPur.cRecoIDTo as `cRecoIDTo`,IPur.cCertificateNo as `cCertificateNo`,IPur.cRecoIDC as `cRecoIDC`" +
               "   from tblintpur IPur,tblcustomer Cust,tblcommoditydetails CommDetail,tblcommoditymaster CommMaster,tblClientmaster as CustM " +
-              "  Where CustM.nCodeNo=Cust.nCodeNo and Cust.nRecID= IPur.nSuppID    and  CommDetail.cCommID=CommMaster.nRecID and CommDetail.nRecID=IPur.nCommID and IPur.nCodeNo=" + Program.nCodeNo + " and IPur.nFinYear=" + Program.cFinYear + " and IPur.nPeriod=" + Program.nPeriod + " and IPur.nReturnID=" + Program.nReturnID + " and cFormType='Form E1'";
+              "  Where CustM.nCodeNo=Cust.nCodeNo and Cust.nRecID= IPur.nSuppID    and  CommDetail.cCommID=CommMaster.nRecID and CommDetail.nRecID=IPur.nCommID and IPur.nCodeNo=" + Program.nCodeNo + " and IPur.nFinYear=" + Program.cFinYear + " and IPur.nPeriod=" + Program.nPeriod + " and IPur.nReturnID=" + Program.nReturnID + " and cFormType='Form E1' and IPur.nOfficeID = " + Program.nOfficeID;
 
             Dtb = Con.Execute(Sgb, "tblAnnA");
             int count = 0;
@@ -133,7 +133,7 @@ namespace CYLAVIK.Forms
               "IPur.cNameAirport as `cNameAirport`,round(IPur.nTaxableAmt + if(IPur.nWtincluded=0,(IPur.nTaxableAmt*IPur.nRate/(100+IPur.nRate)),IPur.nTaxableAmt*IPur.nRate/100)) as 'TaxABleAMt'," +
               "IPur.cRecoIDFrom as `cRecoIDFrom`,IPur.cRecoIDTo as `cRecoIDTo`,IPur.cCertificateNo as `cCertificateNo`,IPur.cRecoIDC as `cRecoIDC`" +
               "   from tblintpur IPur,tblcustomer Cust,tblcommoditydetails CommDetail,tblcommoditymaster CommMaster,tblClientmaster as CustM " +
-              "   Where CustM.nCodeNo=Cust.nCodeNo and Cust.nRecID= IPur.nSuppID   and  CommDetail.cCommID=CommMaster.nRecID and CommDetail.nRecID=IPur.nCommID and IPur.nCodeNo=" + Program.nCodeNo + " and IPur.nFinYear=" + Program.cFinYear + " and IPur.nPeriod=" + Program.nPeriod + " and IPur.nReturnID=" + Program.nReturnID + " and IPur.cFormType='Form E2'";
+              "   Where CustM.nCodeNo=Cust.nCodeNo and Cust.nRecID= IPur.nSuppID   and  CommDetail.cCommID=CommMaster.nRecID and CommDetail.nRecID=IPur.nCommID and IPur.nCodeNo=" + Program.nCodeNo + " and IPur.nFinYear=" + Program.cFinYear + " and IPur.nPeriod=" + Program.nPeriod + " and IPur.nReturnID=" + Program.nReturnID + " and IPur.cFormType='Form E2' and IPur.nOfficeID = " + Program.nOfficeID;
             Dtb = Con.Execute(Sgb, "tblAnnB");
             int count = 0;
             for (count = 0; count < Dtb.Rows.Count; count++)
