@@ -153,8 +153,8 @@ namespace CYLAVIK.Forms
                                     Con.Execute("INSERT INTO  tblcommoditymaster ( nRecID ,cName,cCode) values ( '" + nMaxid + "','" + SqlText(dt.Rows[i]["Name of Commodity"].ToString()) + "','" + SqlText(dt.Rows[i]["HSN Code"].ToString()) + "')");
                                     Nam = nMaxid;
                                 }
-                                // The rate is stored times 100 and matched on that value. For
-                                // example, 12.5 in the sheet is looked up and saved as 1250.
+                                // The template's rate column holds percent cells (12.50% holds 0.125):
+                                // the rate is matched and saved times 100, 12.5.
                                 dts = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + SqlText(Nam) + "' and cRate=" + ClsCommon.val(dt.Rows[i]["Rate of Tax"].ToString()) * 100 + "", "Data");
                                 if (dts.Rows.Count > 0)
                                 {

@@ -104,10 +104,10 @@ namespace CYLAVIK.Forms
                                     Con.Execute("INSERT INTO  tblcommoditymaster ( nRecID ,cName,cCode) values ( '" + nMaxid + "','" + SqlText(Dt.Rows[i]["Name of Commodity"].ToString()) + "','" + SqlText(Dt.Rows[i]["HSN Code"].ToString()) + "')");
                                     nCommID = nMaxid;
                                 }
-                                // Rates are stored times 100, so a sheet rate of 12.5 is matched
-                                // as 1250. A detail row is reused only when commodity, rate and
-                                // additional rate all match for this code, year, period and
-                                // return.
+                                // The template's rate columns are percent cells (12.50% holds 0.125),
+                                // so the rate is matched and stored times 100: 12.5. A detail row is
+                                // reused only when commodity, rate and additional rate all match for
+                                // this code, year, period and return.
                                 DataTable dtCCheck = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + nCommID + "' and cRate=" + ClsCommon.val(Dt.Rows[i]["Rate of Tax"].ToString()) * 100 + " and cAddRate=" + ClsCommon.val(Dt.Rows[i]["Additional Rate of Tax"].ToString()) * 100, "Data");
                                 if (dtCCheck.Rows.Count > 0)
                                 {
