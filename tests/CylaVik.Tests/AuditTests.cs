@@ -158,18 +158,7 @@ namespace CylaVik.Tests
                 Field<SmartItem>(f, "VerOfReturnCST1956").PerformClick();
                 DataGridView Grd = Field<DataGridView>(f, "dataGridView2");
                 Grd.CurrentCell = Grd[3, RowOfID(Grd, "11")];
-                // The remark list is modal: pick its first line from a timer, as a user would.
-                Timer t = new Timer();
-                t.Interval = 100;
-                t.Tick += (s, e) =>
-                {
-                    foreach (Form x in Application.OpenForms.Cast<Form>().ToList())
-                        if (x is FrmAddRemark && x.Visible) Field<Button>(x, "CmdSelect").PerformClick();
-                };
-                t.Start();
-                Handler(f, "dataGridView2_KeyDown", Grd, new KeyEventArgs(Keys.F5));
-                t.Stop();
-                t.Dispose();
+                PickingFirstRemark(() => Handler(f, "dataGridView2_KeyDown", Grd, new KeyEventArgs(Keys.F5)));
                 Assert.Equal("Verified with the books", Convert.ToString(Grd[3, RowOfID(Grd, "11")].Value));
                 Assert.Equal("&Cancel", Field<Button>(f, "CmdExit").Text);
                 Field<Button>(f, "CmdSave").PerformClick();

@@ -115,6 +115,19 @@ namespace CylaVik.Tests
             }
         }
 
+        // An .xls file with one sheet of the rows given, each cell as text (an import sheet as a user fills it).
+        public static void WriteSheet(string file, string sheet, params string[][] rows)
+        {
+            NPOI.HSSF.UserModel.HSSFWorkbook wb = new NPOI.HSSF.UserModel.HSSFWorkbook();
+            NPOI.SS.UserModel.ISheet sh = wb.CreateSheet(sheet);
+            for (int r = 0; r < rows.Length; r++)
+            {
+                NPOI.SS.UserModel.IRow row = sh.CreateRow(r);
+                for (int c = 0; c < rows[r].Length; c++) row.CreateCell(c).SetCellValue(rows[r][c]);
+            }
+            using (FileStream fs = File.Create(file)) wb.Write(fs);
+        }
+
         public static T Open<T>(T f) where T : Form
         {
             f.Show();
@@ -293,19 +306,11 @@ namespace CylaVik.Tests
             RegistersDb.Result("delete from tblsalestatedetails where nCodeNo=1");
             string file = Path.Combine(Path.GetTempPath(), "registers-sale.xls");
             string[] cols = { "Name of Commodity", "HSN Code", "Type of Goods", "Type of Dealer", "Name of Purchaser", "TIN of Purchaser", "Building Name", "Building No", "Street", "Area", "City", "PINCode", "District", "Tax Invoice Number", "Invoice Date", "Measure/Quantity/Weight", "Units", "Gross Amount", "Any Other Reduction", "Taxable Amount", "Rate of Tax", "Additional Rate of Tax", "Total Tax", "Type of Sale", "Certificate Number" };
-            NPOI.HSSF.UserModel.HSSFWorkbook wb = new NPOI.HSSF.UserModel.HSSFWorkbook();
-            NPOI.SS.UserModel.ISheet sh = wb.CreateSheet("Sale Within state");
-            string[][] rows = {
+            Ui.WriteSheet(file, "Sale Within state",
                 cols,
                 new[] { "Bricks", "6901", "VAT", "Registered", "Gopal Stores", "09111111111", "", "", "", "", "Agra", "", "", "B-1", "25/04/2009", "10", "Nos.", "2000", "0", "2000", "5", "0", "100", "Sales Own A/C", "" },
                 new[] { "Bricks", "6901", "VAT", "Registered", "Gopal Stores", "09111111111", "", "", "", "", "Agra", "", "", "B-2", "25/06/2009", "10", "Nos.", "3000", "0", "3000", "5", "0", "150", "Sales Own A/C", "" },
-                new[] { "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "" } };
-            for (int r = 0; r < rows.Length; r++)
-            {
-                NPOI.SS.UserModel.IRow row = sh.CreateRow(r);
-                for (int c = 0; c < cols.Length; c++) row.CreateCell(c).SetCellValue(rows[r][c]);
-            }
-            using (FileStream fs = File.Create(file)) wb.Write(fs);
+                new[] { "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "" });
 
             using (FrmDetailOfSaleWithinState fm = Ui.Open(new FrmDetailOfSaleWithinState()))
             {
@@ -486,19 +491,7 @@ namespace CylaVik.Tests
             string file = Path.Combine(Path.GetTempPath(), "registers-sale-blank.xls");
             string[] cols = { "Name of Commodity", "Type of Goods", "Name of Purchaser", "Invoice Date", "Gross Amount", "Rate of Tax" };
             string[] vals = { "Bricks", "VAT", "Gopal Stores", "25/04/2009", "2000", "5" };
-            NPOI.HSSF.UserModel.HSSFWorkbook wb = new NPOI.HSSF.UserModel.HSSFWorkbook();
-            NPOI.SS.UserModel.ISheet sh = wb.CreateSheet("Sale Within state");
-            for (int c = 0; c < cols.Length; c++)
-            {
-                sh.CreateRow(0).CreateCell(c);
-            }
-            NPOI.SS.UserModel.IRow head = sh.CreateRow(0), row = sh.CreateRow(1);
-            for (int c = 0; c < cols.Length; c++)
-            {
-                head.CreateCell(c).SetCellValue(cols[c]);
-                row.CreateCell(c).SetCellValue(cols[c] == blankColumn ? "" : vals[c]);
-            }
-            using (FileStream fs = File.Create(file)) wb.Write(fs);
+            Ui.WriteSheet(file, "Sale Within state", cols, cols.Select((c, i) => c == blankColumn ? "" : vals[i]).ToArray());
             using (FrmDetailOfSaleWithinState fm = Ui.Open(new FrmDetailOfSaleWithinState()))
             {
                 List<string> shown = TestDb.AnswerMessageBoxes(() => Ui.ChoosingFile(Ui.Field<OpenFileDialog>(fm, "openFileDialog1"), file, () => Ui.Click(fm, "cmdImport")));
@@ -631,15 +624,7 @@ namespace CylaVik.Tests
                 { "Rate of Tax", "5" }, { "Measure/Quantity/Weight", "3" } };
             string[] cols = columns.Split('|');
             string file = Path.Combine(Path.GetTempPath(), "registers-" + table + ".xls");
-            NPOI.HSSF.UserModel.HSSFWorkbook wb = new NPOI.HSSF.UserModel.HSSFWorkbook();
-            NPOI.SS.UserModel.ISheet sh = wb.CreateSheet(sheet);
-            NPOI.SS.UserModel.IRow head = sh.CreateRow(0), row = sh.CreateRow(1);
-            for (int c = 0; c < cols.Length; c++)
-            {
-                head.CreateCell(c).SetCellValue(cols[c]);
-                row.CreateCell(c).SetCellValue(values.ContainsKey(cols[c]) ? values[cols[c]] : "");
-            }
-            using (FileStream fs = File.Create(file)) wb.Write(fs);
+            Ui.WriteSheet(file, sheet, cols, cols.Select(c => values.ContainsKey(c) ? values[c] : "").ToArray());
             using (Form fm = Ui.Open((Form)Activator.CreateInstance(typeof(FrmDetailOfSaleWithinState).Assembly.GetType("CYLAVIK.Forms." + form))))
             {
                 List<string> shown = TestDb.AnswerMessageBoxes(() => Ui.ChoosingFile(Ui.Field<OpenFileDialog>(fm, "openFileDialog1"), file, () => Ui.Click(fm, button)));
@@ -781,15 +766,7 @@ namespace CylaVik.Tests
             string[] cols = { "Name of Commodity", "HSN Code", "Type of Goods", "Type of Dealer", "Type of Sale", "Name of Purchaser", "TIN of Purchaser", "Building Name", "Building No", "Street", "Area", "City", "PINCode", "District", "Tax Invoice Number", "Invoice Date", "Measure/Quantity/Weight", "Units", "Gross Amount", "Any Other Reduction", "Taxable Amount", "Rate of Tax", "Additional Rate of Tax", "Total Tax", "Certificate Number", "Print No of Form", "Non Taxable Charges", "Tax Amount", "Certificate Number of Form 21", "S NO C Form" };
             string[] vals = { "Tiles", "", "VAT", "Registered", "Sales Own A/C", "Mohan Stores", "09222222222", "Shanti Bhawan", "12", "", "", "Agra", "", "", "BN-1", "26/04/2009", "3", "", "2000", "0", "2000", "5", "0", "100", "", "", "0", "100", "", "" };
             string file = Path.Combine(Path.GetTempPath(), "registers-building-" + table + ".xls");
-            NPOI.HSSF.UserModel.HSSFWorkbook wb = new NPOI.HSSF.UserModel.HSSFWorkbook();
-            NPOI.SS.UserModel.ISheet sh = wb.CreateSheet(sheet);
-            NPOI.SS.UserModel.IRow head = sh.CreateRow(0), row = sh.CreateRow(1);
-            for (int c = 0; c < cols.Length; c++)
-            {
-                head.CreateCell(c).SetCellValue(cols[c]);
-                row.CreateCell(c).SetCellValue(vals[c]);
-            }
-            using (FileStream fs = File.Create(file)) wb.Write(fs);
+            Ui.WriteSheet(file, sheet, cols, vals);
             using (Form fm = Ui.Open((Form)Activator.CreateInstance(typeof(FrmDetailOfSaleWithinState).Assembly.GetType("CYLAVIK.Forms." + form))))
                 TestDb.AnswerMessageBoxes(() => Ui.ChoosingFile(Ui.Field<OpenFileDialog>(fm, "openFileDialog1"), file, () => Ui.Click(fm, button)));
             Assert.Equal("12|Shanti Bhawan", RegistersDb.Result("select concat(cBldNo,'|',cBldName) from tblcustomer where nCodeNo=1 and cType='CUST' and cName='Mohan Stores'"));
