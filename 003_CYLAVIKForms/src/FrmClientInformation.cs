@@ -228,7 +228,7 @@ namespace CYLAVIK.Forms
                 {
                     // nAppID is matched as text against the ValueMember strings above, so a stored
                     // owner id must carry the same '-' prefix.
-                    CmbSelectApp.SelectedValue = dt.Rows[0]["nAppID"].ToString();
+                    ClsCommon.SetSelectedValue(CmbSelectApp, dt.Rows[0]["nAppID"].ToString());
                     // nRegType 0, 1 and 2 select Voluntary, Permanent and Other; any other value
                     // leaves all three unchecked.
                     OptVoluntary.Checked = dt.Rows[0]["nRegType"].ToString() == "0";

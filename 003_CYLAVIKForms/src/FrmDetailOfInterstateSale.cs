@@ -434,11 +434,11 @@ namespace CYLAVIK.Forms
                 " and  nRecId= "+ nRecid +" and nOfficeID = "+Program.nOfficeID,"tblinterstatedetails");
 			// If no row matches the record id, the form fields are left as they were.
 			if (dtSel.Rows.Count > 0) {
-				CmbNameOfCommodity.SelectedValue = dtSel.Rows[0]["CommId"];
+				ClsCommon.SetSelectedValue(CmbNameOfCommodity, dtSel.Rows[0]["CommId"]);
 				CmbTypeofSale.Text = dtSel.Rows[0]["cSaleType"].ToString();
 				CmbTypeOfDealer.Text = dtSel.Rows[0]["cDealerType"].ToString();
 				CmbTypeGood.Text = dtSel.Rows[0]["TypeofGoods"].ToString();
-				CmbNamePurchaser.SelectedValue = dtSel.Rows[0]["nSuppID"];
+				ClsCommon.SetSelectedValue(CmbNamePurchaser, dtSel.Rows[0]["nSuppID"]);
 				// The TIN is read again from the customer table, not from the sale row.
 				TxtTIN.Text = Con.ExecuteResult("Select cTIn From tblcustomer  Where nCodeno ="+ Program.nCodeNo +" and nRecid ="+ dtSel.Rows[0]["nSuppID"] +" and cType='CUST'");
 				TxtTaxInvoiceNO.Text = dtSel.Rows[0]["cInvoiceNo"].ToString();

@@ -564,7 +564,7 @@ namespace CYLAVIK.Forms
                         TxtODPin.Text = dtbl.Rows[0]["PIN"].ToString();
                         TxtODDistrict.Text = dtbl.Rows[0]["District"].ToString();
                         // SelectedValue matches the combo's value member, not its display text.
-                        CmbODState.SelectedValue = dtbl.Rows[0]["State"].ToString();
+                        ClsCommon.SetSelectedValue(CmbODState, dtbl.Rows[0]["State"].ToString());
                         TxtODMobileNo.Text = dtbl.Rows[0]["MobNo"].ToString();
                         TxtODStdCode.Text = dtbl.Rows[0]["STD"].ToString();
                         TxtODPhone.Text = dtbl.Rows[0]["Phone"].ToString();
@@ -577,7 +577,7 @@ namespace CYLAVIK.Forms
                         TxtAsODCity.Text = dtbl.Rows[0]["CityP"].ToString();
                         TxtAsODPin.Text = dtbl.Rows[0]["PINP"].ToString();
                         TxtAsODDistrict.Text = dtbl.Rows[0]["DistrictP"].ToString();
-                        CmbAsODState.SelectedValue = dtbl.Rows[0]["StateP"].ToString();
+                        ClsCommon.SetSelectedValue(CmbAsODState, dtbl.Rows[0]["StateP"].ToString());
                         TxtAsODMobileNo.Text = dtbl.Rows[0]["MobNoP"].ToString();
                         TxtAsODStdCode.Text = dtbl.Rows[0]["STDP"].ToString();
                         TxtAsODPhone.Text = dtbl.Rows[0]["PhoneP"].ToString();
@@ -597,7 +597,7 @@ namespace CYLAVIK.Forms
                     {
                         TxtPersonName.Text = dtbl.Rows[0]["Name"].ToString();
                         TxtFName.Text = dtbl.Rows[0]["Father"].ToString();
-                        CmbASStatus.SelectedValue = dtbl.Rows[0]["Status"].ToString();
+                        ClsCommon.SetSelectedValue(CmbASStatus, dtbl.Rows[0]["Status"].ToString());
                         TxtRelationWithDealer.Text = dtbl.Rows[0]["Relation"].ToString();
                         TxtBuildNo.Text = dtbl.Rows[0]["BldNo"].ToString();
                         TxtBuildName.Text = dtbl.Rows[0]["BldName"].ToString();
@@ -606,7 +606,7 @@ namespace CYLAVIK.Forms
                         TxtCity.Text = dtbl.Rows[0]["City"].ToString();
                         TxtPin.Text = dtbl.Rows[0]["PIN"].ToString();
                         TxtDistrict.Text = dtbl.Rows[0]["District"].ToString();
-                        CmbState.SelectedValue = dtbl.Rows[0]["State"].ToString();
+                        ClsCommon.SetSelectedValue(CmbState, dtbl.Rows[0]["State"].ToString());
                         TxtMobileNo.Text = dtbl.Rows[0]["MobNo"].ToString();
                         TxtStdCode.Text = dtbl.Rows[0]["STD"].ToString();
                         TxtPhone.Text = dtbl.Rows[0]["Phone"].ToString();
@@ -619,7 +619,7 @@ namespace CYLAVIK.Forms
                         TxtAsCity.Text = dtbl.Rows[0]["CityP"].ToString();
                         TxtAsPin.Text = dtbl.Rows[0]["PINP"].ToString();
                         TxtASDistrict.Text = dtbl.Rows[0]["DistrictP"].ToString();
-                        CmbAsState.SelectedValue = dtbl.Rows[0]["StateP"].ToString();
+                        ClsCommon.SetSelectedValue(CmbAsState, dtbl.Rows[0]["StateP"].ToString());
                         TxtAsMobileNo.Text = dtbl.Rows[0]["MobNoP"].ToString();
                         TxtAsStdCode.Text = dtbl.Rows[0]["STDP"].ToString();
                         TxtAsPhone.Text = dtbl.Rows[0]["PhoneP"].ToString();

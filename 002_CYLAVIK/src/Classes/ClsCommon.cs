@@ -285,6 +285,23 @@ namespace CYLAVIK
             return null;
         }
 
+        /// <summary>
+        /// Sets a bound combo's SelectedValue as Windows does: the value is converted to the type of the list's
+        /// value column first (Mono matches a value of that type only, and selects nothing or the first item
+        /// for "4", 4.0 or (short)4 against an Int32 column), and a value no item has leaves no item selected.
+        /// </summary>
+        public static void SetSelectedValue(ComboBox Cmb, object Value)
+        {
+            // A combo with no list takes no SelectedValue, on Windows as on Mono.
+            if (Cmb.DataSource == null)
+                return;
+            object v = Value is DBNull ? Value : Convert.ChangeType(Value, Cmb.BindingContext[Cmb.DataSource].GetItemProperties().Find(Cmb.ValueMember, true).PropertyType);
+            Cmb.SelectedValue = v;
+            // From an item above the first, Mono takes one SelectedIndex of -1 (no match) as 0: the second set holds.
+            if (!Equals(Cmb.SelectedValue, v))
+                Cmb.SelectedIndex = -1;
+        }
+
         /// <summary>Items given as one string, separated by '|'.</summary>
         public static void AddColumnCombo(DataGridView Grd, string Header, string Items)
         {

@@ -225,10 +225,10 @@ namespace CYLAVIK.Forms
                     DTGrid = Con.Execute("Select SP.nCommID as `nCommID`,SP.cSPType as`cSPType`,SP.cInvoiceNo as `cInvoiceNo`,SP.cDate as `cDate`,SP.nValueofGoods as `nValueofGoods` ,SP.nSNoFormDRec as `nSNoFormDRec` From tblannexuref1f2 as SP left join tblcommoditydetails as `COM` ON COM.nRecID=SP.nCommID left join tblcommoditymaster as `MAS` on MAS.nRecID=SP.nCommID Where SP.nCodeNo=" + Program.nCodeNo + " and SP.nFinYear=" + Program.cFinYear + " and SP.nPeriod =" + Program.EReturnID + " and SP.nOfficeID = " + Program.nOfficeID + " and SP.nRecId=" + this.nRecid + " and SP.cFrmType = 'LISTPUR' order By SP.nRecid", "tblannexuref1f2");
                     if (DTGrid.Rows.Count > 0)
                     {
-                        this.CmbCommodity.SelectedValue = DTGrid.Rows[0]["nCommID"];
+                        ClsCommon.SetSelectedValue(this.CmbCommodity, DTGrid.Rows[0]["nCommID"]);
                         // The stored dealer id is looked up again, restricted to SUPP dealers of
                         // the current code number, before it is used to set the combo.
-                        this.CmbSellingD.SelectedValue = ClsCommon.val(Con.ExecuteResult("Select nRecId From tblcustomer  Where nCodeno =" + Program.nCodeNo + " and nRecid = '" + ClsCommon.val(DTGrid.Rows[0]["cSPType"] + "") + "' and cType = 'SUPP'") ?? "");
+                        ClsCommon.SetSelectedValue(this.CmbSellingD, ClsCommon.val(Con.ExecuteResult("Select nRecId From tblcustomer  Where nCodeno =" + Program.nCodeNo + " and nRecid = '" + ClsCommon.val(DTGrid.Rows[0]["cSPType"] + "") + "' and cType = 'SUPP'") ?? ""));
                         this.TxtInvoiceNoF1.Text = DTGrid.Rows[0]["cInvoiceNo"].ToString();
                         this.TxtInvoiceDF1.Text = DTGrid.Rows[0]["cDate"].ToString();
                         this.TxtSaleValueGoods.Text = DTGrid.Rows[0]["nValueofGoods"].ToString();
@@ -243,9 +243,9 @@ namespace CYLAVIK.Forms
                     DTGrid = Con.Execute("Select SP.nCommID as `nCommID`,SP.cSPType as`cSPType`,SP.cInvoiceNo as `cInvoiceNo`,SP.cDate as `cDate`,SP.nValueofGoods as `nValueofGoods` ,SP.nSNoFormDRec as `nSNoFormDRec` From tblannexuref1f2 as SP left join tblcommoditydetails as `COM` ON COM.nRecID=SP.nCommID left join tblcommoditymaster as `MAS` on MAS.nRecID=SP.nCommID Where SP.nCodeNo=" + Program.nCodeNo + " and SP.nFinYear=" + Program.cFinYear + " and SP.nPeriod =" + Program.EReturnID + "  and SP.nOfficeID = " + Program.nOfficeID + " and SP.nRecId=" + this.nRecid + " and SP.cFrmType = 'LISTSALE' order By SP.nRecid", "tblannexuref1f2");
                     if (DTGrid.Rows.Count > 0)
                     {
-                        this.CmbcommodityN.SelectedValue = DTGrid.Rows[0]["nCommID"];
+                        ClsCommon.SetSelectedValue(this.CmbcommodityN, DTGrid.Rows[0]["nCommID"]);
                         // Same lookup for F2, restricted to CUST dealers.
-                        this.CmbPurName.SelectedValue = ClsCommon.val(Con.ExecuteResult("Select nRecId From tblcustomer  Where nCodeno =" + Program.nCodeNo + " and nRecid = '" + ClsCommon.val(DTGrid.Rows[0]["cSPType"] + "") + "' and cType = 'CUST'") ?? "");
+                        ClsCommon.SetSelectedValue(this.CmbPurName, ClsCommon.val(Con.ExecuteResult("Select nRecId From tblcustomer  Where nCodeno =" + Program.nCodeNo + " and nRecid = '" + ClsCommon.val(DTGrid.Rows[0]["cSPType"] + "") + "' and cType = 'CUST'") ?? ""));
                         this.TxtInvoiceF2.Text = DTGrid.Rows[0]["cInvoiceNo"].ToString();
                         this.TxtInvoiceDF2.Text = DTGrid.Rows[0]["cDate"].ToString();
                         this.TxtValueGF2.Text = DTGrid.Rows[0]["nValueofGoods"].ToString();

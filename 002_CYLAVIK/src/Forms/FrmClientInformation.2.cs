@@ -433,8 +433,8 @@ namespace CYLAVIK.Forms
 
                 // SelectedValue takes the stored id in the list's own type: the office id is text
                 // (nOfcID), the location id a number (nLocationID).
-                ddlAppOfc.SelectedValue = dtbl.Rows[0]["nAppliedOfc"].ToString();
-                ddlLocation.SelectedValue = Convert.ToInt32(ClsCommon.val(dtbl.Rows[0]["nLocation"].ToString()));
+                ClsCommon.SetSelectedValue(ddlAppOfc, dtbl.Rows[0]["nAppliedOfc"].ToString());
+                ClsCommon.SetSelectedValue(ddlLocation, Convert.ToInt32(ClsCommon.val(dtbl.Rows[0]["nLocation"].ToString())));
 
                 txtTehsil.Text = dtbl.Rows[0]["cTehsil"].ToString();
                 txtPostOffice.Text = dtbl.Rows[0]["cPostOffice"].ToString();

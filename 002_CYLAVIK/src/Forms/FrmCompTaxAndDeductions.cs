@@ -88,9 +88,9 @@ namespace CYLAVIK.Forms
                 }
                 // Selection is set after FillPeriod rebinds the data source; a rebind would
                 // otherwise reset it.
-                CmbSPeriod.SelectedValue = Program.EReturnID;
+                ClsCommon.SetSelectedValue(CmbSPeriod, Program.EReturnID);
             }
-            CmbSPeriod.SelectedValue = Program.EReturnID;
+            ClsCommon.SetSelectedValue(CmbSPeriod, Program.EReturnID);
         }
 
         private void CmdExit_Click(object sender, System.EventArgs e)

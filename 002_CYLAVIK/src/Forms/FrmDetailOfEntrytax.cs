@@ -56,7 +56,7 @@ namespace CYLAVIK.Forms
                 CmbSPeriod.ValueMember = "nPeriod";
                 CmbSPeriod.DisplayMember = "cName";
                 if (Program.EReturnID > 0)
-                    CmbSPeriod.SelectedValue = Program.EReturnID;
+                    ClsCommon.SetSelectedValue(CmbSPeriod, Program.EReturnID);
             }
         }
 

@@ -64,10 +64,10 @@ namespace CYLAVIK.Forms
 				rsColl = Con.Execute("Select tblcommoditydetails.nRecID as `Unid`,nCommId as  `CommId` ,cUnit,cPurType, cGoodsType as  `TypeofGoods` , nWTIncluded,nRate,nSuppID,cInvoiceNo,cInvoiceDate,nQty,nTaxableAmt as  `nSaleAmount`,cFormType as `cFormType`,cCertificateNo as `cCertificateNo`, nSNO38  as `S.NO.of Form 38`,nPURID as `nPURID`,cPOrderNo,cPOrderDate ,cFOrderNo,cFOrderDate,cNameAirport,cNameAirline,cTransDocuNo,cTransDocuDate,cGoodsDate  from tblintpur left join tblcommoditydetails on nCommID=tblcommoditydetails.nRecID left join tblcommoditymaster on tblcommoditymaster.nRecID=tblcommoditydetails.cCommID    where  tblintpur.nCodeNo=" + Program.nCodeNo + " and  tblintpur.nFinYear  ='" + Program.cFinYear + "' and tblintpur.nPeriod = " + Program.nPeriod + " and tblintpur.nReturnID =" + Program.nReturnID + " and  tblintpur.nRecId= " + nRecid + " and nOfficeID = " + Program.nOfficeID, "tblintpur");
 				if (rsColl.Rows.Count > 0)
 				{
-					this.CmbNameOfCommodity.SelectedValue = rsColl.Rows[0]["Unid"];
+					ClsCommon.SetSelectedValue(this.CmbNameOfCommodity, rsColl.Rows[0]["Unid"]);
 					this.CmbTypeofGoods.Text = rsColl.Rows[0]["TypeofGoods"].ToString();
 					this.CmbSaleType.Text = rsColl.Rows[0]["cPurType"].ToString();
-					this.CmbNameSeller.SelectedValue = rsColl.Rows[0]["nSuppID"];
+					ClsCommon.SetSelectedValue(this.CmbNameSeller, rsColl.Rows[0]["nSuppID"]);
 					this.TxtTIN.Text = Con.ExecuteResult("Select cTIn From tblcustomer  Where nCodeno =" + Program.nCodeNo + " and nRecid =" + rsColl.Rows[0]["nSuppID"] + " and cType='SUPP'");
 					this.TxtInvoiceNo.Text = rsColl.Rows[0]["cInvoiceNo"].ToString();
 					this.TxtInvoiceDate.Text = rsColl.Rows[0]["cInvoiceDate"].ToString();
@@ -78,7 +78,7 @@ namespace CYLAVIK.Forms
 					this.CmbWTaxIncluded.SelectedIndex = Convert.ToInt16(rsColl.Rows[0]["nWTIncluded"].ToString());
 					// The rate is stored without the percent sign, and the combo value carries it,
 					// so "5" selects "5%".
-					this.CmbRateofTax.SelectedValue = rsColl.Rows[0]["nRate"].ToString() + "%";
+					ClsCommon.SetSelectedValue(this.CmbRateofTax, rsColl.Rows[0]["nRate"].ToString() + "%");
 					// A stored nWTIncluded of 1 passes 0 to CalcTax and anything else passes 1.
 					// This must match the mapping in Calculation, or a loaded entry and an edited
 					// one give different tax.

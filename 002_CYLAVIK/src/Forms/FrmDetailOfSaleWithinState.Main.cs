@@ -272,12 +272,12 @@ namespace CYLAVIK.Forms
             DataTable dtSel = Con.Execute("Select * From tblsalestatedetails" + RecWhere, "tblsalestatedetails", RecKeys());
             if (dtSel.Rows.Count > 0)
             {
-                CmbNameofCommodity.SelectedValue = dtSel.Rows[0]["nCommID"];
+                ClsCommon.SetSelectedValue(CmbNameofCommodity, dtSel.Rows[0]["nCommID"]);
                 // The rates come with the commodity (also when it was already the selected one).
                 CmbNameofCommodity_SelectedIndexChanged(CmbNameofCommodity, EventArgs.Empty);
                 CmbTypeofGoods.Text = dtSel.Rows[0]["cGoodsType"].ToString();
                 CmbTypeofDealer.Text = dtSel.Rows[0]["cDealerType"].ToString();
-                CmbNamePurchaser.SelectedValue = dtSel.Rows[0]["nCustomerID"];
+                ClsCommon.SetSelectedValue(CmbNamePurchaser, dtSel.Rows[0]["nCustomerID"]);
                 TxtTIN.Text = Con.ExecuteResult("Select cTIN From tblcustomer Where nCodeno = ? and nRecid = ? and cType='CUST'", new object[] { Program.nCodeNo, dtSel.Rows[0]["nCustomerID"] });
                 CmbTypeSale.Text = dtSel.Rows[0]["cSaleType"].ToString();
                 TxtCerNo.Text = dtSel.Rows[0]["cCertificateNo"].ToString();
@@ -287,7 +287,7 @@ namespace CYLAVIK.Forms
                 CmbUnits.Text = dtSel.Rows[0]["cUnit"].ToString();
                 TxtGrossAmt.Text = dtSel.Rows[0]["nGAmount"].ToString();
                 TxtAnyOtherRed.Text = dtSel.Rows[0]["nAnyOtherRed"].ToString();
-                CmbWhetherTax.SelectedValue = Convert.ToInt32(dtSel.Rows[0]["nWTIncluded"]);
+                ClsCommon.SetSelectedValue(CmbWhetherTax, Convert.ToInt32(dtSel.Rows[0]["nWTIncluded"]));
                 TxtTaxCollected.Text = dtSel.Rows[0]["nTaxCollected"].ToString();
                 Calculation();
             }

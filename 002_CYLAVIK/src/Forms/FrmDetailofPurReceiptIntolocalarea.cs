@@ -65,7 +65,7 @@ namespace CYLAVIK.Forms
                 cmbPeriod.Text = "Annual";
             }
             
-            CmbSPeriod.SelectedValue = Program.EReturnID;
+            ClsCommon.SetSelectedValue(CmbSPeriod, Program.EReturnID);
 
             CmbTPurchase.Items.Add("OutSide UP");
             CmbTPurchase.Items.Add("From Manufacturer");
@@ -160,9 +160,9 @@ namespace CYLAVIK.Forms
 
                 if (dt.Rows.Count > 0)
                 {
-                    CmbCommodity.SelectedValue = dt.Rows[0]["nCommID"];
+                    ClsCommon.SetSelectedValue(CmbCommodity, dt.Rows[0]["nCommID"]);
                     CmbTPurchase.Text = dt.Rows[0]["cSPType"].ToString();
-                    CmbNameManu.SelectedValue = ClsCommon.val( Con.ExecuteResult("Select nRecId From tblcustomer  Where nCodeno =" + Program.nCodeNo + " and nRecid = '" + ClsCommon.val(dt.Rows[0]["cManufacturer"]+"") + "' and cType = 'SUPP'") + "");   
+                    ClsCommon.SetSelectedValue(CmbNameManu, ClsCommon.val( Con.ExecuteResult("Select nRecId From tblcustomer  Where nCodeno =" + Program.nCodeNo + " and nRecid = '" + ClsCommon.val(dt.Rows[0]["cManufacturer"]+"") + "' and cType = 'SUPP'") + ""));   
                     TxtInvoiceno.Text = dt.Rows[0]["cInvoiceNo"].ToString();
                     TxtInvoiceDate.Text = dt.Rows[0]["cDate"].ToString();
                     TxtValueGoods.Text = dt.Rows[0]["nGvalue"].ToString();

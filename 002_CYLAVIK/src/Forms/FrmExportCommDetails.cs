@@ -67,7 +67,7 @@ namespace CYLAVIK.Forms
                     }
                     else
                     {
-                        CmbCommodity.SelectedValue = dt.Rows[0]["nCommID"];
+                        ClsCommon.SetSelectedValue(CmbCommodity, dt.Rows[0]["nCommID"]);
                         TxtQty.Text = dt.Rows[0]["cMesQtyWe"].ToString();
                         TxtUnit.Text = dt.Rows[0]["cUnitExpCom"].ToString();
                         TxtAmount.Text = dt.Rows[0]["nAmount"].ToString();

@@ -37,7 +37,7 @@ namespace CYLAVIK.Forms
 					this.TxtAuditReport.Text = Dt.Rows[0]["cAuditReportDate"].ToString();
 					this.TxtRtnVerifiedTo.Text = Dt.Rows[0]["cPeriodTo"].ToString();
 					this.TxtxRtnVerifiedFrom.Text = Dt.Rows[0]["cPeriodFrom"].ToString();
-					this.CmbFirm.SelectedValue = Dt.Rows[0]["nFirmID"];
+					ClsCommon.SetSelectedValue(this.CmbFirm, Dt.Rows[0]["nFirmID"]);
 					bool flag2 = this.CmbFirm.SelectedIndex != -1;
 					if (flag2)
 					{
@@ -46,7 +46,7 @@ namespace CYLAVIK.Forms
 						this.CmbConsultant.DisplayMember = "cName";
 						this.CmbConsultant.ValueMember = "nRecID";
 					}
-					this.CmbConsultant.SelectedValue = Dt.Rows[0]["nConID"];
+					ClsCommon.SetSelectedValue(this.CmbConsultant, Dt.Rows[0]["nConID"]);
 					bool @checked = Dt.Rows[0]["nIsAct2008"].ToString() == "1";
 					bool flag3 = @checked;
 					if (flag3)

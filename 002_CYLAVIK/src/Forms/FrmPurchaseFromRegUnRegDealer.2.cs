@@ -27,7 +27,7 @@ namespace CYLAVIK.Forms
             src = connection.Execute("Select PUR.nCommID,PUR.nRecID as `Unid`, MAS.cName as `NameCom`,cUnit as `cUnit`,cInvoReceived as `cInvoReceived`, cGoodsType as `GoodsType`, cDealerType as `DealerType`, cSName as `SName`, cVGUsed as `VGUsed`, cDatePur as `DatePur`, cSTIN as `STIN`, cInvoiceNo as `InvoiceNo`, cInvoiceDate as `InvoiceDate`, nQty as `Qty`, nRate as `TaxRate`, COM.cAddRate as `AddRateTax`, nWTIncluded as WTIncluded, nTaxableAmt as `TaxableAmount`, nTaxableAmt as `TaxableAmt`, round(.000001+if(PUR.nWTIncluded=1,(nTaxableAmt*COM.cRate/(100+COM.cRate+COM.cAddRate)),nTaxableAmt*COM.cRate/100),2) as `TaxAmount`,round(.000001+if(PUR.nWTIncluded=1,(nTaxableAmt*COM.cAddRate/(100+COM.cRate+COM.cAddRate)),nTaxableAmt*COM.cAddRate/100),2) as `AdditionalTaxAmount`,round(.000001+if(PUR.nWTIncluded=1,(nTaxableAmt*COM.cRate/(100+COM.cRate+COM.cAddRate)),nTaxableAmt*COM.cRate/100),2)+round(.000001+if(PUR.nWTIncluded=1,(nTaxableAmt*COM.cAddRate/(100+COM.cRate+COM.cAddRate)),nTaxableAmt*COM.cAddRate/100),2) as `TotalTax`,cSaleType as `cSaleType`,cCertificateNo as `cCertificateNo`,nTaxPaid as `nTaxPaid`,cPOrderNo,cPOrderDate From tblpurreg as PUR left join tblcommoditydetails as `COM` ON COM.nRECID=PUR.nCommID left join tblcommoditymaster as `MAS` on MAS.nRecID=COM.cCommID Where PUR.nCodeNo = " + Program.nCodeNo.ToString() + " and PUR.nFinYear=" + Program.cFinYear + " and PUR.nPeriod =" + Program.nPeriod.ToString() + " and PUR.nReturnID=" + Program.nReturnID.ToString() + " and nOfficeID = " + Program.nOfficeID + " and PUR.nRecId=" + this.nRecid.ToString() + " order By PUR.nRecid", "tblpurreg");
             if (src.Rows.Count > 0)
             {
-                CmbNameCommodity.SelectedValue = Convert.ToInt32(src.Rows[0]["nCommID"]);
+                ClsCommon.SetSelectedValue(CmbNameCommodity, Convert.ToInt32(src.Rows[0]["nCommID"]));
                 CmbTypeOfGoods.Text = src.Rows[0]["GoodsType"].ToString();
                 CmbTypeofDealer.Text = src.Rows[0]["DealerType"].ToString();
                 // The dealer type is shown by whether a value was stored, not by the stored text:
@@ -44,7 +44,7 @@ namespace CYLAVIK.Forms
                 // An empty seller is skipped so the seller combo keeps its current selection and
                 // is not set to a value that matches no row.
                 if (src.Rows[0]["SName"].ToString() != "")
-                    CmbNameofSeller.SelectedValue = Convert.ToInt32(src.Rows[0]["SName"]);
+                    ClsCommon.SetSelectedValue(CmbNameofSeller, Convert.ToInt32(src.Rows[0]["SName"]));
                 CmbVatGoodsUsed.Text = src.Rows[0]["VGUsed"].ToString();
                 TxtDateofPurchase.Text = src.Rows[0]["DatePur"].ToString();
                 TxtTINSelling.Text = src.Rows[0]["STIN"].ToString();
@@ -53,7 +53,7 @@ namespace CYLAVIK.Forms
                 TxtMQW.Text = src.Rows[0]["Qty"].ToString();
                 TxtRateTax.Text = src.Rows[0]["TaxRate"].ToString();
                 TxtAddTaxRate.Text = src.Rows[0]["AddRateTax"].ToString();
-                CmbWhetherTax.SelectedValue = Convert.ToInt32(src.Rows[0]["WTIncluded"]);
+                ClsCommon.SetSelectedValue(CmbWhetherTax, Convert.ToInt32(src.Rows[0]["WTIncluded"]));
 
                 TxtTaxableAmt.Text = src.Rows[0]["TaxableAmt"].ToString();
                 TxtTaxAmount.Text = src.Rows[0]["TaxAmount"].ToString();

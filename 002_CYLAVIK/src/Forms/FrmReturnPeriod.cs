@@ -513,7 +513,7 @@ namespace CYLAVIK.Forms
 
                     // SelectedValue is matched against the nID values of the period list loaded
                     // just before.
-                    CmbPeriod.SelectedValue = Convert.ToInt32(dt.Rows[0]["nPeriod"]);
+                    ClsCommon.SetSelectedValue(CmbPeriod, Convert.ToInt32(dt.Rows[0]["nPeriod"]));
 
                     ChkReseller.Checked = (dt.Rows[0]["nIsReseller"].ToString() == "1" ? true : false);
                     ChkCContractor.Checked = (dt.Rows[0]["nIsCivil"].ToString() == "1" ? true : false);
@@ -527,7 +527,7 @@ namespace CYLAVIK.Forms
                     TxtDesgOfAssAuth.Text = dt.Rows[0]["cAuthDesig"].ToString();
                     // Owners are listed with a leading minus on their record id and signatories
                     // with the plain id, so the stored value tells the two sources apart.
-                    CmbAuthSign.SelectedValue = dt.Rows[0]["nAuthSignID"];
+                    ClsCommon.SetSelectedValue(CmbAuthSign, dt.Rows[0]["nAuthSignID"]);
 
 
                 }

@@ -214,8 +214,8 @@ namespace CYLAVIK.Forms
                     vTranBank = Convert.ToString(CmbBankName.SelectedValue);
                     vTranBranch = Convert.ToString(cmbBranchName.SelectedValue);
                     FillCombo();
-                    CmbBankName.SelectedValue = vTranBank;
-                    cmbBranchName.SelectedValue = vTranBranch;
+                    ClsCommon.SetSelectedValue(CmbBankName, vTranBank);
+                    ClsCommon.SetSelectedValue(cmbBranchName, vTranBranch);
                 }
             }
         }
@@ -481,7 +481,7 @@ namespace CYLAVIK.Forms
                 if (dtGetData.Rows.Count > 0)
                 {
                     CmbTaxLiability.Text = dtGetData.Rows[0]["cTaxLiability"].ToString();
-                    CmbSltPeriod.SelectedValue = dtGetData.Rows[0]["nPayPeriod"];
+                    ClsCommon.SetSelectedValue(CmbSltPeriod, dtGetData.Rows[0]["nPayPeriod"]);
                     CmbBankName.Text = dtGetData.Rows[0]["cBank"].ToString();
                     cmbBranchName.Text = dtGetData.Rows[0]["cBranch"].ToString();
                     TxtChallanNo.Text = dtGetData.Rows[0]["cChallan"].ToString();

@@ -228,7 +228,7 @@ namespace CYLAVIK.Forms
                     // nPeriod is used directly as a combo index, so stored periods must match the
                     // order of the quarter items.
                     CmbQuarter.SelectedIndex = Convert.ToInt16(GrdDT.Rows[0]["nPeriod"].ToString());
-                    CmbMonth.SelectedValue = GrdDT.Rows[0]["nMonthId"].ToString();
+                    ClsCommon.SetSelectedValue(CmbMonth, GrdDT.Rows[0]["nMonthId"].ToString());
 
                     TxtTDSAmt.Text = GrdDT.Rows[0]["nTDSAmt"].ToString();
                     TxtInterest.Text = GrdDT.Rows[0]["nIntAmt"].ToString();
@@ -237,7 +237,7 @@ namespace CYLAVIK.Forms
                     TxtTotal.Text = Convert.ToString(ClsCommon.val(Convert.ToString(GrdDT.Rows[0]["nTDSAmt"])) + ClsCommon.val(Convert.ToString(GrdDT.Rows[0]["nIntAmt"])));
                     TxtChallanNo.Text = GrdDT.Rows[0]["cChallanNo"].ToString();
                     TxtPayDate.Text = GrdDT.Rows[0]["cPayDate"].ToString();
-                    CmbDepositBName.SelectedValue = GrdDT.Rows[0]["cDepBank"].ToString();
+                    ClsCommon.SetSelectedValue(CmbDepositBName, GrdDT.Rows[0]["cDepBank"].ToString());
 
                     TxtChequeNo.Text = GrdDT.Rows[0]["cChequeNo"].ToString();
                     TxtBankName.Text = GrdDT.Rows[0]["cDrwnBank"].ToString();
@@ -263,13 +263,13 @@ namespace CYLAVIK.Forms
                 if (GrdDT.Rows.Count > 0)
                 {
                     CmbQuarAnnA.SelectedIndex = Convert.ToInt16(GrdDT.Rows[0]["nPeriod"].ToString());
-                    CmbChallnMonth.SelectedValue = Convert.ToInt16(GrdDT.Rows[0]["nMonthId"].ToString());
-                    CmbConName.SelectedValue = Convert.ToInt16(GrdDT.Rows[0]["nContId"].ToString());
+                    ClsCommon.SetSelectedValue(CmbChallnMonth, Convert.ToInt16(GrdDT.Rows[0]["nMonthId"].ToString()));
+                    ClsCommon.SetSelectedValue(CmbConName, Convert.ToInt16(GrdDT.Rows[0]["nContId"].ToString()));
                     // The contract-reference combo is filtered by contractor. It has to be
                     // refilled after the contractor is set and before the reference is selected,
                     // or the value will not be found.
                     RefNo();
-                    CmbContNo.SelectedValue = Convert.ToInt16(GrdDT.Rows[0]["nRefId"].ToString());
+                    ClsCommon.SetSelectedValue(CmbContNo, Convert.ToInt16(GrdDT.Rows[0]["nRefId"].ToString()));
                     TxtConBillNo.Text = GrdDT.Rows[0]["cBillNo"].ToString();
                     TxtBillDate.Text = GrdDT.Rows[0]["cBillDate"].ToString();
                     TxtGrossAmt.Text = GrdDT.Rows[0]["nGrossPAmt"].ToString();
@@ -279,7 +279,7 @@ namespace CYLAVIK.Forms
                     // The challan list is rebuilt before selecting the stored challan so that its
                     // id is present.
                     FillChallanCOMBO();
-                    CmbChallanNo.SelectedValue = GrdDT.Rows[0]["nChallanId"].ToString();
+                    ClsCommon.SetSelectedValue(CmbChallanNo, GrdDT.Rows[0]["nChallanId"].ToString());
 
                     TxtTDSCert.Text = GrdDT.Rows[0]["cTDSCerNo"].ToString();
                 }
@@ -302,10 +302,10 @@ namespace CYLAVIK.Forms
                 if (GrdDT.Rows.Count > 0)
                 {
                     CmbQuarterAnB.SelectedIndex = Convert.ToInt16(GrdDT.Rows[0]["nPeriod"].ToString());
-                    CmbMonthAnB.SelectedValue = Convert.ToInt16(GrdDT.Rows[0]["nMonthId"].ToString());
-                    CmbSellingDAB.SelectedValue = Convert.ToInt16(GrdDT.Rows[0]["nSDealerID"].ToString());
+                    ClsCommon.SetSelectedValue(CmbMonthAnB, Convert.ToInt16(GrdDT.Rows[0]["nMonthId"].ToString()));
+                    ClsCommon.SetSelectedValue(CmbSellingDAB, Convert.ToInt16(GrdDT.Rows[0]["nSDealerID"].ToString()));
                     TxtTINAB.Text = GrdDT.Rows[0]["cTIN"].ToString();
-                    CmbNCommdity.SelectedValue = GrdDT.Rows[0]["nCommId"].ToString();
+                    ClsCommon.SetSelectedValue(CmbNCommdity, GrdDT.Rows[0]["nCommId"].ToString());
                     TxtWeightQ.Text = GrdDT.Rows[0]["cWeightQ"].ToString();
                     TxtSaleTaxI.Text = GrdDT.Rows[0]["cSaleTINo"].ToString();
                     TxtSaleDateI.Text = GrdDT.Rows[0]["cSaleTIDate"].ToString();
@@ -314,7 +314,7 @@ namespace CYLAVIK.Forms
                     TxtAmountVAT.Text = GrdDT.Rows[0]["nAmtVAT"].ToString();
                     TxtDateP.Text = GrdDT.Rows[0]["cPayDate"].ToString();
                     FillChallanCOMBO();
-                    CmbChallanD.SelectedValue = ClsCommon.val(GrdDT.Rows[0]["nChallanId"].ToString());
+                    ClsCommon.SetSelectedValue(CmbChallanD, ClsCommon.val(GrdDT.Rows[0]["nChallanId"].ToString()));
                     TxtTDSCer.Text = GrdDT.Rows[0]["cTDSCerNo"].ToString();
                 }
             }

@@ -100,7 +100,7 @@ using Xceed.SmartUI.Controls.ExplorerTaskPane;
                 this.CmbChallanNo.DataSource = rsTemp;
                 this.CmbChallanNo.ValueMember = "nRecID";
                 this.CmbChallanNo.DisplayMember = "cChallanNo1";
-                CmbChallanNo.SelectedValue = 0;
+                ClsCommon.SetSelectedValue(CmbChallanNo, 0);
             }
             else if (Var == "TaskAnnB")
             {
@@ -108,7 +108,7 @@ using Xceed.SmartUI.Controls.ExplorerTaskPane;
                 this.CmbChallanD.DataSource = rsTemp;
                 this.CmbChallanD.ValueMember = "nRecID";
                 this.CmbChallanD.DisplayMember = "cChallanNo1";
-                CmbChallanD.SelectedValue = 0;
+                ClsCommon.SetSelectedValue(CmbChallanD, 0);
             }
            
             vFlagFill = true;

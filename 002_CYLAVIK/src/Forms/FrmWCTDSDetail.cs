@@ -294,13 +294,13 @@ namespace CYLAVIK.Forms
                 // Setting SelectedValue to -1 clears the selection only when no item has that
                 // value; the quarter combo has no value member, so the lookup finds nothing.
                 CmbQuarter.SelectedValue = -1;
-                CmbMonth.SelectedValue = -1;
+                ClsCommon.SetSelectedValue(CmbMonth, -1);
                 TxtTDSAmt.Text = "";
                 TxtInterest.Text = "";
                 TxtTotal.Text = "";
                 TxtChallanNo.Text = "";
                 TxtPayDate.Text = "";
-                CmbDepositBName.SelectedValue = -1;
+                ClsCommon.SetSelectedValue(CmbDepositBName, -1);
                 TxtChequeNo.Text = "";
                 TxtBankName.Text = "";
                 TxtBranchName.Text = "";
@@ -308,8 +308,8 @@ namespace CYLAVIK.Forms
             else if (Var == "TaskAnnA")
             {
                 CmbQuarAnnA.SelectedIndex = -1;
-                CmbChallnMonth.SelectedValue = -1;
-                CmbConName.SelectedValue = -1;
+                ClsCommon.SetSelectedValue(CmbChallnMonth, -1);
+                ClsCommon.SetSelectedValue(CmbConName, -1);
                 TxtConBillNo.Text = "";
                 TxtBillDate.Text = "";
                 TxtGrossAmt.Text = "";
@@ -321,10 +321,10 @@ namespace CYLAVIK.Forms
             else if (Var == "TaskAnnB")
             {
                 CmbQuarterAnB.SelectedIndex = -1;
-                CmbMonthAnB.SelectedValue = -1;
-                CmbSellingDAB.SelectedValue = -1;
+                ClsCommon.SetSelectedValue(CmbMonthAnB, -1);
+                ClsCommon.SetSelectedValue(CmbSellingDAB, -1);
                 TxtTINAB.Text = "";
-                CmbNCommdity.SelectedValue = -1;
+                ClsCommon.SetSelectedValue(CmbNCommdity, -1);
                 TxtWeightQ.Text = "";
                 TxtSaleTaxI.Text = "";
                 TxtSaleDateI.Text = "";
