@@ -485,5 +485,76 @@ namespace CylaVik.Tests
                 finally { CloseAll(); }
             }
         }
+
+        // Bound combo boxes given a saved value of another type than their list's column: Mono selects
+        // only an item of the value's own type, ClsCommon.SetSelectedValue converts it first, as Windows does.
+        private static FrmWCTDSDetail OpenTds(string Task, string Grid)
+        {
+            FrmWCTDSDetail.vPayType = "TDS";
+            FrmWCTDSDetail frm = new FrmWCTDSDetail();
+            frm.MdiParent = Program.Fm;
+            frm.Show();
+            ((Xceed.SmartUI.SmartItem)frm.GetType().GetField(Task, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm)).PerformClick();
+            Call(frm, Grid + "_RowEnter", Ctl<DataGridView>(frm, Grid), new DataGridViewCellEventArgs(1, 0));
+            return frm;
+        }
+
+        private static void SaveDepositOfMay()
+        {
+            Con.Execute("Delete from tbltdsdeposited where nCodeNo = ?", V(Client));
+            Con.Execute("Insert into tbltdsdeposited (nRecID,nCodeno,nFinYear,nPeriod,nReturnID,nMonthId,cDueDate,nTDSAmt,nIntAmt,cPayDate,cChallanNo,cDepBank,cChequeNo,cDrwnBank,cBranchName) values (7941,?,2012,0,1,2,'',1000,0,'07/06/2012','T-2','Bank of Baroda',0,'','')", V(Client));
+        }
+
+        // A string: the deposit's month id read back as text.
+        [Fact]
+        public void TdsDeposited_ClickedRecordShowsItsMonth()
+        {
+            SaveDepositOfMay();
+            try { Assert.Equal(2, Ctl<ComboBox>(OpenTds("TaskTDSDeposited", "GrdTDSDeposited"), "CmbMonth").SelectedValue); }
+            finally { CloseAll(); }
+        }
+
+        // A -1 clear: New after a record was shown leaves no month, not the quarter's first.
+        [Fact]
+        public void TdsDeposited_NewAfterAClickedRecord_LeavesTheMonthBlank()
+        {
+            SaveDepositOfMay();
+            try
+            {
+                FrmWCTDSDetail frm = OpenTds("TaskTDSDeposited", "GrdTDSDeposited");
+                Ctl<Button>(frm, "CmdNew").PerformClick();
+                Assert.Equal(-1, Ctl<ComboBox>(frm, "CmbMonth").SelectedIndex);
+            }
+            finally { CloseAll(); }
+        }
+
+        // A short: the return period chosen in Entry Tax's Return Detail (Program.EReturnID).
+        [Fact]
+        public void EntryTaxDeductions_ShowTheReturnPeriodOnOpening()
+        {
+            Program.EReturnID = 4;
+            try { Assert.Equal(4, Ctl<ComboBox>(OpenEntryTax("DEDUCTION"), "CmbSPeriod").SelectedValue); }
+            finally { CloseAll(); }
+        }
+
+        // A double: Annexure B's challan id, 0 for a deduction not yet deposited, whose challan list is an Int64 column;
+        // with no item selected, the challan summary's query ended in "nRecID = " (a MySQL syntax error).
+        [Fact]
+        public void TdsAnnexureB_ClickedRecordNotYetDeposited_ShowsItsChallanAndDealer()
+        {
+            foreach (string t in new[] { "tblannexb", "tblcustomer", "tblcommoditydetails" })
+                Con.Execute("Delete from " + t + " where nCodeNo = ?", V(Client));
+            Con.Execute("Insert into tblcustomer (nRecID,nCodeNo,cType,cName) values (7951,?,'SUPP','Kanpur Cement')", V(Client));
+            Con.Execute("Insert into tblcommoditydetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cAddRate) values (7952,?,'2012',17,1,1,4,1)", V(Client));
+            Con.Execute("Insert into tblannexb (nRecID,nCodeno,nFinYear,nPeriod,nReturnID,nMonthId,nSDealerID,cTIN,nCommId,cWeightQ,cSaleTINo,cSaleTIDate,nAmount,nTDSRate,nAmtVAT,cPayDate,nChallanId,cTDSCerNo) values (7953,?,2012,0,1,2,7951,'',7952,'','S-1','02/05/2012',50000,4,2000,'10/05/2012',0,'')", V(Client));
+            try
+            {
+                FrmWCTDSDetail frm = null;
+                Assert.Empty(TestDb.AnswerMessageBoxes(() => frm = OpenTds("TaskAnnB", "GrdAnnB")));
+                Assert.Equal(" - 0 - -- Not Yet Deposited --", Ctl<ComboBox>(frm, "CmbChallanD").Text);
+                Assert.Equal("Kanpur Cement", Ctl<ComboBox>(frm, "CmbSellingDAB").Text);
+            }
+            finally { CloseAll(); }
+        }
     }
 }
