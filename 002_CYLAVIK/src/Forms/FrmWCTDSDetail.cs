@@ -316,7 +316,7 @@ namespace CYLAVIK.Forms
                 CmbRate.Text = "";
                 TxtAmtVAT.Text = "";
                 TxtDateofPay.Text = "";
-                CmbContNo.SelectedIndex = -1;
+                ClsCommon.SetSelectedValue(CmbContNo, -1);
             }
             else if (Var == "TaskAnnB")
             {
