@@ -462,13 +462,9 @@ namespace CylaVik.Tests
             for (int pass = 0; pass < 2; pass++)
             {
                 // Transaction > TDS Details, Certificate Details (April).
-                FrmWCTDSDetail.vPayType = "TDS";
-                FrmWCTDSDetail frm = new FrmWCTDSDetail();
-                frm.MdiParent = Program.Fm;
-                frm.Show();
+                FrmWCTDSDetail frm = OpenTds("TaskCertiDetails", null);
                 try
                 {
-                    ((Xceed.SmartUI.SmartItem)frm.GetType().GetField("TaskCertiDetails", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm)).PerformClick();
                     DataGridView grd = Ctl<DataGridView>(frm, "GrdCertificateDetails");
                     if (pass == 1)
                     {
@@ -486,8 +482,7 @@ namespace CylaVik.Tests
             }
         }
 
-        // Bound combo boxes given a saved value of another type than their list's column: Mono selects
-        // only an item of the value's own type, ClsCommon.SetSelectedValue converts it first, as Windows does.
+        /// <summary>Transaction > TDS Details, on Task, with the first record of Grid (if any) entered.</summary>
         private static FrmWCTDSDetail OpenTds(string Task, string Grid)
         {
             FrmWCTDSDetail.vPayType = "TDS";
@@ -495,7 +490,8 @@ namespace CylaVik.Tests
             frm.MdiParent = Program.Fm;
             frm.Show();
             ((Xceed.SmartUI.SmartItem)frm.GetType().GetField(Task, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm)).PerformClick();
-            Call(frm, Grid + "_RowEnter", Ctl<DataGridView>(frm, Grid), new DataGridViewCellEventArgs(1, 0));
+            if (Grid != null)
+                Call(frm, Grid + "_RowEnter", Ctl<DataGridView>(frm, Grid), new DataGridViewCellEventArgs(1, 0));
             return frm;
         }
 
@@ -505,6 +501,8 @@ namespace CylaVik.Tests
             Con.Execute("Insert into tbltdsdeposited (nRecID,nCodeno,nFinYear,nPeriod,nReturnID,nMonthId,cDueDate,nTDSAmt,nIntAmt,cPayDate,cChallanNo,cDepBank,cChequeNo,cDrwnBank,cBranchName) values (7941,?,2012,0,1,2,'',1000,0,'07/06/2012','T-2','Bank of Baroda',0,'','')", V(Client));
         }
 
+        // Bound combo boxes given a saved value of another type than their list's column: Mono selects
+        // only an item of the value's own type, ClsCommon.SetSelectedValue converts it first, as Windows does.
         // A string: the deposit's month id read back as text.
         [Fact]
         public void TdsDeposited_ClickedRecordShowsItsMonth()
