@@ -180,11 +180,11 @@ namespace CYLAVIK.Forms
         private void ClearData()
         {
             //Clear All Data
-            CmbNameOfCommodity.SelectedIndex = -1;
-            CmbTypeofSale.SelectedIndex = -1;
+            ClsCommon.ClearSelection(CmbNameOfCommodity);
+            ClsCommon.ClearSelection(CmbTypeofSale);
             CmbTypeOfDealer.SelectedIndex = -1;
             CmbTypeGood.SelectedIndex = -1;
-            CmbNamePurchaser.SelectedIndex = -1;
+            ClsCommon.ClearSelection(CmbNamePurchaser);
             TxtTIN.Text = "";
             TxtTaxInvoiceNO.Text = "";
             TxtInvoiceDate.Text = "";
@@ -195,7 +195,7 @@ namespace CYLAVIK.Forms
             // The tax-included choice resets to its first entry, not to blank, so it always has a
             // value.
             CmbWTaxIncluded.SelectedIndex = 0;
-            CmbRate.SelectedIndex = -1;
+            ClsCommon.ClearSelection(CmbRate);
             TxtNonTaxable.Text = "";
             TxtTaxAmount.Text = "";
             TxtCstCollected.Text = "";

@@ -144,7 +144,7 @@ namespace CYLAVIK.Forms
 
             // The selection is cleared after the combos are filled, so no YES/NO is preselected.
             CmbAuthByBOD.SelectedIndex=-1;
-            CmbAuthSignatory.SelectedIndex = -1;
+            ClsCommon.ClearSelection(CmbAuthSignatory);
 
             CmbAuthByBOD.Enabled = false;
 

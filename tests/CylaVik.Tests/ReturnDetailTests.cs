@@ -526,6 +526,53 @@ namespace CylaVik.Tests
             finally { CloseAll(); }
         }
 
+        // Edit > Cancel > Edit > Update writes the deposit shown, not the record of Cancel's last refilled grid
+        // (Mono enters the first row of the hidden pages' grids too: here Annexure B's 7942).
+        [Fact]
+        public void TdsDeposited_UpdateAfterCancel_WritesTheRecordShownOnly()
+        {
+            SaveDepositOfMay();
+            Con.Execute("Insert into tbltdsdeposited (nRecID,nCodeno,nFinYear,nPeriod,nReturnID,nMonthId,cDueDate,nTDSAmt,nIntAmt,cPayDate,cChallanNo,cDepBank,cChequeNo,cDrwnBank,cBranchName) values (7942,?,2012,0,1,3,'',500,0,'07/07/2012','T-3','Bank of Baroda',0,'','')", V(Client));
+            Con.Execute("Delete from tblannexb where nCodeNo = ?", V(Client));
+            Con.Execute("Insert into tblannexb (nRecID,nCodeno,nFinYear,nPeriod,nReturnID,nMonthId,nSDealerID,cTIN,nCommId,cWeightQ,cSaleTINo,cSaleTIDate,nAmount,nTDSRate,nAmtVAT,cPayDate,nChallanId,cTDSCerNo) values (7942,?,2012,0,1,2,0,'',0,'','S-1','02/05/2012',50000,4,2000,'10/05/2012',0,'')", V(Client));
+            try
+            {
+                FrmWCTDSDetail frm = OpenTds("TaskTDSDeposited", "GrdTDSDeposited");
+                foreach (string b in new[] { "CmdEdit", "CmdExit", "CmdEdit" })
+                    Ctl<Button>(frm, b).PerformClick();
+                TestDb.AnswerMessageBoxes(() => Ctl<Button>(frm, "CmdEdit").PerformClick());
+                Assert.Equal("7941 T-2 2,7942 T-3 3", Con.ExecuteResult("Select group_concat(nRecID, ' ', cChallanNo, ' ', nMonthId order by nRecID) from tbltdsdeposited where nCodeNo = ?", V(Client)));
+            }
+            finally { CloseAll(); }
+        }
+
+        // Annexure F1, New after a later row: no selling dealer or commodity, not the lists' first (Mono took one
+        // SelectedIndex of -1 from a later item as the first item).
+        [Fact]
+        public void AnnexureF1_NewAfterALaterRow_LeavesDealerAndCommodityBlank()
+        {
+            foreach (string t in new[] { "tblannexuref1f2", "tblcustomer", "tblcommoditydetails" })
+                Con.Execute("Delete from " + t + " where nCodeNo = ?", V(Client));
+            for (int i = 1; i <= 2; i++)
+            {
+                Con.Execute("Insert into tblcustomer (nRecID,nCodeNo,cType,cName) values (?,?,'SUPP',?)", V(7960 + i, Client, "Seller " + i));
+                Con.Execute("Insert into tblcommoditydetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cAddRate) values (?,?,'2012',17,1,?,4,1)", V(7962 + i, Client, i));
+                Con.Execute("Insert into tblannexuref1f2 (nRecID,nCodeNo,nFinYear,nPeriod,nOfficeID,cFrmType,nCommID,cSPType,cInvoiceNo,cDate,nValueofGoods,nSNoFormDRec) values (?,?,'2012',4,0,'LISTPUR',?,?,?,'01/05/2012',1000,1)", V(7964 + i, Client, 7962 + i, 7960 + i, "F-" + i));
+            }
+            Program.EReturnID = 4;
+            try
+            {
+                Ctl<Button>(OpenEntryTax("CTAX"), "CmdAnnexuerF1").PerformClick();
+                FrmAnnexureF1F2 frm = Program.Fm.MdiChildren.OfType<FrmAnnexureF1F2>().Single();
+                DataGridView grd = Ctl<DataGridView>(frm, "GrdDetailpurrIntolPUR");
+                grd.CurrentCell = grd[1, 1];
+                Assert.Equal(1, Ctl<ComboBox>(frm, "CmbSellingD").SelectedIndex);
+                Ctl<Button>(frm, "CmdNew").PerformClick();
+                Assert.Equal(new[] { -1, -1 }, new[] { Ctl<ComboBox>(frm, "CmbSellingD").SelectedIndex, Ctl<ComboBox>(frm, "CmbCommodity").SelectedIndex });
+            }
+            finally { CloseAll(); }
+        }
+
         // A short: the return period chosen in Entry Tax's Return Detail (Program.EReturnID).
         [Fact]
         public void EntryTaxDeductions_ShowTheReturnPeriodOnOpening()

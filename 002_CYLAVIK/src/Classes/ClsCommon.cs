@@ -302,6 +302,18 @@ namespace CYLAVIK
                 Cmb.SelectedIndex = -1;
         }
 
+        /// <summary>
+        /// Leaves no item selected, as one SelectedIndex of -1 does on Windows. From an item above the first of a
+        /// bound list, Mono takes one set of -1 as 0 (it moves the list's CurrencyManager to its first row): the
+        /// second set holds.
+        /// </summary>
+        public static void ClearSelection(ComboBox Cmb)
+        {
+            Cmb.SelectedIndex = -1;
+            if (Cmb.SelectedIndex != -1)
+                Cmb.SelectedIndex = -1;
+        }
+
         /// <summary>Items given as one string, separated by '|'.</summary>
         public static void AddColumnCombo(DataGridView Grd, string Header, string Items)
         {

@@ -194,8 +194,8 @@ namespace CYLAVIK.Forms
             {
                 // An index of -1 clears a combo bound to a DataTable, so SelectedValue becomes
                 // null until the user picks an item.
-                CmbCommodity.SelectedIndex = -1;
-                CmbSellingD.SelectedIndex = -1;
+                ClsCommon.ClearSelection(CmbCommodity);
+                ClsCommon.ClearSelection(CmbSellingD);
                 TxtInvoiceNoF1.Text = "";
                 TxtInvoiceDF1.Text = "";
                 TxtSaleValueGoods.Text = "";
@@ -203,8 +203,8 @@ namespace CYLAVIK.Forms
             }
             else
             {
-                CmbcommodityN.SelectedIndex = -1;
-                CmbPurName.SelectedIndex = -1;
+                ClsCommon.ClearSelection(CmbcommodityN);
+                ClsCommon.ClearSelection(CmbPurName);
                 TxtInvoiceF2.Text = "";
                 TxtInvoiceDF2.Text = "";
                 TxtValueGF2.Text = "";

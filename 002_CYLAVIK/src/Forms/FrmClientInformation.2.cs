@@ -499,7 +499,7 @@ namespace CYLAVIK.Forms
                 TxtAseMail.Text = "";
                 TxtTDN.Text = "";
                 // -1 leaves no location selected. CheckValidation rejects this state.
-                ddlLocation.SelectedIndex = -1;
+                ClsCommon.ClearSelection(ddlLocation);
                 // Index 0 is the placeholder that CheckValidation rejects. A cleared form
                 // therefore cannot be saved until an applied office is picked.
                 ddlAppOfc.SelectedIndex = 0;

@@ -259,7 +259,7 @@ namespace CYLAVIK.Forms {
                     ddlLocation.DisplayMember = "cLocation";
                     ddlLocation.ValueMember = "nLocationID";
                 } else {
-                    this.ddlLocation.SelectedIndex = -1;
+                    ClsCommon.ClearSelection(this.ddlLocation);
                 }
             } catch (Exception ex) {
                 MessageBox.Show(ex.Message);

@@ -89,11 +89,11 @@ namespace CYLAVIK.Forms
 
         private void ClearData()
         {
-            CmbNameOfCommodity.SelectedIndex = -1;
+            ClsCommon.ClearSelection(CmbNameOfCommodity);
             CmbTypeofGoods.SelectedIndex = -1;
-            CmbSaleType.SelectedIndex = -1;
-            CmbNameSeller.SelectedIndex = -1;
-            CmbRateofTax.SelectedIndex = -1;
+            ClsCommon.ClearSelection(CmbSaleType);
+            ClsCommon.ClearSelection(CmbNameSeller);
+            ClsCommon.ClearSelection(CmbRateofTax);
             CmbWTaxIncluded.SelectedIndex = 1;
             CmbFName.SelectedIndex = -1;
             TxtTIN.Text = "";

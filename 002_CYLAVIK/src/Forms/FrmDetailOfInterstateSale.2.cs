@@ -269,7 +269,7 @@ namespace CYLAVIK.Forms
                 CmbRate.Enabled = false;
                 // Disabled fields are also emptied, so a stale rate or charge is not saved with
                 // the record.
-                CmbRate.SelectedIndex = -1;
+                ClsCommon.ClearSelection(CmbRate);
                 TxtNonTaxable.Enabled = false;
                 TxtNonTaxable.Text = "";
             }

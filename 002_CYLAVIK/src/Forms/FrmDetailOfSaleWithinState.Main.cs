@@ -98,7 +98,7 @@ namespace CYLAVIK.Forms
         {
             CmbTypeofGoods.SelectedIndex = -1;
             CmbTypeofDealer.SelectedIndex = -1;
-            CmbNamePurchaser.SelectedIndex = -1;
+            ClsCommon.ClearSelection(CmbNamePurchaser);
             CmbTypeSale.SelectedIndex = -1;
             TxtTIN.Text = "";
             TxtInvoiceNo.Text = "";
@@ -117,7 +117,7 @@ namespace CYLAVIK.Forms
             TxtTaxCollected.Text = "";
             TxtCerNo.Text = "";
             // Last: under Mono a bound combo set to -1 selects its first item, which fills the rates.
-            CmbNameofCommodity.SelectedIndex = -1;
+            ClsCommon.ClearSelection(CmbNameofCommodity);
         }
 
         private bool Validation()

@@ -243,9 +243,9 @@ namespace CYLAVIK.Forms
         void ClearData()
         {
 
-            CmbCommodity.SelectedIndex = -1;
+            ClsCommon.ClearSelection(CmbCommodity);
             CmbTPurchase.SelectedIndex = -1;
-            CmbNameManu.SelectedIndex = -1;
+            ClsCommon.ClearSelection(CmbNameManu);
             TxtInvoiceno.Text = "";
             TxtInvoiceDate.Text = "";
             TxtValueGoods.Text = "";

@@ -491,7 +491,7 @@ namespace CYLAVIK.Forms
 
         private void ClearData()
         {
-            cmbCA.SelectedIndex = -1;
+            ClsCommon.ClearSelection(cmbCA);
             CmbLineG.SelectedIndex = 0;
             OptLineUP.Checked = false;
             OptLineBelow.Checked = false;

@@ -249,7 +249,7 @@ namespace CYLAVIK.Forms
         {
             CmbTypeOfGoods.SelectedIndex = -1;
             CmbTypeofDealer.SelectedIndex = -1;
-            CmbNameofSeller.SelectedIndex = -1;
+            ClsCommon.ClearSelection(CmbNameofSeller);
             CmbVatGoodsUsed.SelectedIndex = -1;
             CmbTypePur.SelectedIndex = -1;
             TxtDateofPurchase.Text = "";
@@ -272,7 +272,7 @@ namespace CYLAVIK.Forms
             TxtTaxPaid.Text = "";
             CmbInvoReceived.SelectedIndex = -1;
             // Last: under Mono a bound combo set to -1 selects its first item, which fills the rates.
-            CmbNameCommodity.SelectedIndex = -1;
+            ClsCommon.ClearSelection(CmbNameCommodity);
         }
 
         private void CmdNew_Click(object sender, System.EventArgs e)

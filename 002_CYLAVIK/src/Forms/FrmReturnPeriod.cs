@@ -255,7 +255,7 @@ namespace CYLAVIK.Forms
             CmbAuthSign.DisplayMember = "Name";
             CmbAuthSign.ValueMember = "nRecID";
             tableLayoutPanel3.Enabled = false;
-            CmbAuthSign.SelectedIndex = -1;
+            ClsCommon.ClearSelection(CmbAuthSign);
 
 
             ContEnable(false);
@@ -445,7 +445,7 @@ namespace CYLAVIK.Forms
         private void ClearCont()
         {
             CmbRtnPeriod.SelectedIndex = -1;
-            CmbPeriod.SelectedIndex = -1;
+            ClsCommon.ClearSelection(CmbPeriod);
             CmbDealerType.SelectedIndex = -1;
             CmbRtnType.SelectedIndex = -1;
             ChkReseller.Checked = false;

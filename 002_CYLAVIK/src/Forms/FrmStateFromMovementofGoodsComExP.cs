@@ -44,7 +44,7 @@ namespace CYLAVIK.Forms
             CmbState.DataSource = dt;
             CmbState.DisplayMember = "Name";
             CmbState.ValueMember = "Name";
-            CmbState.SelectedIndex = -1;
+            ClsCommon.ClearSelection(CmbState);
             TxtCountry.Text = "INDIA";
             TxtTIN.Text = Con.ExecuteResult("Select cTIN From tblcustomer where nCodeno = ? and nRecID = ? and cType='SUPP'", new object[] { Program.nCodeNo, PURSPID });
             if (RecID > 0)

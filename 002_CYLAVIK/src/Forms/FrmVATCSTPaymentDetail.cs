@@ -67,14 +67,14 @@ namespace CYLAVIK.Forms
             CmbBankName.DataSource = dt;
             CmbBankName.DisplayMember = "cName";
             CmbBankName.ValueMember = "cName";
-            CmbBankName.SelectedIndex = -1;
+            ClsCommon.ClearSelection(CmbBankName);
 
             //  fill branch name
             DataTable dtBranch = dbcon.Execute("select Distinct cBranch from tblvatcstpay  order by cBranch", "Branch");
             cmbBranchName.DataSource = dtBranch;
             cmbBranchName.DisplayMember = "cBranch";
             cmbBranchName.ValueMember = "cBranch";
-            cmbBranchName.SelectedIndex = -1;
+            ClsCommon.ClearSelection(cmbBranchName);
         }
         //---------------------------------------------------------------------
         private bool Validation()
@@ -278,9 +278,9 @@ namespace CYLAVIK.Forms
         private void ClearCont()
         {
             CmbTaxLiability.SelectedIndex = -1;
-            CmbSltPeriod.SelectedIndex = -1;
-            CmbBankName.SelectedIndex = -1;
-            cmbBranchName.SelectedIndex = -1;
+            ClsCommon.ClearSelection(CmbSltPeriod);
+            ClsCommon.ClearSelection(CmbBankName);
+            ClsCommon.ClearSelection(cmbBranchName);
             CmbChallanType.SelectedIndex = -1;
             TxtDistrict.Text = "";
             TxtChallanNo.Text = "";
@@ -379,7 +379,7 @@ namespace CYLAVIK.Forms
                 CmbSltPeriod.DataSource = dt;
                 CmbSltPeriod.DisplayMember = "cName";
                 CmbSltPeriod.ValueMember = "nID";
-                CmbSltPeriod.SelectedIndex = -1;
+                ClsCommon.ClearSelection(CmbSltPeriod);
             }
         }
 

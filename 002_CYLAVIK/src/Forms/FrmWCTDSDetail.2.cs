@@ -327,7 +327,9 @@ namespace CYLAVIK.Forms
 
         private void GrdTDSDeposited_RowEnter(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex >= 0)
+            // Only the grid of the page shown loads its row: Cancel refills all three, and Mono raises RowEnter
+            // for the first row of a hidden page's grid too, which took that row's id for the page shown.
+            if (e.RowIndex >= 0 && Var == "TaskTDSDeposited")
             {
                 // Convert.ToInt16 limits the record ids handled here to 32767.
                 nRecid = Convert.ToInt16(GrdTDSDeposited[0, e.RowIndex].Value);
@@ -564,7 +566,7 @@ namespace CYLAVIK.Forms
             CmbConName.ValueMember = "nRecID";
             CmbConName.DisplayMember = "cConName";
             // The list starts with no selection so that validation forces an explicit choice.
-            CmbConName.SelectedIndex = -1;
+            ClsCommon.ClearSelection(CmbConName);
         }
         private void FillComboSearch()
         {
@@ -572,7 +574,7 @@ namespace CYLAVIK.Forms
             CmbConNSearch.DataSource = DT;
             CmbConNSearch.ValueMember = "nRecID";
             CmbConNSearch.DisplayMember = "cConName";
-            CmbConNSearch.SelectedIndex = -1;
+            ClsCommon.ClearSelection(CmbConNSearch);
         }
         private void RefNo()
         {

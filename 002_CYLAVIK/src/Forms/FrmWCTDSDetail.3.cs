@@ -20,7 +20,7 @@ using Xceed.SmartUI.Controls.ExplorerTaskPane;
     {
         private void GrdTDSAnnA_RowEnter(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex < 0) //PREVENTS FROM THE HEADER CLICK
+            if (e.RowIndex < 0 || Var != "TaskAnnA") //PREVENTS FROM THE HEADER CLICK, AND A HIDDEN PAGE'S GRID (SEE GrdTDSDeposited_RowEnter)
                 return;
 
             this.nRecid = Convert.ToInt16(this.GrdTDSAnnA[0, e.RowIndex].Value);
@@ -31,7 +31,7 @@ using Xceed.SmartUI.Controls.ExplorerTaskPane;
 
         private void GrdAnnB_RowEnter(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex < 0) //PREVENTS FROM THE HEADER CLICK
+            if (e.RowIndex < 0 || Var != "TaskAnnB") //PREVENTS FROM THE HEADER CLICK, AND A HIDDEN PAGE'S GRID (SEE GrdTDSDeposited_RowEnter)
                 return;
 
             this.nRecid = Convert.ToInt16(this.GrdAnnB[0, e.RowIndex].Value);

@@ -145,7 +145,7 @@ namespace CYLAVIK.Forms
             CmbDepositBName.ValueMember = "cName";
             // Index -1 leaves the combo blank so a bank must be chosen instead of the first list
             // entry being taken by default.
-            CmbDepositBName.SelectedIndex = -1;
+            ClsCommon.ClearSelection(CmbDepositBName);
             CmbFinYear.Items.Add("2008-2009");
             CmbFinYear.Items.Add("2009-2010");
             CmbFinYear.Items.Add("2010-2011");
