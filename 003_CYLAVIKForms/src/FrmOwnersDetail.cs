@@ -143,7 +143,7 @@ namespace CYLAVIK.Forms
             CmbAsState.Text = "UTTAR PRADESH";
 
             // The selection is cleared after the combos are filled, so no YES/NO is preselected.
-            CmbAuthByBOD.SelectedIndex=-1;
+            ClsCommon.ClearSelection(CmbAuthByBOD);
             ClsCommon.ClearSelection(CmbAuthSignatory);
 
             CmbAuthByBOD.Enabled = false;

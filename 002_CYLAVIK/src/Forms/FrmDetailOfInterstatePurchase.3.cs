@@ -211,7 +211,7 @@ namespace CYLAVIK.Forms
 			else 
 			{
 				CmbRateofTax.Enabled =	false;
-				CmbRateofTax.SelectedIndex =	-1;
+				ClsCommon.ClearSelection(CmbRateofTax);
 			}
 		}
 		
