@@ -297,9 +297,9 @@ namespace CYLAVIK
                 return;
             object v = Value is DBNull ? Value : Convert.ChangeType(Value, Cmb.BindingContext[Cmb.DataSource].GetItemProperties().Find(Cmb.ValueMember, true).PropertyType);
             Cmb.SelectedValue = v;
-            // From an item above the first, Mono takes one SelectedIndex of -1 (no match) as 0: the second set holds.
+            // No match: from an item above the first, Mono's own SelectedIndex of -1 landed on the first item.
             if (!Equals(Cmb.SelectedValue, v))
-                Cmb.SelectedIndex = -1;
+                ClearSelection(Cmb);
         }
 
         /// <summary>
