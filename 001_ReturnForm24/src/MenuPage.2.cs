@@ -242,6 +242,7 @@ namespace ReturnForm24
             string Hash = "";
             bool reaFlg = false;
             this.lblmsg.Text = string.Empty;
+            this.lblRcpt.Text = string.Empty;
 
             foreach (FileInfo file in Files)
             {
@@ -310,6 +311,12 @@ namespace ReturnForm24
                         }
                     }
                 }
+            }
+
+            if (Strings.Len(Strings.Trim(this.lblRcpt.Text)) == 0)
+            {
+                this.lblRcptMsg.Text = this.lblRcptMsg.Text + ">> Main Form : Not Uploaded\r\n";
+                return;
             }
 
             foreach (FileInfo file in Files)
