@@ -11,20 +11,22 @@ namespace CYLAVIK.Classes
             // All rows are fetched only to read the column schema.
             oData = Con.Execute("Select * from " + strTable, "DATA");
             string str;
+            bool found = false;
             for (int j = 0; j < oData.Columns.Count; j++)
             {
                 if (oData.Columns[j].Caption.ToString().ToUpper() == strColName.ToString().ToUpper())
                 {
+                    found = true;
                     // MaxLength is compared as text, so cSize must be the plain integer, as in
                     // "50".
                     if (oData.Columns[j].MaxLength.ToString() != cSize.ToString())
                         Con.Execute("ALTER TABLE " + strTable + " change " + strColName + " " + strColName + " " + csizeName);
-                    else
-                    {
-                        str = "ALTER TABLE " + strTable + " ADD COLUMN " + strColName + " " + csizeName;
-                        Con.Execute(str);
-                    }
                 }
+            }
+            if (!found)
+            {
+                str = "ALTER TABLE " + strTable + " ADD COLUMN " + strColName + " " + csizeName;
+                Con.Execute(str);
             }
         }
 
