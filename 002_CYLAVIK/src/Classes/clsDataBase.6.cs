@@ -274,8 +274,8 @@ namespace CYLAVIK.Classes
                 Con.Execute("Insert into TblLocation values('89383','673','Bulandshahar Sector-4, AC')");
 
                 Con.Execute("Insert into TblLocation values('89320','824','Chandauli Sector-1, AC')");
-                Con.Execute("Insert into TblLocation values('89321','825','Chandauli Sector-2, AC')");
-                Con.Execute("Insert into TblLocation values('89322','826','Chandauli Sector-3, AC')");
+                Con.Execute("Insert into TblLocation values('89321','824','Chandauli Sector-2, AC')");
+                Con.Execute("Insert into TblLocation values('89322','824','Chandauli Sector-3, AC')");
 
                 Con.Execute("Insert into TblLocation values('89226','610','Sector-1, Chandausi, AC')");
                 Con.Execute("Insert into TblLocation values('89227','610','Sector-2, Chandausi, AC')");
