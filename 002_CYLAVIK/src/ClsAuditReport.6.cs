@@ -469,9 +469,9 @@ namespace CYLAVIK
 
             ClsCommon.GrdReadOnlyRow(dataGridView2, 0, true);
             ClsCommon.GrdReadOnlyRow(dataGridView2, 2, true);
-            // Row 3 is the methodology question. It is locked even though it carries a
-            // question-type ID.
-            ClsCommon.GrdReadOnlyRow(dataGridView2, 3, true);
+            // Row 3 is the methodology question. It carries a question-type ID, so it stays
+            // open for entries.
+            ClsCommon.GrdReadOnlyRow(dataGridView2, 3, false);
             // 16 is one past the last row added (15). This call reaches a row only when the grid
             // holds an extra row beyond the 16.
             ClsCommon.GrdReadOnlyRow(dataGridView2, 16, true);
