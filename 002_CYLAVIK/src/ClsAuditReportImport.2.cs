@@ -93,7 +93,7 @@ namespace CYLAVIK
                 {
                     Con.ExecuteResult("Delete From  tblarpartsummary Where nCodeNo =" + Program.nCodeNo + " and nFinYear='" + Program.cFinYear + "' and cRowID = '" + dataGridView2.Rows[11].Cells[0].Value + "' ");
                     Con.Execute("insert into tblarpartsummary (nRecID,nCodeNo,nFinYear,cRowID,nAsReturnAmt,nAsAcAmt) values ( '" + dataGridView2.Rows[11].Cells[0].Value + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + dataGridView2.Rows[11].Cells[0].Value + "','"
-                        + Convert.ToString(ClsCommon.val(dst.Rows[0][0].ToString())) + "','" + ClsCommon.val(dst.Rows[0][0].ToString()) + "')");
+                        + Convert.ToString(ClsCommon.val(dst.Rows[0][0].ToString()) + ClsCommon.val(dst.Rows[0][1].ToString())) + "','" + (ClsCommon.val(dst.Rows[0][0].ToString()) + ClsCommon.val(dst.Rows[0][1].ToString())) + "')");
                 }
                 dst = Con.Execute("Select nCrdPre,(nCrdAdj+nCrdUPTTAct+nCrdUS41+nCrdUS15)As TotITC From tbltaxpaycredit "
                    + "Where nCodeno =" + Program.nCodeNo + ""
