@@ -15,11 +15,11 @@ namespace CYLAVIK
 
             for (int i = 0; i < DT.Rows.Count; i++)
             {
-                if (Convert.ToInt16(Con.ExecuteResult("select count(*) from tbladjustments where  nCodeNo = '" + Forms.Program.nCodeNo + "' and nFinYear = " + Forms.Program.cFinYear + "  and cOrderNo ='" + ClsCommon.val(DT.Rows[i][0].ToString()) + "' and nMonth='" + DT.Rows[i][1].ToString().Replace("'", "''") + "' and nAmount='" + ClsCommon.val(DT.Rows[i][2].ToString()) + "' and cYear = '" + ClsCommon.val(DT.Rows[i][3].ToString()) + "'")) == 0)
+                if (Convert.ToInt16(Con.ExecuteResult("select count(*) from tbladjustments where  nCodeNo = '" + Forms.Program.nCodeNo + "' and nFinYear = " + Forms.Program.cFinYear + "  and cOrderNo ='" + DT.Rows[i][0].ToString().Replace("'", "''") + "' and nMonth='" + DT.Rows[i][1].ToString().Replace("'", "''") + "' and nAmount='" + ClsCommon.val(DT.Rows[i][2].ToString()) + "' and cYear = '" + ClsCommon.val(DT.Rows[i][3].ToString()) + "'")) == 0)
                 {
                     int iii = Convert.ToInt32(Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tbladjustments"));
 
-                    Con.Execute("insert into tbladjustments (nRecID,nCodeNo,nFinYear,cOrderNo,nMonth,nAmount,cYear) values ( '" + iii + "','" + Forms.Program.nCodeNo + "','" + Forms.Program.cFinYear + "','" + ClsCommon.val(DT.Rows[i][0].ToString()) + " ','" + DT.Rows[i][1].ToString().Replace("'", "''") + "','" + ClsCommon.val(DT.Rows[i][2].ToString()) + "','" + ClsCommon.val(DT.Rows[i][3].ToString()) + "')");
+                    Con.Execute("insert into tbladjustments (nRecID,nCodeNo,nFinYear,cOrderNo,nMonth,nAmount,cYear) values ( '" + iii + "','" + Forms.Program.nCodeNo + "','" + Forms.Program.cFinYear + "','" + DT.Rows[i][0].ToString().Replace("'", "''") + "','" + DT.Rows[i][1].ToString().Replace("'", "''") + "','" + ClsCommon.val(DT.Rows[i][2].ToString()) + "','" + ClsCommon.val(DT.Rows[i][3].ToString()) + "')");
                 }
 
             }
