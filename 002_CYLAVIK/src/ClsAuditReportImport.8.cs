@@ -25,7 +25,7 @@ namespace CYLAVIK
             DbConnection Con = new DbConnection();
             DataTable rsPrint = new DataTable();
             double TotalValue = 0;
-            rsPrint = Con.Execute("Select nSaleAmt, round(if(nWTIncluded=1,((nSaleAmt-nsaleReturn)*nRate/(100+nRate)),0)) as `TaxAmount`  From tbltaxinterstatesales   Where   nCodeNo = '" + Forms.Program.nCodeNo + "' and nFinYear ='" + Forms.Program.cFinYear + "' and  nPeriod = '17' and  nReturnID ='" + Forms.Program.nReturnID + "' and nOfficeID = " + Forms.Program.nOfficeID + " and cTableId IN ('GrdTaxInStatesaleVAT','GrdTaxInStatesaleNVAT')  order by nRecID ", "DATA");
+            rsPrint = Con.Execute("Select nSaleAmt, round(if(nWTIncluded=1,((nSaleAmt-nsaleReturn)*nRate/(100+nRate)),0)) as `TaxAmount`  From tbltaxinterstatesales   Where   nCodeNo = '" + Forms.Program.nCodeNo + "' and nFinYear ='" + Forms.Program.cFinYear + "' and  nPeriod = '17' and  nReturnID ='" + Forms.Program.nReturnID + "' and nOfficeID = " + Forms.Program.nOfficeID + " and cTableId IN ('GrdTaxInStatesaleVAT','GrdTaxInStatesaleNVAT') and cTraType <> 'Without Declaration Form'  order by nRecID ", "DATA");
             for (int i = 0; i < rsPrint.Rows.Count; i++)
             {
                 TotalValue = TotalValue + ClsCommon.val(rsPrint.Rows[i]["nSaleAmt"].ToString()) - ClsCommon.val(rsPrint.Rows[i]["TaxAmount"].ToString());
