@@ -212,10 +212,10 @@ namespace CYLAVIK
             double Total1 = 0;
             
 
-            // Unlike the other queries in this class, the two exempt-sale totals use the current
-            // Program.nPeriod instead of period 17. The declared nSalExe figure below is still
+            // Like the other queries in this class, the two exempt-sale totals are read from
+            // period 17. The declared nSalExe figure below is also
             // read from period 17.
-            DT = Con.Execute("Select IFNULL(sum(nTaxableAmt),0) as `nTaxableAmt` From tblsalestatedetails Where nCodeNo =" + Program.nCodeNo + " and nFinYear = '" + Program.cFinYear + "' and nPeriod = " + Program.nPeriod + "  and nReturnID = " + Program.nReturnID + "  and nOfficeID = " + Program.nOfficeID + " and cGoodsType = 'Exempt'", "tblsalestatedetails");
+            DT = Con.Execute("Select IFNULL(sum(nTaxableAmt),0) as `nTaxableAmt` From tblsalestatedetails Where nCodeNo =" + Program.nCodeNo + " and nFinYear = '" + Program.cFinYear + "' and nPeriod = '17'  and nReturnID = " + Program.nReturnID + "  and nOfficeID = " + Program.nOfficeID + " and cGoodsType = 'Exempt'", "tblsalestatedetails");
             if (DT.Rows.Count > 0)
             {
                 TotalBill = Convert.ToDouble(DT.Rows[0]["nTaxableAmt"].ToString());
@@ -223,7 +223,7 @@ namespace CYLAVIK
 
             // The interstate exempt amount is the gross value less the non-taxable charges, summed
             // across all matching rows.
-            DT1 = Con.Execute("Select (IFNULL(sum(nGAmount),0)-IFNULL(sum(nNonTaxCharge),0)) as `NetTaxAmt` From tblinterstatedetails Where nCodeNo =" + Program.nCodeNo + " and nFinYear = '" + Program.cFinYear + "' and nPeriod = " + Program.nPeriod + "  and nReturnID = " + Program.nReturnID + "  and nOfficeID = " + Program.nOfficeID + " and cGoodsType = 'Exempt'", "tblinterstatedetails");
+            DT1 = Con.Execute("Select (IFNULL(sum(nGAmount),0)-IFNULL(sum(nNonTaxCharge),0)) as `NetTaxAmt` From tblinterstatedetails Where nCodeNo =" + Program.nCodeNo + " and nFinYear = '" + Program.cFinYear + "' and nPeriod = '17'  and nReturnID = " + Program.nReturnID + "  and nOfficeID = " + Program.nOfficeID + " and cGoodsType = 'Exempt'", "tblinterstatedetails");
             if (DT1.Rows.Count > 0)
             {
                 TotalBill1 = Convert.ToDouble(DT1.Rows[0]["NetTaxAmt"].ToString());
