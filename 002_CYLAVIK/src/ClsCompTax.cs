@@ -173,7 +173,7 @@ namespace CYLAVIK
             double TaxCalc = 0;
             // Returns are subtracted before the tax is worked out. The larger of that figure and
             // nTaxCollected is counted per row.
-            dt = this.Con.Execute("Select nSaleAmt, round(if(nWTIncluded=1,((nSaleAmt-nsaleReturn)*nRate/(100+nRate)),(nSaleAmt-nsaleReturn)*nRate/100)) ,nTaxCollected,if((round(if(nWTIncluded=1,((nSaleAmt-nsaleReturn)*nRate/(100+nRate)),(nSaleAmt-nsaleReturn)*nRate/100))  > nTaxCollected),round(if(nWTIncluded=1,((nSaleAmt-nsaleReturn)*nRate/(100+nRate)),(nSaleAmt-nsaleReturn)*nRate/100)),nTaxCollected) as Tax    From tbltaxinterstatesales   Where   nCodeNo = '" + CYLAVIK.Forms.Program.nCodeNo + "' and nFinYear ='" + CYLAVIK.Forms.Program.cFinYear + "' and  nPeriod = '" + Forms.Program.nPeriod + "' and  nReturnID ='" + Forms.Program.nReturnID + "' " + WhereString + " and cTableId IN ('GrdTaxInStatesaleVAT','GrdTaxInStatesaleNVAT') order by nRecID ", "DATA");
+            dt = this.Con.Execute("Select nSaleAmt, round(if(nWTIncluded=1,((nSaleAmt-nsaleReturn)*nRate/(100+nRate)),(nSaleAmt-nsaleReturn)*nRate/100)) ,nTaxCollected,if((round(if(nWTIncluded=1,((nSaleAmt-nsaleReturn)*nRate/(100+nRate)),(nSaleAmt-nsaleReturn)*nRate/100))  > nTaxCollected),round(if(nWTIncluded=1,((nSaleAmt-nsaleReturn)*nRate/(100+nRate)),(nSaleAmt-nsaleReturn)*nRate/100)),nTaxCollected) as Tax    From tbltaxinterstatesales   Where   nCodeNo = '" + CYLAVIK.Forms.Program.nCodeNo + "' and nFinYear ='" + CYLAVIK.Forms.Program.cFinYear + "' and  nPeriod = '" + nPrd + "' and  nReturnID ='" + Forms.Program.nReturnID + "' " + WhereString + " and cTableId IN ('GrdTaxInStatesaleVAT','GrdTaxInStatesaleNVAT') order by nRecID ", "DATA");
             for (int i = 0; i < dt.Rows.Count; i++)
             { TaxCalc = TaxCalc + ClsCommon.val("" + dt.Rows[i]["Tax"].ToString()); }
             return TaxCalc;
@@ -209,14 +209,19 @@ namespace CYLAVIK
         //Total Tax on RITC
         public double TotalRITC(Int16 nPrd, string WhereString)
         {
+            return TotalRITC(nPrd, WhereString, CYLAVIK.Forms.Program.cFinYear);
+        }
+        //Total Tax on RITC
+        private double TotalRITC(Int16 nPrd, string WhereString, string cFinYear)
+        {
             System.Data.DataTable dt = new System.Data.DataTable();
 
             double TaxCalc = 0,Adm=0,Claim=0,ReturnITC=0;
             // Instalment amounts and the excess of claims over admitted amounts are added together
             // as reversed ITC.
-            dt = this.Con.Execute("Select IFNULL(SUM(nInsAmt),0) 'InstAmount' from tblritc Where  nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and nPeriod = " + nPrd + " and nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " " + WhereString, "tblritc");
+            dt = this.Con.Execute("Select IFNULL(SUM(nInsAmt),0) 'InstAmount' from tblritc Where  nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  nFinYear  ='" + cFinYear + "' and nPeriod = " + nPrd + " and nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " " + WhereString, "tblritc");
             TaxCalc = ClsCommon.val("" + dt.Rows[0]["InstAmount"].ToString());
-            dt = this.Con.Execute("Select IFNULL(SUM(nAdmAmt),0) 'nAdmAmt',IFNULL(SUM(nClaAmt),0) 'nClaAmt' from tblritcdetails Where  nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and nPeriod = " + CYLAVIK.Forms.Program.nPeriod + " and nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " " + WhereString + " ", "tblritcdetails");
+            dt = this.Con.Execute("Select IFNULL(SUM(nAdmAmt),0) 'nAdmAmt',IFNULL(SUM(nClaAmt),0) 'nClaAmt' from tblritcdetails Where  nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  nFinYear  ='" + cFinYear + "' and nPeriod = " + nPrd + " and nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " " + WhereString + " ", "tblritcdetails");
             // Only the part of the claim above the admitted amount counts, and it never goes below
             // zero.
             Claim=ClsCommon.CheckNegative(ClsCommon.val(""+dt.Rows[0]["nClaAmt"]) - ClsCommon.val(""+dt.Rows[0]["nAdmAmt"]));
@@ -259,7 +264,7 @@ namespace CYLAVIK
             // Reversed ITC, both nAnyRITCClaim and TotalRITC, is taken from the gross ITC, and the
             // result is floored at zero. Example: earned 1000 with reversals 1200 gives 0, not
             // -200.
-            ReturnITC = ClsCommon.CheckNegative(ClsCommon.val("" + TaxCalc) - ( ClsCommon.val("" + TaxCalc1)+ ClsCommon.val(""+TotalRITC(nPrd,WhereString))));
+            ReturnITC = ClsCommon.CheckNegative(ClsCommon.val("" + TaxCalc) - ( ClsCommon.val("" + TaxCalc1)+ ClsCommon.val(""+TotalRITC(nPrd,WhereString,cPeriod))));
             return ReturnITC;
         }
 
