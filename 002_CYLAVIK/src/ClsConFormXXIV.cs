@@ -64,8 +64,8 @@ namespace CYLAVIK
         
             theData.Merge(Con.Execute("Select c.cName as `CommName`,c.cCode as `cCode`," +
                            "b.cRate  as  `nRate`,b.cAddRate  as `AddRate`,a.nAmt  as `PurAmt`,a.nWTIncluded  as `nWTI`,a.nTax as `nTax`," +
-                           "round(if(a.nWTIncluded=1,(a.nAmt*b.cRate/(100+b.cRate)),a.nAmt*b.cRate/100)) 'Tax'," +
-                           "round(if(a.nWTIncluded=1,(a.nAmt*b.cAddRate/(100+b.cAddRate)),a.nAmt*b.cAddRate/100)) 'AddTax'," +
+                           "round(if(a.nWTIncluded=1,(a.nAmt*b.cRate/(100+b.cAddRate+b.cRate)),a.nAmt*b.cRate/100)) 'Tax'," +
+                           "round(if(a.nWTIncluded=1,(a.nAmt*b.cAddRate/(100+b.cRate+b.cAddRate)),a.nAmt*b.cAddRate/100)) 'AddTax'," +
                            "round(if(a.nWTIncluded=1,(a.nAmt*b.cRate/(100+b.cAddRate+b.cRate)),0)) 'TaxRem'," +
                            "round(if(a.nWTIncluded=1,(a.nAmt*b.cAddRate/(100+b.cRate+b.cAddRate)),0)) 'AddTaxRem'" +
                            " from tblpurunregister as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID " +
@@ -112,7 +112,7 @@ namespace CYLAVIK
                                       "round(if(a.nWTIncluded=1,(a.nAmt*b.cRate/(100+b.cAddRate+b.cRate)),a.nAmt*b.cRate/100)) 'Tax'," +
                                       "round(if(a.nWTIncluded=1,(a.nAmt*b.cAddRate/(100+b.cRate+b.cAddRate)),a.nAmt*b.cAddRate/100)) 'AddTax'," +
                                       "round(if(a.nWTIncluded=1,(a.nAmt*b.cRate/(100+b.cAddRate+b.cRate)),0)) 'TaxRem'," +
-                                      "round(if(a.nWTIncluded=1,(a.nAmt*b.cAddRate/(100+b.cRate+b.cRate+b.cAddRate)),0)) 'AddTaxRem'" +
+                                      "round(if(a.nWTIncluded=1,(a.nAmt*b.cAddRate/(100+b.cRate+b.cAddRate)),0)) 'AddTaxRem'" +
                                       " from tblpurunregister as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID " +
                                       "left join tblcommoditymaster as c ON b.cCommID=c.nRecId " +
                                       "Where  a.nCodeNo=" + Program.nCodeNo + " and  a.nFinYear  ='" + Program.cFinYear + "' and a.nPeriod = " + Program.nPeriod + " and a.nReturnID =" + Program.nReturnID + " " + WhereString + " and " +
