@@ -99,9 +99,9 @@ namespace CYLAVIK
                 locKdkWord.TableText(110, i + 3, 1, (i + 1).ToString() + ".");
                 DataTable tblDist;
                 tblDist = Con.Execute("Select cDistrict from tblBankDetails where nCodeNo=" + Program.nCodeNo + "", "CM");
-                if (ClsCommon.Txt(tblDist.Rows[0]["cDistrict"] + "") != "")
+                if (ClsCommon.Txt(DS.Tables["BANK"].Rows[i]["cDistrict"] + "") != "")
                 {
-                    locKdkWord.TableText(110, i + 3, 2, DS.Tables["BANK"].Rows[i]["cName"].ToString().ToUpper() + " ," + tblDist.Rows[0]["cDistrict"].ToString().ToUpper());
+                    locKdkWord.TableText(110, i + 3, 2, DS.Tables["BANK"].Rows[i]["cName"].ToString().ToUpper() + " ," + DS.Tables["BANK"].Rows[i]["cDistrict"].ToString().ToUpper());
                 }
                 else
                 {
@@ -561,14 +561,14 @@ namespace CYLAVIK
                 }
                 if (Found == false)
                 {
-                    if (j2 + h2 + 3 >= locKdkWord.ctl.Tables.GetItem(115).Rows.Count)
-                        locKdkWord.AddTableRow(115, j2 + h2 + 3, 1, TXTextControl.TableAddPosition.After);
-                    locKdkWord.TableText(115, j2 + h2 + 3, 1, Convert.ToString(j2 + h2 + 1));
-                    locKdkWord.TableText(115, j2 + h2 + 3, 2, DS.Tables["DATACOMSALE"].Rows[i]["CommName"].ToString().ToUpper());
-                    locKdkWord.TableText(115, j2 + h2 + 3, 3, "VAT");
-                    locKdkWord.TableText(115, j2 + h2 + 3, 4, Convert.ToString(ClsCommon.val(Convert.ToString(DS.Tables["DATACOMSALE"].Rows[i]["NET"])).ToString()));
-                    locKdkWord.TableText(115, j2 + h2 + 3, 5, DS.Tables["DATACOMSALE"].Rows[i]["cRate"] + " + " + DS.Tables["DATACOMSALE"].Rows[i]["cAddRate"]);
-                    locKdkWord.TableText(115, j2 + h2 + 3, 6, Convert.ToString(ClsCommon.val(Convert.ToString(DS.Tables["DATACOMSALE"].Rows[i]["TAX"])).ToString()));
+                    if (j2 + h1 + h2 + 3 >= locKdkWord.ctl.Tables.GetItem(115).Rows.Count)
+                        locKdkWord.AddTableRow(115, j2 + h1 + h2 + 3, 1, TXTextControl.TableAddPosition.After);
+                    locKdkWord.TableText(115, j2 + h1 + h2 + 3, 1, Convert.ToString(j2 + h1 + h2 + 1));
+                    locKdkWord.TableText(115, j2 + h1 + h2 + 3, 2, DS.Tables["DATACOMSALE"].Rows[i]["CommName"].ToString().ToUpper());
+                    locKdkWord.TableText(115, j2 + h1 + h2 + 3, 3, "VAT");
+                    locKdkWord.TableText(115, j2 + h1 + h2 + 3, 4, Convert.ToString(ClsCommon.val(Convert.ToString(DS.Tables["DATACOMSALE"].Rows[i]["NET"])).ToString()));
+                    locKdkWord.TableText(115, j2 + h1 + h2 + 3, 5, DS.Tables["DATACOMSALE"].Rows[i]["cRate"] + " + " + DS.Tables["DATACOMSALE"].Rows[i]["cAddRate"]);
+                    locKdkWord.TableText(115, j2 + h1 + h2 + 3, 6, Convert.ToString(ClsCommon.val(Convert.ToString(DS.Tables["DATACOMSALE"].Rows[i]["TAX"])).ToString()));
                     h2 = h2 + 1;
                 }
                 else
