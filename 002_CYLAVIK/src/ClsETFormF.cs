@@ -280,9 +280,9 @@ namespace CYLAVIK
                 oWord.TableText(124, i + 3, 1, (i + 1).ToString() + ".");
                 oWord.TableText(124,i+3, 2, Convert.ToString(ClsCommon.Txt(cn.ExecuteResult("Select cName From tblcustomer  Where nCodeno ="+Forms.Program.nCodeNo + " and nRecid = '" + ClsCommon.val(tmp1.Rows[i]["cSPType"].ToString()) + "' and cType = 'SUPP'"))));
                 
-                oWord.TableText(124, i + 3, 3, Convert.ToString(ClsCommon.val(cn.ExecuteResult("Select cTIN From tblcustomer  Where nCodeno =" + Forms.Program.nCodeNo + " and nRecid = '" + ClsCommon.val(tmp1.Rows[i]["cSPType"].ToString()) + "' and cType = 'SUPP'"))));
+                oWord.TableText(124, i + 3, 3, Convert.ToString(cn.ExecuteResult("Select cTIN From tblcustomer  Where nCodeno =" + Forms.Program.nCodeNo + " and nRecid = '" + ClsCommon.val(tmp1.Rows[i]["cSPType"].ToString()) + "' and cType = 'SUPP'")));
 
-                oWord.TableText(124, i + 3, 4, ClsCommon.val(tmp1.Rows[i]["cInvoiceNo"].ToString())+ " / "+ tmp1.Rows[i]["cDate"].ToString());
+                oWord.TableText(124, i + 3, 4, tmp1.Rows[i]["cInvoiceNo"].ToString()+ " / "+ tmp1.Rows[i]["cDate"].ToString());
                 oWord.TableText(124, i + 3, 5, tmp1.Rows[i]["CommName"].ToString());
                 oWord.TableText(124, i + 3, 6, Convert.ToString(ClsCommon.val(tmp1.Rows[i]["nValueofGoods"].ToString())));
                 oWord.TableText(124, i + 3, 7, Convert.ToString(ClsCommon.val(tmp1.Rows[i]["nSNoFormDRec"].ToString())));
@@ -310,9 +310,9 @@ namespace CYLAVIK
                 oWord.TableText(132, i + 3, 1, (i + 1).ToString() + ".");
                 oWord.TableText(132, i + 3, 2, Convert.ToString(ClsCommon.Txt(cn.ExecuteResult("Select cName From tblcustomer  Where nCodeno =" + Forms.Program.nCodeNo + " and nRecid = '" + ClsCommon.val(tmp1.Rows[i]["cSPType"].ToString()) + "' and cType = 'CUST'"))));
                 
-                oWord.TableText(132, i + 3, 3, Convert.ToString(ClsCommon.val(cn.ExecuteResult("Select cTIN From tblcustomer  Where nCodeno =" + Forms.Program.nCodeNo + " and nRecid = '" + ClsCommon.val(tmp1.Rows[i]["cSPType"].ToString()) + "' and cType = 'CUST'"))));
+                oWord.TableText(132, i + 3, 3, Convert.ToString(cn.ExecuteResult("Select cTIN From tblcustomer  Where nCodeno =" + Forms.Program.nCodeNo + " and nRecid = '" + ClsCommon.val(tmp1.Rows[i]["cSPType"].ToString()) + "' and cType = 'CUST'")));
 
-                oWord.TableText(132, i + 3, 4, ClsCommon.val(tmp1.Rows[i]["cInvoiceNo"].ToString()) + " / " + tmp1.Rows[i]["cDate"].ToString());
+                oWord.TableText(132, i + 3, 4, tmp1.Rows[i]["cInvoiceNo"].ToString() + " / " + tmp1.Rows[i]["cDate"].ToString());
                 oWord.TableText(132, i + 3, 5, tmp1.Rows[i]["CommName"].ToString());
                 oWord.TableText(132, i + 3, 6, Convert.ToString(ClsCommon.val(tmp1.Rows[i]["nValueofGoods"].ToString())));
                 nSale20 += Convert.ToDouble( ClsCommon.CheckNegative(oWord.GetSum(132, 6, i + 3, i + 3)));
