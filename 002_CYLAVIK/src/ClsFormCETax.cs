@@ -194,8 +194,8 @@ namespace CYLAVIK
 					pObjKDKWord.AddTableRow(124, i + 3, 1, TableAddPosition.After);
 				pObjKDKWord.TableText(124, i + 3, 1, (i + 1).ToString() + ".");
 				pObjKDKWord.TableText(124, i + 3, 2, Convert.ToString(ClsCommon.Txt(pObjCon.ExecuteResult("Select cName From tblcustomer  Where nCodeno =" + Program.nCodeNo + " and nRecid = '" + ClsCommon.val(pDatTab.Rows[i]["cManufacturer"] + "") + "' and cType = 'SUPP'") ?? "")));
-				pObjKDKWord.TableText(124, i + 3, 3, Convert.ToString(ClsCommon.val(pObjCon.ExecuteResult("Select cTIN From tblcustomer  Where nCodeno =" + Program.nCodeNo + " and nRecid = '" + ClsCommon.val(pDatTab.Rows[i]["cManufacturer"] + "") + "' and cType = 'SUPP'") ?? "")));
-				pObjKDKWord.TableText(124, i + 3, 4, ClsCommon.val(pDatTab.Rows[i]["cInvoiceNo"].ToString() ?? "") + " / " + pDatTab.Rows[i]["cDate"].ToString());
+				pObjKDKWord.TableText(124, i + 3, 3, Convert.ToString(pObjCon.ExecuteResult("Select cTIN From tblcustomer  Where nCodeno =" + Program.nCodeNo + " and nRecid = '" + ClsCommon.val(pDatTab.Rows[i]["cManufacturer"] + "") + "' and cType = 'SUPP'") ?? ""));
+				pObjKDKWord.TableText(124, i + 3, 4, (pDatTab.Rows[i]["cInvoiceNo"].ToString() ?? "") + " / " + pDatTab.Rows[i]["cDate"].ToString());
 				pObjKDKWord.TableText(124, i + 3, 5, pDatTab.Rows[i]["CommName"].ToString());
 				pObjKDKWord.TableText(124, i + 3, 6, Convert.ToString(ClsCommon.val(pDatTab.Rows[i]["nGvalue"].ToString() ?? "")));
 				pObjKDKWord.TableText(124, i + 3, 7, Convert.ToString(ClsCommon.val(pDatTab.Rows[i]["nAmtEntryTax"].ToString() ?? "")));
