@@ -9,15 +9,15 @@ namespace CYLAVIK
     {
         DbConnection Con = new DbConnection();
         /// <summary>
-        /// Fills the registration-fee copy. The fee total is summed over every row of
-        /// tblregistration, with no filter on the current client or period.
+        /// Fills the registration-fee copy. The fee total is summed over the current client's rows
+        /// of tblregistration.
         /// </summary>
         private void FillRegistration(KDKWord.KDKWord kd)
         {
          
             DataTable dt = new DataTable();
 
-            dt = Con.Execute("select sum(nCHRegFee+nCHLateFee) Total from tblregistration ", "TOTAL");
+            dt = Con.Execute("select sum(nCHRegFee+nCHLateFee) Total from tblregistration where nCodeNo = ?", "TOTAL", new object[] { Program.nCodeNo });
             //for 5 col: 1st pointing Register of Entitlement Fund.
             kd.TableText(105, 4, 5, dt.Rows[0]["Total"].ToString());
             // Here the total goes in column 3, not column 4 as in the other forms. The words line
