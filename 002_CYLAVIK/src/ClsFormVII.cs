@@ -130,7 +130,7 @@ namespace CYLAVIK
                 // below the previous one, so place j lands on row j + 3.
                 if (j > 0)
                 {
-                    Rpt.AddTableRow(113, j + 3, 1, TXTextControl.TableAddPosition.BelowRow);
+                    Rpt.AddTableRow(113, j + 2, 1, TXTextControl.TableAddPosition.BelowRow);
                 }
                 Rpt.TableText(113, j + 3, 2, (j + 1) + ".");
                 Rpt.TableText(113, j + 3, 3, DS.Tables["TABP"].Rows[j][0].ToString().ToUpper());
@@ -455,7 +455,7 @@ namespace CYLAVIK
                     Rpt.TableText(146, j + 3, 3, DS.Tables["ANNB"].Rows[j]["cAddressP"].ToString().ToUpper());
                     Rpt.TableText(146, j + 3, 4, DS.Tables["ANNB"].Rows[j]["cAddress"].ToString().ToUpper());
                     Rpt.TableText(146, j + 3, 5, DS.Tables["ANNB"].Rows[j]["cRelation"].ToString().ToUpper());
-                    if (DS.Tables["ANNB"].Rows[j][4].ToString() == "Any other")
+                    if (DS.Tables["ANNB"].Rows[j]["cStatus"].ToString() == "Any other")
                     {
                         Rpt.TableText(146, j + 3, 6, DS.Tables["ANNB"].Rows[j]["cSAnyother"].ToString().ToUpper());
                     }
