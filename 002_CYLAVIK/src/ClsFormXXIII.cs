@@ -541,7 +541,7 @@ namespace CYLAVIK
                 // The template is expected to have one empty data row at row 4. Rows are inserted
                 // only after the first record, so one place uses the existing row and three places
                 // add two rows.
-                if (i > 0) kd.AddTableRow(506, i + 4, 1, TXTextControl.TableAddPosition.After);
+                if (i > 0) kd.AddTableRow(506, i + 3, 1, TXTextControl.TableAddPosition.After);
 
                 kd.TableText(506, i + 4, 2, (i + 1).ToString() + ") " + LoTable.Rows[i][0].ToString().ToUpper());
                 kd.TableText(506, i + 4, 3, LoTable.Rows[i][1].ToString().ToUpper());
@@ -1102,8 +1102,8 @@ namespace CYLAVIK
         {
             DbConnection LoDbConnection = new DbConnection();
             string loDescription = "";
-            // This filters only by financial year, not by client.
-            System.Data.DataTable LoDataTable = LoDbConnection.Execute("Select  cDescription from tbldescription where cTableid ='AnyOtherDocument' and nFinYear = " + Program.cFinYear, "DATA");
+            // This filters by financial year and by client.
+            System.Data.DataTable LoDataTable = LoDbConnection.Execute("Select  cDescription from tbldescription where cTableid ='AnyOtherDocument' and nFinYear = " + Program.cFinYear + " and nCodeNo = '" + Program.nCodeNo + "'", "DATA");
             for (int i = 0; i < LoDataTable.Rows.Count; i++)
             {
                 loDescription = loDescription + "," + LoDataTable.Rows[i]["cDescription"].ToString();
