@@ -143,9 +143,8 @@ namespace CYLAVIK
                 return "Concat_ws(', '," + cSelect + ")RegAddress";
         }
         /// <summary>
-        /// For fAll and fBasic the names here include "as" aliases. After the spaces are removed,
-        /// "cTINNO as txtTIN" becomes the single token "cTINNOastxtTIN", which is then wrapped and
-        /// aliased as a whole.
+        /// For fAll and fBasic the names here include "as" aliases. In "cTINNO as txtTIN" the
+        /// column cTINNO is wrapped and then aliased as txtTIN.
         /// </summary>
         public static string GFSFieldsXML(fReturnFields fType)
         {
@@ -169,7 +168,7 @@ namespace CYLAVIK
                 if (fType == fReturnFields.fAdd1 || fType == fReturnFields.fAdd2)
                     cSelect += GFS(cField.Replace(" ", ""), "");
                 else
-                    cSelect += GFS(cField.Replace(" ", ""), "") + cField.Replace(" ", "");
+                    cSelect += GFS(cField.Split(' ')[0], "") + cField.Substring(cField.LastIndexOf(' ') + 1);
             }
             if (fType == fReturnFields.fAll)
                 return cSelect;
