@@ -73,8 +73,8 @@ namespace CYLAVIK
                 Form24_AnneuxreE();
                 Form24_AnneuxreF();
                 // Writes the filled book over the copied template. Doubled backslashes in the path
-                // are collapsed to single ones first.
-                Owb.SaveCopyAs(vFileName.ToString().Replace(@"\\", @"\"));
+                // are collapsed to single ones first, keeping a leading network-share prefix.
+                Owb.SaveCopyAs((vFileName.StartsWith(@"\\") ? @"\" : "") + vFileName.ToString().Replace(@"\\", @"\"));
                 // Closes without saving, because the content has already been written by
                 // SaveCopyAs.
                 Owb.Close(false, vFileName, Type.Missing);
@@ -900,8 +900,8 @@ namespace CYLAVIK
                         " Where  CommDetail.cCommID=CommMaster.nRecID and CommDetail.nRecID=Export.nCommID and Export.nRecID=" + DS.Tables["TBLAnnE"].Rows[i]["cRecoIdE"];
                     System.Data.DataTable dt = Con.Execute(vStrE, "Export");
                     // Export columns are filled only when the linked commodity name is non-blank.
-                    // The lookup reads row 0 without checking the row count.
-                    if (ClsCommon.Txt(dt.Rows[0]["CNAME1"].ToString()) != "")
+                    // A lookup that finds no row leaves them blank.
+                    if (dt.Rows.Count > 0 && ClsCommon.Txt(dt.Rows[0]["CNAME1"].ToString()) != "")
                     {
                         oSheet.Cells[(i + 2), 24] = ClsCommon.RemoveSplChar(dt.Rows[0]["CNAME1"].ToString());
                         oSheet.Cells[(i + 2), 25] = Convert.ToString(dt.Rows[0]["cMesQtyWe"]);
