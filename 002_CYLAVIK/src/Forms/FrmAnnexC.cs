@@ -35,6 +35,7 @@ namespace CYLAVIK.Forms
            ClsClientDesign Obj = new ClsClientDesign();
            Obj.DesignAnnexC(GrdAnnxC, 1);
            lblCaption.Text = "Description of Manufactured Goods";
+           cType = "DMG";
            FilldataFrom("DMG"); 
             }
             catch (Exception ex )
