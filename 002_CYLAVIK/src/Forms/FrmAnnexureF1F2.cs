@@ -392,7 +392,7 @@ namespace CYLAVIK.Forms
                     // Hidden column 0 carries nRecID from FillGrid. The update, delete and reload
                     // queries all key on this value, so column 0 must stay first in the grid
                     // query.
-                    this.nRecid = Convert.ToInt16(this.GrdDetailpurrIntolPUR[0, RowIndex].Value);
+                    this.nRecid = Convert.ToDouble(this.GrdDetailpurrIntolPUR[0, RowIndex].Value);
                     this.GetdataFromGrid();
                 }
             }
@@ -401,7 +401,7 @@ namespace CYLAVIK.Forms
                 if (RowIndex >= 0)
                 {
                     this.CmdEdit.Enabled = RowIndex != GrdDetailpurrIntolSale.Rows.Count - 1;
-                    this.nRecid = Convert.ToInt16(this.GrdDetailpurrIntolSale[0, RowIndex].Value);
+                    this.nRecid = Convert.ToDouble(this.GrdDetailpurrIntolSale[0, RowIndex].Value);
                     this.GetdataFromGrid();
                 }
             }
