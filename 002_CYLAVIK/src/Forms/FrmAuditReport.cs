@@ -378,8 +378,8 @@ namespace CYLAVIK.Forms
         private void FillRecords1()
         {
             string strSql = string.Empty;
-            // One query per grid row. Rows with no stored record keep whatever the cells held
-            // before.
+            // One query per grid row. Rows with no stored record have their amounts and remarks
+            // cleared.
             for (int i = 0; i < dgvAuditRpt.Rows.Count; i++)
             {
                 strSql = "Select * from tblauditreportnew where  nCodeNo=" + Program.nCodeNo + " and nFinYear='" + Program.cFinYear + "' and nPeriod=" + Program.nPeriod + "  and nRecID  =" + ClsCommon.val(dgvAuditRpt[0, i].Value + "") + " And cTableID='T1'";
@@ -391,11 +391,18 @@ namespace CYLAVIK.Forms
                     dgvAuditRpt[enumRmk, i].Value = dtbl.Rows[0]["cRemarks"];
                     dgvAuditRpt[enumTbl, i].Value = dtbl.Rows[0]["cTableID"];
                 }
+                else
+                {
+                    dgvAuditRpt[enumRet, i].Value = null;
+                    dgvAuditRpt[enumAudit, i].Value = null;
+                    dgvAuditRpt[enumRmk, i].Value = null;
+                }
             }
             strSql = "Select * from tblauditreportnew  where  nCodeNo=" + Program.nCodeNo + " and nFinYear='" + Program.cFinYear + "' and nPeriod=" + Program.nPeriod + "  And cTableID='T2'";
             DataTable dtb = Con.Execute(strSql, "tblauditreportnew");
             // Rows are appended with Rows.Add, and the values go in by the loop counter j, so this
             // relies on the rows it adds starting at index 0.
+            dgv2.Rows.Clear();
             for (int j = 0; j < dtb.Rows.Count; j++)
             {
                 dgv2.Rows.Add();
@@ -500,9 +507,9 @@ namespace CYLAVIK.Forms
                     {
                         if (MessageBox.Show("Are You Sure...????  You want to Delete Current Record", "Zen e UPVAT", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk).ToString() == "Yes")
                         {
-                            // This delete also filters on nReturnID, which the T2 insert in
+                            // This delete does not filter on nReturnID, which the T2 insert in
                             // btnSave_Click does not write.
-                            Con.Execute("Delete From tblauditreportnew where nRecId =" + ClsCommon.val(dgv2[0, e.RowIndex].Value + "") + "  and nCodeNo=" + Program.nCodeNo + " and nFinYear='" + Program.cFinYear + "' and nPeriod=" + Program.nPeriod + " and nReturnID=" + Program.nReturnID + " And cTableID='T2'");
+                            Con.Execute("Delete From tblauditreportnew where nRecId =" + ClsCommon.val(dgv2[0, e.RowIndex].Value + "") + "  and nCodeNo=" + Program.nCodeNo + " and nFinYear='" + Program.cFinYear + "' and nPeriod=" + Program.nPeriod + " And cTableID='T2'");
                             dgv2.Rows.RemoveAt(e.RowIndex);
                         }
                     }
