@@ -28,7 +28,7 @@ namespace CYLAVIK.Forms
             // SQL literal. A null cell becomes an empty string through the concatenation with "".
             // For example O'Neil becomes O''Neil, and a\b becomes a\\b. Every cell value that goes
             // into a quoted literal in this form passes through here. Numbers placed outside
-            // quotes are passed through ClsCommon.val or Convert.ToInt16 instead.
+            // quotes are passed through ClsCommon.val or Convert.ToInt64 instead.
             return (value + "").Replace("\\", "\\\\").Replace("'", "''");
         }
 
@@ -251,9 +251,9 @@ namespace CYLAVIK.Forms
                         nRecId = dataGridView1[12, iRow].Value + "";
                         // Prefixing "0" turns an empty cell into "0", so the delete matches no row
                         // instead of failing to parse. For example "12" becomes "012", which
-                        // parses as 12. Because the value is parsed as a 16-bit integer, an id
-                        // above 32767 throws OverflowException before any SQL runs.
-                        InGn.Execute("Delete From tblformxxi where  nREcID=" + Convert.ToInt16("0" + dataGridView1[12, iRow].Value) + " and  nCodeNo = '" + Program.nCodeNo + "' and nFinYear ='" + Program.cFinYear + "' and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = " + Program.nOfficeID + " ");
+                        // parses as 12. The value is parsed as a 64-bit integer, so large ids
+                        // are accepted.
+                        InGn.Execute("Delete From tblformxxi where  nREcID=" + Convert.ToInt64("0" + dataGridView1[12, iRow].Value) + " and  nCodeNo = '" + Program.nCodeNo + "' and nFinYear ='" + Program.cFinYear + "' and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = " + Program.nOfficeID + " ");
                         InGn.Execute("insert into tblformxxi (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cFormNo,cConID,cCommID,cBillNo,cDate,cQty,cAmount) values ( '" + SqlText(nRecId) + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "'," + Program.nOfficeID + ",'" + SqlText(dataGridView1.Rows[iRow].Cells[1].Value) + "','" + SqlText(dataGridView1.Rows[iRow].Cells[2].Value) + "','" + SqlText(dataGridView1.Rows[iRow].Cells[5].Value) + "','" + SqlText(dataGridView1.Rows[iRow].Cells[6].Value) + "','" + SqlText(dataGridView1.Rows[iRow].Cells[7].Value) + "','" + SqlText(dataGridView1.Rows[iRow].Cells[8].Value) + "','" + SqlText(dataGridView1.Rows[iRow].Cells[9].Value) + "')");
                         dataGridView1.Rows[iRow].Cells[11].Value = "0";
                     }
@@ -269,9 +269,8 @@ namespace CYLAVIK.Forms
                         if (dataGridView1[17, iRow].Value + "" == "")
                             dataGridView1[17, iRow].Value = InGn.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as `Maxid` From  tblFormXXXVIII where nCodeNo = '" + Program.nCodeNo + "' and nFinYear ='" + Program.cFinYear + "' and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = " + Program.nOfficeID);
                         nRecId = dataGridView1[17, iRow].Value + "";
-                        // The same Int16 parsing applies as for Form XXI, with the same limit of
-                        // 32767.
-                        InGn.Execute("Delete From tblformxxxviii where nREcID=" + Convert.ToInt16("0" + dataGridView1[17, iRow].Value) + " and nCodeNo = '" + Program.nCodeNo + "' and nFinYear ='" + Program.cFinYear + "' and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = " + Program.nOfficeID + " ");
+                        // The same 64-bit parsing applies as for Form XXI.
+                        InGn.Execute("Delete From tblformxxxviii where nREcID=" + Convert.ToInt64("0" + dataGridView1[17, iRow].Value) + " and nCodeNo = '" + Program.nCodeNo + "' and nFinYear ='" + Program.cFinYear + "' and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = " + Program.nOfficeID + " ");
                         InGn.Execute("insert into tblformxxxviii (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cDecFormNo,cConID,nCommID,cInvoiceDate,nQty,nQtyPerInvoice,nAmt,nAmtTaxSale,cReason,cReason1) values ( '" + SqlText(nRecId) + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "'," + Program.nOfficeID + ",'" + SqlText(dataGridView1.Rows[iRow].Cells[1].Value) + "','" + SqlText(dataGridView1.Rows[iRow].Cells[2].Value) + "','" + SqlText(dataGridView1.Rows[iRow].Cells[5].Value) + "','" + SqlText(dataGridView1.Rows[iRow].Cells[6].Value) + "','" + SqlText(dataGridView1.Rows[iRow].Cells[7].Value) + "','" + SqlText(dataGridView1.Rows[iRow].Cells[8].Value) + "','" + SqlText(dataGridView1.Rows[iRow].Cells[9].Value) + "','" + SqlText(dataGridView1.Rows[iRow].Cells[10].Value) + "','" + SqlText(dataGridView1.Rows[iRow].Cells[12].Value) + "','" + SqlText(dataGridView1.Rows[iRow].Cells[14].Value) + "')");
                         dataGridView1.Rows[iRow].Cells[16].Value = "0";
                     }
@@ -678,7 +677,7 @@ namespace CYLAVIK.Forms
                     {
                         // The Form F delete is limited by cFormType, because Form H rows share
                         // tblformfh.
-                        InGn.Execute("Delete From tblformfh where  nREcID=" + Convert.ToInt16("0" + dataGridView1[22, e.RowIndex].Value) + " and  nCodeNo = '" + Program.nCodeNo + "' and nFinYear ='" + Program.cFinYear + "' and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID=" + Program.nOfficeID + " and cFormType='" + "taskFormF" + "' ");
+                        InGn.Execute("Delete From tblformfh where  nREcID=" + Convert.ToInt64("0" + dataGridView1[22, e.RowIndex].Value) + " and  nCodeNo = '" + Program.nCodeNo + "' and nFinYear ='" + Program.cFinYear + "' and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID=" + Program.nOfficeID + " and cFormType='" + "taskFormF" + "' ");
                         dataGridView1.Rows.RemoveAt(e.RowIndex);
                         ClsCommon.SetReIndex(dataGridView1, 0);
                     }
@@ -692,8 +691,8 @@ namespace CYLAVIK.Forms
 
                     if (MessageBox.Show("Are You Sure...???? You want to Delete Current Record", "Zen e UPVAT", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) + "" == "Yes")
                     {
-                        // The id is parsed as Int16, so ids above 32767 throw.
-                        InGn.Execute("Delete From tblformfh where nREcID=" + Convert.ToInt16("0" + dataGridView1[16, e.RowIndex].Value) + " and  nCodeNo = '" + Program.nCodeNo + "' and nFinYear ='" + Program.cFinYear + "' and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = " + Program.nOfficeID + " and cFormType='"+ "taskFormH"+"'");
+                        // The id is parsed as a 64-bit integer.
+                        InGn.Execute("Delete From tblformfh where nREcID=" + Convert.ToInt64("0" + dataGridView1[16, e.RowIndex].Value) + " and  nCodeNo = '" + Program.nCodeNo + "' and nFinYear ='" + Program.cFinYear + "' and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = " + Program.nOfficeID + " and cFormType='"+ "taskFormH"+"'");
                         dataGridView1.Rows.RemoveAt(e.RowIndex);
                         ClsCommon.SetReIndex(dataGridView1, 0);
                     }
@@ -707,8 +706,8 @@ namespace CYLAVIK.Forms
 
                     if (MessageBox.Show("Are You Sure...???? You want to Delete Current Record", "Zen e UPVAT", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) + "" == "Yes")
                     {
-                        // The id is parsed as Int16, so ids above 32767 throw.
-                        InGn.Execute("Delete From tblformxxi where  nREcID=" + Convert.ToInt16("0" + dataGridView1[12, e.RowIndex].Value) + " and  nCodeNo = '" + Program.nCodeNo + "' and nFinYear ='" + Program.cFinYear + "' and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = " + Program.nOfficeID + " ");
+                        // The id is parsed as a 64-bit integer.
+                        InGn.Execute("Delete From tblformxxi where  nREcID=" + Convert.ToInt64("0" + dataGridView1[12, e.RowIndex].Value) + " and  nCodeNo = '" + Program.nCodeNo + "' and nFinYear ='" + Program.cFinYear + "' and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = " + Program.nOfficeID + " ");
                         dataGridView1.Rows.RemoveAt(e.RowIndex);
                         ClsCommon.SetReIndex(dataGridView1, 0);
                     }
@@ -722,8 +721,8 @@ namespace CYLAVIK.Forms
 
                     if (MessageBox.Show("Are You Sure...???? You want to Delete Current Record", "Zen e UPVAT", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) + "" == "Yes")
                     {
-                        // The id is parsed as Int16, so ids above 32767 throw.
-                        InGn.Execute("Delete From tblformxxxviii where nREcID=" + Convert.ToInt16("0" + dataGridView1[17, e.RowIndex].Value) + " and nCodeNo = '" + Program.nCodeNo + "' and nFinYear ='" + Program.cFinYear + "' and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = " + Program.nOfficeID + " ");
+                        // The id is parsed as a 64-bit integer.
+                        InGn.Execute("Delete From tblformxxxviii where nREcID=" + Convert.ToInt64("0" + dataGridView1[17, e.RowIndex].Value) + " and nCodeNo = '" + Program.nCodeNo + "' and nFinYear ='" + Program.cFinYear + "' and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = " + Program.nOfficeID + " ");
                         dataGridView1.Rows.RemoveAt(e.RowIndex);
                         ClsCommon.SetReIndex(dataGridView1, 0);
                     }
@@ -1058,11 +1057,11 @@ namespace CYLAVIK.Forms
                         // each insert raises the maximum. For example, a table whose highest id is
                         // 40 gets 41, 42, 43 for three imported rows.
                         nRecId = Convert.ToInt32(InGn.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblformc"));
-                        InGn.Execute("INSERT INTO tblformc(nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cDecNo,nDealerID,nCommID,cInvoiceNo,cDate,nQty,nTaxAmt,cDecFormNo) values ('" + nRecId + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "'," + Program.nOfficeID + ",'" + SqlText(dtbl.Rows[iRow]["cCertificateNo"].ToString()) + "','" + SqlText(dtbl.Rows[iRow]["nSuppID"].ToString()) + "','" + ClsCommon.val(dtbl.Rows[iRow]["nCommID"] + "") + "','" + ClsCommon.val(dtbl.Rows[iRow]["cInvoiceNo"] + "") + "','" + ClsCommon.Txt(dtbl.Rows[iRow]["cInvoiceDate"] + "") + "','" + ClsCommon.val(dtbl.Rows[iRow]["nQty"] + "") + "','" + ClsCommon.val(dtbl.Rows[iRow]["nTaxableAmt"] + "") + "','" + ClsCommon.val(dtbl.Rows[iRow]["nSNO38"] + "") + "')");
+                        InGn.Execute("INSERT INTO tblformc(nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cDecNo,nDealerID,nCommID,cInvoiceNo,cDate,nQty,nTaxAmt,cDecFormNo) values ('" + nRecId + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "'," + Program.nOfficeID + ",'" + SqlText(dtbl.Rows[iRow]["cCertificateNo"].ToString()) + "','" + SqlText(dtbl.Rows[iRow]["nSuppID"].ToString()) + "','" + ClsCommon.val(dtbl.Rows[iRow]["nCommID"] + "") + "','" + SqlText(dtbl.Rows[iRow]["cInvoiceNo"] + "") + "','" + ClsCommon.Txt(dtbl.Rows[iRow]["cInvoiceDate"] + "") + "','" + ClsCommon.val(dtbl.Rows[iRow]["nQty"] + "") + "','" + ClsCommon.val(dtbl.Rows[iRow]["nTaxableAmt"] + "") + "','" + ClsCommon.val(dtbl.Rows[iRow]["nSNO38"] + "") + "')");
                     }
-                    // The grid is reloaded only when the source table returned rows.
-                    GetData1();
                 }
+                // The grid is reloaded after the import, even when the source table returned no rows.
+                GetData1();
 
             }
             // Form F rows come from tblintpur records whose form type is 'Form F'.
@@ -1082,9 +1081,10 @@ namespace CYLAVIK.Forms
                         // strings, since the purchase record supplies none of them.
                         InGn.Execute("INSERT INTO tblformfh(nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cFormType,cCertNo,nDealerID,cIssueDate,cDate,nCommID,nQty,nGoodsValue,cExpoName,cAirlineName,cConsNo,cConDate,nQtySold,nAmtSold,nQtyRemain,nAmtCheque,nAmtCash,nAmtBalance) values ('" + nRecId + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "'," + Program.nOfficeID + ",'taskFormF','" + SqlText(dtbl.Rows[iRow]["cCertificateNo"].ToString()) + "','" + SqlText(dtbl.Rows[iRow]["nSuppID"].ToString()) + "','','" + ClsCommon.Txt(dtbl.Rows[iRow]["cInvoiceDate"] + "") + "','" + ClsCommon.val(dtbl.Rows[iRow]["nCommID"] + "") + "','" + ClsCommon.val(dtbl.Rows[iRow]["nQty"] + "") + "','" + ClsCommon.val(dtbl.Rows[iRow]["nTaxableAmt"] + "") + "','','','','','','','','','','')");
                     }
-                    // Reloads the grid to show the imported Form F rows.
-                    GetData1();
                 }
+                // Reloads the grid to show the imported Form F rows, even when the source table
+                // returned none.
+                GetData1();
              }
             // Form H rows come from tblintpur records whose form type is 'Form H'.
             if (GrdType == "taskFormH")
@@ -1100,11 +1100,12 @@ namespace CYLAVIK.Forms
                         // Form F and Form H imports draw ids from one shared maximum over
                         // tblformfh.
                         nRecId = Convert.ToInt32(InGn.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblformfh"));
-                        InGn.Execute("INSERT INTO tblformfh(nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cFormType,cCertNo,nDealerID,cIssueDate,cDate,nCommID,nQty,nGoodsValue,cExpoName,cAirlineName,cConsNo,cConDate,nQtySold,nAmtSold,nQtyRemain,nAmtCheque,nAmtCash,nAmtBalance) values ('" + nRecId + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "'," + Program.nOfficeID + ",'taskFormH','" + SqlText(dtbl.Rows[iRow]["cCertificateNo"].ToString()) + "','" + SqlText(dtbl.Rows[iRow]["nSuppID"].ToString()) + "','" + ClsCommon.val(dtbl.Rows[iRow]["cInvoiceNo"] + "") + "','" + ClsCommon.Txt(dtbl.Rows[iRow]["cInvoiceDate"] + "") + "','" + ClsCommon.val(dtbl.Rows[iRow]["nCommID"] + "") + "','" + ClsCommon.val(dtbl.Rows[iRow]["nQty"] + "") + "','" + ClsCommon.val(dtbl.Rows[iRow]["nTaxableAmt"] + "") + "','','','','','','','','','','')");
+                        InGn.Execute("INSERT INTO tblformfh(nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cFormType,cCertNo,nDealerID,cIssueDate,cDate,nCommID,nQty,nGoodsValue,cExpoName,cAirlineName,cConsNo,cConDate,nQtySold,nAmtSold,nQtyRemain,nAmtCheque,nAmtCash,nAmtBalance) values ('" + nRecId + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "'," + Program.nOfficeID + ",'taskFormH','" + SqlText(dtbl.Rows[iRow]["cCertificateNo"].ToString()) + "','" + SqlText(dtbl.Rows[iRow]["nSuppID"].ToString()) + "','','" + ClsCommon.Txt(dtbl.Rows[iRow]["cInvoiceDate"] + "") + "','" + ClsCommon.val(dtbl.Rows[iRow]["nCommID"] + "") + "','" + ClsCommon.val(dtbl.Rows[iRow]["nQty"] + "") + "','" + ClsCommon.val(dtbl.Rows[iRow]["nTaxableAmt"] + "") + "','','','','','','','','','','')");
                     }
-                    // Reloads the grid to show the imported Form H rows.
-                    GetData1();
                 }
+                // Reloads the grid to show the imported Form H rows, even when the source table
+                // returned none.
+                GetData1();
 
             }
             // The whole Form XXI set for this period is replaced.
@@ -1119,11 +1120,12 @@ namespace CYLAVIK.Forms
                     {
                         // The XXI ids also come from the table-wide maximum plus one.
                         nRecId = Convert.ToInt32(InGn.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblformxxi"));
-                        InGn.Execute("INSERT INTO tblformxxi(nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cFormNo,cConID,cCommID,cBillNo,cDate,cQty,cAmount) values ('" + nRecId + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "'," + Program.nOfficeID + ",'" + SqlText(dtbl.Rows[iRow]["cCertificateNo"].ToString()) + "','" + SqlText(dtbl.Rows[iRow]["nSuppID"].ToString()) + "','" + ClsCommon.val(dtbl.Rows[iRow]["nCommID"] + "") + "','" + ClsCommon.val(dtbl.Rows[iRow]["cInvoiceNo"] + "") + "','" + ClsCommon.Txt(dtbl.Rows[iRow]["cInvoiceDate"] + "") + "','" + ClsCommon.val(dtbl.Rows[iRow]["cQty"] + "") + "','" + ClsCommon.val(dtbl.Rows[iRow]["nGAmount"] + "") + "')");
+                        InGn.Execute("INSERT INTO tblformxxi(nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cFormNo,cConID,cCommID,cBillNo,cDate,cQty,cAmount) values ('" + nRecId + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "'," + Program.nOfficeID + ",'" + SqlText(dtbl.Rows[iRow]["cCertificateNo"].ToString()) + "','" + SqlText(dtbl.Rows[iRow]["nSuppID"].ToString()) + "','" + ClsCommon.val(dtbl.Rows[iRow]["nCommID"] + "") + "','" + SqlText(dtbl.Rows[iRow]["cInvoiceNo"] + "") + "','" + ClsCommon.Txt(dtbl.Rows[iRow]["cInvoiceDate"] + "") + "','" + ClsCommon.val(dtbl.Rows[iRow]["cQty"] + "") + "','" + ClsCommon.val(dtbl.Rows[iRow]["nGAmount"] + "") + "')");
                     }
-                    // Reloads the grid to show the imported Form XXI rows.
-                    GetData1();
                 }
+                // Reloads the grid to show the imported Form XXI rows, even when the source table
+                // returned none.
+                GetData1();
             }
             // Form XXXVIII rows are rebuilt from tblintpur, not from a form table.
             if (GrdType == "taskFormXXXVIII")
@@ -1143,9 +1145,10 @@ namespace CYLAVIK.Forms
                         // imported rows.
                         InGn.Execute("INSERT INTO tblformxxxviii(nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cDecFormNo,cConID,nCommID,cInvoiceDate,nQty,nQtyPerInvoice,nAmt,nAmtTaxSale,cReason,cReason1) values ('" + nRecId + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "'," + Program.nOfficeID + ",'" + SqlText(dtbl.Rows[iRow]["nSNO38"].ToString()) + "','" + SqlText(dtbl.Rows[iRow]["nSuppID"].ToString()) + "','" + ClsCommon.val(dtbl.Rows[iRow]["nCommID"] + "") + "','" + SqlText(dtbl.Rows[iRow]["cInvoiceNo"]) +  "','" + ClsCommon.val(dtbl.Rows[iRow]["nQty"] + "") +"','" + ClsCommon.val(dtbl.Rows[iRow]["nQty"] + "") +"','" + ClsCommon.val(dtbl.Rows[iRow]["nTaxableAmt"] + "") + "','" + ClsCommon.val(dtbl.Rows[iRow]["nTaxableAmt"] + "") + "','','')");
                     }
-                    // Reloads the grid so it shows the imported rows with their ids.
-                    GetData1();
                 }
+                // Reloads the grid so it shows the imported rows with their ids, even when the
+                // source table returned none.
+                GetData1();
             }
         }    
     }
