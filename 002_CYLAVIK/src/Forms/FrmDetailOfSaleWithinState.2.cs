@@ -181,7 +181,7 @@ namespace CYLAVIK.Forms
                                     nCuStomerID = nMaxid;
 
                                     nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblsalestatedetails ");
-                                    double Tax = Convert.ToDouble(dt.Rows[i]["Tax 1%1"].ToString()) + Convert.ToDouble(dt.Rows[i]["Additional Tax #5%"].ToString());
+                                    double Tax = Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Tax 1%1"].ToString())) + Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Additional Tax #5%"].ToString()));
 
                                     Con.Execute(@"INSERT INTO  tblsalestatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , nCustomerID , cInvoiceNo , cInvoiceDate , nQty , nGAmount , nTaxableAmt , nRate , nWTIncluded , nAnyOtherRed,cSaleType,cCertificateNo,cUnit,nTaxCollected) values ('" +
                                         nMaxid + "'," +
@@ -250,7 +250,7 @@ namespace CYLAVIK.Forms
                                           SqlText(dt.Rows[i]["TIN of Purchaser"].ToString()) + "','Individual','UTTAR PRADESH')");
                                     }
                                     nCuStomerID = nMaxid;
-                                    double Tax = Convert.ToDouble(dt.Rows[i]["Tax 1%2"].ToString()) + Convert.ToDouble(dt.Rows[i]["Additional Tax #1%"].ToString());
+                                    double Tax = Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Tax 1%2"].ToString())) + Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Additional Tax #1%"].ToString()));
                                     nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblsalestatedetails ");
 
                                     Con.Execute(@"INSERT INTO  tblsalestatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , nCustomerID , cInvoiceNo , cInvoiceDate , nQty , nGAmount , nTaxableAmt , nRate , nWTIncluded , nAnyOtherRed,cSaleType,cCertificateNo,cUnit,nTaxCollected) values ('" +
@@ -319,7 +319,7 @@ namespace CYLAVIK.Forms
                                        SqlText(dt.Rows[i]["TIN of Purchaser"].ToString()) + "','Individual','UTTAR PRADESH')");
                                     }
                                     nCuStomerID = nMaxid;
-                                    double Tax = Convert.ToDouble(dt.Rows[i]["Tax 4%1"].ToString()) + Convert.ToDouble(dt.Rows[i]["Additional Tax 1%"].ToString());
+                                    double Tax = Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Tax 4%1"].ToString())) + Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Additional Tax 1%"].ToString()));
                                     nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblsalestatedetails ");
 
                                     Con.Execute(@"INSERT INTO  tblsalestatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , nCustomerID , cInvoiceNo , cInvoiceDate , nQty , nGAmount , nTaxableAmt , nRate , nWTIncluded , nAnyOtherRed,cSaleType,cCertificateNo,cUnit,nTaxCollected) values ('" +
@@ -387,7 +387,7 @@ namespace CYLAVIK.Forms
                                        SqlText(dt.Rows[i]["TIN of Purchaser"].ToString()) + "','Individual','UTTAR PRADESH')");
                                     }
                                     nCuStomerID = nMaxid;
-                                    double Tax = Convert.ToDouble(dt.Rows[i]["Tax 4%"].ToString()) + Convert.ToDouble(dt.Rows[i]["Additional Tax #5%1"].ToString());
+                                    double Tax = Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Tax 4%"].ToString())) + Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Additional Tax #5%1"].ToString()));
                                     nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblsalestatedetails ");
 
                                     Con.Execute(@"INSERT INTO  tblsalestatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , nCustomerID , cInvoiceNo , cInvoiceDate , nQty , nGAmount , nTaxableAmt , nRate , nWTIncluded , nAnyOtherRed,cSaleType,cCertificateNo,cUnit,nTaxCollected) values ('" +
@@ -524,7 +524,7 @@ namespace CYLAVIK.Forms
                                         SqlText(dt.Rows[i]["TIN of Purchaser"].ToString()) + "','Individual','UTTAR PRADESH')");
                                     }
                                     nCuStomerID = nMaxid;
-                                    double Tax = Convert.ToDouble(dt.Rows[i]["Tax 12#50%1"].ToString()) + Convert.ToDouble(dt.Rows[i]["Additional Tax #5%2"].ToString());
+                                    double Tax = Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Tax 12#50%1"].ToString())) + Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Additional Tax #5%2"].ToString()));
                                     nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblsalestatedetails ");
 
                                     Con.Execute(@"INSERT INTO  tblsalestatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , nCustomerID , cInvoiceNo , cInvoiceDate , nQty , nGAmount , nTaxableAmt , nRate , nWTIncluded , nAnyOtherRed,cSaleType,cCertificateNo,cUnit,nTaxCollected) values ('" +
@@ -592,7 +592,7 @@ namespace CYLAVIK.Forms
                                       SqlText(dt.Rows[i]["TIN of Purchaser"].ToString()) + "','Individual','UTTAR PRADESH')");
                                     }
                                     nCuStomerID = nMaxid;
-                                    double Tax = Convert.ToDouble(dt.Rows[i]["Tax 12#50%2"].ToString()) + Convert.ToDouble(dt.Rows[i]["Additional Tax 1%1"].ToString());
+                                    double Tax = Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Tax 12#50%2"].ToString())) + Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Additional Tax 1%1"].ToString()));
                                     nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblsalestatedetails ");
 
                                     Con.Execute(@"INSERT INTO  tblsalestatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , nCustomerID , cInvoiceNo , cInvoiceDate , nQty , nGAmount , nTaxableAmt , nRate , nWTIncluded , nAnyOtherRed,cSaleType,cCertificateNo,cUnit,nTaxCollected) values ('" +
@@ -728,7 +728,7 @@ namespace CYLAVIK.Forms
                                        SqlText(dt.Rows[i]["TIN of Purchaser"].ToString()) + "','Individual','UTTAR PRADESH')");
                                     }
                                     nCuStomerID = nMaxid;
-                                    double Tax = Convert.ToDouble(dt.Rows[i]["Tax 20%1"].ToString()) + Convert.ToDouble(dt.Rows[i]["Additional Tax #5%3"].ToString());
+                                    double Tax = Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Tax 20%1"].ToString())) + Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Additional Tax #5%3"].ToString()));
                                     nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblsalestatedetails ");
 
                                     Con.Execute(@"INSERT INTO  tblsalestatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , nCustomerID , cInvoiceNo , cInvoiceDate , nQty , nGAmount , nTaxableAmt , nRate , nWTIncluded , nAnyOtherRed,cSaleType,cCertificateNo,cUnit,nTaxCollected) values ('" +
@@ -794,7 +794,7 @@ namespace CYLAVIK.Forms
                                         SqlText(dt.Rows[i]["TIN of Purchaser"].ToString()) + "','Individual','UTTAR PRADESH')");
                                     }
                                     nCuStomerID = nMaxid;
-                                    double Tax = Convert.ToDouble(dt.Rows[i]["Tax 20%2"].ToString()) + Convert.ToDouble(dt.Rows[i]["Additional Tax 1%2"].ToString());
+                                    double Tax = Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Tax 20%2"].ToString())) + Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Additional Tax 1%2"].ToString()));
                                     nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblsalestatedetails ");
 
                                     Con.Execute(@"INSERT INTO  tblsalestatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , nCustomerID , cInvoiceNo , cInvoiceDate , nQty , nGAmount , nTaxableAmt , nRate , nWTIncluded , nAnyOtherRed,cSaleType,cCertificateNo,cUnit,nTaxCollected) values ('" +
@@ -928,7 +928,7 @@ namespace CYLAVIK.Forms
                                        SqlText(dt.Rows[i]["TIN of Purchaser"].ToString()) + "','Individual','UTTAR PRADESH')");
                                     }
                                     nCuStomerID = nMaxid;
-                                    double Tax = Convert.ToDouble(dt.Rows[i]["Tax 21%1"].ToString()) + Convert.ToDouble(dt.Rows[i]["Additional Tax #5%4"].ToString());
+                                    double Tax = Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Tax 21%1"].ToString())) + Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Additional Tax #5%4"].ToString()));
                                     nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblsalestatedetails ");
 
                                     Con.Execute(@"INSERT INTO  tblsalestatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , nCustomerID , cInvoiceNo , cInvoiceDate , nQty , nGAmount , nTaxableAmt , nRate , nWTIncluded , nAnyOtherRed,cSaleType,cCertificateNo,cUnit,nTaxCollected) values ('" +
@@ -995,7 +995,7 @@ namespace CYLAVIK.Forms
                                        SqlText(dt.Rows[i]["TIN of Purchaser"].ToString()) + "','Individual','UTTAR PRADESH')");
                                     }
                                     nCuStomerID = nMaxid;
-                                    double Tax = Convert.ToDouble(dt.Rows[i]["Tax 21%2"].ToString()) + Convert.ToDouble(dt.Rows[i]["Additional Tax 1%3"].ToString());
+                                    double Tax = Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Tax 21%2"].ToString())) + Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Additional Tax 1%3"].ToString()));
                                     nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblsalestatedetails ");
 
                                     Con.Execute(@"INSERT INTO  tblsalestatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , nCustomerID , cInvoiceNo , cInvoiceDate , nQty , nGAmount , nTaxableAmt , nRate , nWTIncluded , nAnyOtherRed,cSaleType,cCertificateNo,cUnit,nTaxCollected) values ('" +
@@ -1131,7 +1131,7 @@ namespace CYLAVIK.Forms
                                         SqlText(dt.Rows[i]["TIN of Purchaser"].ToString()) + "','Individual','UTTAR PRADESH')");
                                     }
                                     nCuStomerID = nMaxid;
-                                    double Tax = Convert.ToDouble(dt.Rows[i]["Tax 32#50%1"].ToString()) + Convert.ToDouble(dt.Rows[i]["Additional Tax #5%5"].ToString());
+                                    double Tax = Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Tax 32#50%1"].ToString())) + Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Additional Tax #5%5"].ToString()));
                                     nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblsalestatedetails ");
 
                                     Con.Execute(@"INSERT INTO  tblsalestatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , nCustomerID , cInvoiceNo , cInvoiceDate , nQty , nGAmount , nTaxableAmt , nRate , nWTIncluded , nAnyOtherRed,cSaleType,cCertificateNo,cUnit,nTaxCollected) values ('" +
@@ -1198,7 +1198,7 @@ namespace CYLAVIK.Forms
                                      SqlText(dt.Rows[i]["TIN of Purchaser"].ToString()) + "','Individual','UTTAR PRADESH')");
                                     }
                                     nCuStomerID = nMaxid;
-                                    double Tax = Convert.ToDouble(dt.Rows[i]["Tax 32#50%2"].ToString()) + Convert.ToDouble(dt.Rows[i]["Additional Tax 1%4"].ToString());
+                                    double Tax = Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Tax 32#50%2"].ToString())) + Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Additional Tax 1%4"].ToString()));
                                     nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblsalestatedetails ");
 
                                     Con.Execute(@"INSERT INTO  tblsalestatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , nCustomerID , cInvoiceNo , cInvoiceDate , nQty , nGAmount , nTaxableAmt , nRate , nWTIncluded , nAnyOtherRed,cSaleType,cCertificateNo,cUnit,nTaxCollected) values ('" +
