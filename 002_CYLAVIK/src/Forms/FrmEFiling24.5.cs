@@ -190,7 +190,7 @@ namespace CYLAVIK.Forms
                 }
 
                 ClsCompTax objTax = new ClsCompTax();
-                aDT = dbConn.Execute("Select * From tbltaxpaycredit Where nCodeno =" + Program.nCodeNo + " and nFinYear ='" + Program.cFinYear + "' and nPeriod =" + Program.nPeriod + " and nReturnID = " + Program.nReturnID + " ", "DATA");
+                aDT = dbConn.Execute("Select * From tbltaxpaycredit Where nCodeno =" + Program.nCodeNo + " and nFinYear ='" + Program.cFinYear + "' and nPeriod =" + Program.nPeriod + " and nReturnID = " + Program.nReturnID + " and nOfficeID = " + Program.nOfficeID + " ", "DATA");
 
                 if (aDT.Rows.Count > 0)
                 {
@@ -252,7 +252,7 @@ namespace CYLAVIK.Forms
         /// <summary>
         /// Net input credit: previous credit plus ITC earned, minus the adjustment and nCrdAdj.
         /// Example: (500 + 300) - (200 + 100) = 500. Returns 0 when no row matches, including the
-        /// office filter that Frm24CMain's query lacks.
+        /// office filter.
         /// </summary>
         private double nITc()
         {
