@@ -601,10 +601,9 @@ namespace CYLAVIK.Forms
                     sXml.Append("<txtCDescription>" + ClsCommon.SetXmlVal(dt.Rows[i - 1]["cName"].ToString()) + "</txtCDescription>");
                     sXml.Append("<CommodityCode>" + dt.Rows[i - 1]["cCode"] + "</CommodityCode>");
                     // The business-category flags are written only on the first commodity row,
-                    // from row 0 of dtCatgSec16. This step needs at least one business-detail row
-                    // whenever any commodity row exists, or the indexer throws and the outer catch
-                    // returns an empty string.
-                    if (i == 1)
+                    // from row 0 of dtCatgSec16. With no business-detail row the flags are left
+                    // out.
+                    if (i == 1 && dtCatgSec16.Rows.Count > 0)
                     {
                         sXml.Append("<WholeSaler>" + dtCatgSec16.Rows[i - 1]["nIsWholeseller"] + "</WholeSaler>");
                         sXml.Append("<Retailer>" + dtCatgSec16.Rows[i - 1]["nIsRetail"] + "</Retailer>");
@@ -1003,10 +1002,9 @@ namespace CYLAVIK.Forms
                     sXml.Append("<tblAnnxB>");
                     sXml.Append("<Row xfa:dataNode=\"dataGroup\"/>");
                     sXml.Append("<rowAnnxB>");
-                    // This reads dtchk.Rows[0]. The query at 809 must have returned an owner row
-                    // by this point, otherwise the indexer throws and the method returns an empty
-                    // string.
-                    if (dtchk.Rows[0]["IsAuthTI"].ToString() == "1")
+                    // This reads dtchk.Rows[0] when the query at 809 returned an owner row;
+                    // otherwise the else branch runs.
+                    if (dtchk.Rows.Count > 0 && dtchk.Rows[0]["IsAuthTI"].ToString() == "1")
                     {
                         DataTable dtAuth = new DataTable();
                         // When the first owner is flagged IsAuthTI, the authorised-signatory rows
