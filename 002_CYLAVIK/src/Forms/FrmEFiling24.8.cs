@@ -74,13 +74,13 @@ namespace CYLAVIK.Forms
                         {
                             strTrn.Append("<ddlCSTMember>Trade Association</ddlCSTMember>");
                         }
-                        // These values are appended without SetXmlVal, unlike the neighbouring
+                        // These values are appended through SetXmlVal, like the neighbouring
                         // fields.
-                        strTrn.Append("<dtfCSTFirstSale>" + dtchk.Rows[0]["cDateInter"].ToString() + "</dtfCSTFirstSale>");
+                        strTrn.Append("<dtfCSTFirstSale>" + ClsCommon.SetXmlVal(dtchk.Rows[0]["cDateInter"].ToString()) + "</dtfCSTFirstSale>");
                         strTrn.Append("<TextField1>" + ClsCommon.SetXmlVal(dtchk.Rows[0]["cNameMang"].ToString()) + "</TextField1>");
                         strTrn.Append("<dddlCSTAccount>" + ClsCommon.SetXmlVal(dtchk.Rows[0]["cAccountSales"].ToString()) + "</dddlCSTAccount>");
-                        strTrn.Append("<rblWM>" + dtchk.Rows[0]["nBType"].ToString() + "</rblWM>");
-                        strTrn.Append("<txtMPE>" + dtchk.Rows[0]["cClsGoodsFrmPwr"].ToString() + "</txtMPE>");
+                        strTrn.Append("<rblWM>" + ClsCommon.SetXmlVal(dtchk.Rows[0]["nBType"].ToString()) + "</rblWM>");
+                        strTrn.Append("<txtMPE>" + ClsCommon.SetXmlVal(dtchk.Rows[0]["cClsGoodsFrmPwr"].ToString()) + "</txtMPE>");
                         strTrn.Append("<txtcstwholly>" + ClsCommon.SetXmlVal(dtchk.Rows[0]["cWholly"].ToString()) + "</txtcstwholly>");
                         strTrn.Append("<txtcstMainly>" + ClsCommon.SetXmlVal(dtchk.Rows[0]["cMainly"].ToString()) + "</txtcstMainly>");
                         strTrn.Append("<txtcstPartly>" + ClsCommon.SetXmlVal(dtchk.Rows[0]["cPartly"].ToString()) + "</txtcstPartly>");
