@@ -94,6 +94,8 @@ namespace CYLAVIK.Forms
                     Termplate = Convert.ToInt32(Dtbl.Rows[0]["nLineGap"].ToString());
                     Header.Activate();
                     Header.Tables.Add(cRow, Columns, TblID);
+                    int nRows = cRow;
+                    cRow = 3;
 
                     LinSetting(TblID);
                     if (cRow == 3 && Columns - 2 == 1)
@@ -103,11 +105,17 @@ namespace CYLAVIK.Forms
                         Header.Selection.Start = Header.Tables.GetItem(TblID).Cells.GetItem(cRow - 2, Columns - 2).Start - 1;
                         Header.Selection.Load(SetReportsFieldValue(Dtbl.Rows[0]["cTxt11"].ToString(), Header), TXTextControl.StringStreamType.RichTextFormat);
 
-                        Header.Selection.Start = Header.Tables.GetItem(TblID).Cells.GetItem(cRow - 1, Columns - 2).Start - 1;
-                        Header.Selection.Load(SetReportsFieldValue(Dtbl.Rows[0]["cTxt21"].ToString(), Header), TXTextControl.StringStreamType.RichTextFormat);
+                        if (nRows >= 2)
+                        {
+                            Header.Selection.Start = Header.Tables.GetItem(TblID).Cells.GetItem(cRow - 1, Columns - 2).Start - 1;
+                            Header.Selection.Load(SetReportsFieldValue(Dtbl.Rows[0]["cTxt21"].ToString(), Header), TXTextControl.StringStreamType.RichTextFormat);
+                        }
 
-                        Header.Selection.Start = Header.Tables.GetItem(TblID).Cells.GetItem(cRow, Columns - 2).Start - 1;
-                        Header.Selection.Load(SetReportsFieldValue(Dtbl.Rows[0]["cTxt31"].ToString(), Header), TXTextControl.StringStreamType.RichTextFormat);
+                        if (nRows >= 3)
+                        {
+                            Header.Selection.Start = Header.Tables.GetItem(TblID).Cells.GetItem(cRow, Columns - 2).Start - 1;
+                            Header.Selection.Load(SetReportsFieldValue(Dtbl.Rows[0]["cTxt31"].ToString(), Header), TXTextControl.StringStreamType.RichTextFormat);
+                        }
                     }
                     if (cRow == 3 && Columns - 1 == 2)
                     {
@@ -115,11 +123,17 @@ namespace CYLAVIK.Forms
                         Header.Selection.Start = Header.Tables.GetItem(TblID).Cells.GetItem(cRow - 2, Columns - 1).Start - 1;
                         Header.Selection.Load(SetReportsFieldValue(Dtbl.Rows[0]["cTxt12"].ToString(), Header), TXTextControl.StringStreamType.RichTextFormat);
 
-                        Header.Selection.Start = Header.Tables.GetItem(TblID).Cells.GetItem(cRow - 1, Columns - 1).Start - 1;
-                        Header.Selection.Load(SetReportsFieldValue(Dtbl.Rows[0]["cTxt22"].ToString(), Header), TXTextControl.StringStreamType.RichTextFormat);
+                        if (nRows >= 2)
+                        {
+                            Header.Selection.Start = Header.Tables.GetItem(TblID).Cells.GetItem(cRow - 1, Columns - 1).Start - 1;
+                            Header.Selection.Load(SetReportsFieldValue(Dtbl.Rows[0]["cTxt22"].ToString(), Header), TXTextControl.StringStreamType.RichTextFormat);
+                        }
 
-                        Header.Selection.Start = Header.Tables.GetItem(TblID).Cells.GetItem(cRow, Columns - 1).Start - 1;
-                        Header.Selection.Load(SetReportsFieldValue(Dtbl.Rows[0]["cTxt32"].ToString(), Header), TXTextControl.StringStreamType.RichTextFormat);
+                        if (nRows >= 3)
+                        {
+                            Header.Selection.Start = Header.Tables.GetItem(TblID).Cells.GetItem(cRow, Columns - 1).Start - 1;
+                            Header.Selection.Load(SetReportsFieldValue(Dtbl.Rows[0]["cTxt32"].ToString(), Header), TXTextControl.StringStreamType.RichTextFormat);
+                        }
                     }
                     if (cRow == 3 && Columns == 3)
                     {
@@ -127,11 +141,17 @@ namespace CYLAVIK.Forms
                         Header.Selection.Start = Header.Tables.GetItem(TblID).Cells.GetItem(cRow - 2, Columns).Start - 1;
                         Header.Selection.Load(SetReportsFieldValue(Dtbl.Rows[0]["cTxt13"].ToString(), Header), TXTextControl.StringStreamType.RichTextFormat);
 
-                        Header.Selection.Start = Header.Tables.GetItem(TblID).Cells.GetItem(cRow - 1, Columns).Start - 1;
-                        Header.Selection.Load(SetReportsFieldValue(Dtbl.Rows[0]["cTxt23"].ToString(), Header), TXTextControl.StringStreamType.RichTextFormat);
+                        if (nRows >= 2)
+                        {
+                            Header.Selection.Start = Header.Tables.GetItem(TblID).Cells.GetItem(cRow - 1, Columns).Start - 1;
+                            Header.Selection.Load(SetReportsFieldValue(Dtbl.Rows[0]["cTxt23"].ToString(), Header), TXTextControl.StringStreamType.RichTextFormat);
+                        }
 
-                        Header.Selection.Start = Header.Tables.GetItem(TblID).Cells.GetItem(cRow, Columns).Start - 1;
-                        Header.Selection.Load(SetReportsFieldValue(Dtbl.Rows[0]["cTxt33"].ToString(), Header), TXTextControl.StringStreamType.RichTextFormat);
+                        if (nRows >= 3)
+                        {
+                            Header.Selection.Start = Header.Tables.GetItem(TblID).Cells.GetItem(cRow, Columns).Start - 1;
+                            Header.Selection.Load(SetReportsFieldValue(Dtbl.Rows[0]["cTxt33"].ToString(), Header), TXTextControl.StringStreamType.RichTextFormat);
+                        }
                     }
 
                     if (cRow == 3 && Columns == 1)
@@ -141,11 +161,17 @@ namespace CYLAVIK.Forms
                         Header.Selection.Start = Header.Tables.GetItem(TblID).Cells.GetItem(cRow - 2, Columns).Start - 1;
                         Header.Selection.Load(SetReportsFieldValue(Dtbl.Rows[0]["cTxt11"].ToString(), Header), TXTextControl.StringStreamType.RichTextFormat);
 
-                        Header.Selection.Start = Header.Tables.GetItem(TblID).Cells.GetItem(cRow - 1, Columns).Start - 1;
-                        Header.Selection.Load(SetReportsFieldValue(Dtbl.Rows[0]["cTxt21"].ToString(), Header), TXTextControl.StringStreamType.RichTextFormat);
+                        if (nRows >= 2)
+                        {
+                            Header.Selection.Start = Header.Tables.GetItem(TblID).Cells.GetItem(cRow - 1, Columns).Start - 1;
+                            Header.Selection.Load(SetReportsFieldValue(Dtbl.Rows[0]["cTxt21"].ToString(), Header), TXTextControl.StringStreamType.RichTextFormat);
+                        }
 
-                        Header.Selection.Start = Header.Tables.GetItem(TblID).Cells.GetItem(cRow, Columns).Start - 1;
-                        Header.Selection.Load(SetReportsFieldValue(Dtbl.Rows[0]["cTxt31"].ToString(), Header), TXTextControl.StringStreamType.RichTextFormat);
+                        if (nRows >= 3)
+                        {
+                            Header.Selection.Start = Header.Tables.GetItem(TblID).Cells.GetItem(cRow, Columns).Start - 1;
+                            Header.Selection.Load(SetReportsFieldValue(Dtbl.Rows[0]["cTxt31"].ToString(), Header), TXTextControl.StringStreamType.RichTextFormat);
+                        }
                     }
                     if (cRow == 3 && Columns == 2)
                     {
@@ -153,11 +179,17 @@ namespace CYLAVIK.Forms
                         Header.Selection.Start = Header.Tables.GetItem(TblID).Cells.GetItem(cRow - 2, Columns).Start - 1;
                         Header.Selection.Load(SetReportsFieldValue(Dtbl.Rows[0]["cTxt12"].ToString(), Header), TXTextControl.StringStreamType.RichTextFormat);
 
-                        Header.Selection.Start = Header.Tables.GetItem(TblID).Cells.GetItem(cRow - 1, Columns).Start - 1;
-                        Header.Selection.Load(SetReportsFieldValue(Dtbl.Rows[0]["cTxt22"].ToString(), Header), TXTextControl.StringStreamType.RichTextFormat);
+                        if (nRows >= 2)
+                        {
+                            Header.Selection.Start = Header.Tables.GetItem(TblID).Cells.GetItem(cRow - 1, Columns).Start - 1;
+                            Header.Selection.Load(SetReportsFieldValue(Dtbl.Rows[0]["cTxt22"].ToString(), Header), TXTextControl.StringStreamType.RichTextFormat);
+                        }
 
-                        Header.Selection.Start = Header.Tables.GetItem(TblID).Cells.GetItem(cRow, Columns).Start - 1;
-                        Header.Selection.Load(SetReportsFieldValue(Dtbl.Rows[0]["cTxt32"].ToString(), Header), TXTextControl.StringStreamType.RichTextFormat);
+                        if (nRows >= 3)
+                        {
+                            Header.Selection.Start = Header.Tables.GetItem(TblID).Cells.GetItem(cRow, Columns).Start - 1;
+                            Header.Selection.Load(SetReportsFieldValue(Dtbl.Rows[0]["cTxt32"].ToString(), Header), TXTextControl.StringStreamType.RichTextFormat);
+                        }
                     }
                     if (cRow == 3 && Columns == 2)
                     {
@@ -165,11 +197,17 @@ namespace CYLAVIK.Forms
                         Header.Selection.Start = Header.Tables.GetItem(TblID).Cells.GetItem(cRow - 2, Columns - 1).Start - 1;
                         Header.Selection.Load(SetReportsFieldValue(Dtbl.Rows[0]["cTxt11"].ToString(), Header), TXTextControl.StringStreamType.RichTextFormat);
 
-                        Header.Selection.Start = Header.Tables.GetItem(TblID).Cells.GetItem(cRow - 1, Columns - 1).Start - 1;
-                        Header.Selection.Load(SetReportsFieldValue(Dtbl.Rows[0]["cTxt21"].ToString(), Header), TXTextControl.StringStreamType.RichTextFormat);
+                        if (nRows >= 2)
+                        {
+                            Header.Selection.Start = Header.Tables.GetItem(TblID).Cells.GetItem(cRow - 1, Columns - 1).Start - 1;
+                            Header.Selection.Load(SetReportsFieldValue(Dtbl.Rows[0]["cTxt21"].ToString(), Header), TXTextControl.StringStreamType.RichTextFormat);
+                        }
 
-                        Header.Selection.Start = Header.Tables.GetItem(TblID).Cells.GetItem(cRow, Columns - 1).Start - 1;
-                        Header.Selection.Load(SetReportsFieldValue(Dtbl.Rows[0]["cTxt31"].ToString(), Header), TXTextControl.StringStreamType.RichTextFormat);
+                        if (nRows >= 3)
+                        {
+                            Header.Selection.Start = Header.Tables.GetItem(TblID).Cells.GetItem(cRow, Columns - 1).Start - 1;
+                            Header.Selection.Load(SetReportsFieldValue(Dtbl.Rows[0]["cTxt31"].ToString(), Header), TXTextControl.StringStreamType.RichTextFormat);
+                        }
                     }
 
                     kd.ctl.Tables.GridLines = false;
