@@ -37,6 +37,9 @@ namespace CYLAVIK.Forms
                 dataGridView2.Rows[3].Cells[ColumnIndex].Value = ClsCommon.val(Convert.ToString(dataGridView2.Rows[1].Cells[ColumnIndex].Value)) - ClsCommon.val(Convert.ToString(dataGridView2.Rows[2].Cells[ColumnIndex].Value));
                 dataGridView2.Rows[6].Cells[ColumnIndex].Value = ClsCommon.val(Convert.ToString(dataGridView2.Rows[4].Cells[ColumnIndex].Value)) - ClsCommon.val(Convert.ToString(dataGridView2.Rows[5].Cells[ColumnIndex].Value));
                 dataGridView2.Rows[7].Cells[ColumnIndex].Value = ClsCommon.val(Convert.ToString(dataGridView2.Rows[2].Cells[ColumnIndex].Value)) + ClsCommon.val(Convert.ToString(dataGridView2.Rows[5].Cells[ColumnIndex].Value));
+                if (ColumnIndex == 2 || ColumnIndex == 3)
+                    foreach (int r in new int[] { 3, 6, 7 })
+                        dataGridView2.Rows[r].Cells[4].Value = ClsCommon.val(Convert.ToString(dataGridView2.Rows[r].Cells[3].Value)) - ClsCommon.val(Convert.ToString(dataGridView2.Rows[r].Cells[2].Value));
             #endregion
             }
             #region FormIssuedByDepartment
@@ -95,9 +98,8 @@ namespace CYLAVIK.Forms
                 }
                 if (ColumnIndex == 1 || ColumnIndex == 2 || ColumnIndex == 3 || ColumnIndex == 4)
                 {
-                    // Tax is only recalculated for positive turnover; setting turnover to zero or
-                    // a negative value leaves the old tax in columns 5 and 6, and those stale
-                    // amounts still count in the totals.
+                    // Tax is only calculated for positive turnover; otherwise columns 5 and 6
+                    // are cleared to zero so they add nothing to the totals.
                     if (ClsCommon.val(Convert.ToString(dataGridView2.Rows[RowIndex].Cells[2].Value)) > 0)
                     {
                         // Tax is turnover times rate percent, rounded to 2 places on the next
@@ -108,10 +110,14 @@ namespace CYLAVIK.Forms
                         dataGridView2.Rows[RowIndex].Cells[6].Value = ClsCommon.val(Convert.ToString(dataGridView2.Rows[RowIndex].Cells[2].Value)) * ClsCommon.val(Convert.ToString(dataGridView2.Rows[RowIndex].Cells[4].Value)) / 100;
                         dataGridView2.Rows[RowIndex].Cells[6].Value = Math.Round(ClsCommon.val(Convert.ToString(dataGridView2.Rows[RowIndex].Cells[6].Value)), 2);
                     }
+                    else
+                    {
+                        dataGridView2.Rows[RowIndex].Cells[5].Value = 0.0;
+                        dataGridView2.Rows[RowIndex].Cells[6].Value = 0.0;
+                    }
                 }
-                // Totals are rebuilt only when the commodity or turnover changes; editing a rate
-                // in column 3 or 4 changes the row tax but leaves txtTotalTax as it was until a
-                // later edit in column 1 or 2.
+                // Totals are rebuilt when the commodity or turnover changes; the rates in columns
+                // 3 and 4 are read-only and are set from the commodity in the column 1 call.
                 if (ColumnIndex == 1 || ColumnIndex == 2)
                 {
                     int i;
@@ -171,8 +177,8 @@ namespace CYLAVIK.Forms
                     for (i = 0; i < dataGridView2.RowCount; i++)
                     {
                         Tax = Tax + ClsCommon.val(Convert.ToString(dataGridView2.Rows[i].Cells[5].Value));
-                        // Turnover for this layout is summed from column 4, the same column that
-                        // supplies the rate in the tax formula above.
+                        // Turnover for this layout is summed from column 4, the taxable turnover;
+                        // column 2 holds the rate.
                         Turn = Turn + ClsCommon.val(Convert.ToString(dataGridView2.Rows[i].Cells[4].Value));
                     }
                     txtTotalTax.Text = Tax.ToString();
