@@ -12,7 +12,7 @@ namespace CYLAVIK.Forms
             {
                 objDB.Execute("Delete From tblarpart1 where nCodeNo = '" + Program.nCodeNo + "' and nFinYear = '" + Program.cFinYear + "' ");
                 ID = objDB.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as `Maxid` From  tblarpart1 ");
-                objDB.Execute("insert into tblarpart1 (nRecID,nCodeNo,nFinYear,cEntiNo,nFirmID,nConID,cAuditReportDate,cPeriodFrom,cPeriodTo,nIsAct2008,nIsAct1956,nIsChBusiness,nIsChStock,nIsChSystem,nIsChOther,cOther) values ( '" + ID + "' ,' " + Program.nCodeNo + "','" + Program.cFinYear + " ','" + ClsCommon.Txt(TxtCertificateEntitleNo.Text) + "','" + CmbFirm.SelectedValue + "','" + CmbConsultant.SelectedValue + "' , '" + TxtAuditReport.Text + "','" + TxtxRtnVerifiedFrom.Text + "','" + TxtRtnVerifiedTo.Text + "','" + (ChlUnUPVATAct8.Checked ? "1" : "0") + "','" + (ChkUnCSTAct56.Checked ? "1" : "0") + "','" + (ChkConstOfBus.Checked ? "1" : "0") + "','" + (ChkMethOfValOfStock.Checked ? "1" : "0") + "','" + (ChkAccSystem.Checked ? "1" : "0") + "','" + (ChkOther.Checked ? "1" : "0") + " ','" + ClsCommon.Txt(TxtOther.Text) + "')");
+                objDB.Execute("insert into tblarpart1 (nRecID,nCodeNo,nFinYear,cEntiNo,nFirmID,nConID,cAuditReportDate,cPeriodFrom,cPeriodTo,nIsAct2008,nIsAct1956,nIsChBusiness,nIsChStock,nIsChSystem,nIsChOther,cOther) values ( '" + ID + "' ,' " + Program.nCodeNo + "','" + Program.cFinYear + " ','" + ClsCommon.Txt(TxtCertificateEntitleNo.Text) + "','" + CmbFirm.SelectedValue + "','" + CmbConsultant.SelectedValue + "' , '" + ClsCommon.Txt(TxtAuditReport.Text) + "','" + ClsCommon.Txt(TxtxRtnVerifiedFrom.Text) + "','" + ClsCommon.Txt(TxtRtnVerifiedTo.Text) + "','" + (ChlUnUPVATAct8.Checked ? "1" : "0") + "','" + (ChkUnCSTAct56.Checked ? "1" : "0") + "','" + (ChkConstOfBus.Checked ? "1" : "0") + "','" + (ChkMethOfValOfStock.Checked ? "1" : "0") + "','" + (ChkAccSystem.Checked ? "1" : "0") + "','" + (ChkOther.Checked ? "1" : "0") + " ','" + ClsCommon.Txt(TxtOther.Text) + "')");
             }
             if (GrdType == "ACMaintained" || GrdType == "DocumentInSupport" || GrdType == "AnyOtherDocument")
             {
@@ -267,7 +267,7 @@ namespace CYLAVIK.Forms
                         GRecID= Convert.ToInt32(dataGridView2[8,i].Value);
 
                         objDB.Execute("Delete From tbltaxpayable where nCodeNo = '" + Program.nCodeNo + "' and nFinYear ='" + Program.cFinYear + "' and cTableID = '" + GrdType + "' and nRecID = '" + GRecID + "' ");
-                        objDB.Execute("insert into tbltaxpayable (nRecID,nCodeNo,nFinYear,cTableID,nCommID,cParticular,nTurnOver,nRate) values ( '" + GRecID + "','" + Program.nCodeNo + "','" + Program.cFinYear + "', '" + GrdType + "','" + dataGridView2.Rows[i].Cells[1].Value + "','" + dataGridView2.Rows[i].Cells[2].Value + "','" + ClsCommon.val(Convert.ToString(dataGridView2.Rows[i].Cells[3].Value)) + "','" + dataGridView2.Rows[i].Cells[4].FormattedValue + "')");
+                        objDB.Execute("insert into tbltaxpayable (nRecID,nCodeNo,nFinYear,cTableID,nCommID,cParticular,nTurnOver,nRate) values ( '" + GRecID + "','" + Program.nCodeNo + "','" + Program.cFinYear + "', '" + GrdType + "','" + dataGridView2.Rows[i].Cells[1].Value + "','" + ClsCommon.Txt(Convert.ToString(dataGridView2.Rows[i].Cells[2].Value)) + "','" + ClsCommon.val(Convert.ToString(dataGridView2.Rows[i].Cells[3].Value)) + "','" + dataGridView2.Rows[i].Cells[4].FormattedValue + "')");
                         dataGridView2.Rows[i].Cells[7].Value = "";
                         
                     }
@@ -367,7 +367,7 @@ namespace CYLAVIK.Forms
                             GRecID = Convert.ToInt32(objDB.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblPayDetails"));
                         else
                             GRecID = Convert.ToInt32(dataGridView2[10, i].Value);
-                        objDB.Execute("Delete From tblPayDetails where nCodeNo = '" + Program.nCodeNo + "' and nFinYear ='" + Program.cFinYear + "'and nPeriod = '" + Program.nPeriod + "'  and nRecID = '" + GRecID + "' ");
+                        objDB.Execute("Delete From tblPayDetails where nCodeNo = '" + Program.nCodeNo + "' and nFinYear ='" + Program.cFinYear + "'  and nRecID = '" + GRecID + "' ");
                         objDB.Execute("insert into tblPayDetails (nRecID,nCodeNo,nFinYear,nPeriod,cPayDueDate,cPayDate,nPayAmt,cTCNo,cBankName,cBranch) values ( '" + GRecID + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + dataGridView2.Rows[i].Cells[1].Value + "','" + ClsCommon.Txt(Convert.ToString(dataGridView2.Rows[i].Cells[2].Value)) + "','" + ClsCommon.Txt(Convert.ToString(dataGridView2.Rows[i].Cells[3].Value)) + "','" + ClsCommon.val(Convert.ToString(dataGridView2.Rows[i].Cells[4].Value)) + "','" + ClsCommon.Txt(Convert.ToString(dataGridView2.Rows[i].Cells[5].Value)) + "','" + ClsCommon.Txt(Convert.ToString(dataGridView2.Rows[i].Cells[6].Value)) + "','" + ClsCommon.Txt(Convert.ToString(dataGridView2.Rows[i].Cells[7].Value)) + "')");
                         dataGridView2.Rows[i].Cells[9].Value = "";
                         dataGridView2.Rows[i].Cells[10].Value = GRecID;
@@ -377,12 +377,13 @@ namespace CYLAVIK.Forms
             }
             else if (GrdType == "ObservationN")
             {
+                objDB.Execute("Delete From tbldescription where nCodeNo = '" + Program.nCodeNo + "' and nFinYear = '" + Program.cFinYear + "' and cTableID = '" + GrdType + "'  ");
                 for (int i = 0; i < dataGridView2.Rows.Count-1; i++)
                 {
                     if (Convert.ToString(dataGridView2.Rows[i].Cells[0].Value) != "")
                     {
-                        objDB.Execute("Delete From tbldescription where nCodeNo = '" + Program.nCodeNo + "' and cTableID = '" + GrdType + "'  ");
-                        objDB.Execute("insert into tbldescription (nRecID,nCodeNo, nFinYear,cTableID,cDescription) values (  '1','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + GrdType + "','" + ClsCommon.Txt(Convert.ToString(dataGridView2.Rows[i].Cells[0].Value)) + "')");
+                        // Keyed by the financial year, the key Form XXIII reads the note by.
+                        objDB.Execute("insert into tbldescription (nRecID,nCodeNo, nFinYear,cTableID,cDescription) values (  '" + Program.cFinYear + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + GrdType + "','" + ClsCommon.Txt(Convert.ToString(dataGridView2.Rows[i].Cells[0].Value)) + "')");
                     }
                 }
             }
@@ -438,21 +439,21 @@ namespace CYLAVIK.Forms
                         if (strCount / 4 >= 1)
                         {
                             strCount = strCount - 4;
-                            if (Convert.ToString(ClsCommon.val(Convert.ToString(dataGridView2.Rows[i].Cells[2].Value))) != "")
+                            if (Convert.ToString(dataGridView2.Rows[i].Cells[2].Value) != "")
                             {
                                 childValue = true;
                                 InsQry = InsQry + ",cDescription";
-                                strValue = strValue + ",'" + dataGridView2.Rows[i].Cells[2].Value + "'";
+                                strValue = strValue + ",'" + ClsCommon.Txt(Convert.ToString(dataGridView2.Rows[i].Cells[2].Value)) + "'";
                             }
                         }
                         if (strCount / 2 >= 1)
                         {
                             strCount = strCount - 2;
-                            if (Convert.ToDouble(dataGridView2.Rows[i].Cells[2].Value) >= 0)
+                            if (ClsCommon.val(Convert.ToString(dataGridView2.Rows[i].Cells[2].Value)) >= 0)
                             {
                                 childValue = true;
                                 InsQry = InsQry + ",nAmount";
-                                strValue = strValue + ",'" + dataGridView2.Rows[i].Cells[2].Value + "'";
+                                strValue = strValue + ",'" + ClsCommon.val(Convert.ToString(dataGridView2.Rows[i].Cells[2].Value)) + "'";
                             }
                         }
                         if (Convert.ToString(dataGridView2.Rows[i].Cells[3].Value) != "")
