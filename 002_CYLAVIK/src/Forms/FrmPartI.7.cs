@@ -380,9 +380,10 @@ namespace CYLAVIK.Forms
             if (TxtRtnVerifiedTo.Text != "" && TxtxRtnVerifiedFrom.Text != "")
             {
                 // An equal end date and start date is allowed, for example 01/04 to 01/04. Only an
-                // end date before the start is rejected. Text that cannot be read as a date throws
-                // here.
-                if (Convert.ToDateTime(TxtRtnVerifiedTo.Text) < Convert.ToDateTime(TxtxRtnVerifiedFrom.Text))
+                // end date before the start is rejected. Text that cannot be read as a date skips
+                // the check.
+                DateTime rtnTo, rtnFrom;
+                if (DateTime.TryParse(TxtRtnVerifiedTo.Text, out rtnTo) && DateTime.TryParse(TxtxRtnVerifiedFrom.Text, out rtnFrom) && rtnTo < rtnFrom)
                 {
                     MessageBox.Show("period ended can not be less than period started date","Error",MessageBoxButtons.OK,MessageBoxIcon.Hand);
                     // Focus moves to the end date, because that is the field the message asks the
