@@ -30,10 +30,9 @@ namespace CYLAVIK.Forms
                 ClsCommon.SetSelectedValue(CmbNameCommodity, Convert.ToInt32(src.Rows[0]["nCommID"]));
                 CmbTypeOfGoods.Text = src.Rows[0]["GoodsType"].ToString();
                 CmbTypeofDealer.Text = src.Rows[0]["DealerType"].ToString();
-                // The dealer type is shown by whether a value was stored, not by the stored text:
-                // an empty value means Non Registered and any other value means Registered, which
-                // overrides the assignment just above.
-                if (src.Rows[0]["DealerType"].ToString() == "")
+                // An empty or Non Registered value means Non Registered and any other value means
+                // Registered, which overrides the assignment just above.
+                if (src.Rows[0]["DealerType"].ToString() == "" || src.Rows[0]["DealerType"].ToString() == "Non Registered")
                 {
                     CmbTypeofDealer.Text = "Non Registered";
                 }
@@ -281,12 +280,12 @@ namespace CYLAVIK.Forms
             if (CmdNew.Text == "&Save")
             {
                 if (!this.ChkValidation()) return;
-                // The new id is MAX+1 over the whole table, not just this return, and it is 1 when
-                // the table is empty.
-                nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as `Maxid` From  tblpurreg ");
                 // An unknown unit typed by the user is added to the units list before the row that
                 // uses it is saved.
                 FillDataInListFill(CmbUnits.Text);
+                // The new id is MAX+1 over the whole table, not just this return, and it is 1 when
+                // the table is empty.
+                nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as `Maxid` From  tblpurreg ");
                 DbConnection connection = Con;
                 object[] localArray1 = new object[] { "INSERT INTO  tblpurreg ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID , nOfficeID,nCommID , cGoodsType , cDealerType , cSName , cVGUsed , cDatePur , cSTIN , cInvoiceNo , cInvoiceDate , nQty , nRate , nTaxableAmt , nWTIncluded,cUnit,cInvoReceived,cSaleType,cCertificateNo,nTaxPaid,cPOrderNo,cPOrderDate) values (", nMaxid, ",'", Program.nCodeNo.ToString(), "','", Program.cFinYear, "','", Program.nPeriod.ToString(), "', '", Program.nReturnID.ToString(), "',", Program.nOfficeID, " ,'", CmbNameCommodity.SelectedValue, "','", CmbTypeOfGoods.SelectedItem, "','", CmbTypeofDealer.SelectedItem, "','", CmbNameofSeller.SelectedValue, "','", CmbVatGoodsUsed.SelectedItem, "','", SqlValue(TxtDateofPurchase.Text), "','", SqlValue(TxtTINSelling.Text), "','", SqlValue(TxtInvoiceNO.Text), "','", SqlValue(TxtInvoiceDate.Text), "','", SqlValue(TxtMQW.Text), "','", SqlValue(TxtRateTax.Text), "','", SqlValue(TxtTaxableAmt.Text), "','", CmbWhetherTax.SelectedValue, "','" ,SqlValue(CmbUnits.Text),"', '" , SqlValue(CmbInvoReceived.Text) , "','" , CmbTypePur.SelectedItem , "','" , SqlValue(TxtCerNo.Text) , "','" , SqlValue(TxtTaxPaid.Text) , "','" , SqlValue(TxtPurOrderNo.Text) , "','" , SqlValue(TxtPurDate.Text) , "')" }; 
                 connection.Execute(string.Concat(localArray1));
