@@ -146,17 +146,19 @@ namespace CYLAVIK.Forms
                                 else
                                 {
                                     // When the tax number is already held by a supplier under
-                                    // another name, a new supplier is still added but with a blank
-                                    // tax number, so the same number is never saved against two
-                                    // supplier names.
+                                    // another name, the supplier is added once with a blank tax
+                                    // number and found again by its name after that, so the same
+                                    // number is never saved against two supplier names.
                                     DataTable MyDT4 = Con.Execute("Select *  from tblcustomer where cType ='SUPP' and nCodeNo = " + Program.nCodeNo + " and  cTIN='" + SqlText(MyDT.Rows[i]["TIN of Selling Dealer"].ToString()) + "'", "tblcustomer");
                                     if (MyDT4.Rows.Count > 0)
                                     {
                                         // New ids are taken as the highest id plus one, read just
                                         // before the insert; two imports running together could
                                         // read the same value.
-                                        nMaxid = Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcustomer");
-                                        Con.Execute("insert into  tblcustomer  (nRecID,nCodeNo,cType,cName,cTIN,cBldName,cBldNo,cStreet,cArea,cCity,cPIN,cDistrict,cStatus,cState) values ( '" + nMaxid + "','" + Program.nCodeNo + "','SUPP','" + SqlText(MyDT.Rows[i]["Name of Seller"].ToString()) + "','','" + SqlText(MyDT.Rows[i]["Building Name"].ToString()) + "','" + SqlText(MyDT.Rows[i]["Building No"].ToString()) + "','" + SqlText(MyDT.Rows[i]["Street"].ToString()) + "','" + SqlText(MyDT.Rows[i]["Area"].ToString()) + "','" + SqlText(MyDT.Rows[i]["City"].ToString()) + "','" + SqlText(MyDT.Rows[i]["PINCode"].ToString()) + "','" + SqlText(MyDT.Rows[i]["District"].ToString()) + "','Individual','UTTAR PRADESH')");
+                                        DataTable MyDT5 = Con.Execute("Select nRecID from tblcustomer where cType='SUPP' and nCodeNo=? and cName=? and cTIN=''", "tblcustomer", new object[] { Program.nCodeNo, MyDT.Rows[i]["Name of Seller"].ToString() });
+                                        nMaxid = MyDT5.Rows.Count > 0 ? MyDT5.Rows[0]["nRecID"].ToString() : Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcustomer");
+                                        if (MyDT5.Rows.Count == 0)
+                                            Con.Execute("insert into  tblcustomer  (nRecID,nCodeNo,cType,cName,cTIN,cBldName,cBldNo,cStreet,cArea,cCity,cPIN,cDistrict,cStatus,cState) values ( '" + nMaxid + "','" + Program.nCodeNo + "','SUPP','" + SqlText(MyDT.Rows[i]["Name of Seller"].ToString()) + "','','" + SqlText(MyDT.Rows[i]["Building Name"].ToString()) + "','" + SqlText(MyDT.Rows[i]["Building No"].ToString()) + "','" + SqlText(MyDT.Rows[i]["Street"].ToString()) + "','" + SqlText(MyDT.Rows[i]["Area"].ToString()) + "','" + SqlText(MyDT.Rows[i]["City"].ToString()) + "','" + SqlText(MyDT.Rows[i]["PINCode"].ToString()) + "','" + SqlText(MyDT.Rows[i]["District"].ToString()) + "','Individual','UTTAR PRADESH')");
 
                                     }
 
