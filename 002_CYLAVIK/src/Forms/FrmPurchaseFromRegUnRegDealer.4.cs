@@ -69,6 +69,11 @@ namespace CYLAVIK.Forms
 								Program.Fm.statusStrip1.Refresh ();
 								System.Data.DataRow Row=DtExcel.Rows[i];
 								CommID=Con.ExecuteResult("Select nRecID From  tblcommoditymaster where cName='"+DtExcel.Rows[i]["Name of Commodity"].ToString()+"'");
+								if(string.IsNullOrEmpty(CommID))
+								{
+									System.Windows.Forms.MessageBox .Show ("Commodity '"+DtExcel.Rows[i]["Name of Commodity"].ToString()+"' not found in Commodity Master, row skipped!","UP VAT",MessageBoxButtons.OK ,MessageBoxIcon.Information );
+									continue;
+								}
 								if(Row["Pur 1%"].ToString()!="")
 								{
 									
@@ -145,7 +150,7 @@ namespace CYLAVIK.Forms
 											" ( '"+ nMaxid+"','"+Program.nCodeNo+"','SUPP','"+DtExcel.Rows [i]["Name of Seller"].ToString ()+"','"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"','Individual','UTTAR PRADESH')");
 									}
 									CustID=nMaxid;
-									double vat=Convert .ToDouble (DtExcel.Rows [i]["Tax 1%1"])+ Convert.ToDouble (DtExcel.Rows [i]["Additional Tax #5%"]);
+									double vat=ClsCommon.val (DtExcel.Rows [i]["Tax 1%1"].ToString ())+ ClsCommon.val (DtExcel.Rows [i]["Additional Tax #5%"].ToString ());
 									nMaxid=Con.ExecuteResult ("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblpurreg ");
 									Con.Execute("INSERT INTO  tblpurreg " +
 										" ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , cSName ,cVGUsed, "+
@@ -189,7 +194,7 @@ namespace CYLAVIK.Forms
 											" ( '"+ nMaxid+"','"+Program.nCodeNo+"','SUPP','"+DtExcel.Rows [i]["Name of Seller"].ToString ()+"','"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"','Individual','UTTAR PRADESH')");
 									}
 									CustID=nMaxid;
-									double vat=Convert .ToDouble (DtExcel.Rows [i]["Tax 1%2"])+Convert .ToDouble (DtExcel.Rows [i]["Additional Tax 1%"]);
+									double vat=ClsCommon.val (DtExcel.Rows [i]["Tax 1%2"].ToString ())+ClsCommon.val (DtExcel.Rows [i]["Additional Tax 1%"].ToString ());
 									nMaxid=Con.ExecuteResult ("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblpurreg ");
 									Con.Execute("INSERT INTO  tblpurreg " +
 										" ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , cSName ,cVGUsed, "+
@@ -277,7 +282,7 @@ namespace CYLAVIK.Forms
 											" ( '"+ nMaxid+"','"+Program.nCodeNo+"','SUPP','"+DtExcel.Rows [i]["Name of Seller"].ToString ()+"','"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"','Individual','UTTAR PRADESH')");
 									}
 									CustID=nMaxid;
-									double vat=Convert.ToDouble (DtExcel.Rows [i]["Tax 4%1"])+Convert .ToDouble (DtExcel.Rows [i]["Additional Tax #5%1"]);
+									double vat=ClsCommon.val (DtExcel.Rows [i]["Tax 4%1"].ToString ())+ClsCommon.val (DtExcel.Rows [i]["Additional Tax #5%1"].ToString ());
 									nMaxid=Con.ExecuteResult ("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblpurreg ");
 									Con.Execute("INSERT INTO  tblpurreg " +
 										" ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , cSName ,cVGUsed, "+
@@ -321,7 +326,7 @@ namespace CYLAVIK.Forms
 											" ( '"+ nMaxid+"','"+Program.nCodeNo+"','SUPP','"+DtExcel.Rows [i]["Name of Seller"].ToString ()+"','"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"','Individual','UTTAR PRADESH')");
 									}
 									CustID=nMaxid;
-									double vat=Convert .ToDouble (DtExcel.Rows [i]["Tax 4%2"])+Convert .ToDouble (DtExcel.Rows [i]["Additional Tax 1%1"]);
+									double vat=ClsCommon.val (DtExcel.Rows [i]["Tax 4%2"].ToString ())+ClsCommon.val (DtExcel.Rows [i]["Additional Tax 1%1"].ToString ());
 									nMaxid=Con.ExecuteResult ("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblpurreg ");
 									Con.Execute("INSERT INTO  tblpurreg " +
 										" ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , cSName ,cVGUsed, "+
@@ -409,7 +414,7 @@ namespace CYLAVIK.Forms
 											" ( '"+ nMaxid+"','"+Program.nCodeNo+"','SUPP','"+DtExcel.Rows [i]["Name of Seller"].ToString ()+"','"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"','Individual','UTTAR PRADESH')");
 									}
 									CustID=nMaxid;
-									double vat=Convert .ToDouble (DtExcel.Rows [i]["Tax 12#50%1"])+Convert .ToDouble (DtExcel.Rows [i]["Additional Tax #5%2"]);
+									double vat=ClsCommon.val (DtExcel.Rows [i]["Tax 12#50%1"].ToString ())+ClsCommon.val (DtExcel.Rows [i]["Additional Tax #5%2"].ToString ());
 									nMaxid=Con.ExecuteResult ("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblpurreg ");
 									Con.Execute("INSERT INTO  tblpurreg " +
 										" ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , cSName ,cVGUsed, "+
@@ -455,7 +460,7 @@ namespace CYLAVIK.Forms
 											" ( '"+ nMaxid+"','"+Program.nCodeNo+"','SUPP','"+DtExcel.Rows [i]["Name of Seller"].ToString ()+"','"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"','Individual','UTTAR PRADESH')");
 									}
 									CustID=nMaxid;
-									double vat= Convert.ToDouble (DtExcel.Rows [i]["Tax 12#50%2"]) + Convert.ToDouble (DtExcel.Rows [i]["Additional Tax 1%2"]);
+									double vat= ClsCommon.val (DtExcel.Rows [i]["Tax 12#50%2"].ToString ()) + ClsCommon.val (DtExcel.Rows [i]["Additional Tax 1%2"].ToString ());
 									nMaxid=Con.ExecuteResult ("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblpurreg ");
 									Con.Execute("INSERT INTO  tblpurreg " +
 										" ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , cSName ,cVGUsed, "+
@@ -543,7 +548,7 @@ namespace CYLAVIK.Forms
 											" ( '"+ nMaxid+"','"+Program.nCodeNo+"','SUPP','"+DtExcel.Rows [i]["Name of Seller"].ToString ()+"','"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"','Individual','UTTAR PRADESH')");
 									}
 									CustID=nMaxid;
-									double vat=Convert.ToDouble (DtExcel.Rows [i]["Tax 20%1"])+Convert .ToDouble (DtExcel.Rows [i]["Additional Tax #5%3"]);
+									double vat=ClsCommon.val (DtExcel.Rows [i]["Tax 20%1"].ToString ())+ClsCommon.val (DtExcel.Rows [i]["Additional Tax #5%3"].ToString ());
 									nMaxid=Con.ExecuteResult ("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblpurreg ");
 									Con.Execute("INSERT INTO  tblpurreg " +
 										" ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , cSName ,cVGUsed, "+
@@ -587,7 +592,7 @@ namespace CYLAVIK.Forms
 											" ( '"+ nMaxid+"','"+Program.nCodeNo+"','SUPP','"+DtExcel.Rows [i]["Name of Seller"].ToString ()+"','"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"','Individual','UTTAR PRADESH')");
 									}
 									CustID=nMaxid;
-									double vat=Convert.ToDouble (DtExcel.Rows [i]["Tax 20%2"])+Convert .ToDouble (DtExcel.Rows [i]["Additional Tax 1%3"]);
+									double vat=ClsCommon.val (DtExcel.Rows [i]["Tax 20%2"].ToString ())+ClsCommon.val (DtExcel.Rows [i]["Additional Tax 1%3"].ToString ());
 									nMaxid=Con.ExecuteResult ("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblpurreg ");
 									Con.Execute("INSERT INTO  tblpurreg " +
 										" ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , cSName ,cVGUsed, "+
@@ -672,7 +677,7 @@ namespace CYLAVIK.Forms
 											" ( '"+ nMaxid+"','"+Program.nCodeNo+"','SUPP','"+DtExcel.Rows [i]["Name of Seller"].ToString ()+"','"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"','Individual','UTTAR PRADESH')");
 									}
 									CustID=nMaxid;
-									double vat=Convert.ToDouble (DtExcel.Rows [i]["Tax 21%1"])+Convert .ToDouble (DtExcel.Rows [i]["Additional Tax #5%4"]);
+									double vat=ClsCommon.val (DtExcel.Rows [i]["Tax 21%1"].ToString ())+ClsCommon.val (DtExcel.Rows [i]["Additional Tax #5%4"].ToString ());
 									nMaxid=Con.ExecuteResult ("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblpurreg ");
 									Con.Execute("INSERT INTO  tblpurreg " +
 										" ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , cSName ,cVGUsed, "+
@@ -715,7 +720,7 @@ namespace CYLAVIK.Forms
 											" ( '"+ nMaxid+"','"+Program.nCodeNo+"','SUPP','"+DtExcel.Rows [i]["Name of Seller"].ToString ()+"','"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"','Individual','UTTAR PRADESH')");
 									}
 									CustID=nMaxid;
-									double vat=Convert.ToDouble (DtExcel.Rows [i]["Tax 21%2"])+Convert .ToDouble (DtExcel.Rows [i]["Additional Tax 1%4"]);
+									double vat=ClsCommon.val (DtExcel.Rows [i]["Tax 21%2"].ToString ())+ClsCommon.val (DtExcel.Rows [i]["Additional Tax 1%4"].ToString ());
 									nMaxid=Con.ExecuteResult ("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblpurreg ");
 									Con.Execute("INSERT INTO  tblpurreg " +
 										" ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , cSName ,cVGUsed, "+
@@ -803,7 +808,7 @@ namespace CYLAVIK.Forms
 											" ( '"+ nMaxid+"','"+Program.nCodeNo+"','SUPP','"+DtExcel.Rows [i]["Name of Seller"].ToString ()+"','"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"','Individual','UTTAR PRADESH')");
 									}
 									CustID=nMaxid;
-									double vat=Convert.ToDouble (DtExcel.Rows [i]["Tax 32#50%1"])+Convert .ToDouble (DtExcel.Rows [i]["Additional Tax #5%5"]);
+									double vat=ClsCommon.val (DtExcel.Rows [i]["Tax 32#50%1"].ToString ())+ClsCommon.val (DtExcel.Rows [i]["Additional Tax #5%5"].ToString ());
 									nMaxid=Con.ExecuteResult ("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblpurreg ");
 									Con.Execute("INSERT INTO  tblpurreg " +
 										" ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , cSName ,cVGUsed, "+
@@ -847,7 +852,7 @@ namespace CYLAVIK.Forms
 											" ( '"+ nMaxid+"','"+Program.nCodeNo+"','SUPP','"+DtExcel.Rows [i]["Name of Seller"].ToString ()+"','"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"','Individual','UTTAR PRADESH')");
 									}
 									CustID=nMaxid;
-									double vat=Convert.ToDouble (DtExcel.Rows [i]["Tax 32#50%2"])+Convert .ToDouble (DtExcel.Rows [i]["Additional Tax 1%5"]);
+									double vat=ClsCommon.val (DtExcel.Rows [i]["Tax 32#50%2"].ToString ())+ClsCommon.val (DtExcel.Rows [i]["Additional Tax 1%5"].ToString ());
 									nMaxid=Con.ExecuteResult ("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblpurreg ");
 									Con.Execute("INSERT INTO  tblpurreg " +
 										" ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , cSName ,cVGUsed, "+
