@@ -120,8 +120,8 @@ namespace CYLAVIK.Forms {
 
                 Con1.ExecuteResult(" Insert Into tblFormE(nRecID ,nCodeNo ,nFinYear,nPeriod ,nReturnID , nOfficeID, cFormType,cCertNo,nDealerID ,cPlaceFrom,cPlaceTo,cInvoiceNo,cDate,nCommID ,nQty,nGoodsValue,cGRError,cFormCDealer,cFormCState)" +
                     "Values (" + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " , " + (nRetID) + " , " + Program.nOfficeID + ",'"
-                    + MyDataTable.Rows[ik]["cFormType"] + "','" + MyDataTable.Rows[ik]["cCertNo"] + "','" + MyDataTable.Rows[ik]["nDealerID"] + "','" + MyDataTable.Rows[ik]["cPlaceFrom"] + "','" + MyDataTable.Rows[ik]["cPlaceTo"] + "','" + MyDataTable.Rows[ik]["cInvoiceNo"] + "','" + MyDataTable.Rows[ik]["cDate"] + "','"
-                    + nCommID + "' ,'" + MyDataTable.Rows[ik]["nQty"] + "','" + MyDataTable.Rows[ik]["nGoodsValue"] + "','" + MyDataTable.Rows[ik]["cGRError"] + "','" + MyDataTable.Rows[ik]["cFormCDealer"] + "','" + MyDataTable.Rows[ik]["cFormCState"] + "')");
+                    + MyDataTable.Rows[ik]["cFormType"] + "','" + MyDataTable.Rows[ik]["cCertNo"] + "','" + MyDataTable.Rows[ik]["nDealerID"] + "','" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cPlaceFrom"])) + "','" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cPlaceTo"])) + "','" + MyDataTable.Rows[ik]["cInvoiceNo"] + "','" + MyDataTable.Rows[ik]["cDate"] + "','"
+                    + nCommID + "' ,'" + MyDataTable.Rows[ik]["nQty"] + "','" + MyDataTable.Rows[ik]["nGoodsValue"] + "','" + MyDataTable.Rows[ik]["cGRError"] + "','" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cFormCDealer"])) + "','" + MyDataTable.Rows[ik]["cFormCState"] + "')");
             }
 
 
@@ -137,8 +137,8 @@ namespace CYLAVIK.Forms {
                     + ",'" + MyDataTable.Rows[ik]["cFormType"] + "','"
                     + MyDataTable.Rows[ik]["cCertNo"] + "','" + MyDataTable.Rows[ik]["nDealerID"] + "' ,'"
                     + MyDataTable.Rows[ik]["cIssueDate"] + "','" + MyDataTable.Rows[ik]["cDate"] + "','" + nCommID + "' ,'"
-                    + MyDataTable.Rows[ik]["nQty"] + "','" + MyDataTable.Rows[ik]["nGoodsValue"] + "','" + MyDataTable.Rows[ik]["cExpoName"] + "','"
-                    + MyDataTable.Rows[ik]["cAirlineName"] + "','" + MyDataTable.Rows[ik]["cConsNo"] + "','" + MyDataTable.Rows[ik]["cConDate"] + "','"
+                    + MyDataTable.Rows[ik]["nQty"] + "','" + MyDataTable.Rows[ik]["nGoodsValue"] + "','" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cExpoName"])) + "','"
+                    + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cAirlineName"])) + "','" + MyDataTable.Rows[ik]["cConsNo"] + "','" + MyDataTable.Rows[ik]["cConDate"] + "','"
                     + MyDataTable.Rows[ik]["nQtySold"] + "','" + MyDataTable.Rows[ik]["nAmtSold"] + "','" + MyDataTable.Rows[ik]["nQtyRemain"] + "','"
                     + MyDataTable.Rows[ik]["nAmtCheque"] + "','" + MyDataTable.Rows[ik]["nAmtCash"] + "','" + MyDataTable.Rows[ik]["nAmtBalance"] + "')");
 
@@ -208,8 +208,8 @@ namespace CYLAVIK.Forms {
                     + MyDataTable.Rows[ik]["nQtyPerInvoice"] + "','"
                     + MyDataTable.Rows[ik]["nAmt"] + "','"
                     + MyDataTable.Rows[ik]["nAmtTaxSale"] + "','" 
-                    + MyDataTable.Rows[ik]["cReason"] + "','" 
-                    + MyDataTable.Rows[ik]["cReason1"] + "')");
+                    + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cReason"])) + "','" 
+                    + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cReason1"])) + "')");
             }
 
 
@@ -329,8 +329,8 @@ namespace CYLAVIK.Forms {
                 + MyDataTable.Rows[ik]["cPOrderDate"] + "','"
                 + MyDataTable.Rows[ik]["cFOrderNo"] + "','"
                 + MyDataTable.Rows[ik]["cFOrderDate"] + "','"
-                + MyDataTable.Rows[ik]["cNameAirport"] + "','"
-                + MyDataTable.Rows[ik]["cNameAirline"] + "','"
+                + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cNameAirport"])) + "','"
+                + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cNameAirline"])) + "','"
                 + MyDataTable.Rows[ik]["cTransDocuNo"] + "','"
                 + MyDataTable.Rows[ik]["cTransDocuDate"] + "','"
                 + MyDataTable.Rows[ik]["cGoodsDate"] + "','"
@@ -457,7 +457,7 @@ namespace CYLAVIK.Forms {
                     + ",'" + nCommID + "' ,'"
                     + MyDataTable.Rows[ik]["cGoodsType"] + "','"
                     + MyDataTable.Rows[ik]["cDealerType"] + "','"
-                    + MyDataTable.Rows[ik]["cSName"] + "','"
+                    + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cSName"])) + "','"
                     + MyDataTable.Rows[ik]["cVGUsed"] + "','"
                     + MyDataTable.Rows[ik]["cDatePur"] + "','"
                     + MyDataTable.Rows[ik]["cSTIN"] + "','"
@@ -497,7 +497,7 @@ namespace CYLAVIK.Forms {
 
                 Con1.ExecuteResult(" Insert Into tblRITC(nRecID ,nCodeNo ,nFinYear,nPeriod   ,nReturnID , nOfficeID, cDescription,nQTY,nExcTax,nREgAmt,nTreaAmt,nDisQty,nDisValue,nIntupTax,nRITCAmt,nInsAmt) Values ("
                     + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "  ," + (nRetID) + " , " + Program.nOfficeID
-                    + ",'" + MyDataTable.Rows[ik]["cDescription"] + "' ,'" + MyDataTable.Rows[ik]["nQTY"] + "','"
+                    + ",'" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cDescription"])) + "' ,'" + MyDataTable.Rows[ik]["nQTY"] + "','"
                     + MyDataTable.Rows[ik]["nExcTax"] + "','" + MyDataTable.Rows[ik]["nREgAmt"] + "','"
                     + MyDataTable.Rows[ik]["nTreaAmt"] + "','"
                     + MyDataTable.Rows[ik]["nDisQty"] + "','"
@@ -586,7 +586,7 @@ namespace CYLAVIK.Forms {
 
                 Con1.ExecuteResult(" Insert Into tblTDSDetail (nRecID ,nCodeNo ,nFinYear,nPeriod   ,nReturnID , nOfficeID, cName,cAddress,cContract,cDate,nAmtRec,nAmtTDS,cPrinted) Values ("
                     + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "  ," + (nRetID) + " , " + Program.nOfficeID
-                    + ", '" + MyDataTable.Rows[ik]["cName"] + "','" + MyDataTable.Rows[ik]["cAddress"] + "', '" + MyDataTable.Rows[ik]["cContract"] + "', '" + MyDataTable.Rows[ik]["cDate"] + "', '" + MyDataTable.Rows[ik]["nAmtRec"] + "', '" + MyDataTable.Rows[ik]["nAmtTDS"] + "', '" + MyDataTable.Rows[ik]["cPrinted"] + "')" );
+                    + ", '" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cName"])) + "','" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cAddress"])) + "', '" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cContract"])) + "', '" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cDate"])) + "', '" + MyDataTable.Rows[ik]["nAmtRec"] + "', '" + MyDataTable.Rows[ik]["nAmtTDS"] + "', '" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cPrinted"])) + "')" );
             }
 
 
@@ -596,7 +596,7 @@ namespace CYLAVIK.Forms {
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
 
                 Con1.ExecuteResult(" Insert Into tblVArification(nCodeNo ,nFinYear,nPeriod   ,nReturnID ,cTableID,cRowID,nRate,cDescription,nAmount,cRemarks) Values ("
-                    + Program.nCodeNo + "," + Program.cFinYear + "," + Program.nPeriod + " , " + (nRetID) + 1 + " , '" + MyDataTable.Rows[ik]["cTableID"] + "','" + MyDataTable.Rows[ik]["cRowID"] + "', '" + MyDataTable.Rows[ik]["nRate"] + "', '" + MyDataTable.Rows[ik]["cDescription"] + "', '" + MyDataTable.Rows[ik]["nAmount"] + "', '" + MyDataTable.Rows[ik]["cRemarks"] + "')");
+                    + Program.nCodeNo + "," + Program.cFinYear + "," + Program.nPeriod + " , " + (nRetID) + " , '" + MyDataTable.Rows[ik]["cTableID"] + "','" + MyDataTable.Rows[ik]["cRowID"] + "', '" + MyDataTable.Rows[ik]["nRate"] + "', '" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cDescription"])) + "', '" + MyDataTable.Rows[ik]["nAmount"] + "', '" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cRemarks"])) + "')");
             }
 
 
@@ -606,8 +606,8 @@ namespace CYLAVIK.Forms {
 
                 Con1.ExecuteResult(" Insert Into tblVATCSTPay(nRecID ,nCodeNo ,nFinYear,nPeriod   ,nReturnID , nOfficeID, cType,cTaxLiability,nPayPeriod ,cBank,cBranch,cChallan,cTCNo,cDueDate,cDatePay,nIntAmount,nCSTVATAmt,cDistrict) Values ("
                     + sMCode.ToString() + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID
-                    + ", '" + MyDataTable.Rows[ik]["cType"] + "','" + MyDataTable.Rows[ik]["cTaxLiability"] + "','" + MyDataTable.Rows[ik]["nPayPeriod"] + "', '" + MyDataTable.Rows[ik]["cBank"] + "','" + MyDataTable.Rows[ik]["cBranch"] + "','" + MyDataTable.Rows[ik]["cChallan"] + "','" + MyDataTable.Rows[ik]["cTCNo"] + "'"
-                    + ",'" + MyDataTable.Rows[ik]["cDueDate"] + "','" + MyDataTable.Rows[ik]["cDatePay"] + "','" + MyDataTable.Rows[ik]["nIntAmount"] + "','" + MyDataTable.Rows[ik]["nCSTVATAmt"] + "','" + MyDataTable.Rows[ik]["cDistrict"] + "')");
+                    + ", '" + MyDataTable.Rows[ik]["cType"] + "','" + MyDataTable.Rows[ik]["cTaxLiability"] + "','" + MyDataTable.Rows[ik]["nPayPeriod"] + "', '" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cBank"])) + "','" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cBranch"])) + "','" + MyDataTable.Rows[ik]["cChallan"] + "','" + MyDataTable.Rows[ik]["cTCNo"] + "'"
+                    + ",'" + MyDataTable.Rows[ik]["cDueDate"] + "','" + MyDataTable.Rows[ik]["cDatePay"] + "','" + MyDataTable.Rows[ik]["nIntAmount"] + "','" + MyDataTable.Rows[ik]["nCSTVATAmt"] + "','" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cDistrict"])) + "')");
             }
 
             MyDataTable = Con1.Execute("Select * From tblPurUnRegister Where nCodeNo= " + Program.nCodeNo + " and nFinYear = " + CmbFinYear.Text.ToString().Substring(0, 4) + " and nPeriod = " + CmbPeriod.SelectedValue + " and nReturnID = " + (nRetID - 1) + "  and nOfficeID = " + Program.nOfficeID + " ", "DATA");
@@ -647,7 +647,7 @@ namespace CYLAVIK.Forms {
                     + sMCode.ToString() + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID + ",  '"
                     + MyDataTable.Rows[ik]["nPurID"] + "','"
                     + MyDataTable.Rows[ik]["cSaleType"] + "','"
-                    + MyDataTable.Rows[ik]["cSaleDes"] + "','"
+                    + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cSaleDes"])) + "','"
                     + MyDataTable.Rows[ik]["cGoodsType"] + "','"
                     + nCommID + "','"
                     + MyDataTable.Rows[ik]["nQty"] + "','"
@@ -677,7 +677,7 @@ namespace CYLAVIK.Forms {
                     + sMCode.ToString() + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID + ",  '"
                     + MyDataTable.Rows[ik]["nDealerID"] + "','"
                     + MyDataTable.Rows[ik]["cPurType"] + "','"
-                    + MyDataTable.Rows[ik]["cPurDes"] + "','"
+                    + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cPurDes"])) + "','"
                     + MyDataTable.Rows[ik]["cGoodsType"] + "','"
                     + nCommID + "','"
                     + MyDataTable.Rows[ik]["cUsed"] + "','"
@@ -776,9 +776,9 @@ namespace CYLAVIK.Forms {
 
                 Con1.Execute("insert into  TblStateComExported  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, nOfficeID,cFormType,nSallerID,cTIN,cBldName,cBldNo,cStreet,cArea,cCity,cDistrict,cState,cCountry) values ( '" + MyDataTable.Rows[ik]["nRecID"] + "','"
                    + Program.nCodeNo + "'," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + "," + Program.nOfficeID + ",'" +
-                   MyDataTable.Rows[ik]["cFormType"] + "','" + MyDataTable.Rows[ik]["nSallerID"] + "','" + MyDataTable.Rows[ik]["cTIN"] + "','" + MyDataTable.Rows[ik]["cBldName"] + "','" +
-                   MyDataTable.Rows[ik]["cBldNo"] + "','" + MyDataTable.Rows[ik]["cStreet"] + "','" + MyDataTable.Rows[ik]["cArea"] + "','" + MyDataTable.Rows[ik]["cCity"] + "','" +
-                   MyDataTable.Rows[ik]["cDistrict"] + "','" + MyDataTable.Rows[ik]["cState"] + "','" + MyDataTable.Rows[ik]["cCountry"] + "')");
+                   MyDataTable.Rows[ik]["cFormType"] + "','" + MyDataTable.Rows[ik]["nSallerID"] + "','" + MyDataTable.Rows[ik]["cTIN"] + "','" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cBldName"])) + "','" +
+                   SqlText(Convert.ToString(MyDataTable.Rows[ik]["cBldNo"])) + "','" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cStreet"])) + "','" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cArea"])) + "','" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cCity"])) + "','" +
+                   SqlText(Convert.ToString(MyDataTable.Rows[ik]["cDistrict"])) + "','" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cState"])) + "','" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cCountry"])) + "')");
 
             }
 
