@@ -31,12 +31,12 @@ namespace CYLAVIK.Forms
                 {
                     // To Avoid Duplicate
                     functionReturnValue = (Convert.ToInt32(Connection.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcommoditydetails")));
-                    Connection.Execute("insert into tblcommoditydetails( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID , cRate , cTrType , cGdsType , cCommNature , cTradeMark , cISIMark,cAddRate ) values ( '" + functionReturnValue + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "'," + (ClsCommon.val(((int)(nReturnID)).ToString()) + 1) + ",'" + SqlText(dsChk.Rows[0]["cCommID"]) + "','" + SqlText(dsChk.Rows[0]["cRate"]) + "','" + SqlText(dsChk.Rows[0]["cTrType"]) + "','" + SqlText(dsChk.Rows[0]["cGdsType"]) + "','" + SqlText(dsChk.Rows[0]["cCommNature"]) + "','" + SqlText(dsChk.Rows[0]["cTradeMark"]) + "','" + SqlText(dsChk.Rows[0]["cISIMark"]) + "','" + SqlText(dsChk.Rows[0]["cAddRate"]) + "')");
+                    Connection.Execute("insert into tblcommoditydetails( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID , cRate , cTrType , cGdsType , cCommNature , cTradeMark , cISIMark,cAddRate ) values ( '" + functionReturnValue + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + nPeriod + "'," + (ClsCommon.val(((int)(nReturnID)).ToString()) + 1) + ",'" + SqlText(dsChk.Rows[0]["cCommID"]) + "','" + SqlText(dsChk.Rows[0]["cRate"]) + "','" + SqlText(dsChk.Rows[0]["cTrType"]) + "','" + SqlText(dsChk.Rows[0]["cGdsType"]) + "','" + SqlText(dsChk.Rows[0]["cCommNature"]) + "','" + SqlText(dsChk.Rows[0]["cTradeMark"]) + "','" + SqlText(dsChk.Rows[0]["cISIMark"]) + "','" + SqlText(dsChk.Rows[0]["cAddRate"]) + "')");
                 }
                 else
                 {
                     // To Avoid Duplicate Name....
-                    functionReturnValue = Convert.ToInt16(Convert.ToString(dsChk1.Rows[0]["nRecID"]));
+                    functionReturnValue = Convert.ToInt32(Convert.ToString(dsChk1.Rows[0]["nRecID"]));
                 }
             }
             return functionReturnValue;
