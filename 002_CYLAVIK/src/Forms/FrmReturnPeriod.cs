@@ -79,7 +79,7 @@ namespace CYLAVIK.Forms
             {
                 this.ContEnable(false);
                 this.ClearCont();
-                this.FillReturnDetail(Convert.ToInt16(this.CmbFinYear.Text.Substring(0, 4)));
+                if (this.CmbFinYear.SelectedIndex != -1) this.FillReturnDetail(Convert.ToInt16(this.CmbFinYear.Text.Substring(0, 4)));
                 this.CmbFinYear.Enabled = true;
                 this.SetButton(false, 0);
                 nRecid = 0;
@@ -250,7 +250,7 @@ namespace CYLAVIK.Forms
 
             // The union gives one list of authorised owners and signatories; owner ids are
             // prefixed with a minus sign to keep them apart from signatory ids.
-            dt = Con.Execute("Select cName  as `Name` , Concat('-',  nRecID) as `nRecID` from tblownerdetails where nIsAuthTI='1' and ncodeno=" + Program.nCodeNo + " union Select cName,nrecId as `nRecID` from tblauthsignatory where ncodeno=" + Program.nCodeNo, "DATA");
+            dt = Con.Execute("Select cName  as `Name` , Concat('-',  nRecID) as `nRecID` from tblownerdetails where nIsAuthTI='1' and ncodeno=" + ClientCode + " union Select cName,nrecId as `nRecID` from tblauthsignatory where ncodeno=" + ClientCode, "DATA");
             CmbAuthSign.DataSource = dt;
             CmbAuthSign.DisplayMember = "Name";
             CmbAuthSign.ValueMember = "nRecID";
@@ -497,7 +497,7 @@ namespace CYLAVIK.Forms
                 // The row is found by return number, period type, period and year taken from the
                 // grid row, so the grid must hold the columns in the order built by
                 // FillReturnDetail.
-                dt = Con.Execute("Select nFinyear,nReturnPeriod,nPeriod,nDealerType,nReturnType,nIsReseller,nIsCivil,nIsElectrical,nIsOther,cOther,cAuthDesig,nAuthSignID from tblreturnperiod Where nCodeNo= " + Program.nCodeNo + " and nReturnId = " + this.GrdReturnPeriod[5, nRow].Value + "  and nReturnPeriod = " + GrdReturnPeriod[6, nRow].Value + " and nPeriod= " + GrdReturnPeriod[7, nRow].Value + " and nFinYear= " + GrdReturnPeriod[0, nRow].Value, "tblreturnperiod");
+                dt = Con.Execute("Select nFinyear,nReturnPeriod,nPeriod,nDealerType,nReturnType,nIsReseller,nIsCivil,nIsElectrical,nIsOther,cOther,cAuthDesig,nAuthSignID from tblreturnperiod Where nCodeNo= " + ClientCode + " and nReturnId = " + this.GrdReturnPeriod[5, nRow].Value + "  and nReturnPeriod = " + GrdReturnPeriod[6, nRow].Value + " and nPeriod= " + GrdReturnPeriod[7, nRow].Value + " and nFinYear= " + GrdReturnPeriod[0, nRow].Value, "tblreturnperiod");
                 if (dt.Rows.Count > 0)
                 {
                     // Setting the period type raises its change handler, which refills the period
