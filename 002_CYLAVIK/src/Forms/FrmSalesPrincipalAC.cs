@@ -512,8 +512,8 @@ namespace CYLAVIK.Forms
             double recid = 0;
             DbConnection DBCon = new DbConnection();
             strQry = " select  sum(nQty) As Qty,Sum(nTaxableAmt) As Amt,cGoodsType ,cSaleType,";
-            strQry = strQry + "round(.000001+if(D.nWTIncluded=1,(nTaxableAmt*cRate/(100+cRate+cAddRate)),nTaxableAmt*cRate/100))as `TaxAmount`,";
-            strQry = strQry + "round(.000001+if(D.nWTIncluded=1,(nTaxableAmt*cAddRate/(100+cAddRate+cRate)),nTaxableAmt*cAddRate/100)) as `AdditionalTaxAmount`,";
+            strQry = strQry + "round(.000001+if(D.nWTIncluded=1,(sum(nTaxableAmt)*cRate/(100+cRate+cAddRate)),sum(nTaxableAmt)*cRate/100))as `TaxAmount`,";
+            strQry = strQry + "round(.000001+if(D.nWTIncluded=1,(sum(nTaxableAmt)*cAddRate/(100+cAddRate+cRate)),sum(nTaxableAmt)*cAddRate/100)) as `AdditionalTaxAmount`,";
             strQry = strQry + "if(cDealerType='Non Registered','UnRegistered',if(cDealerType='Registered','Registered','')) As cDealerType,";
             strQry = strQry + "nCommID,cRate,cAddRate,if(nWTIncluded=1,'YES','NO') As WTaxI ";
             strQry = strQry + " FROM tblsalestatedetails D left join tblcommoditydetails on D.nCommID= tblcommoditydetails.nrecid ";
@@ -529,17 +529,18 @@ namespace CYLAVIK.Forms
                 strQrys = "Select *,COM.cRate,COM.cAddRate from tblsaleprincipal TSP left join tblcommoditydetails as COM on nCommID=COM.nRecID Where TSP.nCodeNo=" + Program.nCodeNo + "";
                 strQrys = strQrys + " And TSP.nFinYear='" + Program.cFinYear + "' And TSP.nPeriod=" + Program.nPeriod + " And TSP.nReturnID=" + Program.nReturnID + " And TSP.nOfficeID=" + Program.nOfficeID +"";
                 strQrys = strQrys + " And cGoodsType='" + dtbl.Rows[i]["cGoodsType"] + "' And cDealerType='" + dtbl.Rows[i]["cDealerType"] + "'";
-                strQrys = strQrys + " and nTaxAmt = " + dtbl.Rows[i]["TaxAmount"] + " and nAddTaxAmt = " + dtbl.Rows[i]["AdditionalTaxAmount"] + "";
+                strQrys = strQrys + " And TSP.cTranType='" + dtbl.Rows[i]["cSaleType"] + "'";
                 strQrys = strQrys + " And nCommID=" + dtbl.Rows[i]["nCommID"] + "";
                 strQrys = strQrys + " And cRate= " + dtbl.Rows[i]["cRate"] + " And cAddRate= " + dtbl.Rows[i]["cAddRate"] + "";
                 DataTable dtbls = DBCon.Execute(strQrys, "data");
                 if (dtbls.Rows.Count > 0)
                 {
-                    strQry = " Update tblsaleprincipal set nGross=" + dtbl.Rows[i]["Amt"] + ", nNet=" + dtbl.Rows[i]["Amt"] + "";
+                    strQry = " Update tblsaleprincipal set nGross=" + dtbl.Rows[i]["Amt"] + ", nNet=" + dtbl.Rows[i]["Amt"] + ", nTaxAmt=" + dtbl.Rows[i]["TaxAmount"] + ", nAddTaxAmt=" + dtbl.Rows[i]["AdditionalTaxAmount"] + "";
                     strQry = strQry + " Where nCodeNo=" + Program.nCodeNo + " And nFinYear='" + Program.cFinYear + "'";
                     strQry = strQry + " And nPeriod=" + Program.nPeriod + " And nReturnID=" + Program.nReturnID + "";
-                    strQry = strQry + " And nOfficeID=" + Program.nOfficeID + " And cGoodsType='" + dtbl.Rows[i]["cGoodsType"] + "' and nTaxAmt = '" + dtbl.Rows[i]["TaxAmount"] + "' and nAddTaxAmt = '" + dtbl.Rows[i]["AdditionalTaxAmount"] + "'";
+                    strQry = strQry + " And nOfficeID=" + Program.nOfficeID + " And cGoodsType='" + dtbl.Rows[i]["cGoodsType"] + "'";
                     strQry = strQry + " And cDealerType='" + dtbl.Rows[i]["cDealerType"] + "' And nCommID=" + dtbl.Rows[i]["nCommID"] + "";
+                    strQry = strQry + " And cTranType='" + dtbl.Rows[i]["cSaleType"] + "'";
                     DBCon.Execute(strQry);
                 }
                 else
@@ -572,13 +573,13 @@ namespace CYLAVIK.Forms
             double recid = 0;
             DbConnection DBCon = new DbConnection();
             strQry = " SELECT SUM(nRTaxVal) As TVal,SUM(nReturnQty) as Qty,cRate As Rate,cAddRate As ARate,";
-            strQry = strQry + " csaleType,cSaleDes,cGoodsType,cTin,if(cTin is null,'UnRegistered','Registered') As cDealerType,ncommID ";
+            strQry = strQry + " csaleType,cSaleDes,cGoodsType,max(cTin) As cTin,if(cTin is null,'UnRegistered','Registered') As cDealerType,ncommID ";
             strQry = strQry + " FROM tblSaleRetDet D LEFT JOIN tblcustomer on D.nPurid=tblcustomer.nrecid ";
             strQry = strQry + " LEFT JOIN tblcommoditydetails on D.ncommID=tblcommoditydetails.nRecID ";
             strQry = strQry + " Where D.nCodeNo=" + Program.nCodeNo + " And D.nFinYear='" + Program.cFinYear + "' And D.nPeriod=" + Program.nPeriod + " And D.nReturnID=" + Program.nReturnID + "";
             strQry = strQry + " And D.nOfficeID=" + Program.nOfficeID + "";
             strQry = strQry + " And (cSaleDes='Sales in UP Principle A/c' Or cSaleDes='Sales in ex UP Principle') And cSaleType='Local Sales'";
-            strQry = strQry + " GROUP BY Rate,ARate,csaleType,cSaleDes,cGoodsType,cTin,cDealerType,ncommID ";
+            strQry = strQry + " GROUP BY Rate,ARate,csaleType,cSaleDes,cGoodsType,if(cTin is null,'UnRegistered','Registered'),ncommID ";
             DataTable dtbl = DBCon.Execute(strQry, "Data");
             if (dtbl.Rows.Count > 0)
             {
