@@ -222,7 +222,7 @@ namespace CYLAVIK.Forms
             String ID = "0";
             for (int i = 0; i < GrdTaxOnSalePurVatGoods.Rows.Count; i++)
             {
-                if (string.Concat(GrdTaxOnSalePurVatGoods[2, i].Value) != "" && string.Concat(GrdTaxOnSalePurVatGoods[3, i].Value) != "" && string.Concat(GrdTaxOnSalePurVatGoods[9, i].Value) != "" && string.Concat(GrdTaxOnSalePurVatGoods.Rows[i].Cells[15].Value) == "1" || string.Concat(GrdTaxOnSalePurVatGoods[13, i].Value) != "")
+                if (string.Concat(GrdTaxOnSalePurVatGoods[2, i].Value) != "" && string.Concat(GrdTaxOnSalePurVatGoods[3, i].Value) != "" && string.Concat(GrdTaxOnSalePurVatGoods[9, i].Value) != "" && (string.Concat(GrdTaxOnSalePurVatGoods.Rows[i].Cells[15].Value) == "1" || string.Concat(GrdTaxOnSalePurVatGoods[13, i].Value) != ""))
                 {
                     if (string.Concat(GrdTaxOnSalePurVatGoods[0, i].Value) == "")
                     {
@@ -246,7 +246,7 @@ namespace CYLAVIK.Forms
             ID= "0";
             for (int i = 0; i < GrdTaxOnSalePurNonVatGoods.Rows.Count; i++)
             {
-                if (string.Concat(GrdTaxOnSalePurNonVatGoods[2, i].Value) != "" && string.Concat(GrdTaxOnSalePurNonVatGoods[3, i].Value) != "" && string.Concat(GrdTaxOnSalePurNonVatGoods[9, i].Value) != "" && string.Concat(GrdTaxOnSalePurNonVatGoods.Rows[i].Cells[15].Value) == "1" || string.Concat(GrdTaxOnSalePurNonVatGoods[13, i].Value) != "")
+                if (string.Concat(GrdTaxOnSalePurNonVatGoods[2, i].Value) != "" && string.Concat(GrdTaxOnSalePurNonVatGoods[3, i].Value) != "" && string.Concat(GrdTaxOnSalePurNonVatGoods[9, i].Value) != "" && (string.Concat(GrdTaxOnSalePurNonVatGoods.Rows[i].Cells[15].Value) == "1" || string.Concat(GrdTaxOnSalePurNonVatGoods[13, i].Value) != ""))
                 {
                     if (string.Concat(GrdTaxOnSalePurNonVatGoods[0, i].Value) == "")
                     {
@@ -426,7 +426,7 @@ namespace CYLAVIK.Forms
                 GrdTaxOnSalePurVatGoods[10, i].Value = Program.CalcTax(ClsCommon.val(string.Concat(GrdTaxOnSalePurVatGoods[4, i].Value)), ClsCommon.val(string.Concat(GrdTaxOnSalePurVatGoods[5, i].Value)), ClsCommon.val(string.Concat(GrdTaxOnSalePurVatGoods[8, i].Value)), VAT, false).ToString();
                 GrdTaxOnSalePurVatGoods[11, i].Value = Program.CalcTax(ClsCommon.val(string.Concat(GrdTaxOnSalePurVatGoods[5, i].Value)), ClsCommon.val(string.Concat(GrdTaxOnSalePurVatGoods[4, i].Value)), ClsCommon.val(string.Concat(GrdTaxOnSalePurVatGoods[8, i].Value)), VAT, false).ToString();
                 GrdTaxOnSalePurVatGoods[12, i].Value = ClsCommon.CheckNegative(Convert.ToDouble(GrdTaxOnSalePurVatGoods[10, i].Value) + Convert.ToDouble(GrdTaxOnSalePurVatGoods[11, i].Value));
-                GrdTaxOnSalePurVatGoods[13, i].Value = ClsCommon.CheckNegative(Convert.ToDouble(GrdTaxOnSalePurVatGoods[10, i].Value) + Convert.ToDouble(GrdTaxOnSalePurVatGoods[11, i].Value));
+                GrdTaxOnSalePurVatGoods[13, i].Value = Dt.Rows[i]["TaxCollected"];
             }
             ClsCommon.SetReIndex(GrdTaxOnSalePurVatGoods, 1);
         }
@@ -646,7 +646,7 @@ namespace CYLAVIK.Forms
                 GrdTaxOnSalePurNonVatGoods[10, i].Value = Program.CalcTax(ClsCommon.val(string.Concat(GrdTaxOnSalePurNonVatGoods[4, i].Value)), ClsCommon.val(string.Concat(GrdTaxOnSalePurNonVatGoods[5, i].Value)), ClsCommon.val(string.Concat(GrdTaxOnSalePurNonVatGoods[8, i].Value)), VAT, false).ToString();
                 GrdTaxOnSalePurNonVatGoods[11, i].Value = Program.CalcTax(ClsCommon.val(string.Concat(GrdTaxOnSalePurNonVatGoods[5, i].Value)), ClsCommon.val(string.Concat(GrdTaxOnSalePurNonVatGoods[4, i].Value)), ClsCommon.val(string.Concat(GrdTaxOnSalePurNonVatGoods[8, i].Value)), VAT, false).ToString();
                 GrdTaxOnSalePurNonVatGoods[12, i].Value = ClsCommon.CheckNegative(Convert.ToDouble(GrdTaxOnSalePurNonVatGoods[10, i].Value) + Convert.ToDouble(GrdTaxOnSalePurNonVatGoods[11, i].Value));
-                GrdTaxOnSalePurNonVatGoods[13, i].Value = ClsCommon.CheckNegative(Convert.ToDouble(GrdTaxOnSalePurNonVatGoods[10, i].Value) + Convert.ToDouble(GrdTaxOnSalePurNonVatGoods[11, i].Value));
+                GrdTaxOnSalePurNonVatGoods[13, i].Value = Dt.Rows[i]["TaxCollected"];
             }
            
             ClsCommon.SetReIndex(GrdTaxOnSalePurNonVatGoods, 1);
@@ -674,7 +674,7 @@ namespace CYLAVIK.Forms
             double lnID = 0;
             double lnTax = 0;
 
-            Dt_Data = Gcon.Execute("Select  nCommID, COM.cRate as `TaxRate`,IF(SAL.cDealerType='Registered','Registered','UnRegistered') as `Dealer` ,COM.cAddRate as `AddRateTax`,nQty,IFNULL(Sum(nGAmount),0) as `GrossAmount`,IFNULL(Sum(nAnyOtherRed),0) as `nAnyOtherRed`,IFNULL(Sum(nGAmount),0) - IFNULL(Sum(nAnyOtherRed),0)  as `nTaxableAmt`,IF(nWTIncluded = '0', '1','0') as `nWTIncluded` ,IFNULL(Sum(nTaxCollected),0) as `nTaxCollected` From tblsalestatedetails as SAL left join tblcommoditydetails as `COM` ON SAL.nCommID=COM.nRecId  Where SAL.nCodeNo = " + Program.nCodeNo + " and SAL.nFinYear=" + Program.cFinYear + " and SAL.nPeriod =" + Program.nPeriod + " and SAL.nReturnID=" + Program.nReturnID + " and SAL.nOfficeID = " + Program.nOfficeID + " and cSaleType = 'Sales Own A/C' and SAL.cGoodsType='VAT' Group by nCommID,COM.cRate,COM.cAddRate,SAL.nWTIncluded,SAL.cDealerType", "tblpurreg");
+            Dt_Data = Gcon.Execute("Select  nCommID, COM.cRate as `TaxRate`,IF(SAL.cDealerType='Registered','Registered','UnRegistered') as `Dealer` ,COM.cAddRate as `AddRateTax`,nQty,IFNULL(Sum(nGAmount),0) as `GrossAmount`,IFNULL(Sum(nAnyOtherRed),0) as `nAnyOtherRed`,IFNULL(Sum(nGAmount),0) - IFNULL(Sum(nAnyOtherRed),0)  as `nTaxableAmt`,IF(nWTIncluded = '2', '0','1') as `nWTIncluded` ,IFNULL(Sum(nTaxCollected),0) as `nTaxCollected` From tblsalestatedetails as SAL left join tblcommoditydetails as `COM` ON SAL.nCommID=COM.nRecId  Where SAL.nCodeNo = " + Program.nCodeNo + " and SAL.nFinYear=" + Program.cFinYear + " and SAL.nPeriod =" + Program.nPeriod + " and SAL.nReturnID=" + Program.nReturnID + " and SAL.nOfficeID = " + Program.nOfficeID + " and cSaleType = 'Sales Own A/C' and SAL.cGoodsType='VAT' Group by nCommID,COM.cRate,COM.cAddRate,SAL.nWTIncluded,SAL.cDealerType", "tblpurreg");
 
             if (Dt_Data.Rows.Count > 0)
             {
@@ -683,7 +683,7 @@ namespace CYLAVIK.Forms
                     lnTax = ClsCommon.val(string.Concat(Dt_Data.Rows[i]["nTaxCollected"]));
                     if (lnTax == 0)
                     {
-                        lnTax = Program.CalcTax(ClsCommon.val(string.Concat(Dt_Data.Rows[i]["TaxRate"])), ClsCommon.val(string.Concat(Dt_Data.Rows[i]["AddRateTax"])), ClsCommon.val(string.Concat(Dt_Data.Rows[i]["nTaxableAmt"])), ((string.Concat(Dt_Data.Rows[i]["nTaxCollected"])) == "1" ? 1 : 0), true);
+                        lnTax = Program.CalcTax(ClsCommon.val(string.Concat(Dt_Data.Rows[i]["TaxRate"])), ClsCommon.val(string.Concat(Dt_Data.Rows[i]["AddRateTax"])), ClsCommon.val(string.Concat(Dt_Data.Rows[i]["nTaxableAmt"])), ((string.Concat(Dt_Data.Rows[i]["nWTIncluded"])) == "1" ? 1 : 0), true);
                     }
                     if (Convert.ToInt16(Gcon.ExecuteResult("select count(*) from tbltaxinterstatesales where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + Dt_Data.Rows[i]["nCommID"] + "' and  cTraType =  '" + Dt_Data.Rows[i]["Dealer"] + "' and nWTIncluded =  '" + Dt_Data.Rows[i]["nWTIncluded"] + "' and cTableID = 'SaleVatGoods' ")) == 0)
                     {
@@ -715,7 +715,7 @@ namespace CYLAVIK.Forms
             double lnID = 0;
             double lnTax = 0;
 
-            Dt_Data = Gcon.Execute("Select  nCommID, COM.cRate as `TaxRate`,IF(SAL.cDealerType='Registered','Registered','UnRegistered') as `Dealer` ,COM.cAddRate as `AddRateTax`,nQty,IFNULL(Sum(nGAmount),0) as `GrossAmount`,IFNULL(Sum(nAnyOtherRed),0) as `nAnyOtherRed`,IFNULL(Sum(nGAmount),0) - IFNULL(Sum(nAnyOtherRed),0)  as `nTaxableAmt`,IF(nWTIncluded = '0', '1','0') as `nWTIncluded` ,IFNULL(Sum(nTaxCollected),0) as `nTaxCollected` From tblsalestatedetails as SAL left join tblcommoditydetails as `COM` ON SAL.nCommID=COM.nRecId  Where SAL.nCodeNo = " + Program.nCodeNo + " and SAL.nFinYear=" + Program.cFinYear + " and SAL.nPeriod =" + Program.nPeriod + " and SAL.nReturnID=" + Program.nReturnID + " and SAL.nOfficeID = " + Program.nOfficeID + " and SAL.cGoodsType ='Non VAT' and SAL.cSaleType = 'Sales Own A/C' Group by nCommID,COM.cRate,COM.cAddRate,SAL.nWTIncluded,SAL.cDealerType", "tblpurreg");
+            Dt_Data = Gcon.Execute("Select  nCommID, COM.cRate as `TaxRate`,IF(SAL.cDealerType='Registered','Registered','UnRegistered') as `Dealer` ,COM.cAddRate as `AddRateTax`,nQty,IFNULL(Sum(nGAmount),0) as `GrossAmount`,IFNULL(Sum(nAnyOtherRed),0) as `nAnyOtherRed`,IFNULL(Sum(nGAmount),0) - IFNULL(Sum(nAnyOtherRed),0)  as `nTaxableAmt`,IF(nWTIncluded = '2', '0','1') as `nWTIncluded` ,IFNULL(Sum(nTaxCollected),0) as `nTaxCollected` From tblsalestatedetails as SAL left join tblcommoditydetails as `COM` ON SAL.nCommID=COM.nRecId  Where SAL.nCodeNo = " + Program.nCodeNo + " and SAL.nFinYear=" + Program.cFinYear + " and SAL.nPeriod =" + Program.nPeriod + " and SAL.nReturnID=" + Program.nReturnID + " and SAL.nOfficeID = " + Program.nOfficeID + " and SAL.cGoodsType ='Non VAT' and SAL.cSaleType = 'Sales Own A/C' Group by nCommID,COM.cRate,COM.cAddRate,SAL.nWTIncluded,SAL.cDealerType", "tblpurreg");
 
             if (Dt_Data.Rows.Count > 0)
             {
@@ -724,7 +724,7 @@ namespace CYLAVIK.Forms
                     lnTax = ClsCommon.val(string.Concat(Dt_Data.Rows[i]["nTaxCollected"]));
                     if (lnTax == 0)
                     {
-                        lnTax = Program.CalcTax(ClsCommon.val(string.Concat(Dt_Data.Rows[i]["TaxRate"])), ClsCommon.val(string.Concat(Dt_Data.Rows[i]["AddRateTax"])), ClsCommon.val(string.Concat(Dt_Data.Rows[i]["nTaxableAmt"])), ((string.Concat(Dt_Data.Rows[i]["nTaxCollected"])) == "1" ? 1 : 0), true);
+                        lnTax = Program.CalcTax(ClsCommon.val(string.Concat(Dt_Data.Rows[i]["TaxRate"])), ClsCommon.val(string.Concat(Dt_Data.Rows[i]["AddRateTax"])), ClsCommon.val(string.Concat(Dt_Data.Rows[i]["nTaxableAmt"])), ((string.Concat(Dt_Data.Rows[i]["nWTIncluded"])) == "1" ? 1 : 0), true);
                     }
                     if (Convert.ToInt16(Gcon.ExecuteResult("select count(*) from tbltaxinterstatesales where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + Dt_Data.Rows[i]["nCommID"] + "' and  cTraType =  '" + Dt_Data.Rows[i]["Dealer"] + "' and nWTIncluded =  '" + Dt_Data.Rows[i]["nWTIncluded"] + "' and cTableID = 'SaleNonVatGoods' ")) == 0)
                     {
@@ -790,10 +790,10 @@ namespace CYLAVIK.Forms
             string cType = "";
 
 
-            Dt_Data = Con.Execute("select Cust.cTin,PRD.nRecID,nCommID,Sum(nRTaxVal) as `nRTaxVal`,SUM(nRAmt) as `nRAmt` from tblSaleRetDet PRD left join tblcommoditydetails as COM on nCommID=COM.nRecID  left join tblcustomer as Cust ON PRD.nPurID=Cust.nRecID   Where PRD.nCodeNo = " + Program.nCodeNo + " and PRD.nFinYear=" + Program.cFinYear + " and PRD.nPeriod =" + Program.nPeriod + " and PRD.nReturnID=" + Program.nReturnID + " and PRD.nOfficeID = " + Program.nOfficeID + " and cGoodsType = 'Vat' and cSaleDes='Sales in Own A/c' Group By nCommID ", "tblpurretdet");
+            Dt_Data = Con.Execute("select Cust.cTin,PRD.nRecID,nCommID,Sum(nRTaxVal) as `nRTaxVal`,SUM(nRAmt) as `nRAmt` from tblSaleRetDet PRD left join tblcommoditydetails as COM on nCommID=COM.nRecID  left join tblcustomer as Cust ON PRD.nPurID=Cust.nRecID   Where PRD.nCodeNo = " + Program.nCodeNo + " and PRD.nFinYear=" + Program.cFinYear + " and PRD.nPeriod =" + Program.nPeriod + " and PRD.nReturnID=" + Program.nReturnID + " and PRD.nOfficeID = " + Program.nOfficeID + " and cGoodsType = 'Vat' and cSaleDes='Sales in Own A/c' Group By nCommID, IFNULL(Cust.cTin,'')='' ", "tblpurretdet");
             for (int i = 0; i < Dt_Data.Rows.Count; i++)
             {
-                cType = string.Concat(Dt_Data.Rows[i]["nRTaxVal"]) == "" ? "UnRegistered" : "Registered";
+                cType = string.Concat(Dt_Data.Rows[i]["cTin"]) == "" ? "UnRegistered" : "Registered";
 
                 if (Convert.ToInt16(Con.ExecuteResult("select count(*) from tbltaxinterstatesales where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + Dt_Data.Rows[i]["nCommID"] + "' and cTableID = 'SaleVatGoods' and cTraType='" + cType + "'")) == 0)
                 {
@@ -802,7 +802,7 @@ namespace CYLAVIK.Forms
                 }
                 else
                 {
-                    lnSaleReturn = Convert.ToInt32(Con.ExecuteResult("select nRecID from tbltaxinterstatesales where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + Dt_Data.Rows[i]["nCommID"] + "' and cTableID = 'SaleVatGoods' "));
+                    lnSaleReturn = Convert.ToInt32(Con.ExecuteResult("select nRecID from tbltaxinterstatesales where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + Dt_Data.Rows[i]["nCommID"] + "' and cTableID = 'SaleVatGoods' and cTraType='" + cType + "'"));
                     string strQuery = "";
                     if (Program.nAutoCal == 0)
                     {
@@ -823,10 +823,10 @@ namespace CYLAVIK.Forms
             string cType = "";
 
 
-            Dt_Data = Con.Execute("select PRD.nRecID,nCommID,Sum(nRTaxVal) as `nRTaxVal` from tblSaleRetDet PRD left join tblcommoditydetails as COM on nCommID=COM.nRecID  left join tblcustomer as Cust ON PRD.nPurID=Cust.nRecID   Where PRD.nCodeNo = " + Program.nCodeNo + " and PRD.nFinYear=" + Program.cFinYear + " and PRD.nPeriod =" + Program.nPeriod + " and PRD.nReturnID=" + Program.nReturnID + " and PRD.nOfficeID = " + Program.nOfficeID + " and cGoodsType = 'Non Vat' and cSaleDes='Sales in Own A/c' Group By nCommID ", "tblpurretdet");
+            Dt_Data = Con.Execute("select Cust.cTin,PRD.nRecID,nCommID,Sum(nRTaxVal) as `nRTaxVal` from tblSaleRetDet PRD left join tblcommoditydetails as COM on nCommID=COM.nRecID  left join tblcustomer as Cust ON PRD.nPurID=Cust.nRecID   Where PRD.nCodeNo = " + Program.nCodeNo + " and PRD.nFinYear=" + Program.cFinYear + " and PRD.nPeriod =" + Program.nPeriod + " and PRD.nReturnID=" + Program.nReturnID + " and PRD.nOfficeID = " + Program.nOfficeID + " and cGoodsType = 'Non Vat' and cSaleDes='Sales in Own A/c' Group By nCommID, IFNULL(Cust.cTin,'')='' ", "tblpurretdet");
             for (int i = 0; i < Dt_Data.Rows.Count; i++)
             {
-                cType = string.Concat(Dt_Data.Rows[i]["nRTaxVal"]) == "" ? "UnRegistered" : "Registered";
+                cType = string.Concat(Dt_Data.Rows[i]["cTin"]) == "" ? "UnRegistered" : "Registered";
 
                 if (Convert.ToInt16(Con.ExecuteResult("select count(*) from tbltaxinterstatesales where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + Dt_Data.Rows[i]["nCommID"] + "' and cTableID = 'SaleNonVatGoods' and cTraType='" + cType + "'")) == 0)
                 {
@@ -835,7 +835,7 @@ namespace CYLAVIK.Forms
                 }
                 else
                 {
-                    lnID = Convert.ToInt32(Con.ExecuteResult("select nRecID from tbltaxinterstatesales where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + Dt_Data.Rows[i]["nCommID"] + "' and cTableID = 'SaleNonVatGoods' "));
+                    lnID = Convert.ToInt32(Con.ExecuteResult("select nRecID from tbltaxinterstatesales where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + Dt_Data.Rows[i]["nCommID"] + "' and cTableID = 'SaleNonVatGoods' and cTraType='" + cType + "'"));
                     string strQuery = "";
                     if (Program.nAutoCal == 0)
                     {
