@@ -451,17 +451,17 @@ namespace CYLAVIK.Forms
 			}
 			dtStateTypeRegList = Con.Execute("Select SAL.nCommID,SAL.nRecID as `Unid`, MAS.cName as `NameCom` ,cGoodsType as " +
 				"`GoodsType`, cDealerType as `DealerType`, cInvoiceNo as `InvoiceNo`, " +
-				" cInvoiceDate as `InvoiceDate`, nQty as `Qty`, nGAmount as `GrossAmt`,COM.cRate as `TaxRate`, " +
-				"COM.cAddRate as `AddRateTax`, nWTIncluded , nTaxableAmt as `TaxableAmount`, round(.000001+if(SAL.nWTIncluded=1,(nTaxableAmt*" +
-				"COM.cRate/(100+COM.cRate+COM.cAddRate)),nTaxableAmt*COM.cRate/100),2) as `TaxAmount`," +
-				"round(.000001+if(SAL.nWTIncluded=1,(nTaxableAmt*COM.cAddRate/(100+COM.cAddRate+COM.cRate)),nTaxableAmt*COM.cAddRate/100),2) as `AdditionalTaxAmount`," +
-				"round(.000001+if(SAL.nWTIncluded=1,(nTaxableAmt*COM.cRate/(100+COM.cRate+COM.cAddRate)),nTaxableAmt*COM.cRate/100),2)+round(.000001+if(SAL.nWTIncluded=1,(nTaxableAmt*COM.cAddRate/(100+COM.cRate+COM.cAddRate)),nTaxableAmt*COM.cAddRate/100),2) as `TotalTax`," +
-				" nTaxCollected as `nTaxCollected`,cSaleType as`cSaleType`,cCertificateNo as `cCertificateNo`" +
+				" cInvoiceDate as `InvoiceDate`, sum(nQty) as `Qty`, sum(nGAmount) as `GrossAmt`,COM.cRate as `TaxRate`, " +
+				"COM.cAddRate as `AddRateTax`, nWTIncluded , sum(nTaxableAmt) as `TaxableAmount`, sum(round(.000001+if(SAL.nWTIncluded=1,(nTaxableAmt*" +
+				"COM.cRate/(100+COM.cRate+COM.cAddRate)),nTaxableAmt*COM.cRate/100),2)) as `TaxAmount`," +
+				"sum(round(.000001+if(SAL.nWTIncluded=1,(nTaxableAmt*COM.cAddRate/(100+COM.cAddRate+COM.cRate)),nTaxableAmt*COM.cAddRate/100),2)) as `AdditionalTaxAmount`," +
+				"sum(round(.000001+if(SAL.nWTIncluded=1,(nTaxableAmt*COM.cRate/(100+COM.cRate+COM.cAddRate)),nTaxableAmt*COM.cRate/100),2)+round(.000001+if(SAL.nWTIncluded=1,(nTaxableAmt*COM.cAddRate/(100+COM.cRate+COM.cAddRate)),nTaxableAmt*COM.cAddRate/100),2)) as `TotalTax`," +
+				" sum(nTaxCollected) as `nTaxCollected`,cSaleType as`cSaleType`,cCertificateNo as `cCertificateNo`" +
 				" From tblsalestatedetails as SAL left join tblcommoditydetails as `COM` " +
 				"ON COM.nRecID=SAL.nCommID left join tblcommoditymaster as `MAS` on MAS.nRecID=SAL.nCommID " +
 				"Where SAL.nCodeNo=" + Program.nCodeNo + " and SAL.nFinYear=" +  Program.cFinYear + " and SAL.nPeriod =" + Program.nPeriod + " and SAL.nReturnID=" + Program.nReturnID + " and" +
 				" SAL.nOfficeID = " + Program.nOfficeID + " and cSaleType = 'Sale Through Commission Agent' " +
-				"Group by SAL.nCommID,cRate,cAddRate,cCertificateNo,cInvoiceDate,cSaleType order By SAL.nRecid ","tblsalestatedetails");
+				"Group by SAL.nCommID,cRate,cAddRate,cCertificateNo,cInvoiceDate,cSaleType,cDealerType order By SAL.nRecid ","tblsalestatedetails");
 			
 			for(int i = 0; i < dtStateTypeRegList.Rows.Count; i++)
 			{
