@@ -34,7 +34,7 @@ namespace CYLAVIK.Forms
                 // message is reported as an invalid file in the catch block.
                 xnl1 = _xmlnodeList.Item(1).ChildNodes;
 
-                string sTmeId = string.Empty;
+                int VchRow = 0;
                 int IsAdd = 0;
                 for (int i = 0; i < xnl1.Count; ++i)
                 {
@@ -56,6 +56,7 @@ namespace CYLAVIK.Forms
 
                                         if (xnl1.Item(0).ChildNodes[j].ChildNodes[k].ChildNodes[z].Name == "VOUCHER")
                                         {
+                                            VchRow = Row;
                                             GrdTallyImport1[4, Row].Value = sDeal;
                                             GrdTallyImport1[5, Row].Value = "Purchase Own A/c";
                                             GrdTallyImport1[9, Row].Value = sGood;
@@ -98,11 +99,7 @@ namespace CYLAVIK.Forms
 
                                                 if (xnl1.Item(0).ChildNodes[j].ChildNodes[k].ChildNodes[z].ChildNodes[l].Name == "REFERENCE")
                                                 {
-                                                    // The reference goes both into column 2 and into
-                                                    // sTmeId. The ACTUALQTY branch below compares the
-                                                    // two to decide whether a row continues a voucher.
                                                     GrdTallyImport1[2, Row].Value = xnl1.Item(0).ChildNodes[j].ChildNodes[k].ChildNodes[z].ChildNodes[l].InnerXml ?? "";
-                                                    sTmeId = xnl1.Item(0).ChildNodes[j].ChildNodes[k].ChildNodes[z].ChildNodes[l].InnerXml ?? "";
                                                 }
                                                 if (xnl1.Item(0).ChildNodes[j].ChildNodes[k].ChildNodes[z].ChildNodes[l].Name == "EFFECTIVEDATE")
                                                 {
@@ -194,9 +191,11 @@ namespace CYLAVIK.Forms
                                                                 else
                                                                 {
                                                                     // An entry with no additional-VAT ledger before its
-                                                                    // rate writes 0. This can replace a rate written by
-                                                                    // an earlier entry of the same row.
-                                                                    GrdTallyImport1[15, Row].Value = 0;
+                                                                    // rate writes 0 only when the row has no rate yet.
+                                                                    if (GrdTallyImport1[15, Row].Value == null)
+                                                                    {
+                                                                        GrdTallyImport1[15, Row].Value = 0;
+                                                                    }
                                                                     break;
                                                                 }
 
@@ -208,9 +207,9 @@ namespace CYLAVIK.Forms
                                                 else if (RptTally7.Checked)
                                                 {
 
-                                                    if (xnl1.Item(0).ChildNodes[j].ChildNodes[k].ChildNodes[z].ChildNodes[l].Name == "BUYERSSALESTAXNO_Text")
+                                                    if (xnl1.Item(0).ChildNodes[j].ChildNodes[k].ChildNodes[z].ChildNodes[l].Name == "BUYERSSALESTAXNO")
                                                     {
-                                                        if (xnl1.Item(0).ChildNodes[j].ChildNodes[k].ChildNodes[z].ChildNodes[l].Name == "BASICBUYERSSALESTAXNO")
+                                                        if (xnl1.Item(0).ChildNodes[j].ChildNodes[k].ChildNodes[z].ChildNodes[l].Name == "BUYERSSALESTAXNO")
                                                         {
                                                             GrdTallyImport1[8, Row].Value = xnl1.Item(0).ChildNodes[j].ChildNodes[k].ChildNodes[z].ChildNodes[l].InnerXml ?? "";
                                                         }
@@ -238,12 +237,11 @@ namespace CYLAVIK.Forms
                                                         if (xnl1.Item(0).ChildNodes[j].ChildNodes[k].ChildNodes[z].ChildNodes[l].ChildNodes[m].Name == "ACTUALQTY")
                                                         {
                                                             GrdTallyImport1[12, Row].Value = (xnl1.Item(0).ChildNodes[j].ChildNodes[k].ChildNodes[z].ChildNodes[l].ChildNodes[m].InnerXml ?? "");
-                                                            // When an inventory line's quantity arrives on a row
-                                                            // whose reference column differs from the current
-                                                            // voucher reference, the row is treated as another
-                                                            // line of the previous voucher. It is numbered and
-                                                            // gets the header columns of the row above it.
-                                                            if (sTmeId != Convert.ToString(GrdTallyImport1[2, Row].Value) && Row > 0)
+                                                            // An inventory line's quantity on a row below the
+                                                            // voucher's first row is another line of the same
+                                                            // voucher. It is numbered and gets the header
+                                                            // columns of the row above it.
+                                                            if (Row > VchRow)
                                                             {
                                                                 if (GrdTallyImport1[0, Row - 1].Value == null)
                                                                 {
@@ -502,9 +500,9 @@ namespace CYLAVIK.Forms
                                             if (DS.Tables.Contains(TAGTransRow))
                                             {
                                                 // The rate rows are found through the ledger link
-                                                // column. Its ordinal is taken from the allocation
-                                                // table but used to index the ledger row.
-                                                DRRate9 = DS.Tables[TAGTransRow].Select(TAGLedgers + "=" + DRRow[0].ItemArray[DS.Tables[TableTaxClass].Columns[TAGLedgers].Ordinal].ToString() + " ");
+                                                // column, whose ordinal is taken from the ledger
+                                                // table.
+                                                DRRate9 = DS.Tables[TAGTransRow].Select(TAGLedgers + "=" + DRRow[0].ItemArray[DS.Tables[TableLedger].Columns[TAGLedgers].Ordinal].ToString() + " ");
                                             }
                                         }
                                         else if (RptTally7.Checked)
