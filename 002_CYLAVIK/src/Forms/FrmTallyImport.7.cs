@@ -286,7 +286,7 @@ namespace CYLAVIK.Forms
                                     }
                                     // Suppliers are kept in the same customer table, told apart by
                                     // cType SUPP. As with customers, both name and TIN must match.
-                                    dtLookup = Con.Execute("Select *  from tblcustomer where cType ='SUPP' and nCodeNo = " + Program.nCodeNo.ToString() + " and cName='" + SqlText(localSlsTable.Rows[nRow]["Name of Seller"].ToString().Replace("'", "")) + "' and cTIN='" + SqlText(localSlsTable.Rows[nRow]["TIN of Selling Dealer"]) + "'", "tblcustomer");
+                                    dtLookup = Con.Execute("Select *  from tblcustomer where cType ='SUPP' and nCodeNo = " + Program.nCodeNo.ToString() + " and cName='" + SqlText(localSlsTable.Rows[nRow]["Name of Seller"]) + "' and cTIN='" + SqlText(localSlsTable.Rows[nRow]["TIN of Selling Dealer"]) + "'", "tblcustomer");
                                     if (dtLookup.Rows.Count > 0)
                                     {
                                         cNewID = dtLookup.Rows[0]["nRecID"].ToString();
