@@ -599,7 +599,7 @@ namespace CYLAVIK.Forms
                 }
                 else
                 {
-                    nRecID = Convert.ToInt16(Con.ExecuteResult("select nRecID from tbltaxinterstatesales where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + TAB.Rows[i]["nCommID"].ToString() + "' and cTableID = 'GrdTaxInStatesaleVAT'and cTraType = '" + TAB.Rows[i]["cSaleDes"].ToString() + "' "));
+                    nRecID = Convert.ToInt32(Con.ExecuteResult("select nRecID from tbltaxinterstatesales where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + TAB.Rows[i]["nCommID"].ToString() + "' and cTableID = 'GrdTaxInStatesaleVAT'and cTraType = '" + TAB.Rows[i]["cSaleDes"].ToString() + "' "));
                     string sTemp = "";
                     if (Program.nAutoCal == 0)
                     {
@@ -607,7 +607,7 @@ namespace CYLAVIK.Forms
                     }
                     else
                     {
-                        sTemp = "nSaleReturn =" + ClsCommon.val(TAB.Rows[i]["nRTaxVal"].ToString()) + ", nNetSale=" + ClsCommon.val(TAB.Rows[i]["nRTaxVal"].ToString()) + "-nSaleAmt";
+                        sTemp = "nSaleReturn =" + ClsCommon.val(TAB.Rows[i]["nRTaxVal"].ToString()) + ", nNetSale=nSaleAmt-" + ClsCommon.val(TAB.Rows[i]["nRTaxVal"].ToString());
                     }
                     Con.Execute("UPDATE tbltaxinterstatesales SET  cTraType='" + TAB.Rows[i]["cSaleDes"].ToString() + "', nCommID = '" + TAB.Rows[i]["nCommID"].ToString() + "' , " + sTemp + " where  nRecID=" + nRecID + " and nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = '" + Program.nOfficeID + "' and cTableID = 'GrdTaxInStatesaleVAT' ");
                 }
@@ -630,7 +630,7 @@ namespace CYLAVIK.Forms
                 }
                 else
                 {
-                    nRecID = Convert.ToInt16(Con.ExecuteResult("select nRecID from tbltaxinterstatesales where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + TAB.Rows[i]["nCommID"].ToString() + "' and cTableID = 'GrdTaxInStatesaleNVAT' and cTraType = '" + TAB.Rows[i]["cSaleDes"].ToString() + "' "));
+                    nRecID = Convert.ToInt32(Con.ExecuteResult("select nRecID from tbltaxinterstatesales where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + TAB.Rows[i]["nCommID"].ToString() + "' and cTableID = 'GrdTaxInStatesaleNVAT' and cTraType = '" + TAB.Rows[i]["cSaleDes"].ToString() + "' "));
                     string sTemp = "";
                     if (Program.nAutoCal == 0)
                     {
@@ -638,7 +638,7 @@ namespace CYLAVIK.Forms
                     }
                     else
                     {
-                        sTemp = "nSaleReturn =" + ClsCommon.val(TAB.Rows[i]["nRTaxVal"].ToString()) + ", nNetSale=" + ClsCommon.val(TAB.Rows[i]["nRTaxVal"].ToString()) + "-nSaleAmt";
+                        sTemp = "nSaleReturn =" + ClsCommon.val(TAB.Rows[i]["nRTaxVal"].ToString()) + ", nNetSale=nSaleAmt-" + ClsCommon.val(TAB.Rows[i]["nRTaxVal"].ToString());
                     }
                     Con.Execute("UPDATE tbltaxinterstatesales SET  cTraType='" + TAB.Rows[i]["cSaleDes"].ToString() + "', nCommID = '" + TAB.Rows[i]["nCommID"].ToString() + "' , " + sTemp + " where  nRecID=" + nRecID + " and nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = '" + Program.nOfficeID + "' and cTableID = 'GrdTaxInStatesaleNVAT' ");
                 }
