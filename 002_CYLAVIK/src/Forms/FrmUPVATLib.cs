@@ -188,6 +188,8 @@ namespace CYLAVIK.Forms
             System.Diagnostics.Process proc = new System.Diagnostics.Process();
             // Needs a current cell, and on an empty grid CurrentCell is null. cType picks the
             // library subfolder, so these codes must match the ones used in the queries.
+            if (GrdRulesAct.CurrentCell == null)
+                return;
             if (GrdRulesAct.Rows[GrdRulesAct.CurrentCell.RowIndex].Cells[2].Value.ToString() == "Act")
             {
                 FName = Application.StartupPath + "\\UPVATLib\\Act\\" + GrdRulesAct.Rows[GrdRulesAct.CurrentCell.RowIndex].Cells[3].Value.ToString();
@@ -460,6 +462,18 @@ namespace CYLAVIK.Forms
                         dt = obja.Execute("select cSection as `Section`,cDesc as `Description`,cType,cFileName,cDate as `Date` from tblvattaxrulesact where cType= 'Cir11-12'", "dtable");
                     }
                 }
+                else if (CmbSearchYear.Text == "2010-2011")
+                {
+                    dt = FillYearByDate(obja, "Cir10-11", SDateFrom, SDateTo);
+                }
+                else if (CmbSearchYear.Text == "2012-2013")
+                {
+                    dt = FillYearByDate(obja, "Cir12-13", SDateFrom, SDateTo);
+                }
+                else if (CmbSearchYear.Text == "2013-2014")
+                {
+                    dt = FillYearByDate(obja, "Cir13-14", SDateFrom, SDateTo);
+                }
             }
                 else if (CmbSearch.Text == "Notification")
                 {
@@ -587,6 +601,18 @@ namespace CYLAVIK.Forms
                         }
 
                     }
+                    else if (CmbSearchYear.Text == "2011-2012")
+                    {
+                        dt = FillYearByDate(obja, "NOTI11-12", SDateFrom, SDateTo);
+                    }
+                    else if (CmbSearchYear.Text == "2012-2013")
+                    {
+                        dt = FillYearByDate(obja, "NOTI12-13", SDateFrom, SDateTo);
+                    }
+                    else if (CmbSearchYear.Text == "2013-2014")
+                    {
+                        dt = FillYearByDate(obja, "NOTI13-14", SDateFrom, SDateTo);
+                    }
                 }
                 else if (CmbSearch.Text == "Rules")
                 {
@@ -640,6 +666,18 @@ namespace CYLAVIK.Forms
                                  {
                                     FName = Application.StartupPath + "\\UPVATLib\\Notification 2010-11\\" + dt.Rows[i][3].ToString();
                                 }
+                                 else if (CmbSearchYear.Text == "2011-2012")
+                                 {
+                                     FName = Application.StartupPath + "\\UPVATLib\\Notification 2011-12\\" + dt.Rows[i][3].ToString();
+                                 }
+                                 else if (CmbSearchYear.Text == "2012-2013")
+                                 {
+                                     FName = Application.StartupPath + "\\UPVATLib\\Notification 2012-13\\" + dt.Rows[i][3].ToString();
+                                 }
+                                 else if (CmbSearchYear.Text == "2013-2014")
+                                 {
+                                     FName = Application.StartupPath + "\\UPVATLib\\Notification 2013-14\\" + dt.Rows[i][3].ToString();
+                                 }
                              }
                             else if (CmbSearch.Text == "Rules")
                             {
@@ -662,6 +700,29 @@ namespace CYLAVIK.Forms
 
                 GrdRulesAct.Columns[1].MinimumWidth = 100;
                 GrdRulesAct.Columns[1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+        }
+
+        /// <summary>
+        /// Lists the entries of one cType within the dd/mm/yyyy range, an empty end being open,
+        /// and falls back to every entry of that cType when nothing is found.
+        /// </summary>
+        private DataTable FillYearByDate(DbConnection obja, string StrType, string SDateFrom, string SDateTo)
+        {
+            string StrSql = "select cSection as `Section`,cDesc as `Description`,cType,cFileName,cDate as `Date` from tblvattaxrulesact where cType= ?";
+            DataTable dt = new DataTable();
+            if ((SDateFrom.Length == 10 || SDateFrom == "") && (SDateTo.Length == 10 || SDateTo == "") && SDateFrom + SDateTo != "")
+            {
+                if (SDateFrom == "")
+                    SDateFrom = "0000000000";
+                if (SDateTo == "")
+                    SDateTo = "9999999999";
+                string StrDateFromDB = SDateFrom.Substring(6, 4) + SDateFrom.Substring(3, 2) + SDateFrom.Substring(0, 2);
+                string StrDateToDB = SDateTo.Substring(6, 4) + SDateTo.Substring(3, 2) + SDateTo.Substring(0, 2);
+                dt = obja.Execute(StrSql + " and cDate and  concat(right(cDate,4),mid(cDate,4,2),left(cDate,2)) between ? and ?", "dtable", new object[] { StrType, StrDateFromDB, StrDateToDB });
+            }
+            if (dt.Rows.Count == 0)
+                dt = obja.Execute(StrSql, "dtable", new object[] { StrType });
+            return dt;
         }
 
         /// <summary>
