@@ -23,7 +23,7 @@ using Xceed.SmartUI.Controls.ExplorerTaskPane;
             if (e.RowIndex < 0 || Var != "TaskAnnA") //PREVENTS FROM THE HEADER CLICK, AND A HIDDEN PAGE'S GRID (SEE GrdTDSDeposited_RowEnter)
                 return;
 
-            this.nRecid = Convert.ToInt16(this.GrdTDSAnnA[0, e.RowIndex].Value);
+            this.nRecid = Convert.ToInt32(this.GrdTDSAnnA[0, e.RowIndex].Value);
             FillChallanCOMBO();
             FillChallanDetail(this.GrdChallan);
             GetDataFromGridAnnA(e.RowIndex);
@@ -34,7 +34,7 @@ using Xceed.SmartUI.Controls.ExplorerTaskPane;
             if (e.RowIndex < 0 || Var != "TaskAnnB") //PREVENTS FROM THE HEADER CLICK, AND A HIDDEN PAGE'S GRID (SEE GrdTDSDeposited_RowEnter)
                 return;
 
-            this.nRecid = Convert.ToInt16(this.GrdAnnB[0, e.RowIndex].Value);
+            this.nRecid = Convert.ToInt32(this.GrdAnnB[0, e.RowIndex].Value);
             FillChallanCOMBO();
             FillChallanDetail(this.GrdCDetailAnnB);
             GetDataFromGridAnnB(e.RowIndex);
@@ -227,7 +227,7 @@ using Xceed.SmartUI.Controls.ExplorerTaskPane;
 
         private void CmbChallanD_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (vFlagFill == true) { FillChallanDetail(this.GrdChallan); }
+            if (vFlagFill == true) { FillChallanDetail(this.GrdCDetailAnnB); }
         }
 
         private void CmbQuarAnnA_SelectedIndexChanged(object sender, EventArgs e)
