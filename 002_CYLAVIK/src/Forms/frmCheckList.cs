@@ -505,7 +505,9 @@ namespace CYLAVIK.Forms
             {
                 dtbl =
                     Con.Execute("Select * From tblCheckList  where  nCodeNo = '" + Program.nCodeNo +
-                                     "' and nFinYear = '" + Program.cFinYear + "'and cRowID = " +
+                                     "' and nFinYear = '" + Program.cFinYear + "' and nPeriod =" + Program.nPeriod +
+                                     " and nReturnID = " + Program.nReturnID + " and nOfficeID = " + Program.nOfficeID +
+                                     " and cRowID = " +
                                      ClsCommon.val(Convert.ToString(GrdCheckList.Rows[ar].Cells[5].Value)) +
                                      " order by cRowID ", "DATA");
 
