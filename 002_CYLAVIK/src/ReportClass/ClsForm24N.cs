@@ -582,7 +582,7 @@ namespace CYLAVIK.ReportClass
 
                     KDKWord1.TableText(150, i + vCount1 + 3, 5, ClsCommon.val(Ds.Tables["TBLSALEV1"].Rows[j]["nNet"] + "") + "");
                     if (vFound)
-                        KDKWord1.TableText(150, i + vCount1 + 3, 6, (ClsCommon.val(Ds.Tables["TBLSALEV1"].Rows[j]["nTaxCollected"] + "") - ClsCommon.val(Ds.Tables["TBLSALEV"].Rows[j]["ATAX"] +"")) + "");
+                        KDKWord1.TableText(150, i + vCount1 + 3, 6, (ClsCommon.val(Ds.Tables["TBLSALEV1"].Rows[j]["nTaxCollected"] + "") - ClsCommon.val(Ds.Tables["TBLSALEV1"].Rows[j]["ATAX"] +"")) + "");
                     else
                         KDKWord1.TableText(150, i + vCount1 + 3, 6, ClsCommon.val(Ds.Tables["TBLSALEV1"].Rows[j]["NTAX"] + "") + "");
 
@@ -596,7 +596,7 @@ namespace CYLAVIK.ReportClass
                 {
                     KDKWord1.TableText(150, i + 3, 5, (KDKWord1.GetSum(150, 5, i + 3, i + 3) + ClsCommon.val(Ds.Tables["TBLSALEV1"].Rows[j]["nNet"] + "")) + "");
                     if (vFound)
-                        KDKWord1.TableText(150, i + 3, 6, (KDKWord1.GetSum(150, 6, i + 3, i + 3) + ClsCommon.val(Ds.Tables["TBLSALEV1"].Rows[j]["nTaxCollected"] + "") - ClsCommon.val(Ds.Tables["TBLSALEV"].Rows[j]["ATAX"] +"")) + "");
+                        KDKWord1.TableText(150, i + 3, 6, (KDKWord1.GetSum(150, 6, i + 3, i + 3) + ClsCommon.val(Ds.Tables["TBLSALEV1"].Rows[j]["nTaxCollected"] + "") - ClsCommon.val(Ds.Tables["TBLSALEV1"].Rows[j]["ATAX"] +"")) + "");
                     else
                         KDKWord1.TableText(150, i + 3, 6, (KDKWord1.GetSum(150, 6, i + 3, i + 3) + ClsCommon.val(Ds.Tables["TBLSALEV1"].Rows[j]["NTAX"] + "")) + "");
 
