@@ -342,7 +342,8 @@ namespace CYLAVIK.Forms
             {
 
                 dt = Con.Execute("Select * From tblCheckList  where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = '" + Program.cFinYear + "'" +
-                    "and cRowID = " + GrdCheckList.Rows[i].Cells[5].Value + " order by cRowID ", "DATA");
+                    " and nPeriod =" + Program.nPeriod + " and nReturnID = " + Program.nReturnID + " and nOfficeID = " + Program.nOfficeID + "" +
+                    " and cRowID = " + GrdCheckList.Rows[i].Cells[5].Value + " order by cRowID ", "DATA");
 
                 if (dt.Rows.Count > 0)
                 {
