@@ -269,6 +269,9 @@ namespace CYLAVIK.Forms
                     txtBranchName.Text = "";
                     txtRegFee.Text = "";
                     txtLateFee.Text = "";
+                    TxttotalFee.Text = "";
+                    TxtOther.Text = "";
+                    ClsCommon.ClearSelection(CmbRegStatus);
                 }
             }
             else if (Var == "taskChangeBusiness" && !Refresh)
@@ -320,8 +323,7 @@ namespace CYLAVIK.Forms
             dt = Con.Execute("Select * from tbladdbusdetails where nCodeNo=" + ClientCode, "List");
             if (dt.Rows.Count == 0)
             {
-                // CmbWAMaintained is not reset here and keeps its previous text when the client
-                // has no row.
+                CmbWAMaintained.Text = "";
                 ChkWSeller.Checked = false;
                 ChkRetail.Checked = false;
                 ChkManufacturer.Checked = false;
@@ -397,15 +399,15 @@ namespace CYLAVIK.Forms
 
         private void taskClientInfo_Click(object sender, SmartItemClickEventArgs e)
         {
-            // Clicking the task already shown does nothing, so a grid in the middle of editing is
-            // not reloaded.
-            if (Var == e.Item.Name) 
-                return;
             CmdEdit.Visible = true;
             CmdDelete.Visible = true;
             // Places New to the left of Edit by the same gap that separates Edit and Delete,
             // restoring the three-button layout.
             CmdNew.Left = CmdEdit.Left - (CmdDelete.Left - CmdEdit.Left);
+            // Clicking the task already shown does nothing else, so a grid in the middle of
+            // editing is not reloaded.
+            if (Var == e.Item.Name) 
+                return;
             HideGroupBox("GrpClientMaster");
             Var = e.Item.Name;
             SetButton(false, 0);
