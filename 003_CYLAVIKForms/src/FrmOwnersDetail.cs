@@ -202,7 +202,7 @@ namespace CYLAVIK.Forms
             CmdEdit.Enabled = !(RowIndex == GrdAuthSignatory.Rows.Count - 1);
             // Column 0 holds the hidden Unid (nRecID) set up in FillAuthSigtory, and nRecid keys
             // the later edit lookups.
-            nRecid = Convert.ToInt16(GrdAuthSignatory[0, RowIndex].Value);
+            nRecid = Convert.ToInt32(GrdAuthSignatory[0, RowIndex].Value);
             FillAuthSigtory();
         }
 
