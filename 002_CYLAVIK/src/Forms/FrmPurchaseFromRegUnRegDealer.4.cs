@@ -71,8 +71,9 @@ namespace CYLAVIK.Forms
 								CommID=Con.ExecuteResult("Select nRecID From  tblcommoditymaster where cName='"+DtExcel.Rows[i]["Name of Commodity"].ToString()+"'");
 								if(string.IsNullOrEmpty(CommID))
 								{
-									System.Windows.Forms.MessageBox .Show ("Commodity '"+DtExcel.Rows[i]["Name of Commodity"].ToString()+"' not found in Commodity Master, row skipped!","UP VAT",MessageBoxButtons.OK ,MessageBoxIcon.Information );
-									continue;
+									// A commodity not yet in the master is added under the next negative id, as the Excel import does.
+									CommID=Con.ExecuteResult("Select if(IFNULL(MIN(nRecID)-1,0)=0,-1,IFNULL(MIN(nRecID)-1,0)) From tblcommoditymaster");
+									Con.Execute("INSERT INTO tblcommoditymaster (nRecID,cName,cCode) values (?,?,'')",new object[]{CommID,DtExcel.Rows[i]["Name of Commodity"].ToString()});
 								}
 								if(Row["Pur 1%"].ToString()!="")
 								{
