@@ -108,6 +108,12 @@ namespace CYLAVIK.Forms
                                 // then creates or reuses its own tblcommoditydetails record for
                                 // that id and rate.
                                 cCommName = Con.ExecuteResult("Select nRecID From  tblcommoditymaster where cName='" + SqlText(dTable.Rows[i]["Name of Commodity"].ToString()) + "' ");
+                                if (string.IsNullOrEmpty(cCommName))
+                                {
+                                    // A commodity not yet in the master is added under the next negative id, as the Excel import does.
+                                    cCommName = Con.ExecuteResult("Select if(IFNULL(MIN(nRecID)-1,0)=0,-1,IFNULL(MIN(nRecID)-1,0)) From tblcommoditymaster");
+                                    Con.Execute("INSERT INTO tblcommoditymaster (nRecID,cName,cCode) values (?,?,'')", new object[] { cCommName, dTable.Rows[i]["Name of Commodity"].ToString() });
+                                }
                                 // Each "Pur N%" column is handled on its own, so one spreadsheet
                                 // row becomes as many tblintpur entries as it has filled rate
                                 // columns. Only an empty cell is skipped: a cell holding "0" still
