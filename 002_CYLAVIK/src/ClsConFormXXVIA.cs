@@ -624,12 +624,11 @@ namespace CYLAVIK
                 }
                 doc.TableText(110, i + 3, 1, (i + 1).ToString() + ".");
 
-                // The district comes from the first bank row of the client and is appended to
-                // every account's name. It is not taken from the account's own row.
+                // The account's own district is appended to its name.
                 DataTable dtr2 = ObjPro.Execute("Select cDistrict from tblBankDetails where nCodeNo=" + Program.nCodeNo + "", "CM");
-                if (ClsCommon.Txt(dtr2.Rows[0]["cDistrict"] + "").ToString() != "")
+                if (ClsCommon.Txt(DsRepo.Tables["BANK"].Rows[i]["cDistrict"] + "").ToString() != "")
                 {
-                    doc.TableText(110, i + 3, 2, DsRepo.Tables["BANK"].Rows[i]["cName"].ToString().ToUpper() + " ," + dtr2.Rows[0]["cDistrict"].ToString().ToUpper());
+                    doc.TableText(110, i + 3, 2, DsRepo.Tables["BANK"].Rows[i]["cName"].ToString().ToUpper() + " ," + DsRepo.Tables["BANK"].Rows[i]["cDistrict"].ToString().ToUpper());
                 }
                 else
                 {
