@@ -68,7 +68,7 @@ namespace CYLAVIK
 
                 (
 
-                 "Select  a.nPeriod as `P1`,a.nMonthId as `MonthID`,a.nChallanId as `ChallanID` ,SUM(a.nAmtVAT) as `Amount` from tblannexa as a where a.nCodeNo = '" + CYLAVIK.Forms.Program.nCodeNo + "' and a.nFinYear = '" + CYLAVIK.Forms.Program.cFinYear + "'  Group by a.nChallanId,a.nMonthId union Select  b.nPeriod as `P1`,b.nMonthId as `MonthID`,b.nChallanId as `A1`,SUM(b.nAmtVAT) as `B1`From tblannexb as b where b.nCodeno = '" + CYLAVIK.Forms.Program.nCodeNo + "' and b.nFinYear = '" + CYLAVIK.Forms.Program.cFinYear + "'  Group by b.nChallanId,b.nMonthId"
+                 "Select  a.nPeriod as `P1`,a.nMonthId as `MonthID`,a.nChallanId as `ChallanID` ,SUM(a.nAmtVAT) as `Amount` from tblannexa as a where a.nCodeNo = '" + CYLAVIK.Forms.Program.nCodeNo + "' and a.nFinYear = '" + CYLAVIK.Forms.Program.cFinYear + "'  Group by a.nChallanId,a.nMonthId union all Select  b.nPeriod as `P1`,b.nMonthId as `MonthID`,b.nChallanId as `A1`,SUM(b.nAmtVAT) as `B1`From tblannexb as b where b.nCodeno = '" + CYLAVIK.Forms.Program.nCodeNo + "' and b.nFinYear = '" + CYLAVIK.Forms.Program.cFinYear + "'  Group by b.nChallanId,b.nMonthId"
                 
                 , "T1");
 
