@@ -519,8 +519,8 @@ namespace CYLAVIK
             Excel.Worksheet oSheet = new Excel.WorksheetClass();
             oSheet = ((Excel.Worksheet)Owb.Worksheets[6]);
             int i;
-            // TaxAmount and ATaxAmount each split inclusive tax by their own rate alone, as
-            // rate/(100+rate). TaxableAmount removes the combined rate instead.
+            // TaxAmount and ATaxAmount split inclusive tax by the combined rate, as
+            // rate/(100+rate+addRate), as TaxableAmount removes it.
             DS.Merge(Con.Execute("Select Cust.cTIN, cInvoiceNo as `InvoiceNo`, cInvoiceDate as `InvoiceDate`,cSaleType as `cSaleType`,MAS.cName as `NameCom`" +
                 ", MAS.cCode as `HSNCODE`" +
                 ", IF(nQty = '',0,nQty) as `Qty`, " +
@@ -530,8 +530,8 @@ namespace CYLAVIK
                 ", nWTIncluded as `WTIncluded`" +
                 ", nTaxableAmt-(if(PUR.nWTIncluded=1,round(nTaxableAmt*(COM.cAddRate+COM.cRate)/(100+COM.cAddRate+COM.cRate)),0)) as `TaxableAmount`" +
                 ", round(if(PUR.nWTIncluded=1,(nTaxableAmt*(COM.cAddRate+COM.cRate)/(100+COM.cAddRate+COM.cRate)),(nTaxableAmt*(COM.cAddRate+COM.cRate)/100))) as `TaxAmount1`" +
-                ",round(if(PUR.nWTIncluded=1,(nTaxableAmt*(COM.cRate)/(100+COM.cRate)),(nTaxableAmt*(COM.cRate)/100))) as `TaxAmount`" +
-                ",round(if(PUR.nWTIncluded=1,(nTaxableAmt*(COM.cAddRate)/(100+COM.cAddRate)),(nTaxableAmt*(COM.cAddRate)/100))) as `ATaxAmount`" +
+                ",round(if(PUR.nWTIncluded=1,(nTaxableAmt*(COM.cRate)/(100+COM.cAddRate+COM.cRate)),(nTaxableAmt*(COM.cRate)/100))) as `TaxAmount`" +
+                ",round(if(PUR.nWTIncluded=1,(nTaxableAmt*(COM.cAddRate)/(100+COM.cAddRate+COM.cRate)),(nTaxableAmt*(COM.cAddRate)/100))) as `ATaxAmount`" +
                 ",nTaxPaid as `nTaxPaid` From TblPurReg as PUR left join tblcommoditydetails as `COM` On PUR.nCommID = COM.nRecId" +
                 " left join tblcommoditymaster as `MAS` On  COM.cCommID = MAS.nRecId" +
                 " left join tblcustomer as Cust ON PUR.cSName=Cust.nRecID" +
@@ -656,8 +656,8 @@ namespace CYLAVIK
                 ", nWTIncluded as `WTIncluded`" +
                 ", nTaxableAmt-(if(PUR.nWTIncluded=1,round(nTaxableAmt*(COM.cAddRate+COM.cRate)/(100+COM.cAddRate+COM.cRate)),0)) as `TaxableAmount`" +
                 ", round(if(PUR.nWTIncluded=1,(nTaxableAmt*(COM.cAddRate+COM.cRate)/(100+COM.cAddRate+COM.cRate)),(nTaxableAmt*(COM.cAddRate+COM.cRate)/100))) as `TaxAmount1`" +
-                ", round(if(PUR.nWTIncluded=1,(nTaxableAmt*(COM.cRate)/(100+COM.cRate)),(nTaxableAmt*(COM.cRate)/100))) as `TaxAmount`" +
-                ", round(if(PUR.nWTIncluded=1,(nTaxableAmt*(COM.cAddRate)/(100+COM.cAddRate)),(nTaxableAmt*(COM.cAddRate)/100))) as `ATaxAmount`" +
+                ", round(if(PUR.nWTIncluded=1,(nTaxableAmt*(COM.cRate)/(100+COM.cAddRate+COM.cRate)),(nTaxableAmt*(COM.cRate)/100))) as `TaxAmount`" +
+                ", round(if(PUR.nWTIncluded=1,(nTaxableAmt*(COM.cAddRate)/(100+COM.cAddRate+COM.cRate)),(nTaxableAmt*(COM.cAddRate)/100))) as `ATaxAmount`" +
                 "  ,PUR.nTaxCollected as `nTaxCollected` From tblsalestatedetails as PUR left join tblcommoditydetails as `COM` On PUR.nCommID = COM.nRecId" +
                 " left join tblcommoditymaster as `MAS` On  COM.cCommID = MAS.nRecId" +
                 " left join tblcustomer as Cust ON PUR.NcUSTOMERid=Cust.nRecID" +
