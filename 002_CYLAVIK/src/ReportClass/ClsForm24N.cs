@@ -1414,7 +1414,7 @@ namespace CYLAVIK.ReportClass
                         + "TblExporteCommDetail Export"
                         + "  Where  CommDetail.cCommID=CommMaster.nRecID and CommDetail.nRecID=Export.nCommID and Export.nRecID=" + Ds.Tables["TBLAnnE"].Rows[i]["cRecoIdE"];
                     DataTable Dttemp = NewConn.Execute(vQS, "Export");
-                    if (ClsCommon.Txt(Dttemp.Rows[0]["CNAME1"] + "") != "")
+                    if (Dttemp.Rows.Count > 0 && ClsCommon.Txt(Dttemp.Rows[0]["CNAME1"] + "") != "")
                     {
                         KDKWord1.TableText(507, i + 3, 7, Convert.ToString(Dttemp.Rows[0]["CNAME1"]));
                         KDKWord1.TableText(507, i + 3, 8, Convert.ToString(Dttemp.Rows[0]["cMesQtyWe"]));
