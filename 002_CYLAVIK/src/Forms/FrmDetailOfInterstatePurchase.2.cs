@@ -15,10 +15,9 @@ namespace CYLAVIK.Forms
 			// Edit is only enabled when a row other than the grid's last row is selected.
 			CmdEdit.Enabled = (RowIndex != GrdDetailInPurchase.Rows.Count - 1);
 
-            // The record id is read from the grid's first column and must fit in Int16, or
-            // Convert.ToInt16 throws OverflowException.
+            // The record id is read from the grid's first column.
             // The empty register's total row has no id (NULL): it reads as 0, no record.
-            nRecid = Convert.ToInt16(ClsCommon.val(this.GrdDetailInPurchase[0, RowIndex].Value + ""));
+            nRecid = Convert.ToInt64(ClsCommon.val(this.GrdDetailInPurchase[0, RowIndex].Value + ""));
 
 			// These four link ids tie the entry to its from-state, to-state, export-commodity and
 			// form records, which are read back in GetdataFromGrid and deleted with the entry.

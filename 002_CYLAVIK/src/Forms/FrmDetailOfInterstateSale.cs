@@ -95,7 +95,7 @@ namespace CYLAVIK.Forms
             {
                 CmdEdit.Enabled = !(RowIndex == GrdDetailOfInstateSale.Rows.Count - 1);
                 // The empty register's total row has no id (NULL): it reads as 0, no record.
-                nRecid = Convert.ToInt16(ClsCommon.val(GrdDetailOfInstateSale[0, RowIndex].Value + ""));
+                nRecid = ClsCommon.val(GrdDetailOfInstateSale[0, RowIndex].Value + "");
                 GetdataFromGrid();
                 Calculation();
             }

@@ -208,7 +208,7 @@ namespace CYLAVIK.Forms
             if (RowIndex >= 0)
             {
                 CmdEdit.Enabled = !(RowIndex == GrdDetailpurrIntolSale.Rows.Count - 1);
-                nRecid = Convert.ToInt16(GrdDetailpurrIntolSale[0, RowIndex].Value);
+                nRecid = Convert.ToDouble(GrdDetailpurrIntolSale[0, RowIndex].Value);
                 ClearData();
                 GetdataFromGrid();
             }
