@@ -147,6 +147,8 @@ namespace CYLAVIK.Forms
                         dataGridView2.Rows[RowIndex].Cells[5].Value = ClsCommon.val(Convert.ToString(dataGridView2.Rows[RowIndex].Cells[3].Value)) * ClsCommon.val(Convert.ToString(dataGridView2.Rows[RowIndex].Cells[4].EditedFormattedValue)) / 100;
                         dataGridView2.Rows[RowIndex].Cells[5].Value = Math.Round(ClsCommon.val(Convert.ToString(dataGridView2.Rows[RowIndex].Cells[5].Value)), 2);
                     }
+                    else
+                        dataGridView2.Rows[RowIndex].Cells[5].Value = 0.0;
                     int i;
                     double Tax = 0, Turn = 0;
                     for (i = 0; i < dataGridView2.RowCount; i++)
