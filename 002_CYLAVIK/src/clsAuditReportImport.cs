@@ -70,7 +70,7 @@ namespace CYLAVIK
             if (MessageBox.Show("Are You Sure...????  You want to Import Data !\nAfter Importing Data All Current Data is OverWrite", "Nimbus e UPVAT", MessageBoxButtons.YesNo, MessageBoxIcon.Information).ToString() == "No")
                 return;
             DT = Con.Execute("select nPayPeriod,cDueDate,cDatePay,IFNULL(sum(nCSTVATAmt),0),cTCNo,cBank,cBranch from tblvatcstpay  where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + "  and nPeriod = '" + 17 + "' and nReturnID = " + Program.nReturnID + "   group by nRecID " + "", "tblvatcstpay");
-            Con.Execute("Delete From tblPayDetails where nCodeNo = '" + Program.nCodeNo + "' and nFinYear ='" + Program.cFinYear + "'and nPeriod = '" + Program.nPeriod + "'   ");
+            Con.Execute("Delete From tblPayDetails where nCodeNo = '" + Program.nCodeNo + "' and nFinYear ='" + Program.cFinYear + "'   ");
             for (int i = 0; i < DT.Rows.Count; i++)
             {
                 if (System.Convert.ToInt16(Con.ExecuteResult("select count(*) from tblPayDetails where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + "  and nPeriod = '" + ClsCommon.Txt(DT.Rows[i][0].ToString()) + "'  and cPayDueDate = '" + ClsCommon.Txt(DT.Rows[i][1].ToString()) + "'  and cPayDate ='" + ClsCommon.Txt(DT.Rows[i][2].ToString()) + "' and nPayAmt ='" + ClsCommon.val(DT.Rows[i][3].ToString()) + "'and cTCNo ='" + ClsCommon.Txt(DT.Rows[i][4].ToString()) + "'and cBankName ='" + ClsCommon.Txt(DT.Rows[i][5].ToString()) + "'and cBranch ='" + ClsCommon.Txt(DT.Rows[i][6].ToString()) + "'")) == 0)
