@@ -200,10 +200,10 @@ namespace CYLAVIK.Forms
                 if (!Validation())
                     return;
                 
+                FillDataInListFill(this.CmbUnits.Text);
                 // The next id is the table-wide maximum plus one, or 1 on an empty table. For
                 // example, a maximum of 41 gives 42.
                 nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblintpur ");
-                FillDataInListFill(this.CmbUnits.Text);
                 Con.Execute("INSERT INTO   tblintpur  (nRecID, nCodeNo, nFinYear, nPeriod, nReturnID,nOfficeID ,nCommID, cGoodsType, cPurType, nSuppID, cInvoiceNo, cInvoiceDate, nQty, nRate, nTaxableAmt, nWTIncluded,cUnit,cFormType,cCertificateNo,nSNO38,nPURID,cPOrderNo,cPOrderDate,cFOrderNo,cFOrderDate,cNameAirport,cNameAirline,cTransDocuNo,cTransDocuDate,cGoodsDate,cRecoIDFrom,cRecoIDTo,cRecoIDE,cRecoIDC) values ( '" + nMaxid + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "', '" + Program.nReturnID + "'," + Program.nOfficeID + " ,'" + this.CmbNameOfCommodity.SelectedValue + "','" + SqlText(this.CmbTypeofGoods.Text) + "','" + SqlText(this.CmbSaleType.Text) + "','" + this.CmbNameSeller.SelectedValue + "','" + SqlText(this.TxtInvoiceNo.Text) + "','" + SqlText(this.TxtInvoiceDate.Text) + "','" + SqlText(this.TxtMQW.Text) + "','" + SqlText(this.CmbRateofTax.Text) + "','" + SqlText(this.TxtTaxableAmt.Text) + "','" + this.CmbWTaxIncluded.SelectedIndex + "','" + SqlText(this.CmbUnits.Text) + "','" + SqlText(this.CmbFName.SelectedItem) + "','" + SqlText(this.TxtCerNo.Text) + "','" + SqlText(this.TxtSNOF.Text) + "','" + this.CmbPurpose.SelectedIndex + "','" + SqlText(this.TxtPurOrderNo.Text) + "','" + SqlText(this.TxtPurOrderDate.Text) + "','" + SqlText(this.TxtOrderNoofForg.Text) + "','" + SqlText(this.TxtOrderDateofForg.Text) + "','" + SqlText(this.TxtAirportName.Text) + "','" + SqlText(this.TxtAirlineName.Text) + "','" + SqlText(this.TxtTransDocuNo.Text) + "','" + SqlText(this.TxtTransDocuDate.Text) + "','" + SqlText(this.TxtDateofGoods.Text) + "','" + cRecoIDFrom + "','" + cRecoIDTo + "','" + cRecoIDE + "','" + cRecoIDC + "')");
             
                 FillGrid(TxtFrom.Text, TxtTo.Text);

@@ -107,8 +107,8 @@ namespace CYLAVIK.Forms
             if (CmdNew.Text == "&Save")
             {
                 if (!Validation()) return;
-                nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblinterstatedetails ");
                 FillDataInListFill(CmbUnits.Text);
+                nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblinterstatedetails ");
                 Con.Execute(@"INSERT INTO   tblinterstatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID,nOfficeID , nCommID , cSaleType , cGoodsType , cDealerType , nSuppID , cInvoiceNo , cInvoiceDate , cQty , nPrintdForm , nGAmount , nNonTaxCharge ,nRate, nWTIncluded ,cUnit,nCSTCollected,cCertificateNo,cSnoC) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + " , " + Program.nOfficeID + " ," + CmbNameOfCommodity.SelectedValue + ",'" + SqlText(CmbTypeofSale.Text) + "','" + SqlText(CmbTypeGood.Text) + "','" + SqlText(CmbTypeOfDealer.Text) + "'," + CmbNamePurchaser.SelectedValue + ",'" + ClsCommon.Txt(TxtTaxInvoiceNO.Text) + "','" + SqlText(TxtInvoiceDate.Text) + "','" + ClsCommon.Txt(TxtMQW.Text) + "','" + SqlText(TxtPrinted.Text) + "','" + SqlText(TxtGrossAmt.Text) + "','" + SqlText(TxtNonTaxable.Text) + "'," + ClsCommon.val(CmbRate.Text) + "," + CmbWTaxIncluded.SelectedIndex + ",'" + SqlText(CmbUnits.Text) + "','" + SqlText(TxtCstCollected.Text) + "','" + SqlText(TxtCerNo21.Text) + "','" + SqlText(TxtSnoC.Text) + "')");
                 FillGrid(TxtFrom.Text, TxtTo.Text);
             }

@@ -351,8 +351,8 @@ namespace CYLAVIK.Forms
             {
                 if (!Validation()) return;
                 Calculation();
-                nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblsalestatedetails ");
                 FillDataInListFill(CmbUnits.Text);
+                nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblsalestatedetails ");
                 Con.Execute("INSERT INTO  tblsalestatedetails ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , nCustomerID , cInvoiceNo , cInvoiceDate , nQty , nGAmount , nTaxableAmt , nRate , nWTIncluded , nAnyOtherRed,cSaleType,cCertificateNo,cUnit,nTaxCollected) values (?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)",
                     new object[] { nMaxid, Program.nCodeNo, Program.cFinYear, Program.nPeriod, Program.nReturnID, Program.nOfficeID, CmbNameofCommodity.SelectedValue, CmbTypeofGoods.Text, CmbTypeofDealer.Text, CmbNamePurchaser.SelectedValue, TxtInvoiceNo.Text, TxtInvoiceDate.Text, TxtMQW.Text, ClsCommon.val(TxtGrossAmt.Text), ClsCommon.val(TxtTaxableAmt.Text), ClsCommon.val(TxtTaxRate.Text), ClsCommon.val(CmbWhetherTax.SelectedValue + ""), ClsCommon.val(TxtAnyOtherRed.Text), CmbTypeSale.Text, TxtCerNo.Text, CmbUnits.Text, ClsCommon.val(TxtTaxCollected.Text) });
                 FillGrid(TxtFrom.Text, TxtTo.Text);
