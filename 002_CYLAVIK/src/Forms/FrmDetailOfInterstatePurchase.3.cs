@@ -107,13 +107,16 @@ namespace CYLAVIK.Forms
 								else
 								{
 									// A supplier whose TIN already exists under a different name
-									// is still added as a new supplier. Its TIN is left blank in
-									// the insert below, so the same TIN is not stored twice.
+									// is added once as a new supplier, found again by its name
+									// after that. Its TIN is left blank in the insert below, so
+									// the same TIN is not stored twice.
 									DataTable DT	=	Con.Execute("Select *  from tblcustomer where cType ='SUPP' and nCodeNo = "+ Program.nCodeNo + "  and cTIN='"+ SqlText(DtExcelSheet.Rows[n]["TIN of Selling Dealer"].ToString()) +"'","tblcustomer");
 									if (DT.Rows.Count > 0)
 									{
-										nMaxid	=	Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcustomer");
-										Con.Execute("insert into  tblcustomer(nRecID,nCodeNo,cType,cName,cTIN,cBldName,cBldNo,cStreet,cArea,cCity,cPIN,cDistrict,cStatus,cState) values ( '" + nMaxid + "','" + Program.nCodeNo + "','SUPP','" + SqlText(DtExcelSheet.Rows[n]["Name of Seller"].ToString()) + "','','" + SqlText(DtExcelSheet.Rows[n]["Building Name"].ToString()) + "','" + SqlText(DtExcelSheet.Rows[n]["Building No"].ToString()) + "','" + SqlText(DtExcelSheet.Rows[n]["Street"].ToString()) + "','" + SqlText(DtExcelSheet.Rows[n]["Area"].ToString()) + "','" + SqlText(DtExcelSheet.Rows[n]["City"].ToString()) + "','" + SqlText(DtExcelSheet.Rows[n]["PINCode"].ToString()) + "','" + SqlText(DtExcelSheet.Rows[n]["District"].ToString()) + "','Individual','UTTAR PRADESH')");
+										DataTable dtName = Con.Execute("Select nRecID from tblcustomer where cType='SUPP' and nCodeNo=? and cName=? and cTIN=''", "tblcustomer", new object[] { Program.nCodeNo, DtExcelSheet.Rows[n]["Name of Seller"].ToString() });
+										nMaxid = dtName.Rows.Count > 0 ? dtName.Rows[0]["nRecID"].ToString() : Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcustomer");
+										if (dtName.Rows.Count == 0)
+											Con.Execute("insert into  tblcustomer(nRecID,nCodeNo,cType,cName,cTIN,cBldName,cBldNo,cStreet,cArea,cCity,cPIN,cDistrict,cStatus,cState) values ( '" + nMaxid + "','" + Program.nCodeNo + "','SUPP','" + SqlText(DtExcelSheet.Rows[n]["Name of Seller"].ToString()) + "','','" + SqlText(DtExcelSheet.Rows[n]["Building Name"].ToString()) + "','" + SqlText(DtExcelSheet.Rows[n]["Building No"].ToString()) + "','" + SqlText(DtExcelSheet.Rows[n]["Street"].ToString()) + "','" + SqlText(DtExcelSheet.Rows[n]["Area"].ToString()) + "','" + SqlText(DtExcelSheet.Rows[n]["City"].ToString()) + "','" + SqlText(DtExcelSheet.Rows[n]["PINCode"].ToString()) + "','" + SqlText(DtExcelSheet.Rows[n]["District"].ToString()) + "','Individual','UTTAR PRADESH')");
 									}
 									else
 									{

@@ -176,13 +176,15 @@ namespace CYLAVIK.Forms
                                 else
                                 {
                                     // If the TIN already belongs to a customer under another name,
-                                    // the new customer is saved with a blank TIN. Otherwise the
-                                    // sheet TIN is kept.
+                                    // the customer is saved once with a blank TIN and found again
+                                    // by its name after that. Otherwise the sheet TIN is kept.
                                     dts = Con.Execute("Select *  from tblcustomer where cType ='CUST' and nCodeNo = " + Program.nCodeNo + " and  cTIN='" + SqlText(dt.Rows[i]["TIN of Purchaser"].ToString()) + "'", "tblcustomer");
                                     if (dts.Rows.Count > 0)
                                     {
-                                        nMaxid = Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcustomer");
-                                        Con.Execute("insert into  tblcustomer  (nRecID,nCodeNo,cType,cName,cTIN,cBldName,cBldNo,cStreet,cArea,cCity,cPIN,cDistrict,cStatus,cState) values ( '" + nMaxid + "','" + Program.nCodeNo + "','CUST','" + SqlText(dt.Rows[i]["Name of Purchaser"].ToString()) + "','','" + SqlText(dt.Rows[i]["Building Name"].ToString()) + "','" + SqlText(dt.Rows[i]["Building No"].ToString()) + "','" + SqlText(dt.Rows[i]["Street"].ToString()) + "','" + SqlText(dt.Rows[i]["Area"].ToString()) + "','" + SqlText(dt.Rows[i]["City"].ToString()) + "','" + SqlText(dt.Rows[i]["PINCode"].ToString()) + "','" + SqlText(dt.Rows[i]["District"].ToString()) + "','Individual','UTTAR PRADESH')");
+                                        DataTable dtName = Con.Execute("Select nRecID from tblcustomer where cType='CUST' and nCodeNo=? and cName=? and cTIN=''", "tblcustomer", new object[] { Program.nCodeNo, dt.Rows[i]["Name of Purchaser"].ToString() });
+                                        nMaxid = dtName.Rows.Count > 0 ? dtName.Rows[0]["nRecID"].ToString() : Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcustomer");
+                                        if (dtName.Rows.Count == 0)
+                                            Con.Execute("insert into  tblcustomer  (nRecID,nCodeNo,cType,cName,cTIN,cBldName,cBldNo,cStreet,cArea,cCity,cPIN,cDistrict,cStatus,cState) values ( '" + nMaxid + "','" + Program.nCodeNo + "','CUST','" + SqlText(dt.Rows[i]["Name of Purchaser"].ToString()) + "','','" + SqlText(dt.Rows[i]["Building Name"].ToString()) + "','" + SqlText(dt.Rows[i]["Building No"].ToString()) + "','" + SqlText(dt.Rows[i]["Street"].ToString()) + "','" + SqlText(dt.Rows[i]["Area"].ToString()) + "','" + SqlText(dt.Rows[i]["City"].ToString()) + "','" + SqlText(dt.Rows[i]["PINCode"].ToString()) + "','" + SqlText(dt.Rows[i]["District"].ToString()) + "','Individual','UTTAR PRADESH')");
                                     }
                                     else
                                     {

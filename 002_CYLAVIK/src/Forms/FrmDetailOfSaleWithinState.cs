@@ -135,13 +135,16 @@ namespace CYLAVIK.Forms
                                 else
                                 {
                                     // If the TIN already belongs to a differently named customer,
-                                    // the new customer is stored with an empty TIN, so the same
-                                    // TIN never appears under two names here.
+                                    // the customer is stored once with an empty TIN and found
+                                    // again by its name after that, so the same TIN never appears
+                                    // under two names here.
                                     DataTable dt = Con.Execute("Select *  from tblcustomer where cType ='CUST' and nCodeNo = " + Program.nCodeNo + " and  cTIN='" + SqlText(Dt.Rows[i]["TIN of Purchaser"].ToString()) + "'", "tblcustomer");
                                     if (dt.Rows.Count > 0)
                                     {
-                                        nMaxid = Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcustomer");
-                                        Con.Execute("insert into  tblcustomer  (nRecID,nCodeNo,cType,cName,cTIN,cBldName,cBldNo,cStreet,cArea,cCity,cPIN,cDistrict,cStatus,cState) values ( '" + nMaxid + "','" + Program.nCodeNo + "','CUST','" + SqlText(Dt.Rows[i]["Name of Purchaser"].ToString()) + "','','" + SqlText(Dt.Rows[i]["Building Name"].ToString()) + "','" + SqlText(Dt.Rows[i]["Building No"].ToString()) + "','" + SqlText(Dt.Rows[i]["Street"].ToString()) + "','" + SqlText(Dt.Rows[i]["Area"].ToString()) + "','" + SqlText(Dt.Rows[i]["City"].ToString()) + "','" + SqlText(Dt.Rows[i]["PINCode"].ToString()) + "','" + SqlText(Dt.Rows[i]["District"].ToString()) + "','Individual','UTTAR PRADESH')");
+                                        DataTable dtName = Con.Execute("Select nRecID from tblcustomer where cType='CUST' and nCodeNo=? and cName=? and cTIN=''", "tblcustomer", new object[] { Program.nCodeNo, Dt.Rows[i]["Name of Purchaser"].ToString() });
+                                        nMaxid = dtName.Rows.Count > 0 ? dtName.Rows[0]["nRecID"].ToString() : Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcustomer");
+                                        if (dtName.Rows.Count == 0)
+                                            Con.Execute("insert into  tblcustomer  (nRecID,nCodeNo,cType,cName,cTIN,cBldName,cBldNo,cStreet,cArea,cCity,cPIN,cDistrict,cStatus,cState) values ( '" + nMaxid + "','" + Program.nCodeNo + "','CUST','" + SqlText(Dt.Rows[i]["Name of Purchaser"].ToString()) + "','','" + SqlText(Dt.Rows[i]["Building Name"].ToString()) + "','" + SqlText(Dt.Rows[i]["Building No"].ToString()) + "','" + SqlText(Dt.Rows[i]["Street"].ToString()) + "','" + SqlText(Dt.Rows[i]["Area"].ToString()) + "','" + SqlText(Dt.Rows[i]["City"].ToString()) + "','" + SqlText(Dt.Rows[i]["PINCode"].ToString()) + "','" + SqlText(Dt.Rows[i]["District"].ToString()) + "','Individual','UTTAR PRADESH')");
 
                                     }
                                     else
