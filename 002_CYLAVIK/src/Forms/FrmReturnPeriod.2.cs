@@ -37,7 +37,7 @@ namespace CYLAVIK.Forms {
             MyDataTable = Con1.Execute("Select * From tblCompTax  Where nCodeNo= " + Program.nCodeNo + " and nFinYear = " + CmbFinYear.Text.ToString().Substring(0, 4) + " and nPeriod = " + CmbPeriod.SelectedValue + " and nReturnID = " + (nRetID - 1) + "  and nOfficeID = " + Program.nOfficeID + " ", "DATA");
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
                 int nCommID = 0;
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblCompTax ");
 
@@ -94,7 +94,7 @@ namespace CYLAVIK.Forms {
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
                 int nCommID = 0;
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblFormC ");
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblFormC(nRecID ,nCodeNo ,nFinYear,nPeriod,nReturnID , nOfficeID, cDecNo,nDealerID ,nCommID ,cInvoiceNo,cDate,nQty,nTaxAmt,cDecFormNo) Values ("
                     + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "," + (nRetID) + " , " + Program.nOfficeID
@@ -116,7 +116,7 @@ namespace CYLAVIK.Forms {
                 int nCommID = 0;
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblFormE ");
 
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblFormE(nRecID ,nCodeNo ,nFinYear,nPeriod ,nReturnID , nOfficeID, cFormType,cCertNo,nDealerID ,cPlaceFrom,cPlaceTo,cInvoiceNo,cDate,nCommID ,nQty,nGoodsValue,cGRError,cFormCDealer,cFormCState)" +
                     "Values (" + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " , " + (nRetID) + " , " + Program.nOfficeID + ",'"
@@ -130,7 +130,7 @@ namespace CYLAVIK.Forms {
                 int nCommID = 0;
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblFormFH ");
 
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblFormFH(nRecID ,nCodeNo ,nFinYear,nPeriod ,nReturnID , nOfficeID, cFormType,cCertNo,nDealerID ,cIssueDate,cDate,nCommID ,nQty,nGoodsValue,cExpoName,cAirlineName,cConsNo,cConDate,nQtySold,nAmtSold,nQtyRemain,nAmtCheque,nAmtCash,nAmtBalance) Values ("
                     + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID
@@ -179,7 +179,7 @@ namespace CYLAVIK.Forms {
                 int nCommID = 0;
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblFormXXI ");
 
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["cCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["cCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblFormXXI(nRecID ,nCodeNo ,nFinYear,nPeriod ,nReturnID , nOfficeID, cFormNo,cConID ,cCommID ,cBillNo,cDate,cQty,cAmount) Values ("
                     + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID
@@ -198,7 +198,7 @@ namespace CYLAVIK.Forms {
                 int nCommID = 0;
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblFormXXXVIII ");
 
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblFormXXXVIII(nRecID ,nCodeNo ,nFinYear,nPeriod ,nReturnID , nOfficeID, cDecFormNo,cConID ,nCommID ,cInvoiceDate,nQty,nQtyPerInvoice,nAmt,nAmtTaxSale,cReason,cReason1) Values ("
                     + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "  ," + (nRetID) + " , " + Program.nOfficeID
@@ -218,7 +218,7 @@ namespace CYLAVIK.Forms {
                 int nCommID = 0;
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblInterStateDetails ");
 
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblInterStateDetails(nRecID ,nCodeNo ,nFinYear,nPeriod   ,nReturnID , nOfficeID, nCommID ,cSaleType,cGoodsType,cDealerType,nSuppID ,cInvoiceNo,cInvoiceDate,cQty,nPrintdForm,nGAmount,nNonTaxCharge,nRate,nWTIncluded,cCertificateNo,cUnit,nCSTCollected,cSnoC) Values ("
                     + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "  ," + (nRetID) + " ,  " + Program.nOfficeID
@@ -281,7 +281,7 @@ namespace CYLAVIK.Forms {
                 int nCommID = 0;
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblTaxInterStateSales ");
 
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblTaxInterStateSales(nRecID ,nCodeNo ,nFinYear,nPeriod   ,nReturnID , nOfficeID, cTableID,cDealerType,cTraType,nRate,nCommID ,nSaleAmt,nSaleReturn,nNetSale,nWTIncluded,nTax,nTaxCollected) Values ("
                     + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " ,  " + Program.nOfficeID
@@ -305,7 +305,7 @@ namespace CYLAVIK.Forms {
             MyDataTable = Con1.Execute("Select * From tblIntPur Where nCodeNo= " + Program.nCodeNo + " and nFinYear = " + CmbFinYear.Text.ToString().Substring(0, 4) + " and nPeriod = " + CmbPeriod.SelectedValue + " and nReturnID = " + (nRetID - 1) + "  and nOfficeID = " + Program.nOfficeID + " ", "DATA");
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
                 int nCommID = 0;
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblIntPur ");
 
@@ -376,7 +376,7 @@ namespace CYLAVIK.Forms {
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
                 int nCommID = 0;
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblListCredit ");
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblListCredit( nRecID ,nCodeNo ,nFinYear,nPeriod   ,nReturnID , nOfficeID, cDate,nPurID ,nCommID ,nNo,cDateInvoice,nExcAmtSale,nAmountTax,nAmountExTaxCr,nAmountTaxCr)Values ("
                     + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "  , " + (nRetID) + " ,  " + Program.nOfficeID
@@ -450,7 +450,7 @@ namespace CYLAVIK.Forms {
                 int nCommID = 0;
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblPurReg ");
 
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblPurReg(nRecID ,nCodeNo ,nFinYear,nPeriod   ,nReturnID , nOfficeID, nCommID ,cGoodsType,cDealerType,cSName,cVGUsed,cDatePur,cSTIN,cInvoiceNo,cInvoiceDate,nQty,nRate,nTaxableAmt,nWTIncluded,cSaleType,cCertificateNo,nTaxPaid,cUnit) Values ("
                     + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "  ," + (nRetID) + " , " + Program.nOfficeID
@@ -482,7 +482,7 @@ namespace CYLAVIK.Forms {
                 int nCommID = 0;
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblQuantitative ");
 
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblQuantitative(nRecID ,nCodeNo ,nFinYear,nPeriod   ,nReturnID , nOfficeID, nCommID ,cType, cFieldType, nQty,nValue,nClosingValue)Values ("
                     + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "  ," + (nRetID) + " , " + Program.nOfficeID
@@ -513,7 +513,7 @@ namespace CYLAVIK.Forms {
                 int nCommID = 0;
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblRITCDetails ");
 
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblRITCDetails(nRecID ,nCodeNo ,nFinYear,nPeriod   ,nReturnID , nOfficeID, cTableId,nCommID,nQty,nPurValue,nRate,nAdmAmt,nClaAmt) Values ("
                     + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID
@@ -532,7 +532,7 @@ namespace CYLAVIK.Forms {
                 int nCommID = 0;
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblSalesReturn ");
 
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblSalesReturn(nRecID ,nCodeNo ,nFinYear,nPeriod   ,nReturnID , nOfficeID, cDateRec,nPurID ,nCommID ,cNo,cDate,nQty,nAmount,nTaxAmt) Values ("
                     + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " ,  " + Program.nOfficeID
@@ -553,7 +553,7 @@ namespace CYLAVIK.Forms {
                 int nCommID = 0;
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblSaleStateDetails ");
 
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblSaleStateDetails(nRecID ,nCodeNo ,nFinYear,nPeriod   ,nReturnID , nOfficeID, nCommID ,cGoodsType,cDealerType,nCustomerID ,cInvoiceNo,cInvoiceDate,nQty,nGAmount,nTaxableAmt,nRate,nWTIncluded,nAnyOtherRed,cUnit,nTaxCollected,cSaleType,cCertificateNo) Values ("
                     + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "  ," + (nRetID) + " , " + Program.nOfficeID + ",'"
@@ -615,7 +615,7 @@ namespace CYLAVIK.Forms {
                 int nCommID = 0;
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblPurUnRegister ");
 
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult("Insert Into tblPurUnRegister (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID, cTableID,cType,cUsed,nRate,nCommID,nQty,nAmt,nWTIncluded,nTax,nATax,nGPurchase,nRPurchase,nTaxPaid,cGType,cTraType) Values ("
                     + sMCode.ToString() + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID + ",  '"
@@ -641,7 +641,7 @@ namespace CYLAVIK.Forms {
                 int nCommID = 0;
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblSaleRetDet ");
 
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblSaleRetDet (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nPurID,cSaleType,cSaleDes,cGoodsType,nCommID,nQty,cInvoiceNo,cInvoiceDate,nTaxVal,nAmt,cReturnDate,nReturnQty,nRTaxVal,nRAmt,cDrNote,cDrDate,cCrNote,cCrDate) Values ("
                     + sMCode.ToString() + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID + ",  '"
@@ -671,7 +671,7 @@ namespace CYLAVIK.Forms {
                 int nCommID = 0;
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  TblPurRetDet ");
 
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into TblPurRetDet (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nDealerID,cPurType,cPurDes,cGoodsType,nCommID,cUsed,nQty,cInvoiceNo,cInvoiceDate,nTaxVal,nAmt,cReturnDate,nReturnQty,nRTaxVal,nRAmt,cDrNote,cDrDate,cCrNote,cCrDate) Values ("
                     + sMCode.ToString() + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID + ",  '"
@@ -702,7 +702,7 @@ namespace CYLAVIK.Forms {
                 int nCommID = 0;
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblcommagentsalepur ");
 
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblcommagentsalepur (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTblID, cDealerType,cCRNo,cDate,nCommID,nQty,nGross,nReturn,nNet,nAmtTax,nAmtPaid,cTCNO,cTCDAte,cUsedType) Values ("
                     + sMCode.ToString() + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID + ",  '"
@@ -728,7 +728,7 @@ namespace CYLAVIK.Forms {
                 int nCommID = 0;
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblsaleprincipal ");
 
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblsaleprincipal (nRecID,nCodeNo, nFinYear,nPeriod,nReturnID, nOfficeID,cGoodsType, cDealerType,nCommID,nQty,nGross,nReturn,nNet,cTaxIncluded,nTaxAmt,nAddTaxAmt,cTranType) Values ("
                     + sMCode.ToString() + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID + ",  '"
@@ -787,7 +787,7 @@ namespace CYLAVIK.Forms {
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
 
                 int nCommID = 0;
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.Execute("insert into  TblExporteCommDetail  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, nOfficeID,nSallerID,cTIN,nCommID,cMesQtyWe,cUnitExpCom,nAmount) values ( '" + MyDataTable.Rows[ik]["nRecID"] + "','" + Program.nCodeNo + "',"
                     + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + "," + Program.nOfficeID + ",'" + MyDataTable.Rows[ik]["nSallerID"] + "','" + MyDataTable.Rows[ik]["cTIN"] + "','" + nCommID + "','" + MyDataTable.Rows[ik]["cMesQtyWe"] + "','" + MyDataTable.Rows[ik]["cUnitExpCom"]
