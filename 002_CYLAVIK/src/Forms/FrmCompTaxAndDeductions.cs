@@ -582,7 +582,7 @@ namespace CYLAVIK.Forms
                     }
                     else
                     {
-                        int npr = Convert.ToInt16(Con.ExecuteResult("select nRecID from tblcopmtaxordeduction where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.EReturnID + "'  and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + ClsCommon.val(Convert.ToString(ncom)) + "' " +
+                        int npr = Convert.ToInt32(Con.ExecuteResult("select nRecID from tblcopmtaxordeduction where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.EReturnID + "'  and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + ClsCommon.val(Convert.ToString(ncom)) + "' " +
                         "   and cGrdType = 'GrdDeductions' "));
                         Con.Execute("UPDATE tblcopmtaxordeduction SET nAmtOfTax ='" + dt.Rows[i]["nNetSale"] + "',nValueofGoods ='" + dt.Rows[i]["TaxCollected"] + "'  where  nRecID=" + npr + " and nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.EReturnID + "'  and nOfficeID = '" + Program.nOfficeID + "'   and cGrdType = 'GrdDeductions' ");
                     }
@@ -654,7 +654,7 @@ namespace CYLAVIK.Forms
                 }
                 else
                 {
-                    int npr = Convert.ToInt16(Con.ExecuteResult("select nRecID from tblcopmtaxordeduction where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.EReturnID + "'  and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + DT.Rows[i]["nCommID"].ToString() + "' " +
+                    int npr = Convert.ToInt32(Con.ExecuteResult("select nRecID from tblcopmtaxordeduction where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.EReturnID + "'  and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + DT.Rows[i]["nCommID"].ToString() + "' " +
                     "   and cGrdType = 'GrdComptTax' "));
                     // Overwrites nPurValuePS with the summed figure. Repeating the import gives
                     // the same result rather than doubling.
@@ -687,7 +687,7 @@ namespace CYLAVIK.Forms
                 }
                 else
                 {
-                    int npr = Convert.ToInt16(Con.ExecuteResult("select nRecID from tblcopmtaxordeduction where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.EReturnID + "'  and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + DT.Rows[i]["nCommID"].ToString() + "' " +
+                    int npr = Convert.ToInt32(Con.ExecuteResult("select nRecID from tblcopmtaxordeduction where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.EReturnID + "'  and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + DT.Rows[i]["nCommID"].ToString() + "' " +
                     "   and cGrdType = 'GrdComptTax' "));
                     Con.Execute("UPDATE tblcopmtaxordeduction SET nPurValueLT ='" + DT.Rows[i]["nValueofGoods2"] + "' where  nRecID=" + npr + " and nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.EReturnID + "'  and nOfficeID = '" + Program.nOfficeID + "'   and cGrdType = 'GrdComptTax' ");
                 }
@@ -755,7 +755,7 @@ namespace CYLAVIK.Forms
                 }
                 else
                 {
-                    int npr = Convert.ToInt16(Con.ExecuteResult("select nRecID from tblcopmtaxordeduction where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.EReturnID + "'  and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + ClsCommon.val(Convert.ToString(ncom)) + "' " +
+                    int npr = Convert.ToInt32(Con.ExecuteResult("select nRecID from tblcopmtaxordeduction where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.EReturnID + "'  and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + ClsCommon.val(Convert.ToString(ncom)) + "' " +
                     "   and cGrdType = 'GrdDeductions' "));
                     // Overwrites the row with the summed figures. Repeating the import gives the
                     // same result rather than doubling.

@@ -625,7 +625,7 @@ namespace CYLAVIK.Forms
                     }
                     else
                     {
-                        nRecID = Convert.ToInt16(Dbc.ExecuteResult("select nRecID from tblpurunregister where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + DtbData.Rows[nCount]["nCommID"].ToString() + "' and cTableID = 'PURREGVATGOODS'  "));
+                        nRecID = Convert.ToInt32(Dbc.ExecuteResult("select nRecID from tblpurunregister where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + DtbData.Rows[nCount]["nCommID"].ToString() + "' and cTableID = 'PURREGVATGOODS'  "));
                         string cTxt = "";
                         if (Program.nAutoCal == 0) //Purchase Amt. Auto Calculate
                         {
@@ -669,7 +669,7 @@ namespace CYLAVIK.Forms
                     }
                     else
                     {
-                        nRecID = Convert.ToInt16(Dbc.ExecuteResult("select nRecID from tblpurunregister where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + DtbData.Rows[nCount]["nCommID"].ToString() + "' and cTableID = 'PURREGNVATGOODS'  "));
+                        nRecID = Convert.ToInt32(Dbc.ExecuteResult("select nRecID from tblpurunregister where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + DtbData.Rows[nCount]["nCommID"].ToString() + "' and cTableID = 'PURREGNVATGOODS'  "));
                         string cTxt = "";
                         if (Program.nAutoCal == 0) //Purchase Amt. Auto Calculate
                         {
@@ -714,7 +714,7 @@ namespace CYLAVIK.Forms
                 }
                 else
                 {
-                    nRecID = Convert.ToInt16(Con.ExecuteResult("select nRecID from tblpurunregister where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + DtbData.Rows[nCount]["nCommID"].ToString() + "' and  cType='" + DtbData.Rows[nCount]["tType"] + "' and cUsed='" + DtbData.Rows[nCount]["tUsed"] + "' and cTableID = 'PURREGVATGOODS' "));
+                    nRecID = Convert.ToInt32(Con.ExecuteResult("select nRecID from tblpurunregister where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + DtbData.Rows[nCount]["nCommID"].ToString() + "' and  cType='" + DtbData.Rows[nCount]["tType"] + "' and cUsed='" + DtbData.Rows[nCount]["tUsed"] + "' and cTableID = 'PURREGVATGOODS' "));
 
                     string cTxt = "";
                     if (Program.nAutoCal == 0) //Purchase Amt. Auto Calculate
@@ -746,7 +746,7 @@ namespace CYLAVIK.Forms
                 else
                 {
 
-                    nRecID = Convert.ToInt16(Con.ExecuteResult("select nRecID from tblpurunregister where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + DtbData.Rows[nCount]["nCommID"].ToString() + "' and cUsed='" + DtbData.Rows[nCount]["tUsed"] + "' and cTableID = 'PURREGNVATGOODS' "));
+                    nRecID = Convert.ToInt32(Con.ExecuteResult("select nRecID from tblpurunregister where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + DtbData.Rows[nCount]["nCommID"].ToString() + "' and cUsed='" + DtbData.Rows[nCount]["tUsed"] + "' and cTableID = 'PURREGNVATGOODS' "));
                     string cTxt = "";
                     if (Program.nAutoCal == 0) //Purchase Amt. Auto Calculate
                     {

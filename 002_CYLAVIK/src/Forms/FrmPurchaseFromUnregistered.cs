@@ -623,7 +623,7 @@ namespace CYLAVIK.Forms
                     }
                     else
                     {
-                        nRecID = Convert.ToInt16(Dbc.ExecuteResult("select nRecID from tblpurunregister where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + DtbData.Rows[nCount]["nCommID"].ToString() + "' and cTableID = 'PURUNREGVATGOODS'  "));
+                        nRecID = Convert.ToInt32(Dbc.ExecuteResult("select nRecID from tblpurunregister where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + DtbData.Rows[nCount]["nCommID"].ToString() + "' and cTableID = 'PURUNREGVATGOODS'  "));
                         string cTxt = "";
                         if (Program.nAutoCal == 0) //Purchase Amt. Auto Calculate
                         {
@@ -667,7 +667,7 @@ namespace CYLAVIK.Forms
                     }
                     else
                     {
-                        nRecID = Convert.ToInt16(Dbc.ExecuteResult("select nRecID from tblpurunregister where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + DtbData.Rows[nCount]["nCommID"].ToString() + "' and cTableID = 'PURUNREGNVATGOODS'  "));
+                        nRecID = Convert.ToInt32(Dbc.ExecuteResult("select nRecID from tblpurunregister where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + DtbData.Rows[nCount]["nCommID"].ToString() + "' and cTableID = 'PURUNREGNVATGOODS'  "));
                         string cTxt = "";
                         if (Program.nAutoCal == 0) //Purchase Amt. Auto Calculate
                         {
@@ -712,7 +712,7 @@ namespace CYLAVIK.Forms
                 }
                 else
                 {
-                    nRecID = Convert.ToInt16(Con.ExecuteResult("select nRecID from tblpurunregister where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + DtbData.Rows[nCount]["nCommID"].ToString() + "' and  cType='" + DtbData.Rows[nCount]["tType"] + "' and cUsed='" + DtbData.Rows[nCount]["tUsed"] + "' and cTableID = 'PURUNREGVATGOODS' "));
+                    nRecID = Convert.ToInt32(Con.ExecuteResult("select nRecID from tblpurunregister where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + DtbData.Rows[nCount]["nCommID"].ToString() + "' and  cType='" + DtbData.Rows[nCount]["tType"] + "' and cUsed='" + DtbData.Rows[nCount]["tUsed"] + "' and cTableID = 'PURUNREGVATGOODS' "));
 
                     string cTxt = "";
                     if (Program.nAutoCal == 0) //Purchase Amt. Auto Calculate
@@ -744,7 +744,7 @@ namespace CYLAVIK.Forms
                 else
                 {
 
-                    nRecID = Convert.ToInt16(Con.ExecuteResult("select nRecID from tblpurunregister where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + DtbData.Rows[nCount]["nCommID"].ToString() + "' and cUsed='" + DtbData.Rows[nCount]["tUsed"] + "' and cTableID = 'PURUNREGNVATGOODS' "));
+                    nRecID = Convert.ToInt32(Con.ExecuteResult("select nRecID from tblpurunregister where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.nPeriod + "' and nReturnID = '" + Program.nReturnID + "' and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + DtbData.Rows[nCount]["nCommID"].ToString() + "' and cUsed='" + DtbData.Rows[nCount]["tUsed"] + "' and cTableID = 'PURUNREGNVATGOODS' "));
                     string cTxt = "";
                     if (Program.nAutoCal == 0) //Purchase Amt. Auto Calculate
                     {

@@ -486,7 +486,7 @@ namespace CYLAVIK.Forms
 				}
 				else
 			{
-				int iID=Convert.ToInt16(Con.ExecuteResult("select nRecID from tblcommagentsalepur where "+
+				int iID=Convert.ToInt32(Con.ExecuteResult("select nRecID from tblcommagentsalepur where "+
 					" nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.nPeriod + "'" +
 					" and nReturnID = '" + Program.nReturnID +"' and nOfficeID = '" + Program.nOfficeID + "' " +
 					" and nCommID = '" + SqlText(dtStateTypeRegList.Rows[i]["nCommID"].ToString()) +
@@ -540,7 +540,7 @@ namespace CYLAVIK.Forms
 				}
 				else
 				{
-					int iID=Convert.ToInt16(Con.ExecuteResult("select nRecID from tblcommagentsalepur where "+
+					int iID=Convert.ToInt32(Con.ExecuteResult("select nRecID from tblcommagentsalepur where "+
 						" nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.nPeriod + "'" +
 						" and nReturnID = '" + Program.nReturnID +"' and nOfficeID = '" + Program.nOfficeID + "' " +
 						" and nCommID = '" + SqlText(dtStateTypeRegList.Rows[i]["nCommID"].ToString()) + 
