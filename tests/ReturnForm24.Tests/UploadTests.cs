@@ -83,6 +83,28 @@ namespace ReturnForm24.Tests
             }
         }
 
+        [Fact]
+        public void UploadFolder_WithoutMainForm_SendsNothingOntoTheLastReceipt()
+        {
+            using (var page = CheckedPage(TestWorkbook.Tin))
+            {
+                page.Form.txtPwd.Text = "secret";
+                page.Form.txtPan.Text = "ABCDE1234F";
+                page.Form.btnUpload.PerformClick();
+                string stored = Path.Combine(service.DataDir, "files", page.Form.lblRcpt.Text, "Form24VatNonVat.xml");
+                File.Delete(stored);
+                foreach (string xml in Directory.GetFiles(page.Form.txtXml.Text, "*.xml"))
+                    if (Path.GetFileName(xml).ToUpper() == "FORM24MAINFORM.XML")
+                        File.Delete(xml);
+
+                page.Form.btnUpload.PerformClick();
+
+                Assert.Equal("", page.Form.lblRcpt.Text);
+                Assert.Contains(">> Main Form : Not Uploaded", page.Form.lblRcptMsg.Text);
+                Assert.False(File.Exists(stored));
+            }
+        }
+
         [Theory]
         [InlineData(DialogResult.Yes)]
         [InlineData(DialogResult.No)]
