@@ -80,6 +80,9 @@ namespace CylaVik.Tests
             Con.Execute(Insert, V(Code, 17, 25, 0, 0, 0, 0, 0, 0, 0));
             // Another period does not count.
             Con.Execute(Insert, V(Code, 3, 9999, 0, 0, 0, 0, 0, 0, 0));
+            // Taxable inter-state sales, with and without declaration in Form C.
+            Con.Execute("Delete from tbltaxinterstatesales where nCodeNo = ?", V(Code));
+            Con.Execute("insert into tbltaxinterstatesales (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTableID,cTraType,cDealerType,nRate,nCommID,nSaleAmt,nSaleReturn,nNetSale,nTaxCollected,nWTIncluded,nTax) values (9901,?,'2012',17,0,0,'GrdTaxInStatesaleVAT','With Declaration Form','',2,0,1000,0,1000,0,0,0),(9902,?,'2012',17,0,0,'GrdTaxInStatesaleVAT','Without Declaration Form','',4,0,400,0,400,0,0,0)", V(Code, Code));
         }
 
         [Fact]
@@ -188,6 +191,28 @@ namespace CylaVik.Tests
             Assert.Equal("1500|Agreed with books", Con.ExecuteResult("Select group_concat(if(cTableID='T1',nAuditAmt,cRemarks) order by cTableID separator '|') from tblauditreportnew where nCodeNo = ? and nRecID in (1,9901)", V(Code)));
         }
 
+        [Fact]
+        public void NewAuditReport_cancel_discards_the_edits_and_a_later_save_stores_no_extra_row()
+        {
+            Con.Execute("Delete from tblauditreportnew where nCodeNo = ?", V(Code));
+            Con.Execute("insert into tblauditreportnew (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cTableID,nReturnAmt,nAuditAmt,cRemarks,cAddInfo) values (9901,?,'2012',17,0,'T2',400,400,'','2011-2012')", V(Code));
+            FrmAuditReport f = new FrmAuditReport();
+            try
+            {
+                f.Show();
+                DataGridView Upper = Field<DataGridView>(f, "dgvAuditRpt"), Lower = Field<DataGridView>(f, "dgv2");
+                TypeInto(Upper, 2, 3, "777");
+                TypeInto(Lower, 0, 3, "500");
+                Assert.Equal("&Cancel", Field<Button>(f, "btnExit").Text);
+                Field<Button>(f, "btnExit").PerformClick();
+                TypeInto(Upper, 0, 3, "1500");
+                Field<Button>(f, "btnSave").PerformClick();
+            }
+            finally { f.Close(); }
+            Assert.Equal("1500|0", Con.ExecuteResult("Select group_concat(nAuditAmt order by nRecID separator '|') from tblauditreportnew where nCodeNo = ? and cTableID='T1' and nRecID in (1,3)", V(Code)));
+            Assert.Equal("400", Con.ExecuteResult("Select group_concat(nAuditAmt) from tblauditreportnew where nCodeNo = ? and cTableID='T2'", V(Code)));
+        }
+
         // The remark list is modal: its first line is picked from a timer, as a user would.
         static void PickingFirstRemark(Action Act)
         {
@@ -222,6 +247,48 @@ namespace CylaVik.Tests
                 Assert.Equal("10000", Total.Text);
             }
             finally { f.Close(); }
+        }
+
+        [Fact]
+        public void AuditReport_payment_changed_and_saved_again_stays_one_payment()
+        {
+            Con.Execute("Delete from tblpaydetails where nCodeNo = ?", V(Code));
+            Con.Execute("insert into tblpaydetails (nRecID,nCodeNo,nFinYear,nPeriod,cPayDueDate,cPayDate,nPayAmt,cTCNo,cBankName,cBranch) values (9901,?,'2012',1,'20/05/2012','18/05/2012',700,'TC1','','')", V(Code));
+            FrmPartI f = new FrmPartI();
+            try
+            {
+                f.Show();
+                Pump();
+                Field<SmartItem>(f, "PaymentDetail").PerformClick();
+                TypeInto(Field<DataGridView>(f, "dataGridView2"), 0, 4, "750");
+                Field<Button>(f, "CmdSave").PerformClick();
+            }
+            finally { f.Close(); }
+            Assert.Equal("750", Con.ExecuteResult("Select group_concat(nPayAmt) from tblpaydetails where nCodeNo = ?", V(Code)));
+        }
+
+        [Fact]
+        public void AuditReport_observation_on_delay_saved_keeps_other_years_and_prints_in_Form_XXIII()
+        {
+            Con.Execute("Delete from tbldescription where nCodeNo = ?", V(Code));
+            Con.Execute("insert into tbldescription (nRecID,nCodeNo,nFinYear,cTableID,cDescription) values (1,?,'2011','ObservationN','Tax of March paid late')", V(Code));
+            FrmPartI f = new FrmPartI();
+            try
+            {
+                f.Show();
+                Pump();
+                Field<SmartItem>(f, "ObservationN").PerformClick();
+                TypeInto(Field<DataGridView>(f, "dataGridView2"), 0, 0, "Returns filed in time");
+                Field<Button>(f, "CmdSave").PerformClick();
+            }
+            finally { f.Close(); }
+            Assert.Equal("Tax of March paid late", Con.ExecuteResult("Select group_concat(cDescription) from tbldescription where nCodeNo = ? and nFinYear='2011'", V(Code)));
+            Form[] Before = Application.OpenForms.Cast<Form>().ToArray();
+            Assert.Equal("", new ClsFormXXIII().RptFormXXIII());
+            Form Report = Application.OpenForms.Cast<Form>().Single(x => !Before.Contains(x));
+            TXTextControl.TextControl ctl = Report.Controls.OfType<TXTextControl.TextControl>().Single();
+            Report.Close();
+            Assert.Equal("Returns filed in time", ctl.Tables.GetItem(188).Cells.GetItem(3, 1).Text);
         }
 
         static void List(System.Collections.Generic.List<string> Shown)
@@ -260,6 +327,16 @@ namespace CylaVik.Tests
             // Line 22, ITC carried forward, is saved with the rest.
             Assert.Equal("1200|200|300|100|1000", Con.ExecuteResult("Select group_concat(nAuditAmt order by nRecID separator '|') from tblauditreportnew where nCodeNo = ? and cTableID='T1' and nRecID in (1,2,10,21,22)", V(Code)));
             Assert.Equal("1", Con.ExecuteResult("Select count(*) from tblCAInfo where nCodeNo = ? and nPeriod=17", V(Code)));
+        }
+
+        [Fact]
+        public void AuditReport_adjustment_import_keeps_the_order_number()
+        {
+            Con.Execute("Delete from tbladjxxxiii where nCodeNo = ?", V(Code));
+            Con.Execute("Delete from tbladjustments where nCodeNo = ?", V(Code));
+            Con.Execute("insert into tbladjxxxiii (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cOrderNo,cMonth,nAmt,cYearFrom) values (9901,?,'2012',17,0,0,'ORD/7','4',500,'2011')", V(Code));
+            TestDb.AnswerMessageBoxes(() => new ClsAuditReportImport().ImportAdjXXXIIIA(new DataGridView()), DialogResult.Yes);
+            Assert.Equal("ORD/7|500", Con.ExecuteResult("Select concat(cOrderNo,'|',nAmount) from tbladjustments where nCodeNo = ?", V(Code)));
         }
 
         [Fact]
@@ -310,6 +387,24 @@ namespace CylaVik.Tests
         }
 
         [Fact]
+        public void AuditReport_summary_import_claims_the_refunds_under_both_sections()
+        {
+            Con.Execute("Delete from tbltaxpaycredit where nCodeNo = ?", V(Code));
+            Con.Execute("Delete from tblarpartsummary where nCodeNo = ?", V(Code));
+            Con.Execute("insert into tbltaxpaycredit (nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCrdUS41,nCrdUS15) values (?,'2012',17,0,0,40,60)", V(Code));
+            FrmPartI f = new FrmPartI();
+            try
+            {
+                f.Show();
+                Pump();
+                Field<SmartItem>(f, "SummaryOfResult").PerformClick();
+                TestDb.AnswerMessageBoxes(() => Field<Button>(f, "CmdImport").PerformClick(), DialogResult.Yes);
+            }
+            finally { f.Close(); }
+            Assert.Equal("100", Con.ExecuteResult("Select nAsReturnAmt from tblarpartsummary where nCodeNo = ? and cRowID = '11.'", V(Code)));
+        }
+
+        [Fact]
         public void NewAuditReport_as_per_return_ITC_adjusted_is_the_opening_credit_when_reverse_ITC_exceeds_ITC_earned()
         {
             Con.Execute("Delete from tbltaxpaycredit where nCodeNo = ?", V(Code));
@@ -333,6 +428,7 @@ namespace CylaVik.Tests
         /// <summary>The verification import of the CST section: one sum per row over the annual period's inter-state sales.</summary>
         [Theory]
         [InlineData("27", 100)]  // E-I + E-II
+        [InlineData("10", 1000)] // sales against Form C only
         public void Verification_import_of_the_CST_section_sums_the_annual_interstate_sales(string RowID, double Expected)
         {
             CstSales();
@@ -355,7 +451,7 @@ namespace CylaVik.Tests
 
         /// <summary>
         /// The verification grids: every row that carries an ID is an amount row (COL 2) or a
-        /// question row (COL 4), and no ID stands twice (they key tblvarification).
+        /// question row (COL 4), open for its observation, and no ID stands twice (they key tblvarification).
         /// </summary>
         [Theory]
         [InlineData("VerOfReturn1956")]
@@ -382,6 +478,8 @@ namespace CylaVik.Tests
                     Ids++;
                     string Col = Convert.ToString(Grd[5, i].Value);
                     Assert.True(Col == "2" || Col == "4", Layout + " row " + i);
+                    // A question row takes its observation in column 2.
+                    if (Col == "4") Assert.False(Grd[2, i].ReadOnly, Layout + " row " + i + " is closed");
                 }
                 Assert.True(Ids > 0);
                 Assert.Equal(Ids, Enumerable.Range(1, Grd.Rows.Count - 1).Select(i => Convert.ToString(Grd[4, i].Value)).Where(s => s != "").Distinct().Count());
