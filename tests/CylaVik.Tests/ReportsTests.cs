@@ -152,8 +152,13 @@ namespace CylaVik.Tests
             ReportsDb.Insert("tblcommagentsalepur", "nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTblID,cDealerType,nNet,nAmtTax", 1, 1, "2009", 1, 0, 1, "SALE", "Registered", 6000, 750);
             Challan(1, "VAT", 1, 1, "TC901", 1500, 0);
             Challan(2, "VAT", 1, 1, "TC902", 500, 0);
+            foreach (object[] r in new[] { new object[] { 1, 0, "PURUNREGVATGOODS" }, new object[] { 2, 1, "PURUNREGNVATGOODS" } })
+                ReportsDb.Insert("tblpurunregister", "nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTableID,nCommID,nAmt,nWTIncluded", r[0], 1, "2009", 1, 0, r[1], r[2], 901, 10500, 1);
             Shown(() => new ClsConFormXXIV().RptFormXXIV(""), ctl =>
             {
+                // Tax included at 4% + 1%: 10500 holds 400 + 100 of tax on 10000.
+                Assert.Equal("10000|500", Cell(ctl, 109, 3, 4) + "|" + Cell(ctl, 109, 3, 5));
+                Assert.Equal("10000|500", Cell(ctl, 130, 4, 4) + "|" + Cell(ctl, 130, 4, 5));
                 Assert.Equal("36000", Cell(ctl, 110, 1, 3));
                 Assert.Equal("Total", Cell(ctl, 131, 6, 3));
                 Assert.Equal("5000", Cell(ctl, 131, 6, 4));
@@ -217,7 +222,8 @@ namespace CylaVik.Tests
 
         // Both offices' annual closing stocks (Annexures X and XI), unregistered purchases used in the
         // same form (XVII, XXVI A Annexure II) and for manufacture (XVIII), ITC claimed and reversed
-        // (Part 1 row 11, XXVI A row 9 and Annexure IV row 9); April stays selected.
+        // (Part 1 row 11, XXVI A row 9 and Annexure IV row 9); April stays selected. ITC earned is the
+        // claims (1500) less the year's reversed ITC: instalments (95) and claims above admitted amounts (260).
         [Fact]
         public void ConsolidatedFormsXxviAndXxviAAnnexuresTakeBothOffices()
         {
@@ -237,7 +243,7 @@ namespace CylaVik.Tests
             }
             Shown(() => new ClsConFormXXVI().ReportXXVI(""), ctl =>
             {
-                Assert.Equal("1405", Cell(ctl, 104, 11, 3));
+                Assert.Equal("1145", Cell(ctl, 104, 11, 3));
                 foreach (int t in new[] { 140, 141 })
                     Assert.Equal("52|510|13120", string.Join("|", Cell(ctl, t, 3, 3), Cell(ctl, t, 3, 4), Cell(ctl, t, 3, 5)));
                 Assert.Equal("11|10500", Cell(ctl, 147, 3, 6) + "|" + Cell(ctl, 147, 3, 7));
@@ -245,10 +251,23 @@ namespace CylaVik.Tests
             });
             Shown(() => new ClsConFormXXVIA().ReportXXVIA(""), ctl =>
             {
-                Assert.Equal("1405", Cell(ctl, 104, 9, 3));
+                Assert.Equal("1145", Cell(ctl, 104, 9, 3));
                 Assert.Equal("11|10500", Cell(ctl, 126, 4, 6) + "|" + Cell(ctl, 126, 4, 7));
                 Assert.Equal("260", Cell(ctl, 128, 9, 3));
             });
+        }
+
+        // Form XXVI table 115: a sale on the principal's account and a commission agent's sale, of goods the
+        // sales registers do not hold, each get a row of their own below the registers' rows.
+        [Fact]
+        public void ConsolidatedFormXxviListsThePrincipalsAndTheAgentsSalesOnRowsOfTheirOwn()
+        {
+            Offices(17);
+            Program.nPeriod = 17;
+            ReportsDb.Insert("tblsaleprincipal", "nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cGoodsType,nCommID,nNet,nTaxAmt,cTaxIncluded", 1, 1, "2009", 17, 0, 0, "VAT", 901, 2000, 80, "NO");
+            ReportsDb.Insert("tblcommagentsalepur", "nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTblID,cDealerType,nCommID,nNet,nAmtTax", 1, 1, "2009", 17, 0, 1, "SALE", "Registered", 901, 6000, 750);
+            Shown(() => new ClsConFormXXVI().ReportXXVI(""), ctl =>
+                Assert.Equal("2000|80|6000|750", string.Join("|", Cell(ctl, 115, 3, 4), Cell(ctl, 115, 3, 6), Cell(ctl, 115, 4, 4), Cell(ctl, 115, 4, 6))));
         }
 
         [Fact]
@@ -282,6 +301,23 @@ namespace CylaVik.Tests
         {
             ReportsDb.Con.Execute("update tblreturnperiod set nReturnPeriod=? where nCodeNo=? and nPeriod=?", new object[] { 0, 1, 1 });
             Shown(() => new ClsFormA().FormA(), ctl => Assert.Equal("Monthly", Cell(ctl, 104, 1, 2)));
+        }
+
+        // Entry Tax Form F, lists 18 A and 18 B: the supplier's and the buyer's TIN and the invoice number print as entered.
+        [Fact]
+        public void EntryTaxFormFPrintsTheDealersTinAndTheInvoiceNumberAsEntered()
+        {
+            ReportsDb.Clear("tblannexuref1f2");
+            ReportsDb.Con.Execute("delete from tblcustomer where nCodeNo=? and nRecID in (9701,9702)", new object[] { 1 });
+            ReportsDb.Insert("tblcustomer", "nRecID,nCodeNo,cType,cName,cTIN", 9701, 1, "SUPP", "Ganga Traders", "09123456789");
+            ReportsDb.Insert("tblcustomer", "nRecID,nCodeNo,cType,cName,cTIN", 9702, 1, "CUST", "Yamuna Stores", "09876543210");
+            ReportsDb.Insert("tblannexuref1f2", "nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cFrmType,cSPType,cInvoiceNo,cDate,nValueofGoods", 1, 1, "2009", 17, 0, 0, "LISTPUR", "9701", "GT/118", "12/05/2009", 5000);
+            ReportsDb.Insert("tblannexuref1f2", "nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cFrmType,cSPType,cInvoiceNo,cDate,nValueofGoods", 2, 1, "2009", 17, 0, 0, "LISTSALE", "9702", "YS-07", "20/06/2009", 3000);
+            Shown(() => new ClsETFormF().FormFET(""), ctl =>
+            {
+                Assert.Equal("09123456789|GT/118 / 12/05/2009", Cell(ctl, 124, 3, 3) + "|" + Cell(ctl, 124, 3, 4));
+                Assert.Equal("09876543210|YS-07 / 20/06/2009", Cell(ctl, 132, 3, 3) + "|" + Cell(ctl, 132, 3, 4));
+            });
         }
 
         // Entry Tax Form A: the signatory chosen for the period is named with his own address, not an owner's.
@@ -464,6 +500,33 @@ namespace CylaVik.Tests
             {
                 foreach (int copy in new[] { 101, 107, 112, 118 })
                     Assert.Equal("2009-2010", Cell(ctl, copy, 1, 2));
+            });
+        }
+
+        // The registration-fee copy of challan Form I (N) holds the fees of its own client only.
+        [Fact]
+        public void ChallanFormINRegistrationHoldsTheFeesOfItsOwnClient()
+        {
+            ReportsDb.Con.Execute("delete from tblregistration where nCodeNo in (1,77)");
+            ReportsDb.Insert("tblregistration", "nCodeNo,nCHRegFee,nCHLateFee", 1, 500, 100);
+            ReportsDb.Insert("tblregistration", "nCodeNo,nCHRegFee,nCHLateFee", 77, 200, 100);
+            Shown(() => new ClsFormNI().FormI("", 0, 0), ctl => Assert.Equal("600", Cell(ctl, 105, 4, 5)));
+        }
+
+        // Form 25: a deposit whose VAT was deducted under both annexures (300 each, same month)
+        // shows the deduction of both.
+        [Fact]
+        public void FormXxvAddsTheDeductionsOfBothAnnexuresToTheirDeposit()
+        {
+            foreach (string t in new[] { "tbltdsdeposited", "tblannexa", "tblannexb" })
+                ReportsDb.Clear(t);
+            ReportsDb.Insert("tbltdsdeposited", "nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nMonthId,nTDSAmt,nIntAmt", 5, 1, 2009, 0, 0, 1, 600, 0);
+            foreach (string t in new[] { "tblannexa", "tblannexb" })
+                ReportsDb.Insert(t, "nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nMonthId,nAmtVAT,nChallanId", 1, 1, 2009, 0, 0, 1, 300, 5);
+            Shown(() => new ClsForm25().RPTFORM25("", 0), ctl =>
+            {
+                Assert.Equal("600", Cell(ctl, 102, 2, 3));
+                Assert.Equal("600", Cell(ctl, 102, 4, 3));
             });
         }
 
