@@ -55,6 +55,20 @@ namespace CylaVik.Tests
         }
 
         [Fact]
+        public void Check_list_shows_only_the_ticks_of_the_current_period()
+        {
+            Con.Execute("delete from tblCheckList where nCodeNo=?", new object[] { 1 });
+            using (FrmCheckList fm = Ui.Open(new FrmCheckList()))
+            {
+                Ui.EditCell(fm, "GrdCheckList", 3, 2, true);
+                Ui.Click(fm, "CmdOk");
+            }
+            Program.nPeriod = 2;
+            using (FrmCheckList fm = Ui.Open(new FrmCheckList()))
+                Assert.False(Convert.ToBoolean(Ui.Get<DataGridView>(fm, "GrdCheckList")[2, 3].Value));
+        }
+
+        [Fact]
         public void Commodity_detail_offers_the_commodities_of_each_year()
         {
             foreach (string Year in new[] { "2009", "2010" })

@@ -168,6 +168,29 @@ namespace CylaVik.Tests
         }
 
         [Fact]
+        public void Registration_of_a_client_without_one_keeps_nothing_of_the_client_shown_before()
+        {
+            Con.Execute("delete from tblclientmaster where nDisplayCodeNo='M105'");
+            FrmClientInformation fm = NewClient("M105", "Kaveri Mills");
+            Boxes(() => Click(fm, "CmdNew"));
+            int Code = ClientCodeOf("M105");
+            Con.Execute("delete from tblregistration where nCodeNo in (1,?)", new object[] { Code });
+            string Status = Con.ExecuteResult("select cName from tbllistfill where cType='Status' order by nID desc limit 1");
+            Con.Execute("insert into tblregistration (nCodeNo,nRegType,cOtherType,cIStatus,nCHRegFee,nCHLateFee) values (1,2,'Trust',?,500,100)", new object[] { Status });
+            fm.SetDefaultRecord(Row(fm.GrdClientMaster, 0, "1"));
+            C<Xceed.SmartUI.Controls.ExplorerTaskPane.Task>(fm, "taskRegistration").PerformClick();
+            Assert.Equal(new[] { "Trust", Status, "600" }, new[] { C<KDKText>(fm, "TxtOther").Text, C<ComboBox>(fm, "CmbRegStatus").Text, C<KDKText>(fm, "TxttotalFee").Text });
+
+            C<Xceed.SmartUI.Controls.ExplorerTaskPane.Task>(fm, "taskClientInfo").PerformClick();
+            fm.SetDefaultRecord(Row(fm.GrdClientMaster, 0, Code.ToString()));
+            C<Xceed.SmartUI.Controls.ExplorerTaskPane.Task>(fm, "taskRegistration").PerformClick();
+            string[] Shown = { C<KDKText>(fm, "TxtOther").Text, C<ComboBox>(fm, "CmbRegStatus").Text, C<KDKText>(fm, "TxttotalFee").Text };
+            fm.Close();
+            Con.Execute("delete from tblregistration where nCodeNo=1");
+            Assert.Equal(new[] { "", "", "" }, Shown);
+        }
+
+        [Fact]
         public void Owner_is_saved_and_offered_in_the_applicants_combo()
         {
             Con.Execute("delete from tblownerdetails where nCodeNo=1");
@@ -227,6 +250,21 @@ namespace CylaVik.Tests
             Assert.Equal("2009", Program.cFinYear);
             Assert.Equal(5, Program.nPeriod);
             Assert.Equal(0, Program.nReturnID);
+        }
+
+        [Fact]
+        public void Cancel_of_a_new_period_for_a_client_with_no_year_yet_goes_back_to_the_list()
+        {
+            // As Select Client leaves it for a client without periods: no year.
+            Program.nCodeNo = 77;
+            Program.cFinYear = "";
+            FrmReturnPeriod fm = new FrmReturnPeriod(77);
+            fm.Show();
+            Application.DoEvents();
+            Click(fm, "CmdNew");
+            Click(fm, "CmdExit");
+            Assert.Equal("&New", C<Button>(fm, "CmdNew").Text);
+            fm.Close();
         }
 
         [Theory]
@@ -471,6 +509,28 @@ namespace CylaVik.Tests
             Assert.Contains("Sharma and Co., Lucknow", Con.ExecuteResult("select cTxt11 from tblletterhead where cTempName='Office Pad'"));
         }
 
+        [Fact]
+        public void Letter_head_of_two_rows_prints_the_text_of_each_row()
+        {
+            Program.nCodeNo = 1;
+            Program.cFinYear = "2009";
+            Con.Execute("delete from tblletterhead where nTempNo=901");
+            Con.Execute("insert into tblletterhead (nRecID,nCodeNo,nFinYear,nTempNo,nLineGap,nLineSetting,nColumnNo,nRowNo,cTxt11,cTxt21,cTempName) values (901,1,'2009',901,'0','3','1','2','Sharma and Co.','Lucknow','Two Rows')");
+            Con.Execute("insert into tblListFill values('Opt_TEMP',901,'Two Rows')");
+            try
+            {
+                KDKWord.KDKWord kd = ClsCommon.StartKDKWord();
+                new FrmLetterHeadMaster().SetHeader(kd);
+                TXTextControl.Table t = kd.ctl.HeadersAndFooters.GetItem(TXTextControl.HeaderFooterType.Header).Tables.GetItem(100);
+                Assert.Equal(new[] { "Sharma and Co.", "Lucknow" }, new[] { t.Cells.GetItem(1, 1).Text, t.Cells.GetItem(2, 1).Text });
+            }
+            finally
+            {
+                Con.Execute("delete from tblListFill where cType='Opt_TEMP'");
+                Con.Execute("delete from tblletterhead where nTempNo=901");
+            }
+        }
+
         // ---- the rules the jobs rest on ----
 
         [Theory]
@@ -556,6 +616,36 @@ namespace CylaVik.Tests
             fm.Close();
             Assert.StartsWith(Message, Shown[0]);
             Assert.Equal(Count.ToString(), Con.ExecuteResult("select count(*) from tblreturnperiod where nCodeNo=77"));
+        }
+
+        [Fact]
+        public void A_revised_return_takes_a_copy_of_the_originals_forms_issued_TDS_and_verification_rows()
+        {
+            Program.nCodeNo = 77;
+            Program.cFinYear = "2009";
+            Program.nPeriod = 5;
+            Program.nReturnID = 0;
+            foreach (string t in new[] { "tblreturnperiod", "tblformissued", "tbltdsdetail", "tblvarification" })
+                Con.Execute("delete from " + t + " where nCodeNo=77");
+            Con.Execute("insert into tblreturnperiod (nCodeNo,nReturnID,nReturnPeriod,nPeriod,nFinYear,nDealerType,nReturnType,nIsReseller,nIsCivil,nIsElectrical,nIsOther,cOther,cAuthDesig,nAuthSignID) values (77,0,0,5,'2009',0,0,0,0,0,0,'','',0)");
+            // Form XXI is row 1 of the Declaration Form's Part 1, which finds its figures by that nRecID.
+            Con.Execute("insert into tblformissued (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cFormType,cFormName,nOpBalance,nRecevied,nUsed,nUsedAmt,nLostDestroy,nSurrended,nClBalance) values (1,77,'2009',5,0,?,'taskPart1','XXI',5,0,0,0,0,0,5)", new object[] { Program.nOfficeID });
+            Con.Execute("insert into tbltdsdetail (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cName,cAddress,cContract,cDate,nAmtRec,nAmtTDS,cPrinted) values (7701,77,'2009',5,0,?,?,'Mall Road','C-1','10/08/2009',1000,40,'')", new object[] { Program.nOfficeID, "D'Souza Builders" });
+            Con.Execute("insert into tblvarification (nCodeNo,nFinYear,nPeriod,nReturnID,cTableID,cRowID,nRate,cDescription,nAmount,cRemarks) values (77,'2009',5,0,'VerificationOfSales','1',0,'',100,'')");
+            FrmReturnPeriod fm = new FrmReturnPeriod(77);
+            fm.Show();
+            Application.DoEvents();
+            Click(fm, "CmdNew");
+            C<ComboBox>(fm, "CmbFinYear").SelectedIndex = 1;
+            C<ComboBox>(fm, "CmbRtnPeriod").SelectedIndex = 0;
+            ClsCommon.SetSelectedValue(C<ComboBox>(fm, "CmbPeriod"), 5);
+            C<ComboBox>(fm, "CmbDealerType").SelectedIndex = 0;
+            C<ComboBox>(fm, "CmbRtnType").SelectedIndex = 1;
+            Boxes(() => Click(fm, "CmdNew"), DialogResult.Yes);
+            fm.Close();
+            Assert.Equal("1", Con.ExecuteResult("select group_concat(nRecID) from tblformissued where nCodeNo=77 and nReturnID=1"));
+            Assert.Equal("D'Souza Builders", Con.ExecuteResult("select cName from tbltdsdetail where nCodeNo=77 and nReturnID=1"));
+            Assert.Equal("1", Con.ExecuteResult("select group_concat(nReturnID) from tblvarification where nCodeNo=77 and nReturnID<>0"));
         }
     }
 }
