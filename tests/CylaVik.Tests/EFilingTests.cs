@@ -219,6 +219,40 @@ namespace CylaVik.Tests
             Assert.Equal("09876543210", dt.Rows[0]["cTIN"].ToString());
         }
 
+        // Tally 9 purchases with item lines: a voucher without a supplier's invoice number (REFERENCE),
+        // after one with it, keeps its own party and date on each of its lines.
+        static string TallyPurchase(string reference, string party, string date, params string[] items)
+        {
+            string v = @"<TALLYMESSAGE><VOUCHER VCHTYPE=""Purchase""><EFFECTIVEDATE>" + date + "</EFFECTIVEDATE>"
+                + (reference == null ? "" : "<REFERENCE>" + reference + "</REFERENCE>") + "<PARTYNAME>" + party + "</PARTYNAME>";
+            foreach (string item in items)
+                v += "<ALLINVENTORYENTRIES.LIST><STOCKITEMNAME>" + item + "</STOCKITEMNAME><AMOUNT>-1000.00</AMOUNT><ACTUALQTY> 1 Nos</ACTUALQTY></ALLINVENTORYENTRIES.LIST>";
+            return v + "<ALLLEDGERENTRIES.LIST><LEDGERNAME>Purchase 4%</LEDGERNAME><TAXCLASSIFICATIONNAME>Input VAT @ 4%</TAXCLASSIFICATIONNAME>"
+                + "<VATASSESSABLEVALUE>1000.00</VATASSESSABLEVALUE><AMOUNT>-1000.00</AMOUNT></ALLLEDGERENTRIES.LIST></VOUCHER></TALLYMESSAGE>";
+        }
+
+        [Fact]
+        public void TallyPurchase_LinesOfAVoucherWithoutReference_KeepItsPartyAndDate()
+        {
+            EFilingDb.Period("2010", 1);
+            var f = OpenTally(TallyMaster, "<ENVELOPE><HEADER><TALLYREQUEST>Import Data</TALLYREQUEST></HEADER><BODY><IMPORTDATA><REQUESTDESC><REPORTNAME>Vouchers</REPORTNAME></REQUESTDESC><REQUESTDATA>"
+                + TallyPurchase("P-1", "Alpha Steels", "20100410", "Angle") + TallyPurchase(null, "Beta Cement", "20100420", "Cement", "Sand")
+                + "</REQUESTDATA></IMPORTDATA></BODY></ENVELOPE>");
+            try
+            {
+                TabControl tabs = Field<TabControl>(f, "TbLocalSale");
+                tabs.SelectedTab = Field<TabPage>(f, "TbLPurchase");
+                Run(() => Call(f, "CmdOk_Click", f, EventArgs.Empty));
+                DataGridView grid = Field<DataGridView>(f, "GrdTallyImport1");
+                var lines = new List<string>();
+                for (int i = 0; i < grid.Rows.Count; i++)
+                    if (grid[1, i].Value != null)
+                        lines.Add(grid[1, i].Value + " " + grid[3, i].Value + " " + grid[7, i].Value);
+                Assert.Equal(new[] { "Angle 10/04/2010 Alpha Steels", "Cement 20/04/2010 Beta Cement", "Sand 20/04/2010 Beta Cement" }, lines);
+            }
+            finally { f.Close(); }
+        }
+
         // Tally settings: a changed tag is saved in tblTAGSeeting, kept by a later Update with no
         // edit, and the import reads it.
         [Fact]
@@ -391,6 +425,30 @@ namespace CylaVik.Tests
             Assert.Equal("4950", Cell(bank, 2, 11));
         }
 
+        // Form24MainForm.xls: the payments and previous credit of office 0's row of tbltaxpaycredit,
+        // not of office 1's row stored first.
+        [Fact]
+        public void Form24MainForm_TakesTheCurrentOfficesPaymentsAndCredit()
+        {
+            EFilingDb.Period("2010", 1);
+            foreach (object[] r in new[] { new object[] { 1, 700, 70, 7 }, new object[] { 0, 300, 30, 3 } })
+                EFilingDb.Exec("insert into tbltaxpaycredit (nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nPayInsSch,nPayTaxSourse,nCrdPre) values (?,?,?,?,?,?,?,?)", 1, "2010", 1, 0, r[0], r[1], r[2], r[3]);
+            var f = OpenEFiling();
+            try
+            {
+                Field<RadioButton>(f, "optForm24").Checked = true;
+                Field<CheckBox>(f, "chkMainForm").Checked = true;
+                Field<TextBox>(f, "txtFolderName").Text = outDir;
+                Run(() => Call(f, "button1_Click", f, EventArgs.Empty));
+            }
+            finally { f.Close(); }
+
+            ISheet main = Sheet(Path.Combine(outDir, "Form24MainForm.xls"), 0);
+            Assert.Equal("300", Cell(main, 7, 2));
+            Assert.Equal("30", Cell(main, 8, 2));
+            Assert.Equal("3", Cell(main, 15, 2));
+        }
+
         // Office 0's workbooks: Vat_Bank_Detail and Form24BankDetail.xls list office 0's challan only,
         // Vat_Non_Vat rows 21-22 hold office 0's purchases against Forms C and F, and the CST workbook's
         // Annexures A and B office 0's purchases against Forms E1 and E2.
@@ -496,7 +554,7 @@ namespace CylaVik.Tests
             Clean();
         }
 
-        // The rows these tests write: challans, sales and interstate purchases of 2010, the imported party and
+        // The rows these tests write: challans, sales, interstate purchases and payments of 2010, the imported party and
         // commodity, the Tally settings.
         public static void Clean()
         {
@@ -506,6 +564,7 @@ namespace CylaVik.Tests
             Exec("delete from tblcustomer where nCodeNo=? and cName=?", 1, "Ram Traders");
             Exec("delete from tblcommoditymaster where cName=?", "Steel Almirah");
             Exec("delete from tblintpur where nCodeNo=? and nFinYear=?", 1, "2010");
+            Exec("delete from tbltaxpaycredit where nCodeNo=? and nFinYear=?", 1, "2010");
             Exec("delete from tblTAGSeeting");
         }
 
