@@ -111,12 +111,13 @@ namespace CylaVik.Tests
         public void AnnexureC_ARowTypedInTheEmptyGridIsNumberedAndSaved()
         {
             new DbConnection().Execute("delete from tblAnnxcDMGToConsum where nCodeNo=?", new object[] { 1 });
-            FrmAnnexC.cType = "DMG";
+            // An earlier opening left on Source of Power; the form opens on Manufactured Goods.
+            FrmAnnexC.cType = "SP";
             using (FrmAnnexC fm = Ui.Open(new FrmAnnexC()))
             {
                 TypeInCell(fm, "GrdAnnxC", 0, 2, "6901");
                 Assert.Equal("1", Convert.ToString(Ui.Get<DataGridView>(fm, "GrdAnnxC")[1, 0].Value));
-                Ui.Click(fm, "CmdSave");
+                TestDb.AnswerMessageBoxes(() => Ui.Click(fm, "CmdSave"));
             }
             Assert.Equal("6901", new DbConnection().ExecuteResult("select group_concat(cCommodityCode) from tblAnnxcDMGToConsum where nCodeNo=? and cType=?", new object[] { 1, "DMG" }));
         }

@@ -260,6 +260,36 @@ namespace CylaVik.Tests
         }
 
         [Fact]
+        public void LocalPurchaseRegister_ANonRegisteredPurchaseWithANewUnitIsSavedAndUpdatedAsSuch()
+        {
+            RegistersDb.Result("delete from tblpurreg where nCodeNo=1");
+            RegistersDb.Result("delete from tbllistfill where cType='Units' and cName='Crates'");
+            // A purchase of another client keeps the register's next id apart from the new unit's id.
+            RegistersDb.Result("delete from tblpurreg where nCodeNo=9 and nRecID=990");
+            RegistersDb.Result("insert into tblpurreg (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCommID,cInvoiceNo) values (990,9,'2009',1,0,0,0,'X-1')");
+            string id = RegistersDb.Result("Select IFNULL(MAX(nRecID)+1,1) From tblpurreg");
+            using (FrmPurchaseFromRegUnRegDealer fm = Ui.Open(new FrmPurchaseFromRegUnRegDealer()))
+            {
+                Ui.Click(fm, "CmdNew");
+                Ui.Get<ComboBox>(fm, "CmbNameCommodity").SelectedValue = Db.CommID;
+                Ui.Get<ComboBox>(fm, "CmbNameofSeller").SelectedValue = Db.SuppID;
+                Ui.Get<ComboBox>(fm, "CmbTypeofDealer").Text = "Non Registered";
+                Ui.Get<ComboBox>(fm, "CmbUnits").Text = "Crates";
+                Ui.Type(fm, "TxtInvoiceNO", "N-1");
+                Ui.Type(fm, "TxtInvoiceDate", "10/04/2009");
+                Ui.Type(fm, "TxtTaxableAmt", "1000");
+                Ui.Click(fm, "CmdNew");
+                // The purchase takes the register's next id, not the id the new unit got.
+                Assert.Equal(id, RegistersDb.Result("select nRecID from tblpurreg where nCodeNo=1 and cInvoiceNo='N-1'"));
+                Ui.Click(fm, "CmdEdit");
+                Assert.Equal("Non Registered", Ui.Get<ComboBox>(fm, "CmbTypeofDealer").Text);
+                Ui.Click(fm, "CmdEdit");
+            }
+            Assert.Equal("Non Registered", RegistersDb.Result("select cDealerType from tblpurreg where nCodeNo=1 and cInvoiceNo='N-1'"));
+            RegistersDb.Result("delete from tblpurreg where nCodeNo=9 and nRecID=990");
+        }
+
+        [Fact]
         public void InterstatePurchaseRegister_InvoiceSavedWithItsStateOfMovement()
         {
             RegistersDb.Result("delete from tblintpur where nCodeNo=1");
@@ -298,6 +328,31 @@ namespace CylaVik.Tests
                 Assert.Equal("Form E1", dt.Rows[0]["cFormType"]);
                 Assert.Equal("DELHI", RegistersDb.Result("select cState from TblStateComExported where nRecID=?", dt.Rows[0]["cRecoIDFrom"]));
             }
+        }
+
+        [Fact]
+        public void LocalPurchaseRegister_BusyImportTakesARowWithABlankTaxAndAddsAnUnknownCommodity()
+        {
+            RegistersDb.Result("delete from tblpurreg where nCodeNo=1");
+            RegistersDb.Result("delete from tblcommoditymaster where cName='No Such Goods'");
+            // The Busy sheet's columns: the purchase, tax and additional tax of each rate.
+            string[] cols = ("Name of Commodity|Type of Goods|Type of Dealer|Type of Purchase|VAT Goods Used|Name of Seller|TIN of Selling Dealer|Tax Invoice Number|Invoice Date|Date of Purchase of Capital  Goods|Measure/Quantity/Weight|Units|Certificate Number of From V|Purchase Order Number|Purchase Order Date|" +
+                "Pur 1%|Pur (1 + #5)|Pur (1 + 1)|Pur 4%|Pur (4+#5)|Pur (4+1)|Pur 12#50%|Pur (12#50+#5)|Pur (12#50+1)|Pur 20%|Pur (20+#5)|Pur (20 +1)|Pur 21%|Pur (21 +#5)|Pur (21+1)|Pur 32#50%|Pur (32#50+#5)|Pur 32#50+1|" +
+                "Tax 1%|Tax 1%1|Tax 1%2|Tax 4%|Tax 4%1|Tax 4%2|Tax 12#50%|Tax 12#50%1|Tax 12#50%2|Tax 20%|Tax 20%1|Tax 20%2|Tax 21%|Tax 21%1|Tax 21%2|Tax 32#50%|Tax 32#50%1|Tax 32#50%2|" +
+                "Additional Tax #5%|Additional Tax #5%1|Additional Tax #5%2|Additional Tax #5%3|Additional Tax #5%4|Additional Tax #5%5|Additional Tax 1%|Additional Tax 1%1|Additional Tax 1%2|Additional Tax 1%3|Additional Tax 1%4|Additional Tax 1%5").Split('|');
+            // A purchase at 1% + 1% whose 1% tax cell is left blank.
+            Func<string, string, string[]> row = (commodity, invoice) => cols.Select(c => new Dictionary<string, string> {
+                { "Name of Commodity", commodity }, { "Type of Goods", "VAT" }, { "Name of Seller", "Gopal Stores" }, { "Tax Invoice Number", invoice },
+                { "Invoice Date", "26/04/2009" }, { "Pur (1 + 1)", "1000" }, { "Additional Tax 1%", "10" } }.TryGetValue(c, out string v) ? v : "").ToArray();
+            string file = Path.Combine(Path.GetTempPath(), "registers-busy-purchase.xls");
+            Ui.WriteSheet(file, "Purchase Within State", cols, row("No Such Goods", "B-0"), row("Cement", "B-1"), row("Sugar", "B-2"));
+            using (FrmPurchaseFromRegUnRegDealer fm = Ui.Open(new FrmPurchaseFromRegUnRegDealer()))
+            {
+                List<string> shown = TestDb.AnswerMessageBoxes(() => Ui.ChoosingFile(Ui.Field<OpenFileDialog>(fm, "openFileDialog1"), file, () => Ui.Click(fm, "CmdBusyImport")));
+                Assert.Contains(shown, m => m.Contains("3 Record Import Successfully"));
+            }
+            Assert.Equal("B-0|1000|10|No Such Goods,B-1|1000|10|Cement,B-2|1000|10|Sugar", RegistersDb.Result("select group_concat(concat(cInvoiceNo,'|',nTaxableAmt,'|',nTaxPaid,'|',m.cName) order by cInvoiceNo) from tblpurreg p " +
+                "join tblcommoditydetails d on d.nRecID=p.nCommID join tblcommoditymaster m on m.nRecID=d.cCommID where p.nCodeNo=1"));
         }
 
         [Fact]
@@ -661,6 +716,21 @@ namespace CylaVik.Tests
                 Assert.Equal("12", Ui.Get<Control>(fm, "TxtBAForm").Text);
                 Ui.Click(fm, "CmdExit");
             }
+        }
+
+        [Fact]
+        public void DeclarationForms_FormCImportKeepsTheInvoiceNumber()
+        {
+            RegistersDb.Result("delete from tblintpur where nCodeNo=1");
+            RegistersDb.Result("delete from tblformc where nCodeNo=1");
+            RegistersDb.Result("insert into tblintpur (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCommID,cGoodsType,cPurType,nSuppID,cInvoiceNo,cInvoiceDate,nQty,nRate,nTaxableAmt,nWTIncluded,cUnit,cFormType,cCertificateNo,nSNO38) values (931,1,'2009',1,0,0,?,'VAT','',?,'C-17','10/04/2009',1,4,500,0,'','Form C','C-9','')", Db.CommID, Db.SuppID);
+            using (FrmDeclarationForm fm = Ui.Open(new FrmDeclarationForm()))
+            {
+                Ui.Field<Xceed.SmartUI.Controls.ExplorerTaskPane.Task>(fm, "taskFormc").PerformClick();
+                TestDb.AnswerMessageBoxes(() => Ui.Click(fm, "CmdImport"));
+                Assert.Equal("C-17", Convert.ToString(Ui.Get<DataGridView>(fm, "dataGridView1")[6, 0].Value));
+            }
+            Assert.Equal("C-17", RegistersDb.Result("select group_concat(cInvoiceNo) from tblformc where nCodeNo=1"));
         }
 
         [Fact]

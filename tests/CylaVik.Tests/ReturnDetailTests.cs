@@ -194,6 +194,36 @@ namespace CylaVik.Tests
             finally { CloseAll(); }
         }
 
+        // Sales in Principal A/c: Import from the local sales register gives a group the tax of its total and,
+        // after another invoice, updates the group's one row; Import of the sales returns adds up the
+        // returns of all the group's customers, whatever type Customer Master gives them.
+        [Fact]
+        public void SalesInPrincipalAc_ImportsTheGroupTotalsAndTheReturnsOfAllItsCustomers()
+        {
+            foreach (string t in new[] { "tblsaleprincipal", "tblsalestatedetails", "tblsaleretdet", "tblcustomer", "tblcommoditydetails" })
+                Con.Execute("Delete from " + t + " where nCodeNo = ?", V(Client));
+            Con.Execute("Insert into tblcommoditydetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cAddRate) values (7961,?,'2012',4,1,1,5,1)", V(Client));
+            string sale = "Insert into tblsalestatedetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCommID,cGoodsType,cDealerType,nCustomerID,cInvoiceNo,cInvoiceDate,nQty,nGAmount,nTaxableAmt,nTaxCollected,nRate,nWTIncluded,nAnyOtherRed,cUnit,cSaleType,cCertificateNo) values (?,?,'2012',4,1,0,7961,'VAT','Registered',0,?,'05/07/2012','1',?,?,0,5,2,0,'','UP Principal','')";
+            Con.Execute(sale, V(7962, Client, "P-1", 1000, 1000));
+            FrmSalesPrincipalAC frm = new FrmSalesPrincipalAC();
+            frm.MdiParent = Program.Fm;
+            frm.Show();
+            try
+            {
+                TestDb.AnswerMessageBoxes(() => Ctl<Button>(frm, "btnImportLsReg").PerformClick());
+                Con.Execute(sale, V(7963, Client, "P-2", 3000, 3000));
+                TestDb.AnswerMessageBoxes(() => Ctl<Button>(frm, "btnImportLsReg").PerformClick());
+                Assert.Equal("4000|200|40", Con.ExecuteResult("Select group_concat(concat(nGross,'|',nTaxAmt,'|',nAddTaxAmt)) from tblsaleprincipal where nCodeNo = ?", V(Client)));
+
+                Con.Execute("Insert into tblcustomer (nRecID,nCodeNo,cType,cName,cTIN,cDealerType) values (7964,?,'CUST','Agra Stores','09111111111','Registered'),(7965,?,'CUST','Mathura Stores','09222222222','')", V(Client, Client));
+                foreach (object[] r in new[] { V(7966, 7964, 100), V(7967, 7965, 200) })
+                    Con.Execute("Insert into tblsaleretdet (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nPurID,cSaleType,cSaleDes,cGoodsType,nCommID,nRTaxVal) values (?,?,'2012',4,1,0,?,'Local Sales','Sales in UP Principle A/c','VAT',7961,?)", V(r[0], Client, r[1], r[2]));
+                TestDb.AnswerMessageBoxes(() => Ctl<Button>(frm, "btnImpSrReg").PerformClick());
+                Assert.Equal("300|3700", Con.ExecuteResult("Select group_concat(concat(nReturn,'|',nNet)) from tblsaleprincipal where nCodeNo = ?", V(Client)));
+            }
+            finally { CloseAll(); }
+        }
+
         [Fact]
         public void AnnualReturn_ImportsTickedSectionsOfPeriodicReturns()
         {
@@ -228,6 +258,38 @@ namespace CylaVik.Tests
                 Assert.Equal("0", Con.ExecuteResult("Select count(*) from tblpurinterstate where nCodeNo = ? and nPeriod=17", V(Client)));
             }
             finally { CloseAll(); SetPeriod(4); }
+        }
+
+        // Sales within the State: Import from the local sales register takes the tax out of a sale
+        // entered with the tax included, and Save writes back the tax collected the row was shown with.
+        [Fact]
+        public void SalesWithinState_ImportsATaxIncludedSale_AndSaveKeepsTheTaxCollected()
+        {
+            foreach (string t in new[] { "tbltaxinterstatesales", "tblsalestatedetails", "tblcommoditydetails" })
+                Con.Execute("Delete from " + t + " where nCodeNo = ?", V(Client));
+            Con.Execute("Insert into tblcommoditydetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cAddRate) values (7971,?,'2012',4,1,1,5,1)", V(Client));
+            // 1060 with 5% + 1% included: 60 of tax.
+            Con.Execute("Insert into tblsalestatedetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCommID,cGoodsType,cDealerType,nCustomerID,cInvoiceNo,cInvoiceDate,nQty,nGAmount,nTaxableAmt,nTaxCollected,nRate,nWTIncluded,nAnyOtherRed,cUnit,cSaleType,cCertificateNo) values (7972,?,'2012',4,1,0,7971,'VAT','Registered',0,'W-1','05/07/2012','1',1060,1060,0,5,1,0,'','Sales Own A/C','')", V(Client));
+            string stored = "Select concat(nWTIncluded,'|',nTaxCollected) from tbltaxinterstatesales where nCodeNo = ? and cTableID='SaleVatGoods'";
+            FrmSalesWithinState frm = new FrmSalesWithinState();
+            frm.MdiParent = Program.Fm;
+            frm.Show();
+            try
+            {
+                TestDb.AnswerMessageBoxes(() => Ctl<Button>(frm, "CmdImport").PerformClick());
+                Assert.Equal("1|60", Con.ExecuteResult(stored, V(Client)));
+            }
+            finally { CloseAll(); }
+            Con.Execute("Update tbltaxinterstatesales set nTaxCollected=55 where nCodeNo = ?", V(Client));
+            frm = new FrmSalesWithinState();
+            frm.MdiParent = Program.Fm;
+            frm.Show();
+            try
+            {
+                Ctl<Button>(frm, "CmdSave").PerformClick();
+                Assert.Equal("1|55", Con.ExecuteResult(stored, V(Client)));
+            }
+            finally { CloseAll(); }
         }
 
         // ---------------------------------------------------------------- rules
@@ -300,6 +362,27 @@ namespace CylaVik.Tests
                 Assert.Equal(100, ClsCommon.val(Text(frm, "TxtRTot")));
             }
             finally { CloseAll(); Program.nAutoCal = 1; }
+        }
+
+        // Taxable interstate sales, Import of the sales returns: a return comes off the sale of its
+        // commodity's row, whose id may be above 32767.
+        [Fact]
+        public void TaxableInterstateSales_ImportOfReturns_TakesThemOffTheSale()
+        {
+            foreach (string t in new[] { "tbltaxinterstatesales", "tblsaleretdet", "tblcommoditydetails" })
+                Con.Execute("Delete from " + t + " where nCodeNo = ?", V(Client));
+            Con.Execute("Insert into tblcommoditydetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cAddRate) values (7991,?,'2012',4,1,1,5,0)", V(Client));
+            Con.Execute("Insert into tbltaxinterstatesales (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTableID,cTraType,nCommID,nSaleAmt,nNetSale) values (40000,?,'2012',4,1,0,'GrdTaxInStatesaleVAT','With Declaration Form',7991,1000,1000)", V(Client));
+            Con.Execute("Insert into tblsaleretdet (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cSaleType,cSaleDes,cGoodsType,nCommID,nRTaxVal) values (7992,?,'2012',4,1,0,'Interstate Sales','Sales Against C Form','VAT',7991,100)", V(Client));
+            FrmTaxableInterstateSales frm = new FrmTaxableInterstateSales();
+            frm.MdiParent = Program.Fm;
+            frm.Show();
+            try
+            {
+                TestDb.AnswerMessageBoxes(() => Ctl<Button>(frm, "CmdRImport").PerformClick());
+                Assert.Equal("1000|100|900", Con.ExecuteResult("Select concat(nSaleAmt,'|',nSaleReturn,'|',nNetSale) from tbltaxinterstatesales where nCodeNo = ?", V(Client)));
+            }
+            finally { CloseAll(); Con.Execute("Delete from tbltaxinterstatesales where nCodeNo = ?", V(Client)); }
         }
 
         [Fact]
@@ -428,6 +511,27 @@ namespace CylaVik.Tests
                 Assert.Equal("40000|1600", grd[6, 0].Value + "|" + grd[7, 0].Value);
             }
             finally { CloseAll(); SetPeriod(4); }
+        }
+
+        // Sales through commission agent, Import from the local sales register: the invoices of one
+        // commodity, date and certificate are summed for each type of dealer.
+        [Fact]
+        public void SalesThroughCommissionAgent_ImportSumsTheInvoicesOfEachDealerType()
+        {
+            foreach (string t in new[] { "tblcommagentsalepur", "tblsalestatedetails", "tblcommoditydetails" })
+                Con.Execute("Delete from " + t + " where nCodeNo = ?", V(Client));
+            Con.Execute("Insert into tblcommoditydetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cAddRate) values (7981,?,'2012',4,1,1,5,1)", V(Client));
+            foreach (object[] s in new[] { V(7982, "Registered", 1000), V(7983, "Registered", 3000), V(7984, "Non Registered", 500) })
+                Con.Execute("Insert into tblsalestatedetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCommID,cGoodsType,cDealerType,nCustomerID,cInvoiceNo,cInvoiceDate,nQty,nGAmount,nTaxableAmt,nTaxCollected,nRate,nWTIncluded,nAnyOtherRed,cUnit,cSaleType,cCertificateNo) values (?,?,'2012',4,1,0,7981,'VAT',?,0,?,'05/07/2012','1',?,?,0,5,2,0,'','Sale Through Commission Agent','')", V(s[0], Client, s[1], "C-" + s[0], s[2], s[2]));
+            FrmSlsCommAgent frm = new FrmSlsCommAgent();
+            frm.MdiParent = Program.Fm;
+            frm.Show();
+            try
+            {
+                TestDb.AnswerMessageBoxes(() => Ctl<Button>(frm, "CmdImportReg").PerformClick());
+                Assert.Equal("Non Registered|500,Registered|4000", Con.ExecuteResult("Select group_concat(concat(cDealerType,'|',nGross) order by cDealerType) from tblcommagentsalepur where nCodeNo = ? and cTblID='SALE'", V(Client)));
+            }
+            finally { CloseAll(); }
         }
 
         // A Delete removes only its row's record; <<Back after it, with the current cell on the new row where
@@ -569,6 +673,30 @@ namespace CylaVik.Tests
                 Assert.Equal(1, Ctl<ComboBox>(frm, "CmbSellingD").SelectedIndex);
                 Ctl<Button>(frm, "CmdNew").PerformClick();
                 Assert.Equal(new[] { -1, -1 }, new[] { Ctl<ComboBox>(frm, "CmbSellingD").SelectedIndex, Ctl<ComboBox>(frm, "CmbCommodity").SelectedIndex });
+            }
+            finally { CloseAll(); }
+        }
+
+        // Ids are the table's maximum plus one, over every client: one above 32767.
+        [Fact]
+        public void AnnexureF1_RowWithALargeId_IsShownAndDeleted()
+        {
+            Con.Execute("Delete from tblannexuref1f2 where nCodeNo = ?", V(Client));
+            Con.Execute("Insert into tblannexuref1f2 (nRecID,nCodeNo,nFinYear,nPeriod,nOfficeID,cFrmType,nCommID,cSPType,cInvoiceNo,cDate,nValueofGoods,nSNoFormDRec) values (40001,?,'2012',4,0,'LISTPUR',0,0,'F-9','01/05/2012',1000,1)", V(Client));
+            Program.EReturnID = 4;
+            try
+            {
+                TestDb.AnswerMessageBoxes(() =>
+                {
+                    Ctl<Button>(OpenEntryTax("CTAX"), "CmdAnnexuerF1").PerformClick();
+                    FrmAnnexureF1F2 frm = Program.Fm.MdiChildren.OfType<FrmAnnexureF1F2>().Single();
+                    DataGridView grd = Ctl<DataGridView>(frm, "GrdDetailpurrIntolPUR");
+                    grd.CurrentCell = grd[1, 0];
+                    Assert.Equal("F-9", Text(frm, "TxtInvoiceNoF1"));
+                    Ctl<Button>(frm, "CmdEdit").PerformClick();
+                    Ctl<Button>(frm, "CmdDelete").PerformClick();
+                });
+                Assert.Equal("0", Con.ExecuteResult("Select count(*) from tblannexuref1f2 where nCodeNo = ?", V(Client)));
             }
             finally { CloseAll(); }
         }
