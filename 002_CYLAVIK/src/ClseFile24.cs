@@ -73,8 +73,8 @@ namespace CYLAVIK
                 Form24_AnneuxreE();
                 Form24_AnneuxreF();
                 // Writes the filled book over the copied template. Doubled backslashes in the path
-                // are collapsed to single ones first.
-                Owb.SaveCopyAs(vFileName.ToString().Replace(@"\\", @"\"));
+                // are collapsed to single ones first, keeping a leading network-share prefix.
+                Owb.SaveCopyAs((vFileName.StartsWith(@"\\") ? @"\" : "") + vFileName.ToString().Replace(@"\\", @"\"));
                 // Closes without saving, because the content has already been written by
                 // SaveCopyAs.
                 Owb.Close(false, vFileName, Type.Missing);
@@ -519,8 +519,8 @@ namespace CYLAVIK
             Excel.Worksheet oSheet = new Excel.WorksheetClass();
             oSheet = ((Excel.Worksheet)Owb.Worksheets[6]);
             int i;
-            // TaxAmount and ATaxAmount each split inclusive tax by their own rate alone, as
-            // rate/(100+rate). TaxableAmount removes the combined rate instead.
+            // TaxAmount and ATaxAmount split inclusive tax by the combined rate, as
+            // rate/(100+rate+addRate), as TaxableAmount removes it.
             DS.Merge(Con.Execute("Select Cust.cTIN, cInvoiceNo as `InvoiceNo`, cInvoiceDate as `InvoiceDate`,cSaleType as `cSaleType`,MAS.cName as `NameCom`" +
                 ", MAS.cCode as `HSNCODE`" +
                 ", IF(nQty = '',0,nQty) as `Qty`, " +
@@ -530,8 +530,8 @@ namespace CYLAVIK
                 ", nWTIncluded as `WTIncluded`" +
                 ", nTaxableAmt-(if(PUR.nWTIncluded=1,round(nTaxableAmt*(COM.cAddRate+COM.cRate)/(100+COM.cAddRate+COM.cRate)),0)) as `TaxableAmount`" +
                 ", round(if(PUR.nWTIncluded=1,(nTaxableAmt*(COM.cAddRate+COM.cRate)/(100+COM.cAddRate+COM.cRate)),(nTaxableAmt*(COM.cAddRate+COM.cRate)/100))) as `TaxAmount1`" +
-                ",round(if(PUR.nWTIncluded=1,(nTaxableAmt*(COM.cRate)/(100+COM.cRate)),(nTaxableAmt*(COM.cRate)/100))) as `TaxAmount`" +
-                ",round(if(PUR.nWTIncluded=1,(nTaxableAmt*(COM.cAddRate)/(100+COM.cAddRate)),(nTaxableAmt*(COM.cAddRate)/100))) as `ATaxAmount`" +
+                ",round(if(PUR.nWTIncluded=1,(nTaxableAmt*(COM.cRate)/(100+COM.cAddRate+COM.cRate)),(nTaxableAmt*(COM.cRate)/100))) as `TaxAmount`" +
+                ",round(if(PUR.nWTIncluded=1,(nTaxableAmt*(COM.cAddRate)/(100+COM.cAddRate+COM.cRate)),(nTaxableAmt*(COM.cAddRate)/100))) as `ATaxAmount`" +
                 ",nTaxPaid as `nTaxPaid` From TblPurReg as PUR left join tblcommoditydetails as `COM` On PUR.nCommID = COM.nRecId" +
                 " left join tblcommoditymaster as `MAS` On  COM.cCommID = MAS.nRecId" +
                 " left join tblcustomer as Cust ON PUR.cSName=Cust.nRecID" +
@@ -656,8 +656,8 @@ namespace CYLAVIK
                 ", nWTIncluded as `WTIncluded`" +
                 ", nTaxableAmt-(if(PUR.nWTIncluded=1,round(nTaxableAmt*(COM.cAddRate+COM.cRate)/(100+COM.cAddRate+COM.cRate)),0)) as `TaxableAmount`" +
                 ", round(if(PUR.nWTIncluded=1,(nTaxableAmt*(COM.cAddRate+COM.cRate)/(100+COM.cAddRate+COM.cRate)),(nTaxableAmt*(COM.cAddRate+COM.cRate)/100))) as `TaxAmount1`" +
-                ", round(if(PUR.nWTIncluded=1,(nTaxableAmt*(COM.cRate)/(100+COM.cRate)),(nTaxableAmt*(COM.cRate)/100))) as `TaxAmount`" +
-                ", round(if(PUR.nWTIncluded=1,(nTaxableAmt*(COM.cAddRate)/(100+COM.cAddRate)),(nTaxableAmt*(COM.cAddRate)/100))) as `ATaxAmount`" +
+                ", round(if(PUR.nWTIncluded=1,(nTaxableAmt*(COM.cRate)/(100+COM.cAddRate+COM.cRate)),(nTaxableAmt*(COM.cRate)/100))) as `TaxAmount`" +
+                ", round(if(PUR.nWTIncluded=1,(nTaxableAmt*(COM.cAddRate)/(100+COM.cAddRate+COM.cRate)),(nTaxableAmt*(COM.cAddRate)/100))) as `ATaxAmount`" +
                 "  ,PUR.nTaxCollected as `nTaxCollected` From tblsalestatedetails as PUR left join tblcommoditydetails as `COM` On PUR.nCommID = COM.nRecId" +
                 " left join tblcommoditymaster as `MAS` On  COM.cCommID = MAS.nRecId" +
                 " left join tblcustomer as Cust ON PUR.NcUSTOMERid=Cust.nRecID" +
@@ -900,8 +900,8 @@ namespace CYLAVIK
                         " Where  CommDetail.cCommID=CommMaster.nRecID and CommDetail.nRecID=Export.nCommID and Export.nRecID=" + DS.Tables["TBLAnnE"].Rows[i]["cRecoIdE"];
                     System.Data.DataTable dt = Con.Execute(vStrE, "Export");
                     // Export columns are filled only when the linked commodity name is non-blank.
-                    // The lookup reads row 0 without checking the row count.
-                    if (ClsCommon.Txt(dt.Rows[0]["CNAME1"].ToString()) != "")
+                    // A lookup that finds no row leaves them blank.
+                    if (dt.Rows.Count > 0 && ClsCommon.Txt(dt.Rows[0]["CNAME1"].ToString()) != "")
                     {
                         oSheet.Cells[(i + 2), 24] = ClsCommon.RemoveSplChar(dt.Rows[0]["CNAME1"].ToString());
                         oSheet.Cells[(i + 2), 25] = Convert.ToString(dt.Rows[0]["cMesQtyWe"]);

@@ -15,10 +15,9 @@ namespace CYLAVIK.Forms
 			// Edit is only enabled when a row other than the grid's last row is selected.
 			CmdEdit.Enabled = (RowIndex != GrdDetailInPurchase.Rows.Count - 1);
 
-            // The record id is read from the grid's first column and must fit in Int16, or
-            // Convert.ToInt16 throws OverflowException.
+            // The record id is read from the grid's first column.
             // The empty register's total row has no id (NULL): it reads as 0, no record.
-            nRecid = Convert.ToInt16(ClsCommon.val(this.GrdDetailInPurchase[0, RowIndex].Value + ""));
+            nRecid = Convert.ToInt64(ClsCommon.val(this.GrdDetailInPurchase[0, RowIndex].Value + ""));
 
 			// These four link ids tie the entry to its from-state, to-state, export-commodity and
 			// form records, which are read back in GetdataFromGrid and deleted with the entry.
@@ -201,10 +200,10 @@ namespace CYLAVIK.Forms
                 if (!Validation())
                     return;
                 
+                FillDataInListFill(this.CmbUnits.Text);
                 // The next id is the table-wide maximum plus one, or 1 on an empty table. For
                 // example, a maximum of 41 gives 42.
                 nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblintpur ");
-                FillDataInListFill(this.CmbUnits.Text);
                 Con.Execute("INSERT INTO   tblintpur  (nRecID, nCodeNo, nFinYear, nPeriod, nReturnID,nOfficeID ,nCommID, cGoodsType, cPurType, nSuppID, cInvoiceNo, cInvoiceDate, nQty, nRate, nTaxableAmt, nWTIncluded,cUnit,cFormType,cCertificateNo,nSNO38,nPURID,cPOrderNo,cPOrderDate,cFOrderNo,cFOrderDate,cNameAirport,cNameAirline,cTransDocuNo,cTransDocuDate,cGoodsDate,cRecoIDFrom,cRecoIDTo,cRecoIDE,cRecoIDC) values ( '" + nMaxid + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "', '" + Program.nReturnID + "'," + Program.nOfficeID + " ,'" + this.CmbNameOfCommodity.SelectedValue + "','" + SqlText(this.CmbTypeofGoods.Text) + "','" + SqlText(this.CmbSaleType.Text) + "','" + this.CmbNameSeller.SelectedValue + "','" + SqlText(this.TxtInvoiceNo.Text) + "','" + SqlText(this.TxtInvoiceDate.Text) + "','" + SqlText(this.TxtMQW.Text) + "','" + SqlText(this.CmbRateofTax.Text) + "','" + SqlText(this.TxtTaxableAmt.Text) + "','" + this.CmbWTaxIncluded.SelectedIndex + "','" + SqlText(this.CmbUnits.Text) + "','" + SqlText(this.CmbFName.SelectedItem) + "','" + SqlText(this.TxtCerNo.Text) + "','" + SqlText(this.TxtSNOF.Text) + "','" + this.CmbPurpose.SelectedIndex + "','" + SqlText(this.TxtPurOrderNo.Text) + "','" + SqlText(this.TxtPurOrderDate.Text) + "','" + SqlText(this.TxtOrderNoofForg.Text) + "','" + SqlText(this.TxtOrderDateofForg.Text) + "','" + SqlText(this.TxtAirportName.Text) + "','" + SqlText(this.TxtAirlineName.Text) + "','" + SqlText(this.TxtTransDocuNo.Text) + "','" + SqlText(this.TxtTransDocuDate.Text) + "','" + SqlText(this.TxtDateofGoods.Text) + "','" + cRecoIDFrom + "','" + cRecoIDTo + "','" + cRecoIDE + "','" + cRecoIDC + "')");
             
                 FillGrid(TxtFrom.Text, TxtTo.Text);

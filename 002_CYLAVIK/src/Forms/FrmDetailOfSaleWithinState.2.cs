@@ -67,6 +67,12 @@ namespace CYLAVIK.Forms
 
                                 DataRow obRow = dt.Rows[i];
                                 cCommID = Con.ExecuteResult("Select nRecID From  tblcommoditymaster where cName='" + SqlText(dt.Rows[i]["Name of Commodity"].ToString()) + "'");
+                                if (string.IsNullOrEmpty(cCommID))
+                                {
+                                    // A commodity not yet in the master is added under the next negative id, as the Excel import does.
+                                    cCommID = Con.ExecuteResult("Select if(IFNULL(MIN(nRecID)-1,0)=0,-1,IFNULL(MIN(nRecID)-1,0)) From tblcommoditymaster");
+                                    Con.Execute("INSERT INTO tblcommoditymaster (nRecID,cName,cCode) values (?,?,'')", new object[] { cCommID, dt.Rows[i]["Name of Commodity"].ToString() });
+                                }
 
 
                                 if (obRow["Gross Sales(1%) Amount"].ToString() != "")
@@ -181,7 +187,7 @@ namespace CYLAVIK.Forms
                                     nCuStomerID = nMaxid;
 
                                     nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblsalestatedetails ");
-                                    double Tax = Convert.ToDouble(dt.Rows[i]["Tax 1%1"].ToString()) + Convert.ToDouble(dt.Rows[i]["Additional Tax #5%"].ToString());
+                                    double Tax = Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Tax 1%1"].ToString())) + Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Additional Tax #5%"].ToString()));
 
                                     Con.Execute(@"INSERT INTO  tblsalestatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , nCustomerID , cInvoiceNo , cInvoiceDate , nQty , nGAmount , nTaxableAmt , nRate , nWTIncluded , nAnyOtherRed,cSaleType,cCertificateNo,cUnit,nTaxCollected) values ('" +
                                         nMaxid + "'," +
@@ -250,7 +256,7 @@ namespace CYLAVIK.Forms
                                           SqlText(dt.Rows[i]["TIN of Purchaser"].ToString()) + "','Individual','UTTAR PRADESH')");
                                     }
                                     nCuStomerID = nMaxid;
-                                    double Tax = Convert.ToDouble(dt.Rows[i]["Tax 1%2"].ToString()) + Convert.ToDouble(dt.Rows[i]["Additional Tax #1%"].ToString());
+                                    double Tax = Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Tax 1%2"].ToString())) + Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Additional Tax #1%"].ToString()));
                                     nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblsalestatedetails ");
 
                                     Con.Execute(@"INSERT INTO  tblsalestatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , nCustomerID , cInvoiceNo , cInvoiceDate , nQty , nGAmount , nTaxableAmt , nRate , nWTIncluded , nAnyOtherRed,cSaleType,cCertificateNo,cUnit,nTaxCollected) values ('" +
@@ -319,7 +325,7 @@ namespace CYLAVIK.Forms
                                        SqlText(dt.Rows[i]["TIN of Purchaser"].ToString()) + "','Individual','UTTAR PRADESH')");
                                     }
                                     nCuStomerID = nMaxid;
-                                    double Tax = Convert.ToDouble(dt.Rows[i]["Tax 4%1"].ToString()) + Convert.ToDouble(dt.Rows[i]["Additional Tax 1%"].ToString());
+                                    double Tax = Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Tax 4%1"].ToString())) + Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Additional Tax 1%"].ToString()));
                                     nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblsalestatedetails ");
 
                                     Con.Execute(@"INSERT INTO  tblsalestatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , nCustomerID , cInvoiceNo , cInvoiceDate , nQty , nGAmount , nTaxableAmt , nRate , nWTIncluded , nAnyOtherRed,cSaleType,cCertificateNo,cUnit,nTaxCollected) values ('" +
@@ -387,7 +393,7 @@ namespace CYLAVIK.Forms
                                        SqlText(dt.Rows[i]["TIN of Purchaser"].ToString()) + "','Individual','UTTAR PRADESH')");
                                     }
                                     nCuStomerID = nMaxid;
-                                    double Tax = Convert.ToDouble(dt.Rows[i]["Tax 4%"].ToString()) + Convert.ToDouble(dt.Rows[i]["Additional Tax #5%1"].ToString());
+                                    double Tax = Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Tax 4%"].ToString())) + Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Additional Tax #5%1"].ToString()));
                                     nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblsalestatedetails ");
 
                                     Con.Execute(@"INSERT INTO  tblsalestatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , nCustomerID , cInvoiceNo , cInvoiceDate , nQty , nGAmount , nTaxableAmt , nRate , nWTIncluded , nAnyOtherRed,cSaleType,cCertificateNo,cUnit,nTaxCollected) values ('" +
@@ -524,7 +530,7 @@ namespace CYLAVIK.Forms
                                         SqlText(dt.Rows[i]["TIN of Purchaser"].ToString()) + "','Individual','UTTAR PRADESH')");
                                     }
                                     nCuStomerID = nMaxid;
-                                    double Tax = Convert.ToDouble(dt.Rows[i]["Tax 12#50%1"].ToString()) + Convert.ToDouble(dt.Rows[i]["Additional Tax #5%2"].ToString());
+                                    double Tax = Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Tax 12#50%1"].ToString())) + Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Additional Tax #5%2"].ToString()));
                                     nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblsalestatedetails ");
 
                                     Con.Execute(@"INSERT INTO  tblsalestatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , nCustomerID , cInvoiceNo , cInvoiceDate , nQty , nGAmount , nTaxableAmt , nRate , nWTIncluded , nAnyOtherRed,cSaleType,cCertificateNo,cUnit,nTaxCollected) values ('" +
@@ -592,7 +598,7 @@ namespace CYLAVIK.Forms
                                       SqlText(dt.Rows[i]["TIN of Purchaser"].ToString()) + "','Individual','UTTAR PRADESH')");
                                     }
                                     nCuStomerID = nMaxid;
-                                    double Tax = Convert.ToDouble(dt.Rows[i]["Tax 12#50%2"].ToString()) + Convert.ToDouble(dt.Rows[i]["Additional Tax 1%1"].ToString());
+                                    double Tax = Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Tax 12#50%2"].ToString())) + Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Additional Tax 1%1"].ToString()));
                                     nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblsalestatedetails ");
 
                                     Con.Execute(@"INSERT INTO  tblsalestatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , nCustomerID , cInvoiceNo , cInvoiceDate , nQty , nGAmount , nTaxableAmt , nRate , nWTIncluded , nAnyOtherRed,cSaleType,cCertificateNo,cUnit,nTaxCollected) values ('" +
@@ -728,7 +734,7 @@ namespace CYLAVIK.Forms
                                        SqlText(dt.Rows[i]["TIN of Purchaser"].ToString()) + "','Individual','UTTAR PRADESH')");
                                     }
                                     nCuStomerID = nMaxid;
-                                    double Tax = Convert.ToDouble(dt.Rows[i]["Tax 20%1"].ToString()) + Convert.ToDouble(dt.Rows[i]["Additional Tax #5%3"].ToString());
+                                    double Tax = Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Tax 20%1"].ToString())) + Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Additional Tax #5%3"].ToString()));
                                     nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblsalestatedetails ");
 
                                     Con.Execute(@"INSERT INTO  tblsalestatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , nCustomerID , cInvoiceNo , cInvoiceDate , nQty , nGAmount , nTaxableAmt , nRate , nWTIncluded , nAnyOtherRed,cSaleType,cCertificateNo,cUnit,nTaxCollected) values ('" +
@@ -794,7 +800,7 @@ namespace CYLAVIK.Forms
                                         SqlText(dt.Rows[i]["TIN of Purchaser"].ToString()) + "','Individual','UTTAR PRADESH')");
                                     }
                                     nCuStomerID = nMaxid;
-                                    double Tax = Convert.ToDouble(dt.Rows[i]["Tax 20%2"].ToString()) + Convert.ToDouble(dt.Rows[i]["Additional Tax 1%2"].ToString());
+                                    double Tax = Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Tax 20%2"].ToString())) + Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Additional Tax 1%2"].ToString()));
                                     nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblsalestatedetails ");
 
                                     Con.Execute(@"INSERT INTO  tblsalestatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , nCustomerID , cInvoiceNo , cInvoiceDate , nQty , nGAmount , nTaxableAmt , nRate , nWTIncluded , nAnyOtherRed,cSaleType,cCertificateNo,cUnit,nTaxCollected) values ('" +
@@ -928,7 +934,7 @@ namespace CYLAVIK.Forms
                                        SqlText(dt.Rows[i]["TIN of Purchaser"].ToString()) + "','Individual','UTTAR PRADESH')");
                                     }
                                     nCuStomerID = nMaxid;
-                                    double Tax = Convert.ToDouble(dt.Rows[i]["Tax 21%1"].ToString()) + Convert.ToDouble(dt.Rows[i]["Additional Tax #5%4"].ToString());
+                                    double Tax = Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Tax 21%1"].ToString())) + Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Additional Tax #5%4"].ToString()));
                                     nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblsalestatedetails ");
 
                                     Con.Execute(@"INSERT INTO  tblsalestatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , nCustomerID , cInvoiceNo , cInvoiceDate , nQty , nGAmount , nTaxableAmt , nRate , nWTIncluded , nAnyOtherRed,cSaleType,cCertificateNo,cUnit,nTaxCollected) values ('" +
@@ -995,7 +1001,7 @@ namespace CYLAVIK.Forms
                                        SqlText(dt.Rows[i]["TIN of Purchaser"].ToString()) + "','Individual','UTTAR PRADESH')");
                                     }
                                     nCuStomerID = nMaxid;
-                                    double Tax = Convert.ToDouble(dt.Rows[i]["Tax 21%2"].ToString()) + Convert.ToDouble(dt.Rows[i]["Additional Tax 1%3"].ToString());
+                                    double Tax = Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Tax 21%2"].ToString())) + Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Additional Tax 1%3"].ToString()));
                                     nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblsalestatedetails ");
 
                                     Con.Execute(@"INSERT INTO  tblsalestatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , nCustomerID , cInvoiceNo , cInvoiceDate , nQty , nGAmount , nTaxableAmt , nRate , nWTIncluded , nAnyOtherRed,cSaleType,cCertificateNo,cUnit,nTaxCollected) values ('" +
@@ -1131,7 +1137,7 @@ namespace CYLAVIK.Forms
                                         SqlText(dt.Rows[i]["TIN of Purchaser"].ToString()) + "','Individual','UTTAR PRADESH')");
                                     }
                                     nCuStomerID = nMaxid;
-                                    double Tax = Convert.ToDouble(dt.Rows[i]["Tax 32#50%1"].ToString()) + Convert.ToDouble(dt.Rows[i]["Additional Tax #5%5"].ToString());
+                                    double Tax = Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Tax 32#50%1"].ToString())) + Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Additional Tax #5%5"].ToString()));
                                     nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblsalestatedetails ");
 
                                     Con.Execute(@"INSERT INTO  tblsalestatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , nCustomerID , cInvoiceNo , cInvoiceDate , nQty , nGAmount , nTaxableAmt , nRate , nWTIncluded , nAnyOtherRed,cSaleType,cCertificateNo,cUnit,nTaxCollected) values ('" +
@@ -1198,7 +1204,7 @@ namespace CYLAVIK.Forms
                                      SqlText(dt.Rows[i]["TIN of Purchaser"].ToString()) + "','Individual','UTTAR PRADESH')");
                                     }
                                     nCuStomerID = nMaxid;
-                                    double Tax = Convert.ToDouble(dt.Rows[i]["Tax 32#50%2"].ToString()) + Convert.ToDouble(dt.Rows[i]["Additional Tax 1%4"].ToString());
+                                    double Tax = Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Tax 32#50%2"].ToString())) + Convert.ToDouble(ClsCommon.val(dt.Rows[i]["Additional Tax 1%4"].ToString()));
                                     nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblsalestatedetails ");
 
                                     Con.Execute(@"INSERT INTO  tblsalestatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , nCustomerID , cInvoiceNo , cInvoiceDate , nQty , nGAmount , nTaxableAmt , nRate , nWTIncluded , nAnyOtherRed,cSaleType,cCertificateNo,cUnit,nTaxCollected) values ('" +

@@ -125,7 +125,7 @@ namespace CYLAVIK.Forms
                 // SaveCopyAs from overwriting it.
                 File.SetAttributes(vFileName, FileAttributes.Normal); 
                 // Doubled backslashes in the path are collapsed to single ones before saving.
-                oWb.SaveCopyAs(vFileName.ToString().Replace("\\\\",@"\"));
+                oWb.SaveCopyAs((vFileName.StartsWith("\\\\") ? @"\" : "") + vFileName.ToString().Replace("\\\\",@"\"));
                 // The in-memory workbook was opened from the template, not from vFileName. It is
                 // closed without saving, so only the copy written by SaveCopyAs holds the data.
                 oWb.Close(false, vFileName);
@@ -190,7 +190,7 @@ namespace CYLAVIK.Forms
                 }
 
                 ClsCompTax objTax = new ClsCompTax();
-                aDT = dbConn.Execute("Select * From tbltaxpaycredit Where nCodeno =" + Program.nCodeNo + " and nFinYear ='" + Program.cFinYear + "' and nPeriod =" + Program.nPeriod + " and nReturnID = " + Program.nReturnID + " ", "DATA");
+                aDT = dbConn.Execute("Select * From tbltaxpaycredit Where nCodeno =" + Program.nCodeNo + " and nFinYear ='" + Program.cFinYear + "' and nPeriod =" + Program.nPeriod + " and nReturnID = " + Program.nReturnID + " and nOfficeID = " + Program.nOfficeID + " ", "DATA");
 
                 if (aDT.Rows.Count > 0)
                 {
@@ -234,7 +234,7 @@ namespace CYLAVIK.Forms
                 {
                     // A failed save is reported but does not stop the code. The workbook and Excel
                     // are still closed below, and the method still returns false.
-                    oWb.SaveCopyAs(vFileName.ToString().Replace("\\\\", @"\"));
+                    oWb.SaveCopyAs((vFileName.StartsWith("\\\\") ? @"\" : "") + vFileName.ToString().Replace("\\\\", @"\"));
                 }
                 catch (Exception eGen)
                 {
@@ -252,7 +252,7 @@ namespace CYLAVIK.Forms
         /// <summary>
         /// Net input credit: previous credit plus ITC earned, minus the adjustment and nCrdAdj.
         /// Example: (500 + 300) - (200 + 100) = 500. Returns 0 when no row matches, including the
-        /// office filter that Frm24CMain's query lacks.
+        /// office filter.
         /// </summary>
         private double nITc()
         {

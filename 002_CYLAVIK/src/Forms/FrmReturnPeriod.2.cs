@@ -37,7 +37,7 @@ namespace CYLAVIK.Forms {
             MyDataTable = Con1.Execute("Select * From tblCompTax  Where nCodeNo= " + Program.nCodeNo + " and nFinYear = " + CmbFinYear.Text.ToString().Substring(0, 4) + " and nPeriod = " + CmbPeriod.SelectedValue + " and nReturnID = " + (nRetID - 1) + "  and nOfficeID = " + Program.nOfficeID + " ", "DATA");
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
                 int nCommID = 0;
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblCompTax ");
 
@@ -94,7 +94,7 @@ namespace CYLAVIK.Forms {
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
                 int nCommID = 0;
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblFormC ");
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblFormC(nRecID ,nCodeNo ,nFinYear,nPeriod,nReturnID , nOfficeID, cDecNo,nDealerID ,nCommID ,cInvoiceNo,cDate,nQty,nTaxAmt,cDecFormNo) Values ("
                     + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "," + (nRetID) + " , " + Program.nOfficeID
@@ -116,12 +116,12 @@ namespace CYLAVIK.Forms {
                 int nCommID = 0;
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblFormE ");
 
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblFormE(nRecID ,nCodeNo ,nFinYear,nPeriod ,nReturnID , nOfficeID, cFormType,cCertNo,nDealerID ,cPlaceFrom,cPlaceTo,cInvoiceNo,cDate,nCommID ,nQty,nGoodsValue,cGRError,cFormCDealer,cFormCState)" +
                     "Values (" + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " , " + (nRetID) + " , " + Program.nOfficeID + ",'"
-                    + MyDataTable.Rows[ik]["cFormType"] + "','" + MyDataTable.Rows[ik]["cCertNo"] + "','" + MyDataTable.Rows[ik]["nDealerID"] + "','" + MyDataTable.Rows[ik]["cPlaceFrom"] + "','" + MyDataTable.Rows[ik]["cPlaceTo"] + "','" + MyDataTable.Rows[ik]["cInvoiceNo"] + "','" + MyDataTable.Rows[ik]["cDate"] + "','"
-                    + nCommID + "' ,'" + MyDataTable.Rows[ik]["nQty"] + "','" + MyDataTable.Rows[ik]["nGoodsValue"] + "','" + MyDataTable.Rows[ik]["cGRError"] + "','" + MyDataTable.Rows[ik]["cFormCDealer"] + "','" + MyDataTable.Rows[ik]["cFormCState"] + "')");
+                    + MyDataTable.Rows[ik]["cFormType"] + "','" + MyDataTable.Rows[ik]["cCertNo"] + "','" + MyDataTable.Rows[ik]["nDealerID"] + "','" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cPlaceFrom"])) + "','" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cPlaceTo"])) + "','" + MyDataTable.Rows[ik]["cInvoiceNo"] + "','" + MyDataTable.Rows[ik]["cDate"] + "','"
+                    + nCommID + "' ,'" + MyDataTable.Rows[ik]["nQty"] + "','" + MyDataTable.Rows[ik]["nGoodsValue"] + "','" + MyDataTable.Rows[ik]["cGRError"] + "','" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cFormCDealer"])) + "','" + MyDataTable.Rows[ik]["cFormCState"] + "')");
             }
 
 
@@ -130,15 +130,15 @@ namespace CYLAVIK.Forms {
                 int nCommID = 0;
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblFormFH ");
 
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblFormFH(nRecID ,nCodeNo ,nFinYear,nPeriod ,nReturnID , nOfficeID, cFormType,cCertNo,nDealerID ,cIssueDate,cDate,nCommID ,nQty,nGoodsValue,cExpoName,cAirlineName,cConsNo,cConDate,nQtySold,nAmtSold,nQtyRemain,nAmtCheque,nAmtCash,nAmtBalance) Values ("
                     + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID
                     + ",'" + MyDataTable.Rows[ik]["cFormType"] + "','"
                     + MyDataTable.Rows[ik]["cCertNo"] + "','" + MyDataTable.Rows[ik]["nDealerID"] + "' ,'"
                     + MyDataTable.Rows[ik]["cIssueDate"] + "','" + MyDataTable.Rows[ik]["cDate"] + "','" + nCommID + "' ,'"
-                    + MyDataTable.Rows[ik]["nQty"] + "','" + MyDataTable.Rows[ik]["nGoodsValue"] + "','" + MyDataTable.Rows[ik]["cExpoName"] + "','"
-                    + MyDataTable.Rows[ik]["cAirlineName"] + "','" + MyDataTable.Rows[ik]["cConsNo"] + "','" + MyDataTable.Rows[ik]["cConDate"] + "','"
+                    + MyDataTable.Rows[ik]["nQty"] + "','" + MyDataTable.Rows[ik]["nGoodsValue"] + "','" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cExpoName"])) + "','"
+                    + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cAirlineName"])) + "','" + MyDataTable.Rows[ik]["cConsNo"] + "','" + MyDataTable.Rows[ik]["cConDate"] + "','"
                     + MyDataTable.Rows[ik]["nQtySold"] + "','" + MyDataTable.Rows[ik]["nAmtSold"] + "','" + MyDataTable.Rows[ik]["nQtyRemain"] + "','"
                     + MyDataTable.Rows[ik]["nAmtCheque"] + "','" + MyDataTable.Rows[ik]["nAmtCash"] + "','" + MyDataTable.Rows[ik]["nAmtBalance"] + "')");
 
@@ -179,7 +179,7 @@ namespace CYLAVIK.Forms {
                 int nCommID = 0;
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblFormXXI ");
 
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["cCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["cCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblFormXXI(nRecID ,nCodeNo ,nFinYear,nPeriod ,nReturnID , nOfficeID, cFormNo,cConID ,cCommID ,cBillNo,cDate,cQty,cAmount) Values ("
                     + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID
@@ -198,7 +198,7 @@ namespace CYLAVIK.Forms {
                 int nCommID = 0;
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblFormXXXVIII ");
 
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblFormXXXVIII(nRecID ,nCodeNo ,nFinYear,nPeriod ,nReturnID , nOfficeID, cDecFormNo,cConID ,nCommID ,cInvoiceDate,nQty,nQtyPerInvoice,nAmt,nAmtTaxSale,cReason,cReason1) Values ("
                     + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "  ," + (nRetID) + " , " + Program.nOfficeID
@@ -208,8 +208,8 @@ namespace CYLAVIK.Forms {
                     + MyDataTable.Rows[ik]["nQtyPerInvoice"] + "','"
                     + MyDataTable.Rows[ik]["nAmt"] + "','"
                     + MyDataTable.Rows[ik]["nAmtTaxSale"] + "','" 
-                    + MyDataTable.Rows[ik]["cReason"] + "','" 
-                    + MyDataTable.Rows[ik]["cReason1"] + "')");
+                    + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cReason"])) + "','" 
+                    + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cReason1"])) + "')");
             }
 
 
@@ -218,7 +218,7 @@ namespace CYLAVIK.Forms {
                 int nCommID = 0;
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblInterStateDetails ");
 
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblInterStateDetails(nRecID ,nCodeNo ,nFinYear,nPeriod   ,nReturnID , nOfficeID, nCommID ,cSaleType,cGoodsType,cDealerType,nSuppID ,cInvoiceNo,cInvoiceDate,cQty,nPrintdForm,nGAmount,nNonTaxCharge,nRate,nWTIncluded,cCertificateNo,cUnit,nCSTCollected,cSnoC) Values ("
                     + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "  ," + (nRetID) + " ,  " + Program.nOfficeID
@@ -281,7 +281,7 @@ namespace CYLAVIK.Forms {
                 int nCommID = 0;
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblTaxInterStateSales ");
 
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblTaxInterStateSales(nRecID ,nCodeNo ,nFinYear,nPeriod   ,nReturnID , nOfficeID, cTableID,cDealerType,cTraType,nRate,nCommID ,nSaleAmt,nSaleReturn,nNetSale,nWTIncluded,nTax,nTaxCollected) Values ("
                     + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " ,  " + Program.nOfficeID
@@ -305,7 +305,7 @@ namespace CYLAVIK.Forms {
             MyDataTable = Con1.Execute("Select * From tblIntPur Where nCodeNo= " + Program.nCodeNo + " and nFinYear = " + CmbFinYear.Text.ToString().Substring(0, 4) + " and nPeriod = " + CmbPeriod.SelectedValue + " and nReturnID = " + (nRetID - 1) + "  and nOfficeID = " + Program.nOfficeID + " ", "DATA");
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
                 int nCommID = 0;
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblIntPur ");
 
@@ -329,8 +329,8 @@ namespace CYLAVIK.Forms {
                 + MyDataTable.Rows[ik]["cPOrderDate"] + "','"
                 + MyDataTable.Rows[ik]["cFOrderNo"] + "','"
                 + MyDataTable.Rows[ik]["cFOrderDate"] + "','"
-                + MyDataTable.Rows[ik]["cNameAirport"] + "','"
-                + MyDataTable.Rows[ik]["cNameAirline"] + "','"
+                + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cNameAirport"])) + "','"
+                + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cNameAirline"])) + "','"
                 + MyDataTable.Rows[ik]["cTransDocuNo"] + "','"
                 + MyDataTable.Rows[ik]["cTransDocuDate"] + "','"
                 + MyDataTable.Rows[ik]["cGoodsDate"] + "','"
@@ -376,7 +376,7 @@ namespace CYLAVIK.Forms {
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
                 int nCommID = 0;
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblListCredit ");
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblListCredit( nRecID ,nCodeNo ,nFinYear,nPeriod   ,nReturnID , nOfficeID, cDate,nPurID ,nCommID ,nNo,cDateInvoice,nExcAmtSale,nAmountTax,nAmountExTaxCr,nAmountTaxCr)Values ("
                     + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "  , " + (nRetID) + " ,  " + Program.nOfficeID
@@ -450,14 +450,14 @@ namespace CYLAVIK.Forms {
                 int nCommID = 0;
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblPurReg ");
 
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblPurReg(nRecID ,nCodeNo ,nFinYear,nPeriod   ,nReturnID , nOfficeID, nCommID ,cGoodsType,cDealerType,cSName,cVGUsed,cDatePur,cSTIN,cInvoiceNo,cInvoiceDate,nQty,nRate,nTaxableAmt,nWTIncluded,cSaleType,cCertificateNo,nTaxPaid,cUnit) Values ("
                     + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "  ," + (nRetID) + " , " + Program.nOfficeID
                     + ",'" + nCommID + "' ,'"
                     + MyDataTable.Rows[ik]["cGoodsType"] + "','"
                     + MyDataTable.Rows[ik]["cDealerType"] + "','"
-                    + MyDataTable.Rows[ik]["cSName"] + "','"
+                    + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cSName"])) + "','"
                     + MyDataTable.Rows[ik]["cVGUsed"] + "','"
                     + MyDataTable.Rows[ik]["cDatePur"] + "','"
                     + MyDataTable.Rows[ik]["cSTIN"] + "','"
@@ -482,7 +482,7 @@ namespace CYLAVIK.Forms {
                 int nCommID = 0;
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblQuantitative ");
 
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblQuantitative(nRecID ,nCodeNo ,nFinYear,nPeriod   ,nReturnID , nOfficeID, nCommID ,cType, cFieldType, nQty,nValue,nClosingValue)Values ("
                     + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "  ," + (nRetID) + " , " + Program.nOfficeID
@@ -497,7 +497,7 @@ namespace CYLAVIK.Forms {
 
                 Con1.ExecuteResult(" Insert Into tblRITC(nRecID ,nCodeNo ,nFinYear,nPeriod   ,nReturnID , nOfficeID, cDescription,nQTY,nExcTax,nREgAmt,nTreaAmt,nDisQty,nDisValue,nIntupTax,nRITCAmt,nInsAmt) Values ("
                     + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "  ," + (nRetID) + " , " + Program.nOfficeID
-                    + ",'" + MyDataTable.Rows[ik]["cDescription"] + "' ,'" + MyDataTable.Rows[ik]["nQTY"] + "','"
+                    + ",'" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cDescription"])) + "' ,'" + MyDataTable.Rows[ik]["nQTY"] + "','"
                     + MyDataTable.Rows[ik]["nExcTax"] + "','" + MyDataTable.Rows[ik]["nREgAmt"] + "','"
                     + MyDataTable.Rows[ik]["nTreaAmt"] + "','"
                     + MyDataTable.Rows[ik]["nDisQty"] + "','"
@@ -513,7 +513,7 @@ namespace CYLAVIK.Forms {
                 int nCommID = 0;
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblRITCDetails ");
 
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblRITCDetails(nRecID ,nCodeNo ,nFinYear,nPeriod   ,nReturnID , nOfficeID, cTableId,nCommID,nQty,nPurValue,nRate,nAdmAmt,nClaAmt) Values ("
                     + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID
@@ -532,7 +532,7 @@ namespace CYLAVIK.Forms {
                 int nCommID = 0;
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblSalesReturn ");
 
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblSalesReturn(nRecID ,nCodeNo ,nFinYear,nPeriod   ,nReturnID , nOfficeID, cDateRec,nPurID ,nCommID ,cNo,cDate,nQty,nAmount,nTaxAmt) Values ("
                     + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " ,  " + Program.nOfficeID
@@ -553,7 +553,7 @@ namespace CYLAVIK.Forms {
                 int nCommID = 0;
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblSaleStateDetails ");
 
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblSaleStateDetails(nRecID ,nCodeNo ,nFinYear,nPeriod   ,nReturnID , nOfficeID, nCommID ,cGoodsType,cDealerType,nCustomerID ,cInvoiceNo,cInvoiceDate,nQty,nGAmount,nTaxableAmt,nRate,nWTIncluded,nAnyOtherRed,cUnit,nTaxCollected,cSaleType,cCertificateNo) Values ("
                     + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "  ," + (nRetID) + " , " + Program.nOfficeID + ",'"
@@ -586,7 +586,7 @@ namespace CYLAVIK.Forms {
 
                 Con1.ExecuteResult(" Insert Into tblTDSDetail (nRecID ,nCodeNo ,nFinYear,nPeriod   ,nReturnID , nOfficeID, cName,cAddress,cContract,cDate,nAmtRec,nAmtTDS,cPrinted) Values ("
                     + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "  ," + (nRetID) + " , " + Program.nOfficeID
-                    + ", '" + MyDataTable.Rows[ik]["cName"] + "','" + MyDataTable.Rows[ik]["cAddress"] + "', '" + MyDataTable.Rows[ik]["cContract"] + "', '" + MyDataTable.Rows[ik]["cDate"] + "', '" + MyDataTable.Rows[ik]["nAmtRec"] + "', '" + MyDataTable.Rows[ik]["nAmtTDS"] + "', '" + MyDataTable.Rows[ik]["cPrinted"] + "')" );
+                    + ", '" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cName"])) + "','" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cAddress"])) + "', '" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cContract"])) + "', '" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cDate"])) + "', '" + MyDataTable.Rows[ik]["nAmtRec"] + "', '" + MyDataTable.Rows[ik]["nAmtTDS"] + "', '" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cPrinted"])) + "')" );
             }
 
 
@@ -596,7 +596,7 @@ namespace CYLAVIK.Forms {
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
 
                 Con1.ExecuteResult(" Insert Into tblVArification(nCodeNo ,nFinYear,nPeriod   ,nReturnID ,cTableID,cRowID,nRate,cDescription,nAmount,cRemarks) Values ("
-                    + Program.nCodeNo + "," + Program.cFinYear + "," + Program.nPeriod + " , " + (nRetID) + 1 + " , '" + MyDataTable.Rows[ik]["cTableID"] + "','" + MyDataTable.Rows[ik]["cRowID"] + "', '" + MyDataTable.Rows[ik]["nRate"] + "', '" + MyDataTable.Rows[ik]["cDescription"] + "', '" + MyDataTable.Rows[ik]["nAmount"] + "', '" + MyDataTable.Rows[ik]["cRemarks"] + "')");
+                    + Program.nCodeNo + "," + Program.cFinYear + "," + Program.nPeriod + " , " + (nRetID) + " , '" + MyDataTable.Rows[ik]["cTableID"] + "','" + MyDataTable.Rows[ik]["cRowID"] + "', '" + MyDataTable.Rows[ik]["nRate"] + "', '" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cDescription"])) + "', '" + MyDataTable.Rows[ik]["nAmount"] + "', '" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cRemarks"])) + "')");
             }
 
 
@@ -606,8 +606,8 @@ namespace CYLAVIK.Forms {
 
                 Con1.ExecuteResult(" Insert Into tblVATCSTPay(nRecID ,nCodeNo ,nFinYear,nPeriod   ,nReturnID , nOfficeID, cType,cTaxLiability,nPayPeriod ,cBank,cBranch,cChallan,cTCNo,cDueDate,cDatePay,nIntAmount,nCSTVATAmt,cDistrict) Values ("
                     + sMCode.ToString() + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID
-                    + ", '" + MyDataTable.Rows[ik]["cType"] + "','" + MyDataTable.Rows[ik]["cTaxLiability"] + "','" + MyDataTable.Rows[ik]["nPayPeriod"] + "', '" + MyDataTable.Rows[ik]["cBank"] + "','" + MyDataTable.Rows[ik]["cBranch"] + "','" + MyDataTable.Rows[ik]["cChallan"] + "','" + MyDataTable.Rows[ik]["cTCNo"] + "'"
-                    + ",'" + MyDataTable.Rows[ik]["cDueDate"] + "','" + MyDataTable.Rows[ik]["cDatePay"] + "','" + MyDataTable.Rows[ik]["nIntAmount"] + "','" + MyDataTable.Rows[ik]["nCSTVATAmt"] + "','" + MyDataTable.Rows[ik]["cDistrict"] + "')");
+                    + ", '" + MyDataTable.Rows[ik]["cType"] + "','" + MyDataTable.Rows[ik]["cTaxLiability"] + "','" + MyDataTable.Rows[ik]["nPayPeriod"] + "', '" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cBank"])) + "','" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cBranch"])) + "','" + MyDataTable.Rows[ik]["cChallan"] + "','" + MyDataTable.Rows[ik]["cTCNo"] + "'"
+                    + ",'" + MyDataTable.Rows[ik]["cDueDate"] + "','" + MyDataTable.Rows[ik]["cDatePay"] + "','" + MyDataTable.Rows[ik]["nIntAmount"] + "','" + MyDataTable.Rows[ik]["nCSTVATAmt"] + "','" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cDistrict"])) + "')");
             }
 
             MyDataTable = Con1.Execute("Select * From tblPurUnRegister Where nCodeNo= " + Program.nCodeNo + " and nFinYear = " + CmbFinYear.Text.ToString().Substring(0, 4) + " and nPeriod = " + CmbPeriod.SelectedValue + " and nReturnID = " + (nRetID - 1) + "  and nOfficeID = " + Program.nOfficeID + " ", "DATA");
@@ -615,7 +615,7 @@ namespace CYLAVIK.Forms {
                 int nCommID = 0;
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblPurUnRegister ");
 
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult("Insert Into tblPurUnRegister (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID, cTableID,cType,cUsed,nRate,nCommID,nQty,nAmt,nWTIncluded,nTax,nATax,nGPurchase,nRPurchase,nTaxPaid,cGType,cTraType) Values ("
                     + sMCode.ToString() + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID + ",  '"
@@ -641,13 +641,13 @@ namespace CYLAVIK.Forms {
                 int nCommID = 0;
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblSaleRetDet ");
 
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblSaleRetDet (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nPurID,cSaleType,cSaleDes,cGoodsType,nCommID,nQty,cInvoiceNo,cInvoiceDate,nTaxVal,nAmt,cReturnDate,nReturnQty,nRTaxVal,nRAmt,cDrNote,cDrDate,cCrNote,cCrDate) Values ("
                     + sMCode.ToString() + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID + ",  '"
                     + MyDataTable.Rows[ik]["nPurID"] + "','"
                     + MyDataTable.Rows[ik]["cSaleType"] + "','"
-                    + MyDataTable.Rows[ik]["cSaleDes"] + "','"
+                    + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cSaleDes"])) + "','"
                     + MyDataTable.Rows[ik]["cGoodsType"] + "','"
                     + nCommID + "','"
                     + MyDataTable.Rows[ik]["nQty"] + "','"
@@ -671,13 +671,13 @@ namespace CYLAVIK.Forms {
                 int nCommID = 0;
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  TblPurRetDet ");
 
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into TblPurRetDet (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nDealerID,cPurType,cPurDes,cGoodsType,nCommID,cUsed,nQty,cInvoiceNo,cInvoiceDate,nTaxVal,nAmt,cReturnDate,nReturnQty,nRTaxVal,nRAmt,cDrNote,cDrDate,cCrNote,cCrDate) Values ("
                     + sMCode.ToString() + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID + ",  '"
                     + MyDataTable.Rows[ik]["nDealerID"] + "','"
                     + MyDataTable.Rows[ik]["cPurType"] + "','"
-                    + MyDataTable.Rows[ik]["cPurDes"] + "','"
+                    + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cPurDes"])) + "','"
                     + MyDataTable.Rows[ik]["cGoodsType"] + "','"
                     + nCommID + "','"
                     + MyDataTable.Rows[ik]["cUsed"] + "','"
@@ -702,7 +702,7 @@ namespace CYLAVIK.Forms {
                 int nCommID = 0;
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblcommagentsalepur ");
 
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblcommagentsalepur (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTblID, cDealerType,cCRNo,cDate,nCommID,nQty,nGross,nReturn,nNet,nAmtTax,nAmtPaid,cTCNO,cTCDAte,cUsedType) Values ("
                     + sMCode.ToString() + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID + ",  '"
@@ -728,7 +728,7 @@ namespace CYLAVIK.Forms {
                 int nCommID = 0;
                 sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblsaleprincipal ");
 
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblsaleprincipal (nRecID,nCodeNo, nFinYear,nPeriod,nReturnID, nOfficeID,cGoodsType, cDealerType,nCommID,nQty,nGross,nReturn,nNet,cTaxIncluded,nTaxAmt,nAddTaxAmt,cTranType) Values ("
                     + sMCode.ToString() + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID + ",  '"
@@ -776,9 +776,9 @@ namespace CYLAVIK.Forms {
 
                 Con1.Execute("insert into  TblStateComExported  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, nOfficeID,cFormType,nSallerID,cTIN,cBldName,cBldNo,cStreet,cArea,cCity,cDistrict,cState,cCountry) values ( '" + MyDataTable.Rows[ik]["nRecID"] + "','"
                    + Program.nCodeNo + "'," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + "," + Program.nOfficeID + ",'" +
-                   MyDataTable.Rows[ik]["cFormType"] + "','" + MyDataTable.Rows[ik]["nSallerID"] + "','" + MyDataTable.Rows[ik]["cTIN"] + "','" + MyDataTable.Rows[ik]["cBldName"] + "','" +
-                   MyDataTable.Rows[ik]["cBldNo"] + "','" + MyDataTable.Rows[ik]["cStreet"] + "','" + MyDataTable.Rows[ik]["cArea"] + "','" + MyDataTable.Rows[ik]["cCity"] + "','" +
-                   MyDataTable.Rows[ik]["cDistrict"] + "','" + MyDataTable.Rows[ik]["cState"] + "','" + MyDataTable.Rows[ik]["cCountry"] + "')");
+                   MyDataTable.Rows[ik]["cFormType"] + "','" + MyDataTable.Rows[ik]["nSallerID"] + "','" + MyDataTable.Rows[ik]["cTIN"] + "','" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cBldName"])) + "','" +
+                   SqlText(Convert.ToString(MyDataTable.Rows[ik]["cBldNo"])) + "','" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cStreet"])) + "','" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cArea"])) + "','" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cCity"])) + "','" +
+                   SqlText(Convert.ToString(MyDataTable.Rows[ik]["cDistrict"])) + "','" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cState"])) + "','" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cCountry"])) + "')");
 
             }
 
@@ -787,7 +787,7 @@ namespace CYLAVIK.Forms {
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
 
                 int nCommID = 0;
-                nCommID = checkCommBackRestore(Convert.ToInt16(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
+                nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.Execute("insert into  TblExporteCommDetail  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, nOfficeID,nSallerID,cTIN,nCommID,cMesQtyWe,cUnitExpCom,nAmount) values ( '" + MyDataTable.Rows[ik]["nRecID"] + "','" + Program.nCodeNo + "',"
                     + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + "," + Program.nOfficeID + ",'" + MyDataTable.Rows[ik]["nSallerID"] + "','" + MyDataTable.Rows[ik]["cTIN"] + "','" + nCommID + "','" + MyDataTable.Rows[ik]["cMesQtyWe"] + "','" + MyDataTable.Rows[ik]["cUnitExpCom"]

@@ -582,7 +582,7 @@ namespace CYLAVIK.ReportClass
 
                     KDKWord1.TableText(150, i + vCount1 + 3, 5, ClsCommon.val(Ds.Tables["TBLSALEV1"].Rows[j]["nNet"] + "") + "");
                     if (vFound)
-                        KDKWord1.TableText(150, i + vCount1 + 3, 6, (ClsCommon.val(Ds.Tables["TBLSALEV1"].Rows[j]["nTaxCollected"] + "") - ClsCommon.val(Ds.Tables["TBLSALEV"].Rows[j]["ATAX"] +"")) + "");
+                        KDKWord1.TableText(150, i + vCount1 + 3, 6, (ClsCommon.val(Ds.Tables["TBLSALEV1"].Rows[j]["nTaxCollected"] + "") - ClsCommon.val(Ds.Tables["TBLSALEV1"].Rows[j]["ATAX"] +"")) + "");
                     else
                         KDKWord1.TableText(150, i + vCount1 + 3, 6, ClsCommon.val(Ds.Tables["TBLSALEV1"].Rows[j]["NTAX"] + "") + "");
 
@@ -596,7 +596,7 @@ namespace CYLAVIK.ReportClass
                 {
                     KDKWord1.TableText(150, i + 3, 5, (KDKWord1.GetSum(150, 5, i + 3, i + 3) + ClsCommon.val(Ds.Tables["TBLSALEV1"].Rows[j]["nNet"] + "")) + "");
                     if (vFound)
-                        KDKWord1.TableText(150, i + 3, 6, (KDKWord1.GetSum(150, 6, i + 3, i + 3) + ClsCommon.val(Ds.Tables["TBLSALEV1"].Rows[j]["nTaxCollected"] + "") - ClsCommon.val(Ds.Tables["TBLSALEV"].Rows[j]["ATAX"] +"")) + "");
+                        KDKWord1.TableText(150, i + 3, 6, (KDKWord1.GetSum(150, 6, i + 3, i + 3) + ClsCommon.val(Ds.Tables["TBLSALEV1"].Rows[j]["nTaxCollected"] + "") - ClsCommon.val(Ds.Tables["TBLSALEV1"].Rows[j]["ATAX"] +"")) + "");
                     else
                         KDKWord1.TableText(150, i + 3, 6, (KDKWord1.GetSum(150, 6, i + 3, i + 3) + ClsCommon.val(Ds.Tables["TBLSALEV1"].Rows[j]["NTAX"] + "")) + "");
 
@@ -1414,7 +1414,7 @@ namespace CYLAVIK.ReportClass
                         + "TblExporteCommDetail Export"
                         + "  Where  CommDetail.cCommID=CommMaster.nRecID and CommDetail.nRecID=Export.nCommID and Export.nRecID=" + Ds.Tables["TBLAnnE"].Rows[i]["cRecoIdE"];
                     DataTable Dttemp = NewConn.Execute(vQS, "Export");
-                    if (ClsCommon.Txt(Dttemp.Rows[0]["CNAME1"] + "") != "")
+                    if (Dttemp.Rows.Count > 0 && ClsCommon.Txt(Dttemp.Rows[0]["CNAME1"] + "") != "")
                     {
                         KDKWord1.TableText(507, i + 3, 7, Convert.ToString(Dttemp.Rows[0]["CNAME1"]));
                         KDKWord1.TableText(507, i + 3, 8, Convert.ToString(Dttemp.Rows[0]["cMesQtyWe"]));
