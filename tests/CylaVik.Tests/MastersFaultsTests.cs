@@ -9,7 +9,7 @@ using Xunit;
 
 namespace CylaVik.Tests
 {
-    /// <summary>Faults of issue 16 seen in the masters: client information, check list, commodities, surety.</summary>
+    /// <summary>Faults seen in the masters: client information, check list, commodities, surety.</summary>
     public class MastersFaultsTests
     {
         private readonly DbConnection Con;
@@ -159,7 +159,7 @@ namespace CylaVik.Tests
         }
     }
 
-    /// <summary>Issue 16: an emptied amount box reads 0, so the registers' checks stop the save.</summary>
+    /// <summary>An emptied amount box reads 0, so the registers' checks stop the save.</summary>
     [Collection("Registers")]
     public class BlankAmountTests
     {
