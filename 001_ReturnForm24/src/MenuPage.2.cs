@@ -236,11 +236,11 @@ namespace ReturnForm24
                 }
             }
             this.lblRcptMsg.Text = "";
-            string rnadHash = (Conversions.ToString(this.RandomNumber(100000, 999999)));
+            string strUploadLogID = (Conversions.ToString(this.RandomNumber(100000, 999999)));
             var dir = new DirectoryInfo(Strings.Trim(this.txtXml.Text));
             FileInfo[] Files = dir.GetFiles("*.xml");
             string Hash = "";
-            bool reaFlg = false;
+            bool blnNewReceipt = false;
             this.lblmsg.Text = string.Empty;
             this.lblRcpt.Text = string.Empty;
 
@@ -257,7 +257,7 @@ namespace ReturnForm24
                     root = doc.DocumentElement;
                     list = root.GetElementsByTagName("Record");
                     string strPAN = list[0].ChildNodes[0].InnerText.Trim();
-                    Hash = Strings.UCase(this.GetMD5Hash(Strings.LCase(this.GetMD5Hash(this.txtPwd.Text + strPAN)) + rnadHash));
+                    Hash = Strings.UCase(this.GetMD5Hash(Strings.LCase(this.GetMD5Hash(this.txtPwd.Text + strPAN)) + strUploadLogID));
 
                     if (!(FileUploadRef.IsRegistered(list[0].ChildNodes[0].InnerText.Trim())))
                     {
@@ -269,14 +269,14 @@ namespace ReturnForm24
                     string[] arrIsExists = IsExist.Split('~');
                     if (Operators.CompareString(Strings.Trim(Conversions.ToString((arrIsExists[1]))), "False", false) == 0)
                     {
-                        string Response = FileUploadRef.UploadEReturnFile(doc, rnadHash, Hash, "Tool7.1", Strings.Trim(this.txtPan.Text), "LOADFORM24XMLFILE", "Form24Main");
+                        string Response = FileUploadRef.UploadEReturnFile(doc, strUploadLogID, Hash, "Tool7.1", Strings.Trim(this.txtPan.Text), "LOADFORM24XMLFILE", "Form24Main");
                         if ((Information.IsNumeric(Response)))
                         {
                             this.lblmsg.Visible = true;
                             this.lblmsg.Text = "Please note down your Receipt Number for any Future References ";
                             this.lblRcptMsg.Text = this.lblRcptMsg.Text + ">> Main Form : Success\r\n";
                             this.lblRcpt.Text = Strings.Trim(Response);
-                            reaFlg = true;
+                            blnNewReceipt = true;
                         }
                         else
                         {
@@ -289,19 +289,19 @@ namespace ReturnForm24
                         if (Interaction.MsgBox("Receipt Number " + Strings.Trim(Conversions.ToString(arrIsExists[0])) + " already exist for this period.\r\n\r\nClick YES to Upload return on Existing Receipt Number \r\nClick No to Upload Return on New Receipt Number", MsgBoxStyle.YesNo, "Previous Receipt Found.") == MsgBoxResult.Yes)
                         {
                             this.lblRcpt.Text = Strings.Trim(Conversions.ToString(arrIsExists[0]));
-                            string Response = FileUploadRef.UploadRemXmlFile(doc, Strings.Trim(this.lblRcpt.Text), "LOADFORM24XMLFILE", "Form24Main", "Tool7.1", Hash, rnadHash, reaFlg);
+                            string Response = FileUploadRef.UploadRemXmlFile(doc, Strings.Trim(this.lblRcpt.Text), "LOADFORM24XMLFILE", "Form24Main", "Tool7.1", Hash, strUploadLogID, blnNewReceipt);
                             this.lblRcptMsg.Text = this.lblRcptMsg.Text + ">> Form-24 Main Form : " + Response + "\r\n";
                         }
                         else
                         {
-                            string Response = FileUploadRef.UploadEReturnFile(doc, rnadHash, Hash, "Tool7.1", Strings.Trim(this.txtPan.Text), "LOADFORM24XMLFILE", "Form24Main");
+                            string Response = FileUploadRef.UploadEReturnFile(doc, strUploadLogID, Hash, "Tool7.1", Strings.Trim(this.txtPan.Text), "LOADFORM24XMLFILE", "Form24Main");
                             if ((Information.IsNumeric(Response)))
                             {
                                 this.lblmsg.Visible = true;
                                 this.lblmsg.Text = "Please note down your Receipt Number for any Future References ";
                                 this.lblRcptMsg.Text = this.lblRcptMsg.Text + ">> Main Form : Success\r\n";
                                 this.lblRcpt.Text = Strings.Trim(Response);
-                                reaFlg = true;
+                                blnNewReceipt = true;
                             }
                             else
                             {
@@ -332,8 +332,8 @@ namespace ReturnForm24
                     root = doc.DocumentElement;
                     list = root.GetElementsByTagName("Record");
                     string strPAN = list[0].ChildNodes[0].InnerText.Trim();
-                    Hash = Strings.UCase(this.GetMD5Hash(Strings.LCase(this.GetMD5Hash(this.txtPwd.Text + strPAN)) + rnadHash));
-                    string Response = FileUploadRef.UploadRemXmlFile(doc, Strings.Trim(this.lblRcpt.Text), "LOADFORM24XMLFILE", "Form24VatNonVat", "Tool7.1", Hash, rnadHash, reaFlg);
+                    Hash = Strings.UCase(this.GetMD5Hash(Strings.LCase(this.GetMD5Hash(this.txtPwd.Text + strPAN)) + strUploadLogID));
+                    string Response = FileUploadRef.UploadRemXmlFile(doc, Strings.Trim(this.lblRcpt.Text), "LOADFORM24XMLFILE", "Form24VatNonVat", "Tool7.1", Hash, strUploadLogID, blnNewReceipt);
                     this.lblRcptMsg.Text = this.lblRcptMsg.Text + ">> Form-24 Vat Non-Vat : " + Response + "\r\n";
                 }
 
@@ -345,8 +345,8 @@ namespace ReturnForm24
                     root = doc.DocumentElement;
                     list = root.GetElementsByTagName("Record");
                     string strPAN = list[0].ChildNodes[0].InnerText.Trim();
-                    Hash = Strings.UCase(this.GetMD5Hash(Strings.LCase(this.GetMD5Hash(this.txtPwd.Text + strPAN)) + rnadHash));
-                    string Response = FileUploadRef.UploadRemXmlFile(doc, Strings.Trim(this.lblRcpt.Text), "LOADFORM24XMLFILE", "Form24Sale", "Tool7.1", Hash, rnadHash, reaFlg);
+                    Hash = Strings.UCase(this.GetMD5Hash(Strings.LCase(this.GetMD5Hash(this.txtPwd.Text + strPAN)) + strUploadLogID));
+                    string Response = FileUploadRef.UploadRemXmlFile(doc, Strings.Trim(this.lblRcpt.Text), "LOADFORM24XMLFILE", "Form24Sale", "Tool7.1", Hash, strUploadLogID, blnNewReceipt);
                     this.lblRcptMsg.Text = this.lblRcptMsg.Text + ">> Form-24 Tax Detail-Sale : " + Response + "\r\n";
                 }
 
@@ -358,8 +358,8 @@ namespace ReturnForm24
                     root = doc.DocumentElement;
                     list = root.GetElementsByTagName("Record");
                     string strPAN = list[0].ChildNodes[0].InnerText.Trim();
-                    Hash = Strings.UCase(this.GetMD5Hash(Strings.LCase(this.GetMD5Hash(this.txtPwd.Text + strPAN)) + rnadHash));
-                    string Response = FileUploadRef.UploadRemXmlFile(doc, Strings.Trim(this.lblRcpt.Text), "LOADFORM24XMLFILE", "Form24Purchase", "Tool7.1", Hash, rnadHash, reaFlg);
+                    Hash = Strings.UCase(this.GetMD5Hash(Strings.LCase(this.GetMD5Hash(this.txtPwd.Text + strPAN)) + strUploadLogID));
+                    string Response = FileUploadRef.UploadRemXmlFile(doc, Strings.Trim(this.lblRcpt.Text), "LOADFORM24XMLFILE", "Form24Purchase", "Tool7.1", Hash, strUploadLogID, blnNewReceipt);
                     this.lblRcptMsg.Text = this.lblRcptMsg.Text + ">> Form-24 Taax Detail-Purchaase : " + Response + "\r\n";
                 }
 
@@ -371,8 +371,8 @@ namespace ReturnForm24
                     root = doc.DocumentElement;
                     list = root.GetElementsByTagName("Record");
                     string strPAN = list[0].ChildNodes[0].InnerText.Trim();
-                    Hash = Strings.UCase(this.GetMD5Hash(Strings.LCase(this.GetMD5Hash(this.txtPwd.Text + strPAN)) + rnadHash));
-                    string Response = FileUploadRef.UploadRemXmlFile(doc, Strings.Trim(this.lblRcpt.Text), "LOADFORM24XMLFILE", "Form24Bank", "Tool7.1", Hash, rnadHash, reaFlg);
+                    Hash = Strings.UCase(this.GetMD5Hash(Strings.LCase(this.GetMD5Hash(this.txtPwd.Text + strPAN)) + strUploadLogID));
+                    string Response = FileUploadRef.UploadRemXmlFile(doc, Strings.Trim(this.lblRcpt.Text), "LOADFORM24XMLFILE", "Form24Bank", "Tool7.1", Hash, strUploadLogID, blnNewReceipt);
                     this.lblRcptMsg.Text = this.lblRcptMsg.Text + ">> Form-24 Bank Detail : " + Response + "\r\n";
                 }
 
@@ -384,8 +384,8 @@ namespace ReturnForm24
                     root = doc.DocumentElement;
                     list = root.GetElementsByTagName("Record");
                     string strPAN = list[0].ChildNodes[0].InnerText.Trim();
-                    Hash = Strings.UCase(this.GetMD5Hash(Strings.LCase(this.GetMD5Hash(this.txtPwd.Text + strPAN)) + rnadHash));
-                    string Response = FileUploadRef.UploadRemXmlFile(doc, Strings.Trim(this.lblRcpt.Text), "LOADFORM24XMLFILE", "Form24AnnxA", "Tool7.1", Hash, rnadHash, reaFlg);
+                    Hash = Strings.UCase(this.GetMD5Hash(Strings.LCase(this.GetMD5Hash(this.txtPwd.Text + strPAN)) + strUploadLogID));
+                    string Response = FileUploadRef.UploadRemXmlFile(doc, Strings.Trim(this.lblRcpt.Text), "LOADFORM24XMLFILE", "Form24AnnxA", "Tool7.1", Hash, strUploadLogID, blnNewReceipt);
                     this.lblRcptMsg.Text = this.lblRcptMsg.Text + ">> Form-24 Annexure-A : " + Response + "\r\n";
                 }
 
@@ -397,8 +397,8 @@ namespace ReturnForm24
                     root = doc.DocumentElement;
                     list = root.GetElementsByTagName("Record");
                     string strPAN = list[0].ChildNodes[0].InnerText.Trim();
-                    Hash = Strings.UCase(this.GetMD5Hash(Strings.LCase(this.GetMD5Hash(this.txtPwd.Text + strPAN)) + rnadHash));
-                    string Response = FileUploadRef.UploadRemXmlFile(doc, Strings.Trim(this.lblRcpt.Text), "LOADFORM24XMLFILE", "Form24AnnxA1", "Tool7.1", Hash, rnadHash, reaFlg);
+                    Hash = Strings.UCase(this.GetMD5Hash(Strings.LCase(this.GetMD5Hash(this.txtPwd.Text + strPAN)) + strUploadLogID));
+                    string Response = FileUploadRef.UploadRemXmlFile(doc, Strings.Trim(this.lblRcpt.Text), "LOADFORM24XMLFILE", "Form24AnnxA1", "Tool7.1", Hash, strUploadLogID, blnNewReceipt);
                     this.lblRcptMsg.Text = this.lblRcptMsg.Text + ">> Form-24 Annexure-A1 : " + Response + "\r\n";
                 }
 
@@ -410,8 +410,8 @@ namespace ReturnForm24
                     root = doc.DocumentElement;
                     list = root.GetElementsByTagName("Record");
                     string strPAN = list[0].ChildNodes[0].InnerText.Trim();
-                    Hash = Strings.UCase(this.GetMD5Hash(Strings.LCase(this.GetMD5Hash(this.txtPwd.Text + strPAN)) + rnadHash));
-                    string Response = FileUploadRef.UploadRemXmlFile(doc, Strings.Trim(this.lblRcpt.Text), "LOADFORM24XMLFILE", "Form24AnnxA2", "Tool7.1", Hash, rnadHash, reaFlg);
+                    Hash = Strings.UCase(this.GetMD5Hash(Strings.LCase(this.GetMD5Hash(this.txtPwd.Text + strPAN)) + strUploadLogID));
+                    string Response = FileUploadRef.UploadRemXmlFile(doc, Strings.Trim(this.lblRcpt.Text), "LOADFORM24XMLFILE", "Form24AnnxA2", "Tool7.1", Hash, strUploadLogID, blnNewReceipt);
                     this.lblRcptMsg.Text = this.lblRcptMsg.Text + ">> Form-24 Annexure-A2 : " + Response + "\r\n";
                 }
                 if (Operators.CompareString(Strings.UCase(file.Name), "FORM24ANNEXUREB.XML", false) == 0)
@@ -422,8 +422,8 @@ namespace ReturnForm24
                     root = doc.DocumentElement;
                     list = root.GetElementsByTagName("Record");
                     string strPAN = list[0].ChildNodes[0].InnerText.Trim();
-                    Hash = Strings.UCase(this.GetMD5Hash(Strings.LCase(this.GetMD5Hash(this.txtPwd.Text + strPAN)) + rnadHash));
-                    string Response = FileUploadRef.UploadRemXmlFile(doc, Strings.Trim(this.lblRcpt.Text), "LOADFORM24XMLFILE", "Form24AnnxB", "Tool7.1", Hash, rnadHash, reaFlg);
+                    Hash = Strings.UCase(this.GetMD5Hash(Strings.LCase(this.GetMD5Hash(this.txtPwd.Text + strPAN)) + strUploadLogID));
+                    string Response = FileUploadRef.UploadRemXmlFile(doc, Strings.Trim(this.lblRcpt.Text), "LOADFORM24XMLFILE", "Form24AnnxB", "Tool7.1", Hash, strUploadLogID, blnNewReceipt);
                     this.lblRcptMsg.Text = this.lblRcptMsg.Text + ">> Form-24 Annexure-B : " + Response + "\r\n";
                 }
 
@@ -435,8 +435,8 @@ namespace ReturnForm24
                     root = doc.DocumentElement;
                     list = root.GetElementsByTagName("Record");
                     string strPAN = list[0].ChildNodes[0].InnerText.Trim();
-                    Hash = Strings.UCase(this.GetMD5Hash(Strings.LCase(this.GetMD5Hash(this.txtPwd.Text + strPAN)) + rnadHash));
-                    string Response = FileUploadRef.UploadRemXmlFile(doc, Strings.Trim(this.lblRcpt.Text), "LOADFORM24XMLFILE", "Form24AnnxB1", "Tool7.1", Hash, rnadHash, reaFlg);
+                    Hash = Strings.UCase(this.GetMD5Hash(Strings.LCase(this.GetMD5Hash(this.txtPwd.Text + strPAN)) + strUploadLogID));
+                    string Response = FileUploadRef.UploadRemXmlFile(doc, Strings.Trim(this.lblRcpt.Text), "LOADFORM24XMLFILE", "Form24AnnxB1", "Tool7.1", Hash, strUploadLogID, blnNewReceipt);
                     this.lblRcptMsg.Text = this.lblRcptMsg.Text + ">> Form-24 Annexure-B1 : " + Response + "\r\n";
                 }
 
@@ -448,8 +448,8 @@ namespace ReturnForm24
                     root = doc.DocumentElement;
                     list = root.GetElementsByTagName("Record");
                     string strPAN = list[0].ChildNodes[0].InnerText.Trim();
-                    Hash = Strings.UCase(this.GetMD5Hash(Strings.LCase(this.GetMD5Hash(this.txtPwd.Text + strPAN)) + rnadHash));
-                    string Response = FileUploadRef.UploadRemXmlFile(doc, Strings.Trim(this.lblRcpt.Text), "LOADFORM24XMLFILE", "Form24AnnxC", "Tool7.1", Hash, rnadHash, reaFlg);
+                    Hash = Strings.UCase(this.GetMD5Hash(Strings.LCase(this.GetMD5Hash(this.txtPwd.Text + strPAN)) + strUploadLogID));
+                    string Response = FileUploadRef.UploadRemXmlFile(doc, Strings.Trim(this.lblRcpt.Text), "LOADFORM24XMLFILE", "Form24AnnxC", "Tool7.1", Hash, strUploadLogID, blnNewReceipt);
                     this.lblRcptMsg.Text = this.lblRcptMsg.Text + ">> Form-24 Annexure-C : " + Response + "\r\n";
                 }
 
@@ -461,8 +461,8 @@ namespace ReturnForm24
                     root = doc.DocumentElement;
                     list = root.GetElementsByTagName("Record");
                     string strPAN = list[0].ChildNodes[0].InnerText.Trim();
-                    Hash = Strings.UCase(this.GetMD5Hash(Strings.LCase(this.GetMD5Hash(this.txtPwd.Text + strPAN)) + rnadHash));
-                    string Response = FileUploadRef.UploadRemXmlFile(doc, Strings.Trim(this.lblRcpt.Text), "LOADFORM24XMLFILE", "Form24CommAgent", "Tool7.1", Hash, rnadHash, reaFlg);
+                    Hash = Strings.UCase(this.GetMD5Hash(Strings.LCase(this.GetMD5Hash(this.txtPwd.Text + strPAN)) + strUploadLogID));
+                    string Response = FileUploadRef.UploadRemXmlFile(doc, Strings.Trim(this.lblRcpt.Text), "LOADFORM24XMLFILE", "Form24CommAgent", "Tool7.1", Hash, strUploadLogID, blnNewReceipt);
                     this.lblRcptMsg.Text = this.lblRcptMsg.Text + ">> Form-24 CommAgent : " + Response + "\r\n";
                 }
             }

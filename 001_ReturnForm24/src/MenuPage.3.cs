@@ -77,175 +77,175 @@ namespace ReturnForm24
 
             System.IO.DirectoryInfo sourceDir;
             sourceDir = new DirectoryInfo(Strings.Trim(txtXMLFold.Text));
-            FileInfo[] fil = sourceDir.GetFiles("*.xml");
+            FileInfo[] Files = sourceDir.GetFiles("*.xml");
             lblmsg.Text = string.Empty;
-            bool blnFileDMS;
-            string DecryptNewPwd;
+            bool blnNewReceipt;
+            string strPasswordHash;
 
-            foreach (FileInfo str3 in fil)
+            foreach (FileInfo file in Files)
             {
-                blnFileDMS = false;
+                blnNewReceipt = false;
 
-                if (Strings.UCase(str3.Name) == "FORM24MAINFORM.XML")
+                if (Strings.UCase(file.Name) == "FORM24MAINFORM.XML")
                 {
                     //Main Form
                     var documentMain = new XmlDocument();
-                    documentMain.Load(str3.FullName);
+                    documentMain.Load(file.FullName);
                     var elementMain = documentMain.DocumentElement;
                     var elementsByTagName = elementMain.GetElementsByTagName("Record");
-                    string EncryptSecretKeyMain = elementsByTagName[0].ChildNodes[0].InnerText.Trim();
-                    DecryptNewPwd = Strings.UCase(GetMD5Hash(Strings.LCase(GetMD5Hash(txtUPwd.Text + EncryptSecretKeyMain)) + UploadLogID));
-                    strReturnVal = FileUploadRef.UploadRemXmlFile(documentMain, Strings.Trim(txtURcpt.Text), "LOADFORM24XMLFILE", "Form24Main", "Tool7.1", DecryptNewPwd, UploadLogID, blnFileDMS);
+                    string strPAN = elementsByTagName[0].ChildNodes[0].InnerText.Trim();
+                    strPasswordHash = Strings.UCase(GetMD5Hash(Strings.LCase(GetMD5Hash(txtUPwd.Text + strPAN)) + UploadLogID));
+                    strReturnVal = FileUploadRef.UploadRemXmlFile(documentMain, Strings.Trim(txtURcpt.Text), "LOADFORM24XMLFILE", "Form24Main", "Tool7.1", strPasswordHash, UploadLogID, blnNewReceipt);
                     txtmsg1.Text += ">> Main Form : " + strReturnVal + "\r\n";
                     if (Strings.UCase(strReturnVal) == "SUCCESS")
                         lblIsValid.Text = "True";
                 }
 
-                if (Strings.UCase(str3.Name) == "FORM24VATNONVAT.XML")
+                if (Strings.UCase(file.Name) == "FORM24VATNONVAT.XML")
                 {
                     //Vat Non-Vat
                     var documentVatnonVat = new XmlDocument();
-                    documentVatnonVat.Load(str3.FullName);
+                    documentVatnonVat.Load(file.FullName);
                     var elementVatnonVat = documentVatnonVat.DocumentElement;
                     var elementsByTagName2 = elementVatnonVat.GetElementsByTagName("Record");
-                    string EncryptSecretKeyMain = elementsByTagName2[0].ChildNodes[0].InnerText.Trim();
-                    DecryptNewPwd = Strings.UCase(GetMD5Hash(Strings.LCase(GetMD5Hash(txtUPwd.Text + EncryptSecretKeyMain)) + UploadLogID));
-                    strReturnVal = FileUploadRef.UploadRemXmlFile(documentVatnonVat, Strings.Trim(txtURcpt.Text), "LOADFORM24XMLFILE","Form24VatNonVat", "Tool7.1", DecryptNewPwd, UploadLogID, blnFileDMS);
+                    string strPAN = elementsByTagName2[0].ChildNodes[0].InnerText.Trim();
+                    strPasswordHash = Strings.UCase(GetMD5Hash(Strings.LCase(GetMD5Hash(txtUPwd.Text + strPAN)) + UploadLogID));
+                    strReturnVal = FileUploadRef.UploadRemXmlFile(documentVatnonVat, Strings.Trim(txtURcpt.Text), "LOADFORM24XMLFILE","Form24VatNonVat", "Tool7.1", strPasswordHash, UploadLogID, blnNewReceipt);
                     txtmsg1.Text += ">> Form-24 Vat Non-Vat : : " + strReturnVal + "\r\n";
                     if (Strings.UCase(strReturnVal) == "SUCCESS")
                         lblIsValid.Text = "True";
                 }
 
-                if (Strings.UCase(str3.Name) == "FORM24TAXDETAILS.XML")
+                if (Strings.UCase(file.Name) == "FORM24TAXDETAILS.XML")
                 {
                     //Tax Detail Sale
                     var documentTaxDetailS = new XmlDocument();
-                    documentTaxDetailS.Load(str3.FullName);
+                    documentTaxDetailS.Load(file.FullName);
                     var elementTaxDetailS = documentTaxDetailS.DocumentElement;
                     var elementsByTagName3 = elementTaxDetailS.GetElementsByTagName("Record");
-                    string EncryptSecretKeyMain = elementsByTagName3[0].ChildNodes[0].InnerText.Trim();
-                    DecryptNewPwd = Strings.UCase(GetMD5Hash(Strings.LCase(GetMD5Hash(txtUPwd.Text + EncryptSecretKeyMain)) + UploadLogID));
-                    strReturnVal = FileUploadRef.UploadRemXmlFile(documentTaxDetailS, Strings.Trim(txtURcpt.Text), "LOADFORM24XMLFILE", "Form24Sale", "Tool7.1", DecryptNewPwd, UploadLogID, blnFileDMS);
+                    string strPAN = elementsByTagName3[0].ChildNodes[0].InnerText.Trim();
+                    strPasswordHash = Strings.UCase(GetMD5Hash(Strings.LCase(GetMD5Hash(txtUPwd.Text + strPAN)) + UploadLogID));
+                    strReturnVal = FileUploadRef.UploadRemXmlFile(documentTaxDetailS, Strings.Trim(txtURcpt.Text), "LOADFORM24XMLFILE", "Form24Sale", "Tool7.1", strPasswordHash, UploadLogID, blnNewReceipt);
                     txtmsg1.Text += ">> Form-24 Tax Detail-Sale : " + strReturnVal + "\r\n";
                     if (Strings.UCase(strReturnVal) == "SUCCESS")
                         lblIsValid.Text = "True";
                 }
 
-                if (Strings.UCase(str3.Name) == "FORM24TAXDETAILP.XML")
+                if (Strings.UCase(file.Name) == "FORM24TAXDETAILP.XML")
                 {
                     //Tax Detail Purchase
                     var documentTaxDetailP = new XmlDocument();
-                    documentTaxDetailP.Load(str3.FullName);
+                    documentTaxDetailP.Load(file.FullName);
                     var elementTaxDetailP = documentTaxDetailP.DocumentElement;
                     var elementsByTagName4 = elementTaxDetailP.GetElementsByTagName("Record");
-                    string EncryptSecretKeyMain = elementsByTagName4[0].ChildNodes[0].InnerText.Trim();
-                    DecryptNewPwd = Strings.UCase(GetMD5Hash(Strings.LCase(GetMD5Hash(txtUPwd.Text + EncryptSecretKeyMain)) + UploadLogID));
-                    strReturnVal = FileUploadRef.UploadRemXmlFile(documentTaxDetailP, Strings.Trim(txtURcpt.Text), "LOADFORM24XMLFILE", "Form24Purchase", "Tool7.1", DecryptNewPwd, UploadLogID, blnFileDMS);
+                    string strPAN = elementsByTagName4[0].ChildNodes[0].InnerText.Trim();
+                    strPasswordHash = Strings.UCase(GetMD5Hash(Strings.LCase(GetMD5Hash(txtUPwd.Text + strPAN)) + UploadLogID));
+                    strReturnVal = FileUploadRef.UploadRemXmlFile(documentTaxDetailP, Strings.Trim(txtURcpt.Text), "LOADFORM24XMLFILE", "Form24Purchase", "Tool7.1", strPasswordHash, UploadLogID, blnNewReceipt);
                     txtmsg1.Text += ">> Form-24 Tax Detail-Purchase : " + strReturnVal + "\r\n";
                     if (Strings.UCase(strReturnVal) == "SUCCESS")
                         lblIsValid.Text = "True";
                 }
 
-                if (Strings.UCase(str3.Name) == "FORM24BANKDETAIL.XML")
+                if (Strings.UCase(file.Name) == "FORM24BANKDETAIL.XML")
                 {
                     //Bank Detail
                     var documentBank = new XmlDocument();
-                    documentBank.Load(str3.FullName);
+                    documentBank.Load(file.FullName);
                     var elementbankDetail = documentBank.DocumentElement;
                     var elementsByTagName5 = elementbankDetail.GetElementsByTagName("Record");
-                    string EncryptSecretKeyMain = elementsByTagName5[0].ChildNodes[0].InnerText.Trim();
-                    DecryptNewPwd = Strings.UCase(GetMD5Hash(Strings.LCase(GetMD5Hash(txtUPwd.Text + EncryptSecretKeyMain)) + UploadLogID));
-                    strReturnVal = FileUploadRef.UploadRemXmlFile(documentBank, Strings.Trim(txtURcpt.Text), "LOADFORM24XMLFILE", "Form24Bank", "Tool7.1", DecryptNewPwd, UploadLogID, blnFileDMS);
+                    string strPAN = elementsByTagName5[0].ChildNodes[0].InnerText.Trim();
+                    strPasswordHash = Strings.UCase(GetMD5Hash(Strings.LCase(GetMD5Hash(txtUPwd.Text + strPAN)) + UploadLogID));
+                    strReturnVal = FileUploadRef.UploadRemXmlFile(documentBank, Strings.Trim(txtURcpt.Text), "LOADFORM24XMLFILE", "Form24Bank", "Tool7.1", strPasswordHash, UploadLogID, blnNewReceipt);
                     txtmsg1.Text += ">> Form24 Bank Detail : " + strReturnVal + "\r\n";
                     if (Strings.UCase(strReturnVal) == "SUCCESS")
                         lblIsValid.Text = "True";
                 }
 
-                if (Strings.UCase(str3.Name) == "FORM24ANNEXUREA.XML")
+                if (Strings.UCase(file.Name) == "FORM24ANNEXUREA.XML")
                 {
                     //Annexure-A
                     var documentAnnxA = new XmlDocument();
-                    documentAnnxA.Load(str3.FullName);
+                    documentAnnxA.Load(file.FullName);
                     var elementAnnxA = documentAnnxA.DocumentElement;
                     var elementsByTagName6 = elementAnnxA.GetElementsByTagName("Record");
-                    string EncryptSecretKeyMain = elementsByTagName6[0].ChildNodes[0].InnerText.Trim();
-                    DecryptNewPwd = Strings.UCase(GetMD5Hash(Strings.LCase(GetMD5Hash(txtUPwd.Text + EncryptSecretKeyMain)) + UploadLogID));
-                    strReturnVal = FileUploadRef.UploadRemXmlFile(documentAnnxA, Strings.Trim(txtURcpt.Text), "LOADFORM24XMLFILE", "Form24AnnxA", "Tool7.1", DecryptNewPwd, UploadLogID, blnFileDMS);
+                    string strPAN = elementsByTagName6[0].ChildNodes[0].InnerText.Trim();
+                    strPasswordHash = Strings.UCase(GetMD5Hash(Strings.LCase(GetMD5Hash(txtUPwd.Text + strPAN)) + UploadLogID));
+                    strReturnVal = FileUploadRef.UploadRemXmlFile(documentAnnxA, Strings.Trim(txtURcpt.Text), "LOADFORM24XMLFILE", "Form24AnnxA", "Tool7.1", strPasswordHash, UploadLogID, blnNewReceipt);
                     txtmsg1.Text += ">> Form-24 Annexure-A : " + strReturnVal + "\r\n";
                     if (Strings.UCase(strReturnVal) == "SUCCESS")
                         lblIsValid.Text = "True";
                 }
 
-                if (Strings.UCase(str3.Name) == "FORM24ANNEXUREA1.XML")
+                if (Strings.UCase(file.Name) == "FORM24ANNEXUREA1.XML")
                 {
                     //Annexure-A1
                     var documentAnnxA1 = new XmlDocument();
-                    documentAnnxA1.Load(str3.FullName);
+                    documentAnnxA1.Load(file.FullName);
                     var elementAnnxA1 = documentAnnxA1.DocumentElement;
                     var elementsByTagName7 = elementAnnxA1.GetElementsByTagName("Record");
-                    string EncryptSecretKeyMain = elementsByTagName7[0].ChildNodes[0].InnerText.Trim();
-                    DecryptNewPwd = Strings.UCase(GetMD5Hash(Strings.LCase(GetMD5Hash(txtUPwd.Text + EncryptSecretKeyMain)) + UploadLogID));
-                    strReturnVal = FileUploadRef.UploadRemXmlFile(documentAnnxA1, Strings.Trim(txtURcpt.Text), "LOADFORM24XMLFILE", "Form24AnnxA1", "Tool7.1", DecryptNewPwd, UploadLogID, blnFileDMS);
+                    string strPAN = elementsByTagName7[0].ChildNodes[0].InnerText.Trim();
+                    strPasswordHash = Strings.UCase(GetMD5Hash(Strings.LCase(GetMD5Hash(txtUPwd.Text + strPAN)) + UploadLogID));
+                    strReturnVal = FileUploadRef.UploadRemXmlFile(documentAnnxA1, Strings.Trim(txtURcpt.Text), "LOADFORM24XMLFILE", "Form24AnnxA1", "Tool7.1", strPasswordHash, UploadLogID, blnNewReceipt);
                     txtmsg1.Text += ">> Form-24 Annexure-A1 : " + strReturnVal + "\r\n";
                     if (Strings.UCase(strReturnVal) == "SUCCESS")
                         lblIsValid.Text = "True";
                 }
 
-                if (Strings.UCase(str3.Name) == "FORM24ANNEXUREA2.XML")
+                if (Strings.UCase(file.Name) == "FORM24ANNEXUREA2.XML")
                 {
                     //Annexure-A2
                     var documentAnnxA2 = new XmlDocument();
-                    documentAnnxA2.Load(str3.FullName);
+                    documentAnnxA2.Load(file.FullName);
                     var elementAnnxA2 = documentAnnxA2.DocumentElement;
                     var elementsByTagName8 = elementAnnxA2.GetElementsByTagName("Record");
-                    string EncryptSecretKeyMain = elementsByTagName8[0].ChildNodes[0].InnerText.Trim();
-                    DecryptNewPwd = Strings.UCase(GetMD5Hash(Strings.LCase(GetMD5Hash(txtUPwd.Text + EncryptSecretKeyMain)) + UploadLogID));
-                    strReturnVal = FileUploadRef.UploadRemXmlFile(documentAnnxA2, Strings.Trim(txtURcpt.Text), "LOADFORM24XMLFILE", "Form24AnnxA2", "Tool7.1", DecryptNewPwd, UploadLogID, blnFileDMS);
+                    string strPAN = elementsByTagName8[0].ChildNodes[0].InnerText.Trim();
+                    strPasswordHash = Strings.UCase(GetMD5Hash(Strings.LCase(GetMD5Hash(txtUPwd.Text + strPAN)) + UploadLogID));
+                    strReturnVal = FileUploadRef.UploadRemXmlFile(documentAnnxA2, Strings.Trim(txtURcpt.Text), "LOADFORM24XMLFILE", "Form24AnnxA2", "Tool7.1", strPasswordHash, UploadLogID, blnNewReceipt);
                     txtmsg1.Text += ">> Form-24 Annexure-A2 : " + strReturnVal + "\r\n";
                     if (Strings.UCase(strReturnVal) == "SUCCESS")
                         lblIsValid.Text = "True";
                 }
 
-                if (Strings.UCase(str3.Name) == "FORM24ANNEXUREB.XML")
+                if (Strings.UCase(file.Name) == "FORM24ANNEXUREB.XML")
                 {
                     //Annexure-B
                     var documentAnnxB = new XmlDocument();
-                    documentAnnxB.Load(str3.FullName);
+                    documentAnnxB.Load(file.FullName);
                     var elementAnnxB = documentAnnxB.DocumentElement;
                     var elementsByTagName9 = elementAnnxB.GetElementsByTagName("Record");
-                    string EncryptSecretKeyMain = elementsByTagName9[0].ChildNodes[0].InnerText.Trim();
-                    DecryptNewPwd = Strings.UCase(GetMD5Hash(Strings.LCase(GetMD5Hash(txtUPwd.Text + EncryptSecretKeyMain)) + UploadLogID));
-                    strReturnVal = FileUploadRef.UploadRemXmlFile(documentAnnxB, Strings.Trim(txtURcpt.Text), "LOADFORM24XMLFILE", "Form24AnnxB", "Tool7.1", DecryptNewPwd, UploadLogID, blnFileDMS);
+                    string strPAN = elementsByTagName9[0].ChildNodes[0].InnerText.Trim();
+                    strPasswordHash = Strings.UCase(GetMD5Hash(Strings.LCase(GetMD5Hash(txtUPwd.Text + strPAN)) + UploadLogID));
+                    strReturnVal = FileUploadRef.UploadRemXmlFile(documentAnnxB, Strings.Trim(txtURcpt.Text), "LOADFORM24XMLFILE", "Form24AnnxB", "Tool7.1", strPasswordHash, UploadLogID, blnNewReceipt);
                     txtmsg1.Text += ">> Form-24 Annexure-B : " + strReturnVal + "\r\n";
                     if (Strings.UCase(strReturnVal) == "SUCCESS")
                         lblIsValid.Text = "True";
                 }
 
-                if (Strings.UCase(str3.Name) == "FORM24ANNEXUREB1.XML")
+                if (Strings.UCase(file.Name) == "FORM24ANNEXUREB1.XML")
                 {
                     //Annexure-B1
                     var documentAnnxB1 = new XmlDocument();
-                    documentAnnxB1.Load(str3.FullName);
+                    documentAnnxB1.Load(file.FullName);
                     var elementAnnxB1 = documentAnnxB1.DocumentElement;
                     var elementsByTagName10 = elementAnnxB1.GetElementsByTagName("Record");
-                    string EncryptSecretKeyMain = elementsByTagName10[0].ChildNodes[0].InnerText.Trim();
-                    DecryptNewPwd = Strings.UCase(GetMD5Hash(Strings.LCase(GetMD5Hash(txtUPwd.Text + EncryptSecretKeyMain)) + UploadLogID));
-                    strReturnVal = FileUploadRef.UploadRemXmlFile(documentAnnxB1, Strings.Trim(txtURcpt.Text), "LOADFORM24XMLFILE", "Form24AnnxB1", "Tool7.1", DecryptNewPwd, UploadLogID, blnFileDMS);
+                    string strPAN = elementsByTagName10[0].ChildNodes[0].InnerText.Trim();
+                    strPasswordHash = Strings.UCase(GetMD5Hash(Strings.LCase(GetMD5Hash(txtUPwd.Text + strPAN)) + UploadLogID));
+                    strReturnVal = FileUploadRef.UploadRemXmlFile(documentAnnxB1, Strings.Trim(txtURcpt.Text), "LOADFORM24XMLFILE", "Form24AnnxB1", "Tool7.1", strPasswordHash, UploadLogID, blnNewReceipt);
                     txtmsg1.Text += ">> Form-24 Annexure-B1 : " + strReturnVal + "\r\n";
                     if (Strings.UCase(strReturnVal) == "SUCCESS")
                         lblIsValid.Text = "True";
                 }
 
-                if (Strings.UCase(str3.Name) == "FORM24ANNXC.XML")
+                if (Strings.UCase(file.Name) == "FORM24ANNXC.XML")
                 {
                     //Annexure-C
                     var documentAnnxC = new XmlDocument();
-                    documentAnnxC.Load(str3.FullName);
+                    documentAnnxC.Load(file.FullName);
                     var elementAnnxC = documentAnnxC.DocumentElement;
                     var elementsByTagName11 = elementAnnxC.GetElementsByTagName("Record");
-                    string EncryptSecretKeyMain = elementsByTagName11[0].ChildNodes[0].InnerText.Trim();
-                    DecryptNewPwd = Strings.UCase(GetMD5Hash(Strings.LCase(GetMD5Hash(txtUPwd.Text + EncryptSecretKeyMain)) + UploadLogID));
-                    strReturnVal = FileUploadRef.UploadRemXmlFile(documentAnnxC, Strings.Trim(txtURcpt.Text), "LOADFORM24XMLFILE", "Form24AnnxC", "Tool7.1", DecryptNewPwd, UploadLogID, blnFileDMS);
+                    string strPAN = elementsByTagName11[0].ChildNodes[0].InnerText.Trim();
+                    strPasswordHash = Strings.UCase(GetMD5Hash(Strings.LCase(GetMD5Hash(txtUPwd.Text + strPAN)) + UploadLogID));
+                    strReturnVal = FileUploadRef.UploadRemXmlFile(documentAnnxC, Strings.Trim(txtURcpt.Text), "LOADFORM24XMLFILE", "Form24AnnxC", "Tool7.1", strPasswordHash, UploadLogID, blnNewReceipt);
                     txtmsg1.Text += ">> Form-24 Annexure-C : " + strReturnVal + "\r\n";
                     if (Strings.UCase(strReturnVal) == "SUCCESS")
                         lblIsValid.Text = "True";
