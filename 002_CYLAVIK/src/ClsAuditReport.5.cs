@@ -147,11 +147,11 @@ namespace CYLAVIK
             dataGridView2.Rows[RowNo].Cells[6].Value = ColEdit;
         }
         /// <summary>
-        /// Despite the parameter name, the number is stored in column 3, the Remark column.
+        /// The number is stored in column 3, the Remark column.
         /// </summary>
-        void Update(DataGridView dataGridView2, int RowNo, int ColID)
+        void Update(DataGridView dataGridView2, int RowNo, int RemarkValue)
         {
-            dataGridView2.Rows[RowNo].Cells[3].Value = ColID;
+            dataGridView2.Rows[RowNo].Cells[3].Value = RemarkValue;
         }
         /// <summary>
         /// Replaces column 0's text, such as "A)", with a number.

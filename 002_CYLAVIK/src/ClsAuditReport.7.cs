@@ -20,74 +20,74 @@ ClsCommon.AddColumnText(dataGridView2, "EDIT");
 // Rows can only be added once columns exist. Every index used below assumes 52 fresh rows. Rows 1
 // to 51 are filled, and row 0 holds the column numbers.
 dataGridView2.Rows.Add(52);
-int RID=1;//Row ID
+int RowNo=1;
 dataGridView2.Rows[0].Cells[0].Value="(1)";
 dataGridView2.Rows[0].Cells[1].Value="(2)";
 dataGridView2.Rows[0].Cells[2].Value="(3)";
 dataGridView2.Rows[0].Cells[3].Value="(4)";
-// RID is the running row index and is post-incremented on each label, so inserting or removing a
+// RowNo is the running row index and is post-incremented on each label, so inserting or removing a
 // line shifts every later row. The hard-coded indexes in the bold, read-only and colour calls
 // below would then need updating by hand.
-dataGridView2.Rows[RID].Cells[0].Value="1.";SetRowID(dataGridView2, RID,"1","2","0");dataGridView2.Rows[RID++].Cells[1].Value="A) Tax paid or payable  on purchases from registered dealers";
-dataGridView2.Rows[RID++].Cells[1].Value="Verification";
-// This writes to row 2 by fixed index. It lines up with the "Verification" row only because RID is
+dataGridView2.Rows[RowNo].Cells[0].Value="1.";SetRowID(dataGridView2, RowNo,"1","2","0");dataGridView2.Rows[RowNo++].Cells[1].Value="A) Tax paid or payable  on purchases from registered dealers";
+dataGridView2.Rows[RowNo++].Cells[1].Value="Verification";
+// This writes to row 2 by fixed index. It lines up with the "Verification" row only because RowNo is
 // 2 at that point.
 dataGridView2.Rows[2].Cells[2].Value="Observation";
 // Heading rows pass "2" as the third argument and the question rows under them pass "4". The
 // second argument runs in sequence and does not follow the row index. Here it is "2" while the row
 // is 3.
-SetRowID(dataGridView2, RID,"2","4","0");dataGridView2.Rows[RID++].Cells[1].Value="Adequacy ITC register maintained by the dealer for computation of admissible ITC";
-SetRowID(dataGridView2, RID,"3","2","0");dataGridView2.Rows[RID++].Cells[1].Value="B) Tax paid on purchases not eligible for ITC";
-SetRowID(dataGridView2, RID,"4","4","0");dataGridView2.Rows[RID++].Cells[1].Value="System followed for identification of purchases not eligible for ITC";
-SetRowID(dataGridView2, RID,"5","2","0");dataGridView2.Rows[RID++].Cells[1].Value="C) Tax paid on purchases eligible for ITC";
-SetRowID(dataGridView2, RID,"6","4","0");dataGridView2.Rows[RID++].Cells[1].Value="Whether purchases eligible for ITC supported by tax invoice which is in conformity with the requirements in this regard";
-SetRowID(dataGridView2, RID,"7","2","0");dataGridView2.Rows[RID++].Cells[1].Value="D) Reversal of ITC at  prescribed rate of the purchase price on account of";
-SetRowID(dataGridView2, RID,"8","2","0");dataGridView2.Rows[RID++].Cells[1].Value="i) Inputs used in manufacture of tax free goods";
-SetRowID(dataGridView2, RID,"9","4","0");dataGridView2.Rows[RID++].Cells[1].Value="Methods followed for computation of RITC and reasonableness of the ratios adopted for RITC";
-SetRowID(dataGridView2, RID,"10","2","0");dataGridView2.Rows[RID++].Cells[1].Value="D) ii) Packing materials used in packing of tax free goods";
-SetRowID(dataGridView2, RID,"11","4","0");dataGridView2.Rows[RID++].Cells[1].Value="Method followed for computation of RITC and reasonableness of the ratios adopted for RITC";
-SetRowID(dataGridView2, RID,"12","2","0");dataGridView2.Rows[RID++].Cells[1].Value="D) iii) Purchased goods  transferred outside the State otherwise than by way of sale";
-SetRowID(dataGridView2, RID,"13","4","0");dataGridView2.Rows[RID++].Cells[1].Value="Method followed for identification of such purchases";
-SetRowID(dataGridView2, RID,"14","2","0");dataGridView2.Rows[RID++].Cells[1].Value="D) iv) Inputs used in manufacture of goods which is  transferred outside the State otherwise than by way of sale";
-SetRowID(dataGridView2, RID,"15","4","0");dataGridView2.Rows[RID++].Cells[1].Value="Method followed for computation of RITC and reasonableness of the ratios adopted for RITC";
-SetRowID(dataGridView2, RID,"16","2","0");dataGridView2.Rows[RID++].Cells[1].Value="E) RITC on goods used in execution of works contract for which the contractor has opted for composition in lieu of tax payable";
-SetRowID(dataGridView2, RID,"17","4","0");dataGridView2.Rows[RID++].Cells[1].Value="Method followed for identification of gross RITC admissible on purchases relating to such category of deemed sales and the method followed for working out RITC";
-SetRowID(dataGridView2, RID,"18","2","0");dataGridView2.Rows[RID++].Cells[1].Value="F) RITC on the goods claimed  as capital goods but such goods are not eligible for ITC";
-SetRowID(dataGridView2, RID,"19","4","0");dataGridView2.Rows[RID++].Cells[1].Value="Identification of goods  mentioned in the exclusion clause of section 2(f) of UPVAT Act";
-SetRowID(dataGridView2, RID,"20","2","0");dataGridView2.Rows[RID++].Cells[1].Value="G) RITC on the goods used in repairing and maintenance but claimed as capital goods.";
-SetRowID(dataGridView2, RID,"21","4","0");dataGridView2.Rows[RID++].Cells[1].Value="Method followed for identification gross RITC admissible on purchases relating to such category of goods and the method followed for working out RITC";
-SetRowID(dataGridView2, RID,"22","2","0");dataGridView2.Rows[RID++].Cells[1].Value="H) RITC on the purchase of goods for the dealer does not possess the tax invoice or purchased the without taking actual delivery of goods.";
-SetRowID(dataGridView2, RID,"23","4","0");dataGridView2.Rows[RID++].Cells[1].Value="Method followed for identification of such purchases relating to such category of goods and the method followed for working out RITC";
-SetRowID(dataGridView2, RID,"24","2","0");dataGridView2.Rows[RID++].Cells[1].Value="i) RITC on the purchase for which the dealer has lost  tax invoice";
-SetRowID(dataGridView2, RID,"25","4","0");dataGridView2.Rows[RID++].Cells[1].Value="Method followed for identification of such purchases relating to such category of goods and the method followed for working out RITC";
-SetRowID(dataGridView2, RID,"26","2","0");dataGridView2.Rows[RID++].Cells[1].Value="J) RITC on the purchase of capital goods which have been used in works contract";
-SetRowID(dataGridView2, RID,"27","4","0");dataGridView2.Rows[RID++].Cells[1].Value="Methodology adopted to identify such goods and computation of RITC";
-SetRowID(dataGridView2, RID,"28","2","0");dataGridView2.Rows[RID++].Cells[1].Value="K) RITC on the opening stock on the date of commencement of compounding scheme under section 6";
-SetRowID(dataGridView2, RID,"29","4","0");dataGridView2.Rows[RID++].Cells[1].Value="Methodology  adopted to identify such goods and computation of RITC";
-SetRowID(dataGridView2, RID,"30","2","0");dataGridView2.Rows[RID++].Cells[1].Value="L )RITC On the stock on the date of closure of business";
-SetRowID(dataGridView2, RID,"31","4","0");dataGridView2.Rows[RID++].Cells[1].Value="Methodology  adopted to identify such goods and computation of RITC";
-SetRowID(dataGridView2, RID,"32","2","0");dataGridView2.Rows[RID++].Cells[1].Value="M) RITC on goods used or consumed in manufacturing/processing /packing of goods belonging to other persons";
-SetRowID(dataGridView2, RID,"33","4","0");dataGridView2.Rows[RID++].Cells[1].Value="Methodology  adopted to identify such goods and computation of RITC";
-SetRowID(dataGridView2, RID,"34","2","0");dataGridView2.Rows[RID++].Cells[1].Value="N) RITC  in respect of goods  gifted or otherwise distributed free of cost or lost or stolen or destroyed";
-SetRowID(dataGridView2, RID,"35","4","0");dataGridView2.Rows[RID++].Cells[1].Value="Methodology  adopted to identify such goods and computation of RITC";
-SetRowID(dataGridView2, RID,"36","2","0");dataGridView2.Rows[RID++].Cells[1].Value="O) RITC in respect of goods used in manufacturing /processing/packing of non vat goods ";
-SetRowID(dataGridView2, RID,"37","4","0");dataGridView2.Rows[RID++].Cells[1].Value="Methodology  adopted to identify such goods and computation of RITC";
+SetRowID(dataGridView2, RowNo,"2","4","0");dataGridView2.Rows[RowNo++].Cells[1].Value="Adequacy ITC register maintained by the dealer for computation of admissible ITC";
+SetRowID(dataGridView2, RowNo,"3","2","0");dataGridView2.Rows[RowNo++].Cells[1].Value="B) Tax paid on purchases not eligible for ITC";
+SetRowID(dataGridView2, RowNo,"4","4","0");dataGridView2.Rows[RowNo++].Cells[1].Value="System followed for identification of purchases not eligible for ITC";
+SetRowID(dataGridView2, RowNo,"5","2","0");dataGridView2.Rows[RowNo++].Cells[1].Value="C) Tax paid on purchases eligible for ITC";
+SetRowID(dataGridView2, RowNo,"6","4","0");dataGridView2.Rows[RowNo++].Cells[1].Value="Whether purchases eligible for ITC supported by tax invoice which is in conformity with the requirements in this regard";
+SetRowID(dataGridView2, RowNo,"7","2","0");dataGridView2.Rows[RowNo++].Cells[1].Value="D) Reversal of ITC at  prescribed rate of the purchase price on account of";
+SetRowID(dataGridView2, RowNo,"8","2","0");dataGridView2.Rows[RowNo++].Cells[1].Value="i) Inputs used in manufacture of tax free goods";
+SetRowID(dataGridView2, RowNo,"9","4","0");dataGridView2.Rows[RowNo++].Cells[1].Value="Methods followed for computation of RITC and reasonableness of the ratios adopted for RITC";
+SetRowID(dataGridView2, RowNo,"10","2","0");dataGridView2.Rows[RowNo++].Cells[1].Value="D) ii) Packing materials used in packing of tax free goods";
+SetRowID(dataGridView2, RowNo,"11","4","0");dataGridView2.Rows[RowNo++].Cells[1].Value="Method followed for computation of RITC and reasonableness of the ratios adopted for RITC";
+SetRowID(dataGridView2, RowNo,"12","2","0");dataGridView2.Rows[RowNo++].Cells[1].Value="D) iii) Purchased goods  transferred outside the State otherwise than by way of sale";
+SetRowID(dataGridView2, RowNo,"13","4","0");dataGridView2.Rows[RowNo++].Cells[1].Value="Method followed for identification of such purchases";
+SetRowID(dataGridView2, RowNo,"14","2","0");dataGridView2.Rows[RowNo++].Cells[1].Value="D) iv) Inputs used in manufacture of goods which is  transferred outside the State otherwise than by way of sale";
+SetRowID(dataGridView2, RowNo,"15","4","0");dataGridView2.Rows[RowNo++].Cells[1].Value="Method followed for computation of RITC and reasonableness of the ratios adopted for RITC";
+SetRowID(dataGridView2, RowNo,"16","2","0");dataGridView2.Rows[RowNo++].Cells[1].Value="E) RITC on goods used in execution of works contract for which the contractor has opted for composition in lieu of tax payable";
+SetRowID(dataGridView2, RowNo,"17","4","0");dataGridView2.Rows[RowNo++].Cells[1].Value="Method followed for identification of gross RITC admissible on purchases relating to such category of deemed sales and the method followed for working out RITC";
+SetRowID(dataGridView2, RowNo,"18","2","0");dataGridView2.Rows[RowNo++].Cells[1].Value="F) RITC on the goods claimed  as capital goods but such goods are not eligible for ITC";
+SetRowID(dataGridView2, RowNo,"19","4","0");dataGridView2.Rows[RowNo++].Cells[1].Value="Identification of goods  mentioned in the exclusion clause of section 2(f) of UPVAT Act";
+SetRowID(dataGridView2, RowNo,"20","2","0");dataGridView2.Rows[RowNo++].Cells[1].Value="G) RITC on the goods used in repairing and maintenance but claimed as capital goods.";
+SetRowID(dataGridView2, RowNo,"21","4","0");dataGridView2.Rows[RowNo++].Cells[1].Value="Method followed for identification gross RITC admissible on purchases relating to such category of goods and the method followed for working out RITC";
+SetRowID(dataGridView2, RowNo,"22","2","0");dataGridView2.Rows[RowNo++].Cells[1].Value="H) RITC on the purchase of goods for the dealer does not possess the tax invoice or purchased the without taking actual delivery of goods.";
+SetRowID(dataGridView2, RowNo,"23","4","0");dataGridView2.Rows[RowNo++].Cells[1].Value="Method followed for identification of such purchases relating to such category of goods and the method followed for working out RITC";
+SetRowID(dataGridView2, RowNo,"24","2","0");dataGridView2.Rows[RowNo++].Cells[1].Value="i) RITC on the purchase for which the dealer has lost  tax invoice";
+SetRowID(dataGridView2, RowNo,"25","4","0");dataGridView2.Rows[RowNo++].Cells[1].Value="Method followed for identification of such purchases relating to such category of goods and the method followed for working out RITC";
+SetRowID(dataGridView2, RowNo,"26","2","0");dataGridView2.Rows[RowNo++].Cells[1].Value="J) RITC on the purchase of capital goods which have been used in works contract";
+SetRowID(dataGridView2, RowNo,"27","4","0");dataGridView2.Rows[RowNo++].Cells[1].Value="Methodology adopted to identify such goods and computation of RITC";
+SetRowID(dataGridView2, RowNo,"28","2","0");dataGridView2.Rows[RowNo++].Cells[1].Value="K) RITC on the opening stock on the date of commencement of compounding scheme under section 6";
+SetRowID(dataGridView2, RowNo,"29","4","0");dataGridView2.Rows[RowNo++].Cells[1].Value="Methodology  adopted to identify such goods and computation of RITC";
+SetRowID(dataGridView2, RowNo,"30","2","0");dataGridView2.Rows[RowNo++].Cells[1].Value="L )RITC On the stock on the date of closure of business";
+SetRowID(dataGridView2, RowNo,"31","4","0");dataGridView2.Rows[RowNo++].Cells[1].Value="Methodology  adopted to identify such goods and computation of RITC";
+SetRowID(dataGridView2, RowNo,"32","2","0");dataGridView2.Rows[RowNo++].Cells[1].Value="M) RITC on goods used or consumed in manufacturing/processing /packing of goods belonging to other persons";
+SetRowID(dataGridView2, RowNo,"33","4","0");dataGridView2.Rows[RowNo++].Cells[1].Value="Methodology  adopted to identify such goods and computation of RITC";
+SetRowID(dataGridView2, RowNo,"34","2","0");dataGridView2.Rows[RowNo++].Cells[1].Value="N) RITC  in respect of goods  gifted or otherwise distributed free of cost or lost or stolen or destroyed";
+SetRowID(dataGridView2, RowNo,"35","4","0");dataGridView2.Rows[RowNo++].Cells[1].Value="Methodology  adopted to identify such goods and computation of RITC";
+SetRowID(dataGridView2, RowNo,"36","2","0");dataGridView2.Rows[RowNo++].Cells[1].Value="O) RITC in respect of goods used in manufacturing /processing/packing of non vat goods ";
+SetRowID(dataGridView2, RowNo,"37","4","0");dataGridView2.Rows[RowNo++].Cells[1].Value="Methodology  adopted to identify such goods and computation of RITC";
 // The second argument jumps from "37" to "39" here. The values keep their order, but they are not
 // contiguous.
-SetRowID(dataGridView2, RID,"39","2","0");dataGridView2.Rows[RID++].Cells[1].Value="P) RITC in respect of credit note received  from seller";
-SetRowID(dataGridView2, RID,"40","4","0");dataGridView2.Rows[RID++].Cells[1].Value="Methodology  adopted to identify such goods and computation of RITC";
-SetRowID(dataGridView2, RID,"41","2","0");dataGridView2.Rows[RID++].Cells[1].Value="Q) RITC in circumstances in which ITC is not admissible";
-SetRowID(dataGridView2, RID,"42","4","0");dataGridView2.Rows[RID++].Cells[1].Value="Methodology  adopted to identify such goods and computation of RITC";
+SetRowID(dataGridView2, RowNo,"39","2","0");dataGridView2.Rows[RowNo++].Cells[1].Value="P) RITC in respect of credit note received  from seller";
+SetRowID(dataGridView2, RowNo,"40","4","0");dataGridView2.Rows[RowNo++].Cells[1].Value="Methodology  adopted to identify such goods and computation of RITC";
+SetRowID(dataGridView2, RowNo,"41","2","0");dataGridView2.Rows[RowNo++].Cells[1].Value="Q) RITC in circumstances in which ITC is not admissible";
+SetRowID(dataGridView2, RowNo,"42","4","0");dataGridView2.Rows[RowNo++].Cells[1].Value="Methodology  adopted to identify such goods and computation of RITC";
 // Two rows are filled on this line. Row 43 is the unnumbered "Balance ITC" heading with no
-// SetRowID call, and RID then moves to 44 for the next label.
-dataGridView2.Rows[RID].Cells[0].Value="2.";dataGridView2.Rows[RID++].Cells[1].Value="Balance ITC";SetRowID(dataGridView2, RID,"43","2","0");dataGridView2.Rows[RID++].Cells[1].Value="Add ITC on trading goods held in stock as on 1.1.08 claimed in return after 30.6.08";
-SetRowID(dataGridView2, RID,"44","4","0");dataGridView2.Rows[RID++].Cells[1].Value="a) Verification of stock declaration with closing stock as per books of accounts";
-SetRowID(dataGridView2, RID,"45","4","0");dataGridView2.Rows[RID++].Cells[1].Value="b) Verification of corresponding purchase invoices, eligibility for ITC and the amount of ITC claimed";
-dataGridView2.Rows[RID].Cells[0].Value="3."; SetRowID(dataGridView2, RID,"46","2","0");dataGridView2.Rows[RID++].Cells[1].Value="ITC adjusted against tax payable ";
-dataGridView2.Rows[RID].Cells[0].Value="4.";SetRowID(dataGridView2, RID,"47","2","0");dataGridView2.Rows[RID++].Cells[1].Value="ITC adjusted against CST payable";
-dataGridView2.Rows[RID].Cells[0].Value="5.";SetRowID(dataGridView2, RID,"48","2","0");dataGridView2.Rows[RID++].Cells[1].Value="Refund of ITC claimed in the returns";
-dataGridView2.Rows[RID].Cells[0].Value="6.";SetRowID(dataGridView2, RID,"49","2","0");dataGridView2.Rows[RID++].Cells[1].Value="Balance, if any";
-SetRowID(dataGridView2, RID,"50","4","0");dataGridView2.Rows[RID++].Cells[1].Value="Reasons, if any, for balance of ITC";
+// SetRowID call, and RowNo then moves to 44 for the next label.
+dataGridView2.Rows[RowNo].Cells[0].Value="2.";dataGridView2.Rows[RowNo++].Cells[1].Value="Balance ITC";SetRowID(dataGridView2, RowNo,"43","2","0");dataGridView2.Rows[RowNo++].Cells[1].Value="Add ITC on trading goods held in stock as on 1.1.08 claimed in return after 30.6.08";
+SetRowID(dataGridView2, RowNo,"44","4","0");dataGridView2.Rows[RowNo++].Cells[1].Value="a) Verification of stock declaration with closing stock as per books of accounts";
+SetRowID(dataGridView2, RowNo,"45","4","0");dataGridView2.Rows[RowNo++].Cells[1].Value="b) Verification of corresponding purchase invoices, eligibility for ITC and the amount of ITC claimed";
+dataGridView2.Rows[RowNo].Cells[0].Value="3."; SetRowID(dataGridView2, RowNo,"46","2","0");dataGridView2.Rows[RowNo++].Cells[1].Value="ITC adjusted against tax payable ";
+dataGridView2.Rows[RowNo].Cells[0].Value="4.";SetRowID(dataGridView2, RowNo,"47","2","0");dataGridView2.Rows[RowNo++].Cells[1].Value="ITC adjusted against CST payable";
+dataGridView2.Rows[RowNo].Cells[0].Value="5.";SetRowID(dataGridView2, RowNo,"48","2","0");dataGridView2.Rows[RowNo++].Cells[1].Value="Refund of ITC claimed in the returns";
+dataGridView2.Rows[RowNo].Cells[0].Value="6.";SetRowID(dataGridView2, RowNo,"49","2","0");dataGridView2.Rows[RowNo++].Cells[1].Value="Balance, if any";
+SetRowID(dataGridView2, RowNo,"50","4","0");dataGridView2.Rows[RowNo++].Cells[1].Value="Reasons, if any, for balance of ITC";
 ClsCommon.SetNonSort(dataGridView2);
 // The alignment argument applies to the grid as a whole. The row-specific bold calls follow
 // further down.
@@ -101,7 +101,7 @@ ClsCommon.GrdReadOnlyRow(dataGridView2, 0, true);
 // row 0.
 ClsCommon.GrdReadOnlyRow(dataGridView2, 2, true);
 ClsCommon.GrdReadOnlyRow(dataGridView2, 52, true);
-// Bold row indexes are tied to the RID sequence above. Rows 1, 4, 6, 8, 17 to 41 odd, and 43 are
+// Bold row indexes are tied to the RowNo sequence above. Rows 1, 4, 6, 8, 17 to 41 odd, and 43 are
 // headings. Rows 47 to 51 are the numbered items 3 to 6 and the reason line.
 ClsCommon.SetFontBold(dataGridView2, 1);
 ClsCommon.SetFontBold(dataGridView2, 2);
