@@ -17,9 +17,9 @@ namespace CYLAVIK
             {
                 if (Convert.ToInt16(Con.ExecuteResult("select count(*) from tbladjustments where  nCodeNo = '" + Forms.Program.nCodeNo + "' and nFinYear = " + Forms.Program.cFinYear + "  and cOrderNo ='" + DT.Rows[i][0].ToString().Replace("'", "''") + "' and nMonth='" + DT.Rows[i][1].ToString().Replace("'", "''") + "' and nAmount='" + ClsCommon.val(DT.Rows[i][2].ToString()) + "' and cYear = '" + ClsCommon.val(DT.Rows[i][3].ToString()) + "'")) == 0)
                 {
-                    int iii = Convert.ToInt32(Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tbladjustments"));
+                    int nNextRecID = Convert.ToInt32(Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tbladjustments"));
 
-                    Con.Execute("insert into tbladjustments (nRecID,nCodeNo,nFinYear,cOrderNo,nMonth,nAmount,cYear) values ( '" + iii + "','" + Forms.Program.nCodeNo + "','" + Forms.Program.cFinYear + "','" + DT.Rows[i][0].ToString().Replace("'", "''") + "','" + DT.Rows[i][1].ToString().Replace("'", "''") + "','" + ClsCommon.val(DT.Rows[i][2].ToString()) + "','" + ClsCommon.val(DT.Rows[i][3].ToString()) + "')");
+                    Con.Execute("insert into tbladjustments (nRecID,nCodeNo,nFinYear,cOrderNo,nMonth,nAmount,cYear) values ( '" + nNextRecID + "','" + Forms.Program.nCodeNo + "','" + Forms.Program.cFinYear + "','" + DT.Rows[i][0].ToString().Replace("'", "''") + "','" + DT.Rows[i][1].ToString().Replace("'", "''") + "','" + ClsCommon.val(DT.Rows[i][2].ToString()) + "','" + ClsCommon.val(DT.Rows[i][3].ToString()) + "')");
                 }
 
             }
@@ -38,9 +38,9 @@ namespace CYLAVIK
             {
                 if (Convert.ToInt16(Con.ExecuteResult("select count(*) from tbltdsdetailsxxxi where  nCodeNo = '" + Forms.Program.nCodeNo + "' and nFinYear = " + Forms.Program.cFinYear + "  and cDealerName ='" + ClsCommon.Txt(DT.Rows[i][0].ToString()) + "' and cAddress='" + DT.Rows[i][1].ToString().Replace("'", "''") + "' and cContactNo='" + ClsCommon.val(DT.Rows[i][2].ToString()) + "' and cDate = '" + ClsCommon.Txt(DT.Rows[i][3].ToString()) + "' and nTDSAmt = '" + ClsCommon.val(DT.Rows[i][4].ToString()) + "' and cFormNo = '" + ClsCommon.val(DT.Rows[i][5].ToString()) + "'")) == 0)
                 {
-                    int iii = Convert.ToInt32(Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tbltdsdetailsxxxi"));
+                    int nNextRecID = Convert.ToInt32(Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tbltdsdetailsxxxi"));
 
-                    Con.Execute("insert into tbltdsdetailsxxxi (nRecID,nCodeNo,nFinYear,cDealerName,cAddress,cContactNo,cDate,nTDSAmt,cFormNo) values ( '" + iii + "','" + Forms.Program.nCodeNo + "','" + Forms.Program.cFinYear + "','" + ClsCommon.Txt(DT.Rows[i][0].ToString()) + "','" + DT.Rows[i][1].ToString().Replace("'", "''") + "','" + ClsCommon.val(DT.Rows[i][2].ToString()) + "','" + ClsCommon.Txt(DT.Rows[i][3].ToString()) + "','" + ClsCommon.val(DT.Rows[i][4].ToString()) + "','" + ClsCommon.val(DT.Rows[i][5].ToString()) + "')");
+                    Con.Execute("insert into tbltdsdetailsxxxi (nRecID,nCodeNo,nFinYear,cDealerName,cAddress,cContactNo,cDate,nTDSAmt,cFormNo) values ( '" + nNextRecID + "','" + Forms.Program.nCodeNo + "','" + Forms.Program.cFinYear + "','" + ClsCommon.Txt(DT.Rows[i][0].ToString()) + "','" + DT.Rows[i][1].ToString().Replace("'", "''") + "','" + ClsCommon.val(DT.Rows[i][2].ToString()) + "','" + ClsCommon.Txt(DT.Rows[i][3].ToString()) + "','" + ClsCommon.val(DT.Rows[i][4].ToString()) + "','" + ClsCommon.val(DT.Rows[i][5].ToString()) + "')");
                 }
 
             }
@@ -74,11 +74,11 @@ namespace CYLAVIK
 
             for (int i = 0; i < DT.Rows.Count; i++)
             {
-                int iii = Convert.ToInt32(Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblquantitative"));
+                int nNextRecID = Convert.ToInt32(Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblquantitative"));
 
                 int commid = checkComm(Convert.ToInt16(DT.Rows[i]["nCommID"]));
 
-                Con.Execute("insert into tblquantitative (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nCommID, cFieldType , nQty ,nValue) values ( '" + iii + "','" + Forms.Program.nCodeNo + "','" + Forms.Program.cFinYear + "','17','" + AuditReturnID + "','" + commid + "','" + FieldType + "','" + ClsCommon.val(DT.Rows[i][1].ToString()) + "','" + ClsCommon.val(DT.Rows[i][2].ToString()) + "')");
+                Con.Execute("insert into tblquantitative (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nCommID, cFieldType , nQty ,nValue) values ( '" + nNextRecID + "','" + Forms.Program.nCodeNo + "','" + Forms.Program.cFinYear + "','17','" + AuditReturnID + "','" + commid + "','" + FieldType + "','" + ClsCommon.val(DT.Rows[i][1].ToString()) + "','" + ClsCommon.val(DT.Rows[i][2].ToString()) + "')");
 
             }
         }
@@ -97,7 +97,7 @@ namespace CYLAVIK
 
             for (int i = 0; i < DT.Rows.Count; i++)
             {
-                int iii = Convert.ToInt32(Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tbltaxpayable"));
+                int nNextRecID = Convert.ToInt32(Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tbltaxpayable"));
 
                 int commid = checkComm(Convert.ToInt16(DT.Rows[i]["nCommID"]));
 
@@ -115,7 +115,7 @@ namespace CYLAVIK
 
                 if (taxableturnover < 0) taxableturnover = 0;
 
-                Con.Execute("insert into tbltaxpayable (nRecID,nCodeNo,nFinYear,cTableID,nCommID,nTurnOver) values ( '" + iii + "','" + Forms.Program.nCodeNo + "','" + Forms.Program.cFinYear + "', 'RegisteredDealer','" + commid + "','" + taxableturnover + "')");
+                Con.Execute("insert into tbltaxpayable (nRecID,nCodeNo,nFinYear,cTableID,nCommID,nTurnOver) values ( '" + nNextRecID + "','" + Forms.Program.nCodeNo + "','" + Forms.Program.cFinYear + "', 'RegisteredDealer','" + commid + "','" + taxableturnover + "')");
 
             }
         }
@@ -134,7 +134,7 @@ namespace CYLAVIK
 
             for (int i = 0; i < DT.Rows.Count; i++)
             {
-                int iii = Convert.ToInt32(Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tbltaxpayable"));
+                int nNextRecID = Convert.ToInt32(Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tbltaxpayable"));
 
                 int commid = checkComm(Convert.ToInt16(DT.Rows[i]["nCommID"]));
 
@@ -152,14 +152,14 @@ namespace CYLAVIK
 
                 if (taxableturnover < 0) taxableturnover = 0;
 
-                Con.Execute("insert into tbltaxpayable (nRecID,nCodeNo,nFinYear,cTableID,nCommID,nTurnOver) values ( '" + iii + "','" + Forms.Program.nCodeNo + "','" + Forms.Program.cFinYear + "', 'UnderUPVAT','" + commid + "','" + taxableturnover + "')");
+                Con.Execute("insert into tbltaxpayable (nRecID,nCodeNo,nFinYear,cTableID,nCommID,nTurnOver) values ( '" + nNextRecID + "','" + Forms.Program.nCodeNo + "','" + Forms.Program.cFinYear + "', 'UnderUPVAT','" + commid + "','" + taxableturnover + "')");
 
             }
         }
 
         public void ImportITCT(DataGridView dataGridView2)
         {
-            int roww = 0;
+            int nNextRecID = 0;
             ClsCompTax CompTax = new ClsCompTax();
             if (MessageBox.Show("Are You Sure...????  You want to Import Data !\nAfter Importing Data All Current Data is OverWrite", "Zen e UPVAT", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk).ToString() == "No") return;
 
@@ -170,30 +170,30 @@ namespace CYLAVIK
 
             if (DT.Rows.Count > 0)
             {
-                roww = Convert.ToInt32(Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblturnoverdetails"));
+                nNextRecID = Convert.ToInt32(Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblturnoverdetails"));
 
-                Con.Execute("insert into tblturnoverdetails (nRecID,nCodeNo,nFinYear,cTableID ,cRowId,nVatGoods) values ( '" + roww++ + "','" + Forms.Program.nCodeNo + "','" + Forms.Program.cFinYear + "', " +
+                Con.Execute("insert into tblturnoverdetails (nRecID,nCodeNo,nFinYear,cTableID ,cRowId,nVatGoods) values ( '" + nNextRecID++ + "','" + Forms.Program.nCodeNo + "','" + Forms.Program.cFinYear + "', " +
                     "'ITCT', '1.','" + ClsCommon.val(DT.Rows[0]["nCrdPre"].ToString()) + "')");
 
-                Con.Execute("insert into tblturnoverdetails (nRecID,nCodeNo,nFinYear,cTableID ,cRowId,nVatGoods) values ( '" + roww++ + "','" + Forms.Program.nCodeNo + "','" + Forms.Program.cFinYear + "', " +
+                Con.Execute("insert into tblturnoverdetails (nRecID,nCodeNo,nFinYear,cTableID ,cRowId,nVatGoods) values ( '" + nNextRecID++ + "','" + Forms.Program.nCodeNo + "','" + Forms.Program.cFinYear + "', " +
                     "'ITCT', '2.','" + Convert.ToString(CompTax.ITCEarned(Forms.Program.nPeriod)) + "')");
 
-                Con.Execute("insert into tblturnoverdetails (nRecID,nCodeNo,nFinYear,cTableID ,cRowId,nVatGoods) values ( '" + roww++ + "','" + Forms.Program.nCodeNo + "','" + Forms.Program.cFinYear + "', " +
+                Con.Execute("insert into tblturnoverdetails (nRecID,nCodeNo,nFinYear,cTableID ,cRowId,nVatGoods) values ( '" + nNextRecID++ + "','" + Forms.Program.nCodeNo + "','" + Forms.Program.cFinYear + "', " +
                     "'ITCT', '4.','" + ClsCommon.val(DT.Rows[0]["nCrdAdj"].ToString()) + "')");
 
-                Con.Execute("insert into tblturnoverdetails (nRecID,nCodeNo,nFinYear,cTableID ,cRowId,nVatGoods) values ( '" + roww++ + "','" + Forms.Program.nCodeNo + "','" + Forms.Program.cFinYear + "', " +
+                Con.Execute("insert into tblturnoverdetails (nRecID,nCodeNo,nFinYear,cTableID ,cRowId,nVatGoods) values ( '" + nNextRecID++ + "','" + Forms.Program.nCodeNo + "','" + Forms.Program.cFinYear + "', " +
                 "'ITCT', '5.','" + CompTax.GetAdj(Forms.Program.cFinYear, Forms.Program.nPeriod, "") + "')");
 
-                Con.Execute("insert into tblturnoverdetails (nRecID,nCodeNo,nFinYear,cTableID ,cRowId,nVatGoods) values ( '" + roww++ + "','" + Forms.Program.nCodeNo + "','" + Forms.Program.cFinYear + "', " +
+                Con.Execute("insert into tblturnoverdetails (nRecID,nCodeNo,nFinYear,cTableID ,cRowId,nVatGoods) values ( '" + nNextRecID++ + "','" + Forms.Program.nCodeNo + "','" + Forms.Program.cFinYear + "', " +
                     "'ITCT', '6.','" + ClsCommon.val(DT.Rows[0]["nCrdUPTTAct"].ToString()) + "')");
 
-                Con.Execute("insert into tblturnoverdetails (nRecID,nCodeNo,nFinYear,cTableID ,cRowId,nVatGoods) values ( '" + roww++ + "','" + Forms.Program.nCodeNo + "','" + Forms.Program.cFinYear + "', " +
+                Con.Execute("insert into tblturnoverdetails (nRecID,nCodeNo,nFinYear,cTableID ,cRowId,nVatGoods) values ( '" + nNextRecID++ + "','" + Forms.Program.nCodeNo + "','" + Forms.Program.cFinYear + "', " +
                     "'ITCT', '7.','0')");
 
-                Con.Execute("insert into tblturnoverdetails (nRecID,nCodeNo,nFinYear,cTableID ,cRowId,nVatGoods) values ( '" + roww++ + "','" + Forms.Program.nCodeNo + "','" + Forms.Program.cFinYear + "', " +
+                Con.Execute("insert into tblturnoverdetails (nRecID,nCodeNo,nFinYear,cTableID ,cRowId,nVatGoods) values ( '" + nNextRecID++ + "','" + Forms.Program.nCodeNo + "','" + Forms.Program.cFinYear + "', " +
                     "'ITCT', '8.','" + ClsCommon.val(DT.Rows[0]["nCrdUS41"].ToString()) + "')");
 
-                Con.Execute("insert into tblturnoverdetails (nRecID,nCodeNo,nFinYear,cTableID ,cRowId,nVatGoods) values ( '" + roww + "','" + Forms.Program.nCodeNo + "','" + Forms.Program.cFinYear + "', " +
+                Con.Execute("insert into tblturnoverdetails (nRecID,nCodeNo,nFinYear,cTableID ,cRowId,nVatGoods) values ( '" + nNextRecID + "','" + Forms.Program.nCodeNo + "','" + Forms.Program.cFinYear + "', " +
                     "'ITCT', '9.','" + ClsCommon.val(DT.Rows[0]["nCrdUS15"].ToString()) + "')");
 
             }
@@ -213,7 +213,7 @@ namespace CYLAVIK
 
             for (int i = 0; i < DT.Rows.Count; i++)
             {
-                int iii = Convert.ToInt32(Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tbltaxpayable"));
+                int nNextRecID = Convert.ToInt32(Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tbltaxpayable"));
 
                 int commid = checkComm(Convert.ToInt16(DT.Rows[i]["nCommID"]));
 
@@ -223,7 +223,7 @@ namespace CYLAVIK
 
                 if (taxableturnover < 0) taxableturnover = 0;
 
-                Con.Execute("insert into tbltaxpayable (nRecID,nCodeNo,nFinYear,cTableID,nCommID,cParticular,nTurnOver,nRate) values ( '" + iii + "','" + Forms.Program.nCodeNo + "','" + Forms.Program.cFinYear + "', " +
+                Con.Execute("insert into tbltaxpayable (nRecID,nCodeNo,nFinYear,cTableID,nCommID,cParticular,nTurnOver,nRate) values ( '" + nNextRecID + "','" + Forms.Program.nCodeNo + "','" + Forms.Program.cFinYear + "', " +
                     "'UnderCST','" + commid + "','" + DT.Rows[i]["cTraType"].ToString().Replace("'", "''") + "','" + taxableturnover + "','" + ClsCommon.val(DT.Rows[i]["nRate"].ToString()) + "')");
 
             }

@@ -14,9 +14,9 @@ namespace CYLAVIK
 
 		private double CheckTax()
 		{
-			double num = 0.0;
-			double num2 = 0.0;
-			double num3 = 0.0;
+			double nTax = 0.0;
+			double nTaxComputed = 0.0;
+			double nTaxCollected = 0.0;
 			DataTable dataTable = Con.Execute(string.Concat(new object[]
 			{
 				"Select a.nRecID as `nrID`,@a :=@a+1 as `Sr`,a.cTraType as `vType`,IF(a.cTableid='SaleVatGoods','VAT','Non VAT') as `TypeName` ,b.cRate  as  `nRate`,b.cAddRate as `AddRate`,a.nSaleAmt  as `nSaleAmt`,a.nSaleReturn as `nSaleReturn`,a.nNetSale  as `nNetSale`,a.cTraType as `cTraType`,round(if(a.nWTIncluded=1,(a.nNetSale*b.cRate/(100+b.cRate+b.cAddRate)),a.nNetSale*b.cRate/100)) 'Tax',round(if(a.nWTIncluded=1,(a.nNetSale*b.cAddRate/(100+b.cRate+b.cAddRate)),a.nNetSale*b.cAddRate/100)) 'AddTax', nTaxCollected  from tbltaxinterstatesales  as a left join tblcommoditydetails as b ON a.nCommID=b.nRecId left join tblcommoditymaster  as c On b.cCommID=c.nRecID  Where a.nCodeNo =",
@@ -29,29 +29,29 @@ namespace CYLAVIK
 				Program.nOfficeID,
 				" and  a.cTableid In('SaleVatGoods','SaleNonVatGoods')  order By a.nRecid  "
 			}), "DATA");
-			int num4 = 0;
-			while (num4 < dataTable.Rows.Count)
+			int i = 0;
+			while (i < dataTable.Rows.Count)
 			{
-				num2 += ((double)ClsCommon.val(dataTable.Rows[num4]["Tax"].ToString()) + (double)ClsCommon.val(dataTable.Rows[num4]["AddTax"].ToString()));
-				num3 += (double)ClsCommon.val(dataTable.Rows[num4]["nTaxCollected"].ToString());
-				num4++;
+				nTaxComputed += ((double)ClsCommon.val(dataTable.Rows[i]["Tax"].ToString()) + (double)ClsCommon.val(dataTable.Rows[i]["AddTax"].ToString()));
+				nTaxCollected += (double)ClsCommon.val(dataTable.Rows[i]["nTaxCollected"].ToString());
+				i++;
 			}
-			if (num2 >= num3)
+			if (nTaxComputed >= nTaxCollected)
 			{
-				num = num2;
+				nTax = nTaxComputed;
 			}
 			else
 			{
-				num = num3;
+				nTax = nTaxCollected;
 			}
-			return Convert.ToDouble(num.ToString("0.00"));
+			return Convert.ToDouble(nTax.ToString("0.00"));
 		}
 
 		private double CheckTaxR(string nRate)
 		{
-			double num = 0.0;
-			double num2 = 0.0;
-			double num3 = 0.0;
+			double nTax = 0.0;
+			double nTaxComputed = 0.0;
+			double nTaxCollected = 0.0;
 			DataTable dataTable = Con.Execute(string.Concat(new object[]
 			{
 				"Select a.nRecID as `nrID`,@a :=@a+1 as `Sr`,a.cTraType as `vType`,IF(a.cTableid='SaleVatGoods','VAT','Non VAT') as `TypeName` ,b.cRate  as  `nRate`,b.cAddRate as `AddRate`,a.nSaleAmt  as `nSaleAmt`,a.nSaleReturn as `nSaleReturn`,a.nNetSale  as `nNetSale`,a.cTraType as `cTraType`,round(if(a.nWTIncluded=1,(a.nNetSale*b.cRate/(100+b.cRate+b.cAddRate)),a.nNetSale*b.cRate/100)) 'Tax',round(if(a.nWTIncluded=1,(a.nNetSale*b.cAddRate/(100+b.cRate+b.cAddRate)),a.nNetSale*b.cAddRate/100)) 'AddTax', nTaxCollected  from tbltaxinterstatesales  as a left join tblcommoditydetails as b ON a.nCommID=b.nRecId left join tblcommoditymaster  as c On b.cCommID=c.nRecID  Where a.nCodeNo =",
@@ -66,22 +66,22 @@ namespace CYLAVIK
 				SqlText(nRate),
 				"' order By a.nRecid  "
 			}), "DATA");
-			int num4 = 0;
-			while (num4 < dataTable.Rows.Count)
+			int i = 0;
+			while (i < dataTable.Rows.Count)
 			{
-				num2 += ((double)ClsCommon.val(dataTable.Rows[num4]["Tax"].ToString()) + (double)ClsCommon.val(dataTable.Rows[num4]["AddTax"].ToString()));
-				num3 += (double)ClsCommon.val(dataTable.Rows[num4]["nTaxCollected"].ToString());
-				num4++;
+				nTaxComputed += ((double)ClsCommon.val(dataTable.Rows[i]["Tax"].ToString()) + (double)ClsCommon.val(dataTable.Rows[i]["AddTax"].ToString()));
+				nTaxCollected += (double)ClsCommon.val(dataTable.Rows[i]["nTaxCollected"].ToString());
+				i++;
 			}
-			if (num2 >= num3)
+			if (nTaxComputed >= nTaxCollected)
 			{
-				num = num2;
+				nTax = nTaxComputed;
 			}
 			else
 			{
-				num = num3;
+				nTax = nTaxCollected;
 			}
-			return Convert.ToDouble(num.ToString("0.00"));
+			return Convert.ToDouble(nTax.ToString("0.00"));
 		}
 
 		private double TCSTAct()

@@ -14,7 +14,7 @@ namespace CYLAVIK
             DbConnection Con = new DbConnection();
             DataTable DT = new DataTable();
             double TotalBill = 0;
-            double TaxAmt = 0;
+            double NetAmt = 0;
 
             // For tax-inclusive rows (nWTIncluded=1), the tax and additional tax are backed out of
             // the net sale using rate/(100+rate+addRate). For example, 1120 at 10% plus 2% gives a
@@ -27,9 +27,9 @@ namespace CYLAVIK
                 // The net-of-tax amount is floored at zero per row, so a rounding or rate mismatch
                 // cannot reduce the total. The left join can leave the rates null, in which case
                 // Tax and AddTax come back null.
-                TaxAmt = (ClsCommon.val(DT.Rows[i]["amt1"] + "") - ((ClsCommon.val(DT.Rows[i]["Tax"] + "")) + (ClsCommon.val(DT.Rows[i]["AddTax"] + ""))));
-                if (TaxAmt < 0) TaxAmt = 0;
-                TotalBill = TotalBill + TaxAmt + (ClsCommon.val(DT.Rows[i]["amt2"] + ""));
+                NetAmt = (ClsCommon.val(DT.Rows[i]["amt1"] + "") - ((ClsCommon.val(DT.Rows[i]["Tax"] + "")) + (ClsCommon.val(DT.Rows[i]["AddTax"] + ""))));
+                if (NetAmt < 0) NetAmt = 0;
+                TotalBill = TotalBill + NetAmt + (ClsCommon.val(DT.Rows[i]["amt2"] + ""));
             }
             return TotalBill;
         }
@@ -56,7 +56,7 @@ namespace CYLAVIK
             DbConnection Con = new DbConnection();
             DataTable DT = new DataTable();
             double TotalBill=0;
-            double TaxAmt = 0;
+            double NetAmt = 0;
 
             // Tax is backed out of the gross sale less returns (nSaleAmt-nSaleReturn), while the
             // amount it is subtracted from is nNetSale. The two can differ when nNetSale is not
@@ -67,15 +67,15 @@ namespace CYLAVIK
                
                 // The result is floored at zero per row, so each tax-inclusive row contributes at
                 // least nothing and never a negative amount.
-                TaxAmt = (ClsCommon.val(DT.Rows[i]["amt1"]+"") - (ClsCommon.val(DT.Rows[i]["Tax"]+"")));
-                if (TaxAmt < 0) TaxAmt = 0;
-                TotalBill = TotalBill + TaxAmt + (ClsCommon.val(DT.Rows[i]["amt2"]+""));
+                NetAmt = (ClsCommon.val(DT.Rows[i]["amt1"]+"") - (ClsCommon.val(DT.Rows[i]["Tax"]+"")));
+                if (NetAmt < 0) NetAmt = 0;
+                TotalBill = TotalBill + NetAmt + (ClsCommon.val(DT.Rows[i]["amt2"]+""));
             }
 
             // This round-trips the total through a string and ClsCommon.val. The value is returned
             // as parsed.
-            TaxAmt = ClsCommon.val((TotalBill + "").ToString());
-            return TaxAmt;
+            NetAmt = ClsCommon.val((TotalBill + "").ToString());
+            return NetAmt;
         }
 
         public double SaleInterStateNVATGoods()
@@ -83,7 +83,7 @@ namespace CYLAVIK
             DbConnection Con = new DbConnection();
             DataTable DT = new DataTable();
             double TotalBill = 0;
-            double TaxAmt = 0;
+            double NetAmt = 0;
 
             DT = Con.Execute("Select if(nWTIncluded=1,nNetSale,0) as `amt1` , if(nWTIncluded=0,nNetSale,0) as `amt2`, round(if(nWTIncluded=1,((nSaleAmt-nSaleReturn) *nRate/(100+nRate)),0)) as `Tax`  From tbltaxinterstatesales  Where  nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = '17' and nReturnID =" + Program.nReturnID + " and cTableId ='GrdTaxInStatesaleNVAT'", "DATA");
 
@@ -91,13 +91,13 @@ namespace CYLAVIK
             {
                 // This applies the same zero floor as the VAT goods case, here for the NVAT
                 // interstate grid.
-                TaxAmt = (ClsCommon.val(DT.Rows[i]["amt1"] + "") - (ClsCommon.val(DT.Rows[i]["Tax"] + "")));
-                if (TaxAmt < 0) TaxAmt = 0;
-                TotalBill = TotalBill + TaxAmt + (ClsCommon.val(DT.Rows[i]["amt2"] + ""));
+                NetAmt = (ClsCommon.val(DT.Rows[i]["amt1"] + "") - (ClsCommon.val(DT.Rows[i]["Tax"] + "")));
+                if (NetAmt < 0) NetAmt = 0;
+                TotalBill = TotalBill + NetAmt + (ClsCommon.val(DT.Rows[i]["amt2"] + ""));
             }
             
-            TaxAmt = ClsCommon.val((TotalBill + "").ToString());
-            return TaxAmt;
+            NetAmt = ClsCommon.val((TotalBill + "").ToString());
+            return NetAmt;
         }
 
         public double VatDetails()
@@ -251,16 +251,16 @@ namespace CYLAVIK
         private double NEWADUJ()
         {
             ClsCompTax TaxComp = new ClsCompTax();
-            double Paid = 0;
+            double CreditAvailable = 0;
             double Liab = 0;
             double Result = 0;
             DbConnection Con = new DbConnection();
             DataTable DT = new DataTable();
             string Value = "";
-            string Value1 = "";
+            string CreditBroughtForward = "";
 
             Value = Con.ExecuteResult("Select (nPayTaxSourse+nPayXXVIB+nPayInsSch+nPayOther) as `TOT`  From tbltaxpaycredit Where nCodeno =" + Program.nCodeNo + " and nFinYear ='" + Program.cFinYear + "' and nPeriod =" + Program.nPeriod + " and nReturnID = " + Program.nReturnID + " and nOfficeID = " + Program.nOfficeID + " ");
-            Value1 = Con.ExecuteResult("Select (nCrdPre) as `TOT`  From tbltaxpaycredit Where nCodeno =" + Program.nCodeNo + " and nFinYear ='" + Program.cFinYear + "' and nPeriod =" + Program.nPeriod + " and nReturnID = " + Program.nReturnID + " and nOfficeID = " + Program.nOfficeID + " ");
+            CreditBroughtForward = Con.ExecuteResult("Select (nCrdPre) as `TOT`  From tbltaxpaycredit Where nCodeno =" + Program.nCodeNo + " and nFinYear ='" + Program.cFinYear + "' and nPeriod =" + Program.nPeriod + " and nReturnID = " + Program.nReturnID + " and nOfficeID = " + Program.nOfficeID + " ");
 
             // Liability is the period's opening tax figure plus purchase, transfer-of-right and
             // within-state sale tax, minus deposits, TDS and VAT paid, rounded to 2 places. For
@@ -268,14 +268,14 @@ namespace CYLAVIK
             Liab = Math.Round(ClsCommon.val(Value+"") + TaxComp.TotalTaxTurnPurchase(Program.nPeriod) + TaxComp.TotalTaxTransferRight(Program.nPeriod) + TaxComp.TotalTaxTurnSaleWithIn(Program.nPeriod) - (TaxComp.TaxDepositAdj(Program.nPeriod) + TaxComp.TdsCalc(Program.nPeriod) + TaxComp.VatDetails(Program.nPeriod)), 2);//Tax Amount of Current Period
             // Available credit is the carried-forward credit plus the ITC earned for the current
             // period.
-            Paid = ClsCommon.val(Value1 + "") + ClsCommon.val(Convert.ToString(TaxComp.ITCEarned(Program.nPeriod)) + "");//Total Credit Avalible
+            CreditAvailable = ClsCommon.val(CreditBroughtForward + "") + ClsCommon.val(Convert.ToString(TaxComp.ITCEarned(Program.nPeriod)) + "");//Total Credit Avalible
 
             // The result is the smaller of liability and available credit, so the adjustment never
             // exceeds what is owed. With liability 1050 and credit 800 it returns 800; a
             // negative liability gives 0.
-            if (ClsCommon.val(Liab+"") > ClsCommon.val(Paid+""))
+            if (ClsCommon.val(Liab+"") > ClsCommon.val(CreditAvailable+""))
             {
-                Result = Paid;
+                Result = CreditAvailable;
             }
             else
             {
