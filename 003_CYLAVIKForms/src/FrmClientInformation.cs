@@ -18,7 +18,7 @@ namespace CYLAVIK.Forms
 
         private string Var = "taskClientInfo";
         private int ClientCode = -1;
-        private string ClientInfo = "";
+        private string ClientName = "";
         public FrmClientInformation()
         {
             InitializeComponent();
@@ -433,7 +433,7 @@ namespace CYLAVIK.Forms
                 ClsClientDesign Cli = new ClsClientDesign();
                 Var = e.Item.Name;
                 SetButton(false, 1);
-                this.lblClient.Text = "Client Name : " + this.ClientInfo;
+                this.lblClient.Text = "Client Name : " + this.ClientName;
                 GrpAddBus.Text = "Additional Place of Business";
 
                 Cli.DesignAddPlace(this.GrdAddPlaceOfBus);
@@ -487,7 +487,7 @@ namespace CYLAVIK.Forms
                 Var = e.Item.Name;
                 ClsClientDesign Cli = new ClsClientDesign();
                 Cli.DesignBusinessDetail(this.GrdDescOfAcMaintained);
-                this.lblbusiness.Text = ClientInfo;
+                this.lblbusiness.Text = ClientName;
 
                 HideGroupBox("GrpBusDetail");
                 FillGridData(false);
@@ -508,7 +508,7 @@ namespace CYLAVIK.Forms
             else
             {
                 Var = e.Item.Name;
-                this.lblbusiness1.Text = ClientInfo;
+                this.lblbusiness1.Text = ClientName;
                 HideGroupBox("GrpReg");
                 FillGridData(false);
 
@@ -531,7 +531,7 @@ namespace CYLAVIK.Forms
                 ClsClientDesign Cli = new ClsClientDesign();
                 Var = e.Item.Name;
                 SetButton(false, 1);
-                this.lblClient.Text = "Client Name : " + this.ClientInfo;
+                this.lblClient.Text = "Client Name : " + this.ClientName;
                 GrpAddBus.Text = "Bank Details";
 
                 Cli.DesignBankDetails(this.GrdAddPlaceOfBus);

@@ -207,7 +207,7 @@ namespace CYLAVIK.Forms {
             // Var changes only after the client check passes, so a failed click leaves the
             // previous mode in place.
             Var = e.Item.Name;
-            this.lblbusiness1.Text = this.ClientInfo;
+            this.lblbusiness1.Text = this.ClientName;
             this.HideGroupBox("GrpChangeBusi");
             FillGridData(false);
             SetButton(false, 1);

@@ -16,7 +16,7 @@ namespace CYLAVIK.Forms
             if (nRow < 0 || nRow >= GrdClientMaster.Rows.Count)
                 return;
             ClientCode = Convert.ToInt32(GrdClientMaster[0, nRow].Value);
-            ClientInfo = GrdClientMaster[3, nRow].Value + "";
+            ClientName = GrdClientMaster[3, nRow].Value + "";
             GetData(ClientCode);
         }
 
@@ -95,7 +95,7 @@ namespace CYLAVIK.Forms
                 }
                 else
                     SqlSave("tblclientmaster", cCols, cVals, "nCodeNo=?", cMarks, ClientCode);
-                ClientInfo = TxtNameOfClient.Text;
+                ClientName = TxtNameOfClient.Text;
             }
             else if (Var == "taskAdditional")
             {

@@ -277,10 +277,10 @@ namespace CYLAVIK.Forms
 
         private System.Windows.Forms.Label label83;
         /// <summary>
-        /// Starts empty and is used as a text holder for client details. Code that reads it must
+        /// Starts empty and holds the name of the client loaded. Code that reads it must
         /// allow for the empty value before a client is loaded.
         /// </summary>
-        private string ClientInfo = "";
+        private string ClientName = "";
         private System.Windows.Forms.Label label15;
         private KDKText TxtMobileNo;
 
