@@ -15,8 +15,8 @@ namespace CYLAVIK.Forms
 			string	cFilename	=	"";
 			string	cCommId	=	"";
 			string	Msg	=	"";
-			string	nSnoForm38	=	"";
-			string	mmsg	=	Program.Fm.tsClientName.Text;
+			string	cSuppId	=	"";
+			string	cStatusText	=	Program.Fm.tsClientName.Text;
             openFileDialog1.FileName = "";
             openFileDialog1.Filter = "Excel Files |*.xls";
             openFileDialog1.ShowDialog();
@@ -126,13 +126,13 @@ namespace CYLAVIK.Forms
 								}
                                 // nMaxid now holds the supplier id, and it is copied before nMaxid
                                 // is reused for the tblintpur record id.
-                                nSnoForm38 = nMaxid;
+                                cSuppId = nMaxid;
 								// MAX(nRecID)+1, or 1 if the table is empty.
 								nMaxid =	Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblintpur ");
 								// Every imported row is stored with nWTIncluded = 1. The taxable
 								// amount is rounded to 2 decimals, and the purpose text is mapped
 								// to nPURID through GetQuarterID.
-								Con.Execute("INSERT INTO  tblintpur  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cGoodsType , cPurType , nSuppID , cInvoiceNo , cInvoiceDate , nQty, nRate,nTaxableAmt,nWTIncluded ,cFormType,cCertificateNo,nSNO38,cUnit,nPURID,cPOrderNo,cPOrderDate,cFOrderNo,cFOrderDate,cNameAirport,cNameAirline,cTransDocuNo,cTransDocuDate,cGoodsDate) values ( '"+nMaxid+"',"+Program.nCodeNo+",'"+Program.cFinYear+"',"+Program.nPeriod+", "+Program.nReturnID+","+Program.nOfficeID+","+cCommId+" ,'"+SqlText(DtExcelSheet.Rows[n]["Type of Goods"].ToString())+"','"+SqlText(DtExcelSheet.Rows[n]["Type of Purchase"].ToString())+"',"+nSnoForm38+",'"+SqlText(DtExcelSheet.Rows[n]["Tax Invoice No"].ToString())+"','"+ClsCommon.GetDate(DtExcelSheet.Rows[n]["Invoice Date"].ToString())+"','"+SqlText(DtExcelSheet.Rows[n]["Measure/Quantity/Weight"].ToString())+"',"+ClsCommon.val(DtExcelSheet.Rows[n]["Rate of Tax"].ToString()) * 100+","+Math.Round(ClsCommon.val(DtExcelSheet.Rows[n]["Taxable Amount"].ToString()),2)+",1,'"+SqlText(DtExcelSheet.Rows[n]["Form Name"].ToString())+"',"+ClsCommon.val(DtExcelSheet.Rows[n]["Certificate Number"].ToString())+",'"+SqlText(DtExcelSheet.Rows[n]["Serial Number of Form 38"].ToString())+"','"+ ClsCommon.Txt(DtExcelSheet.Rows[n]["Units"].ToString()) +"','"+GetQuarterID(DtExcelSheet.Rows[n]["Purpose"].ToString())+"','"+SqlText(DtExcelSheet.Rows[n]["Purchase Order Number"].ToString())+"','"+SqlText(DtExcelSheet.Rows[n]["Purchase Order Date"].ToString())+"','"+SqlText(DtExcelSheet.Rows[n]["Order No of Foreign Buyer"].ToString())+"','"+ClsCommon.GetDate(DtExcelSheet.Rows[n]["Order Date of Foreign Buyer"].ToString())+"','"+SqlText(DtExcelSheet.Rows[n]["Name of The Airport,Seaport,Land Custom"].ToString())+"','"+SqlText(DtExcelSheet.Rows[n]["Name of Airline/Ship/Railway"].ToString())+"','"+SqlText(DtExcelSheet.Rows[n]["Transportation Document No"].ToString())+"','"+ClsCommon.GetDate(DtExcelSheet.Rows[n]["Transportation Document Date"].ToString())+"','"+ClsCommon.GetDate(DtExcelSheet.Rows[n]["Date of Goods Received if Purchase Ag# F Form"].ToString())+"')");
+								Con.Execute("INSERT INTO  tblintpur  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cGoodsType , cPurType , nSuppID , cInvoiceNo , cInvoiceDate , nQty, nRate,nTaxableAmt,nWTIncluded ,cFormType,cCertificateNo,nSNO38,cUnit,nPURID,cPOrderNo,cPOrderDate,cFOrderNo,cFOrderDate,cNameAirport,cNameAirline,cTransDocuNo,cTransDocuDate,cGoodsDate) values ( '"+nMaxid+"',"+Program.nCodeNo+",'"+Program.cFinYear+"',"+Program.nPeriod+", "+Program.nReturnID+","+Program.nOfficeID+","+cCommId+" ,'"+SqlText(DtExcelSheet.Rows[n]["Type of Goods"].ToString())+"','"+SqlText(DtExcelSheet.Rows[n]["Type of Purchase"].ToString())+"',"+cSuppId+",'"+SqlText(DtExcelSheet.Rows[n]["Tax Invoice No"].ToString())+"','"+ClsCommon.GetDate(DtExcelSheet.Rows[n]["Invoice Date"].ToString())+"','"+SqlText(DtExcelSheet.Rows[n]["Measure/Quantity/Weight"].ToString())+"',"+ClsCommon.val(DtExcelSheet.Rows[n]["Rate of Tax"].ToString()) * 100+","+Math.Round(ClsCommon.val(DtExcelSheet.Rows[n]["Taxable Amount"].ToString()),2)+",1,'"+SqlText(DtExcelSheet.Rows[n]["Form Name"].ToString())+"',"+ClsCommon.val(DtExcelSheet.Rows[n]["Certificate Number"].ToString())+",'"+SqlText(DtExcelSheet.Rows[n]["Serial Number of Form 38"].ToString())+"','"+ ClsCommon.Txt(DtExcelSheet.Rows[n]["Units"].ToString()) +"','"+GetQuarterID(DtExcelSheet.Rows[n]["Purpose"].ToString())+"','"+SqlText(DtExcelSheet.Rows[n]["Purchase Order Number"].ToString())+"','"+SqlText(DtExcelSheet.Rows[n]["Purchase Order Date"].ToString())+"','"+SqlText(DtExcelSheet.Rows[n]["Order No of Foreign Buyer"].ToString())+"','"+ClsCommon.GetDate(DtExcelSheet.Rows[n]["Order Date of Foreign Buyer"].ToString())+"','"+SqlText(DtExcelSheet.Rows[n]["Name of The Airport,Seaport,Land Custom"].ToString())+"','"+SqlText(DtExcelSheet.Rows[n]["Name of Airline/Ship/Railway"].ToString())+"','"+SqlText(DtExcelSheet.Rows[n]["Transportation Document No"].ToString())+"','"+ClsCommon.GetDate(DtExcelSheet.Rows[n]["Transportation Document Date"].ToString())+"','"+ClsCommon.GetDate(DtExcelSheet.Rows[n]["Date of Goods Received if Purchase Ag# F Form"].ToString())+"')");
 								
 							}
 						}
@@ -156,7 +156,7 @@ namespace CYLAVIK.Forms
 					System.Windows.Forms.MessageBox.Show("No Record found for import", "UP VAT", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
 			}
 			// Restores the status text that was replaced by the row-progress messages.
-			Program.Fm.tsClientName.Text = mmsg;
+			Program.Fm.tsClientName.Text = cStatusText;
 		}
 
         private void CmdDetail_Click_1(System.Object sender, System.EventArgs e)

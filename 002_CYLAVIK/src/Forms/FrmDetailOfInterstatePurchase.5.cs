@@ -9,15 +9,13 @@ namespace CYLAVIK.Forms
         {
             // Cm is used only for the period-date check.
             ClsCommon Cm = new ClsCommon();
-            // cResult carries the commodity-detail id and cSuppName the supplier id into each
-            // tblintpur insert. Each rate block sets both before its own insert, so values left
-            // from an earlier column are never used. cCrno_1 holds the answer from the overwrite
-            // prompt.
-            string cResult = "", cCommName = "", cSuppName = "", cCrno_1 = "";
+            // Each rate block sets cCommDetailId and cSuppId before its own tblintpur insert, so
+            // values left from an earlier column are never used.
+            string cCommDetailId = "", cCommId = "", cSuppId = "", cAnswer = "";
             // Keeps the status-bar client name so it can be put back at the end. The early returns
             // for a null sheet, an empty sheet, a cancel or an error leave without reaching that
             // restore.
-            string cCompType = Program.Fm.tsClientName.Text;
+            string cStatusText = Program.Fm.tsClientName.Text;
             // Clearing FileName first means a cancelled dialog leaves it empty, which the check
             // below treats as "do nothing". The ShowDialog result itself is never read.
             openFileDialog1.FileName = "";
@@ -55,17 +53,17 @@ namespace CYLAVIK.Forms
                     // The DialogResult is turned into its enum name, so the checks below compare
                     // against "Yes" and "Cancel". "No" matches neither and falls through to
                     // append, so the new entries are added after the existing ones.
-                    cCrno_1 = ((DialogResult)MessageBox.Show("Data already exists, Do You want to Overwrite Existing  Data...? \nClick 'Yes' to Overwrite, Click 'No' for Append or Click Cancel to Abort the Process.", "UP VAT", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question)).ToString();
+                    cAnswer = ((DialogResult)MessageBox.Show("Data already exists, Do You want to Overwrite Existing  Data...? \nClick 'Yes' to Overwrite, Click 'No' for Append or Click Cancel to Abort the Process.", "UP VAT", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question)).ToString();
                     // Yes deletes now. No keeps the existing entries and appends the new ones
                     // after them.
-                    if (cCrno_1 == "Yes")
+                    if (cAnswer == "Yes")
                     {
                         // Overwrite removes only the current period's entries, using the same
                         // five-part key as the check above. The delete runs before any row is
                         // read, so it stays in effect even if the import later stops on an error.
                         Con.Execute("delete from tblintpur where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nReturnID=" + Program.nReturnID + " and nOfficeID=" + Program.nOfficeID + " and nPeriod=" + Program.nPeriod, "Data");
                     }
-                    else if (cCrno_1 == "Cancel")
+                    else if (cAnswer == "Cancel")
                     {
                         // Cancel leaves both the existing data and the sheet untouched.
                         return;
@@ -103,16 +101,16 @@ namespace CYLAVIK.Forms
                                 System.Data.DataRow dRowTmp = dTable.Rows[i];
 
                                 // Looked up once per spreadsheet row and reused by every rate
-                                // column below. Despite its name, cCommName holds the commodity's
-                                // nRecID, matched exactly on cName. Each rate column with a value
+                                // column below. cCommId holds the commodity's nRecID, matched
+                                // exactly on cName. Each rate column with a value
                                 // then creates or reuses its own tblcommoditydetails record for
                                 // that id and rate.
-                                cCommName = Con.ExecuteResult("Select nRecID From  tblcommoditymaster where cName='" + SqlText(dTable.Rows[i]["Name of Commodity"].ToString()) + "' ");
-                                if (string.IsNullOrEmpty(cCommName))
+                                cCommId = Con.ExecuteResult("Select nRecID From  tblcommoditymaster where cName='" + SqlText(dTable.Rows[i]["Name of Commodity"].ToString()) + "' ");
+                                if (string.IsNullOrEmpty(cCommId))
                                 {
                                     // A commodity not yet in the master is added under the next negative id, as the Excel import does.
-                                    cCommName = Con.ExecuteResult("Select if(IFNULL(MIN(nRecID)-1,0)=0,-1,IFNULL(MIN(nRecID)-1,0)) From tblcommoditymaster");
-                                    Con.Execute("INSERT INTO tblcommoditymaster (nRecID,cName,cCode) values (?,?,'')", new object[] { cCommName, dTable.Rows[i]["Name of Commodity"].ToString() });
+                                    cCommId = Con.ExecuteResult("Select if(IFNULL(MIN(nRecID)-1,0)=0,-1,IFNULL(MIN(nRecID)-1,0)) From tblcommoditymaster");
+                                    Con.Execute("INSERT INTO tblcommoditymaster (nRecID,cName,cCode) values (?,?,'')", new object[] { cCommId, dTable.Rows[i]["Name of Commodity"].ToString() });
                                 }
                                 // Each "Pur N%" column is handled on its own, so one spreadsheet
                                 // row becomes as many tblintpur entries as it has filled rate
@@ -124,13 +122,13 @@ namespace CYLAVIK.Forms
                                     // period, return, commodity id and rate. Unlike tblintpur,
                                     // nOfficeID is not part of this key, so one detail record
                                     // serves every office for that period.
-                                    System.Data.DataTable dt = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommName + "' and cRate=" + 1 + "", "Data");
+                                    System.Data.DataTable dt = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommId + "' and cRate=" + 1 + "", "Data");
                                     // An existing detail record for this commodity and rate is
                                     // reused, so repeated imports in append mode do not duplicate
                                     // it.
                                     if (dt.Rows.Count > 0)
                                     {
-                                        cResult = dt.Rows[0]["nRecID"].ToString();
+                                        cCommDetailId = dt.Rows[0]["nRecID"].ToString();
                                     }
                                     else
                                     {
@@ -141,8 +139,8 @@ namespace CYLAVIK.Forms
                                         // New detail records store the rate as text ('1'), cTrType
                                         // 'Sale', and the row's Type of Goods. Later rows for the
                                         // same commodity and rate find this record and reuse it.
-                                        Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommName + "','" + 1 + "','Sale','" + SqlText(dRowTmp["Type of Goods"].ToString()) + "')");
-                                        cResult = nMaxid;
+                                        Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommId + "','" + 1 + "','Sale','" + SqlText(dRowTmp["Type of Goods"].ToString()) + "')");
+                                        cCommDetailId = nMaxid;
                                     }
 
                                     //Import new Records for supplier Name
@@ -152,7 +150,7 @@ namespace CYLAVIK.Forms
                                     if (dtSupp.Rows.Count > 0)
                                     {
                                         // nMaxid briefly carries the supplier id here. It must be
-                                        // copied into cSuppName before the next line overwrites
+                                        // copied into cSuppId before the next line overwrites
                                         // nMaxid with the new tblintpur id; swapping those two
                                         // steps would store the entry's own id as its supplier.
                                         nMaxid = dtSupp.Rows[0]["nRecID"].ToString();
@@ -168,7 +166,7 @@ namespace CYLAVIK.Forms
                                     }
                                     // Copies the supplier id out of nMaxid before it is reused for
                                     // the tblintpur id.
-                                    cSuppName = nMaxid;
+                                    cSuppId = nMaxid;
                                     // IFNULL(MAX+1, 1) gives 1 on an empty table and otherwise one
                                     // past the highest id in the whole table, not just this
                                     // period. For example, MAX 120 gives 121. The read and the
@@ -179,19 +177,19 @@ namespace CYLAVIK.Forms
                                     // (1234.567 becomes 1234.57), and nWTIncluded is always 1.
                                     // Purchase Order Date keeps at most its first 10 characters,
                                     // so a 19-character date-time text is cut to its date part.
-                                    // cResult and cSuppName go in unquoted, so they must be
+                                    // cCommDetailId and cSuppId go in unquoted, so they must be
                                     // numeric text.
-                                    Con.Execute("INSERT INTO  tblintpur  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cGoodsType , cPurType , nSuppID , cInvoiceNo , cInvoiceDate , nQty, nRate,nTaxableAmt,nWTIncluded ,cFormType,cCertificateNo,nSNO38,cUnit,nPURID,cPOrderNo,cPOrderDate) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + "," + cResult + " ,'" + SqlText(dRowTmp["Type of Goods"].ToString()) + "','" + SqlText(dRowTmp["Type of Purchase"].ToString()) + "'," + cSuppName + ",'" + SqlText(dRowTmp["Tax Invoice No"].ToString()) + "','" + ClsCommon.GetDate(dRowTmp["Invoice Date"].ToString()) + "','" + SqlText(dRowTmp["Measure/Quantity/Weight"].ToString()) + "'," + 1 + "," + Math.Round(ClsCommon.val(dRowTmp["Pur 1%"].ToString()), 2) + ",1,'" + SqlText(dRowTmp["Form Name"].ToString()) + "'," + ClsCommon.val(dRowTmp["Certificate Number"].ToString()) + "," + ClsCommon.val(dRowTmp["Serial Number of Form 38"].ToString()) + ",'" + ClsCommon.Txt(dRowTmp["Units"].ToString()) + "','" + GetQuarterID(dRowTmp["Purpose"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Number"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Date"].ToString().Length > 10 ? dRowTmp["Purchase Order Date"].ToString().Substring(0, 10) : dRowTmp["Purchase Order Date"].ToString()) + "')");
+                                    Con.Execute("INSERT INTO  tblintpur  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cGoodsType , cPurType , nSuppID , cInvoiceNo , cInvoiceDate , nQty, nRate,nTaxableAmt,nWTIncluded ,cFormType,cCertificateNo,nSNO38,cUnit,nPURID,cPOrderNo,cPOrderDate) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + "," + cCommDetailId + " ,'" + SqlText(dRowTmp["Type of Goods"].ToString()) + "','" + SqlText(dRowTmp["Type of Purchase"].ToString()) + "'," + cSuppId + ",'" + SqlText(dRowTmp["Tax Invoice No"].ToString()) + "','" + ClsCommon.GetDate(dRowTmp["Invoice Date"].ToString()) + "','" + SqlText(dRowTmp["Measure/Quantity/Weight"].ToString()) + "'," + 1 + "," + Math.Round(ClsCommon.val(dRowTmp["Pur 1%"].ToString()), 2) + ",1,'" + SqlText(dRowTmp["Form Name"].ToString()) + "'," + ClsCommon.val(dRowTmp["Certificate Number"].ToString()) + "," + ClsCommon.val(dRowTmp["Serial Number of Form 38"].ToString()) + ",'" + ClsCommon.Txt(dRowTmp["Units"].ToString()) + "','" + GetQuarterID(dRowTmp["Purpose"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Number"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Date"].ToString().Length > 10 ? dRowTmp["Purchase Order Date"].ToString().Substring(0, 10) : dRowTmp["Purchase Order Date"].ToString()) + "')");
                                     ok = ok + 1;
                                 }
                                 // Same three steps as the 1% block (detail record, supplier,
                                 // entry), with rate 2 in both the detail key and nRate.
                                 if (dRowTmp["Pur 2%"].ToString() != "")
                                 {
-                                    System.Data.DataTable dt = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommName + "' and cRate=" + 2 + "", "Data");
+                                    System.Data.DataTable dt = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommId + "' and cRate=" + 2 + "", "Data");
                                     if (dt.Rows.Count > 0)
                                     {
-                                        cResult = dt.Rows[0]["nRecID"].ToString();
+                                        cCommDetailId = dt.Rows[0]["nRecID"].ToString();
                                     }
                                     else
                                     {
@@ -199,8 +197,8 @@ namespace CYLAVIK.Forms
                                         // table-wide highest nRecID, and the rate is stored as
                                         // text.
                                         nMaxid = Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcommoditydetails");
-                                        Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommName + "','" + 2 + "','Sale','" + SqlText(dRowTmp["Type of Goods"].ToString()) + "')");
-                                        cResult = nMaxid;
+                                        Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommId + "','" + 2 + "','Sale','" + SqlText(dRowTmp["Type of Goods"].ToString()) + "')");
+                                        cCommDetailId = nMaxid;
                                     }
 
                                     //Import new Records for supplier Name
@@ -218,28 +216,28 @@ namespace CYLAVIK.Forms
 
                                     }
                                     // Must happen before nMaxid is reused on the next line.
-                                    cSuppName = nMaxid;
+                                    cSuppId = nMaxid;
                                     // One past the table-wide highest tblintpur id, or 1 on an
                                     // empty table.
                                     nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblintpur ");
                                     // Same column mapping as the 1% insert. Only nRate (2) and the
                                     // source cell for nTaxableAmt differ.
-                                    Con.Execute("INSERT INTO  tblintpur  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cGoodsType , cPurType , nSuppID , cInvoiceNo , cInvoiceDate , nQty, nRate,nTaxableAmt,nWTIncluded ,cFormType,cCertificateNo,nSNO38,cUnit,nPURID,cPOrderNo,cPOrderDate) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + "," + cResult + " ,'" + SqlText(dRowTmp["Type of Goods"].ToString()) + "','" + SqlText(dRowTmp["Type of Purchase"].ToString()) + "'," + cSuppName + ",'" + SqlText(dRowTmp["Tax Invoice No"].ToString()) + "','" + ClsCommon.GetDate(dRowTmp["Invoice Date"].ToString()) + "','" + SqlText(dRowTmp["Measure/Quantity/Weight"].ToString()) + "'," + 2 + "," + Math.Round(ClsCommon.val(dRowTmp["Pur 2%"].ToString()), 2) + ",1,'" + SqlText(dRowTmp["Form Name"].ToString()) + "'," + ClsCommon.val(dRowTmp["Certificate Number"].ToString()) + "," + ClsCommon.val(dRowTmp["Serial Number of Form 38"].ToString()) + ",'" + ClsCommon.Txt(dRowTmp["Units"].ToString()) + "','" + GetQuarterID(dRowTmp["Purpose"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Number"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Date"].ToString().Length > 10 ? dRowTmp["Purchase Order Date"].ToString().Substring(0, 10) : dRowTmp["Purchase Order Date"].ToString()) + "')");
+                                    Con.Execute("INSERT INTO  tblintpur  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cGoodsType , cPurType , nSuppID , cInvoiceNo , cInvoiceDate , nQty, nRate,nTaxableAmt,nWTIncluded ,cFormType,cCertificateNo,nSNO38,cUnit,nPURID,cPOrderNo,cPOrderDate) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + "," + cCommDetailId + " ,'" + SqlText(dRowTmp["Type of Goods"].ToString()) + "','" + SqlText(dRowTmp["Type of Purchase"].ToString()) + "'," + cSuppId + ",'" + SqlText(dRowTmp["Tax Invoice No"].ToString()) + "','" + ClsCommon.GetDate(dRowTmp["Invoice Date"].ToString()) + "','" + SqlText(dRowTmp["Measure/Quantity/Weight"].ToString()) + "'," + 2 + "," + Math.Round(ClsCommon.val(dRowTmp["Pur 2%"].ToString()), 2) + ",1,'" + SqlText(dRowTmp["Form Name"].ToString()) + "'," + ClsCommon.val(dRowTmp["Certificate Number"].ToString()) + "," + ClsCommon.val(dRowTmp["Serial Number of Form 38"].ToString()) + ",'" + ClsCommon.Txt(dRowTmp["Units"].ToString()) + "','" + GetQuarterID(dRowTmp["Purpose"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Number"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Date"].ToString().Length > 10 ? dRowTmp["Purchase Order Date"].ToString().Substring(0, 10) : dRowTmp["Purchase Order Date"].ToString()) + "')");
                                     ok = ok + 1;
                                 }
                                 // Same steps with rate 3.
                                 if (dRowTmp["Pur 3%"].ToString() != "")
                                 {
-                                    System.Data.DataTable dt = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommName + "' and cRate=" + 3 + "", "Data");
+                                    System.Data.DataTable dt = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommId + "' and cRate=" + 3 + "", "Data");
                                     if (dt.Rows.Count > 0)
                                     {
-                                        cResult = dt.Rows[0]["nRecID"].ToString();
+                                        cCommDetailId = dt.Rows[0]["nRecID"].ToString();
                                     }
                                     else
                                     {
                                         nMaxid = Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcommoditydetails");
-                                        Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommName + "','" + 3 + "','Sale','" + SqlText(dRowTmp["Type of Goods"].ToString()) + "')");
-                                        cResult = nMaxid;
+                                        Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommId + "','" + 3 + "','Sale','" + SqlText(dRowTmp["Type of Goods"].ToString()) + "')");
+                                        cCommDetailId = nMaxid;
                                     }
 
                                     //Import new Records for supplier Name
@@ -254,24 +252,24 @@ namespace CYLAVIK.Forms
                                         Con.Execute("insert into  tblcustomer(nRecID,nCodeNo,cType,cName,cTIN,cStatus,cState) values ( '" + nMaxid + "','" + Program.nCodeNo + "','SUPP','" + SqlText(dRowTmp["Name of Seller"].ToString()) + "','" + SqlText(dRowTmp["TIN of  Selling Dealer"].ToString()) + "','Individual','UTTAR PRADESH')");
 
                                     }
-                                    cSuppName = nMaxid;
+                                    cSuppId = nMaxid;
                                     nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblintpur ");
-                                    Con.Execute("INSERT INTO  tblintpur  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cGoodsType , cPurType , nSuppID , cInvoiceNo , cInvoiceDate , nQty, nRate,nTaxableAmt,nWTIncluded ,cFormType,cCertificateNo,nSNO38,cUnit,nPURID,cPOrderNo,cPOrderDate) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + "," + cResult + " ,'" + SqlText(dRowTmp["Type of Goods"].ToString()) + "','" + SqlText(dRowTmp["Type of Purchase"].ToString()) + "'," + cSuppName + ",'" + SqlText(dRowTmp["Tax Invoice No"].ToString()) + "','" + ClsCommon.GetDate(dRowTmp["Invoice Date"].ToString()) + "','" + SqlText(dRowTmp["Measure/Quantity/Weight"].ToString()) + "'," + 3 + "," + Math.Round(ClsCommon.val(dRowTmp["Pur 3%"].ToString()), 2) + ",1,'" + SqlText(dRowTmp["Form Name"].ToString()) + "'," + ClsCommon.val(dRowTmp["Certificate Number"].ToString()) + "," + ClsCommon.val(dRowTmp["Serial Number of Form 38"].ToString()) + ",'" + ClsCommon.Txt(dRowTmp["Units"].ToString()) + "','" + GetQuarterID(dRowTmp["Purpose"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Number"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Date"].ToString().Length > 10 ? dRowTmp["Purchase Order Date"].ToString().Substring(0, 10) : dRowTmp["Purchase Order Date"].ToString()) + "')");
+                                    Con.Execute("INSERT INTO  tblintpur  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cGoodsType , cPurType , nSuppID , cInvoiceNo , cInvoiceDate , nQty, nRate,nTaxableAmt,nWTIncluded ,cFormType,cCertificateNo,nSNO38,cUnit,nPURID,cPOrderNo,cPOrderDate) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + "," + cCommDetailId + " ,'" + SqlText(dRowTmp["Type of Goods"].ToString()) + "','" + SqlText(dRowTmp["Type of Purchase"].ToString()) + "'," + cSuppId + ",'" + SqlText(dRowTmp["Tax Invoice No"].ToString()) + "','" + ClsCommon.GetDate(dRowTmp["Invoice Date"].ToString()) + "','" + SqlText(dRowTmp["Measure/Quantity/Weight"].ToString()) + "'," + 3 + "," + Math.Round(ClsCommon.val(dRowTmp["Pur 3%"].ToString()), 2) + ",1,'" + SqlText(dRowTmp["Form Name"].ToString()) + "'," + ClsCommon.val(dRowTmp["Certificate Number"].ToString()) + "," + ClsCommon.val(dRowTmp["Serial Number of Form 38"].ToString()) + ",'" + ClsCommon.Txt(dRowTmp["Units"].ToString()) + "','" + GetQuarterID(dRowTmp["Purpose"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Number"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Date"].ToString().Length > 10 ? dRowTmp["Purchase Order Date"].ToString().Substring(0, 10) : dRowTmp["Purchase Order Date"].ToString()) + "')");
                                     ok = ok + 1;
                                 }
                                 // Same steps with rate 4.
                                 if (dRowTmp["Pur 4%"].ToString() != "")
                                 {
-                                    System.Data.DataTable dt = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommName + "' and cRate=" + 4 + "", "Data");
+                                    System.Data.DataTable dt = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommId + "' and cRate=" + 4 + "", "Data");
                                     if (dt.Rows.Count > 0)
                                     {
-                                        cResult = dt.Rows[0]["nRecID"].ToString();
+                                        cCommDetailId = dt.Rows[0]["nRecID"].ToString();
                                     }
                                     else
                                     {
                                         nMaxid = Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcommoditydetails");
-                                        Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommName + "','" + 4 + "','Sale','" + SqlText(dRowTmp["Type of Goods"].ToString()) + "')");
-                                        cResult = nMaxid;
+                                        Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommId + "','" + 4 + "','Sale','" + SqlText(dRowTmp["Type of Goods"].ToString()) + "')");
+                                        cCommDetailId = nMaxid;
                                     }
 
                                     //Import new Records for supplier Name
@@ -286,9 +284,9 @@ namespace CYLAVIK.Forms
                                         Con.Execute("insert into  tblcustomer(nRecID,nCodeNo,cType,cName,cTIN,cStatus,cState) values ( '" + nMaxid + "','" + Program.nCodeNo + "','SUPP','" + SqlText(dRowTmp["Name of Seller"].ToString()) + "','" + SqlText(dRowTmp["TIN of  Selling Dealer"].ToString()) + "','Individual','UTTAR PRADESH')");
 
                                     }
-                                    cSuppName = nMaxid;
+                                    cSuppId = nMaxid;
                                     nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblintpur ");
-                                    Con.Execute("INSERT INTO  tblintpur  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cGoodsType , cPurType , nSuppID , cInvoiceNo , cInvoiceDate , nQty, nRate,nTaxableAmt,nWTIncluded ,cFormType,cCertificateNo,nSNO38,cUnit,nPURID,cPOrderNo,cPOrderDate) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + "," + cResult + " ,'" + SqlText(dRowTmp["Type of Goods"].ToString()) + "','" + SqlText(dRowTmp["Type of Purchase"].ToString()) + "'," + cSuppName + ",'" + SqlText(dRowTmp["Tax Invoice No"].ToString()) + "','" + ClsCommon.GetDate(dRowTmp["Invoice Date"].ToString()) + "','" + SqlText(dRowTmp["Measure/Quantity/Weight"].ToString()) + "'," + 4 + "," + Math.Round(ClsCommon.val(dRowTmp["Pur 4%"].ToString()), 2) + ",1,'" + SqlText(dRowTmp["Form Name"].ToString()) + "'," + ClsCommon.val(dRowTmp["Certificate Number"].ToString()) + "," + ClsCommon.val(dRowTmp["Serial Number of Form 38"].ToString()) + ",'" + ClsCommon.Txt(dRowTmp["Units"].ToString()) + "','" + GetQuarterID(dRowTmp["Purpose"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Number"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Date"].ToString().Length > 10 ? dRowTmp["Purchase Order Date"].ToString().Substring(0, 10) : dRowTmp["Purchase Order Date"].ToString()) + "')");
+                                    Con.Execute("INSERT INTO  tblintpur  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cGoodsType , cPurType , nSuppID , cInvoiceNo , cInvoiceDate , nQty, nRate,nTaxableAmt,nWTIncluded ,cFormType,cCertificateNo,nSNO38,cUnit,nPURID,cPOrderNo,cPOrderDate) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + "," + cCommDetailId + " ,'" + SqlText(dRowTmp["Type of Goods"].ToString()) + "','" + SqlText(dRowTmp["Type of Purchase"].ToString()) + "'," + cSuppId + ",'" + SqlText(dRowTmp["Tax Invoice No"].ToString()) + "','" + ClsCommon.GetDate(dRowTmp["Invoice Date"].ToString()) + "','" + SqlText(dRowTmp["Measure/Quantity/Weight"].ToString()) + "'," + 4 + "," + Math.Round(ClsCommon.val(dRowTmp["Pur 4%"].ToString()), 2) + ",1,'" + SqlText(dRowTmp["Form Name"].ToString()) + "'," + ClsCommon.val(dRowTmp["Certificate Number"].ToString()) + "," + ClsCommon.val(dRowTmp["Serial Number of Form 38"].ToString()) + ",'" + ClsCommon.Txt(dRowTmp["Units"].ToString()) + "','" + GetQuarterID(dRowTmp["Purpose"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Number"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Date"].ToString().Length > 10 ? dRowTmp["Purchase Order Date"].ToString().Substring(0, 10) : dRowTmp["Purchase Order Date"].ToString()) + "')");
                                     ok = ok + 1;
                                 }
                                 // The sheet's column names carry '#' where the rate has a decimal
@@ -297,16 +295,16 @@ namespace CYLAVIK.Forms
                                 // SQL reads 4.5 only where the decimal separator is a dot.
                                 if (dRowTmp["Pur 4#50%"].ToString() != "")
                                 {
-                                    System.Data.DataTable dt = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommName + "' and cRate=" + 4.5 + "", "Data");
+                                    System.Data.DataTable dt = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommId + "' and cRate=" + 4.5 + "", "Data");
                                     if (dt.Rows.Count > 0)
                                     {
-                                        cResult = dt.Rows[0]["nRecID"].ToString();
+                                        cCommDetailId = dt.Rows[0]["nRecID"].ToString();
                                     }
                                     else
                                     {
                                         nMaxid = Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcommoditydetails");
-                                        Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommName + "','" + 4.5 + "','Sale','" + SqlText(dRowTmp["Type of Goods"].ToString()) + "')");
-                                        cResult = nMaxid;
+                                        Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommId + "','" + 4.5 + "','Sale','" + SqlText(dRowTmp["Type of Goods"].ToString()) + "')");
+                                        cCommDetailId = nMaxid;
                                     }
 
                                     //Import new Records for supplier Name
@@ -321,24 +319,24 @@ namespace CYLAVIK.Forms
                                         Con.Execute("insert into  tblcustomer(nRecID,nCodeNo,cType,cName,cTIN,cStatus,cState) values ( '" + nMaxid + "','" + Program.nCodeNo + "','SUPP','" + SqlText(dRowTmp["Name of Seller"].ToString()) + "','" + SqlText(dRowTmp["TIN of  Selling Dealer"].ToString()) + "','Individual','UTTAR PRADESH')");
 
                                     }
-                                    cSuppName = nMaxid;
+                                    cSuppId = nMaxid;
                                     nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblintpur ");
-                                    Con.Execute("INSERT INTO  tblintpur  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cGoodsType , cPurType , nSuppID , cInvoiceNo , cInvoiceDate , nQty, nRate,nTaxableAmt,nWTIncluded ,cFormType,cCertificateNo,nSNO38,cUnit,nPURID,cPOrderNo,cPOrderDate) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + "," + cResult + " ,'" + SqlText(dRowTmp["Type of Goods"].ToString()) + "','" + SqlText(dRowTmp["Type of Purchase"].ToString()) + "'," + cSuppName + ",'" + SqlText(dRowTmp["Tax Invoice No"].ToString()) + "','" + ClsCommon.GetDate(dRowTmp["Invoice Date"].ToString()) + "','" + SqlText(dRowTmp["Measure/Quantity/Weight"].ToString()) + "'," + 4.5 + "," + Math.Round(ClsCommon.val(dRowTmp["Pur 4#50%"].ToString()), 2) + ",1,'" + SqlText(dRowTmp["Form Name"].ToString()) + "'," + ClsCommon.val(dRowTmp["Certificate Number"].ToString()) + "," + ClsCommon.val(dRowTmp["Serial Number of Form 38"].ToString()) + ",'" + ClsCommon.Txt(dRowTmp["Units"].ToString()) + "','" + GetQuarterID(dRowTmp["Purpose"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Number"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Date"].ToString().Length > 10 ? dRowTmp["Purchase Order Date"].ToString().Substring(0, 10) : dRowTmp["Purchase Order Date"].ToString()) + "')");
+                                    Con.Execute("INSERT INTO  tblintpur  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cGoodsType , cPurType , nSuppID , cInvoiceNo , cInvoiceDate , nQty, nRate,nTaxableAmt,nWTIncluded ,cFormType,cCertificateNo,nSNO38,cUnit,nPURID,cPOrderNo,cPOrderDate) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + "," + cCommDetailId + " ,'" + SqlText(dRowTmp["Type of Goods"].ToString()) + "','" + SqlText(dRowTmp["Type of Purchase"].ToString()) + "'," + cSuppId + ",'" + SqlText(dRowTmp["Tax Invoice No"].ToString()) + "','" + ClsCommon.GetDate(dRowTmp["Invoice Date"].ToString()) + "','" + SqlText(dRowTmp["Measure/Quantity/Weight"].ToString()) + "'," + 4.5 + "," + Math.Round(ClsCommon.val(dRowTmp["Pur 4#50%"].ToString()), 2) + ",1,'" + SqlText(dRowTmp["Form Name"].ToString()) + "'," + ClsCommon.val(dRowTmp["Certificate Number"].ToString()) + "," + ClsCommon.val(dRowTmp["Serial Number of Form 38"].ToString()) + ",'" + ClsCommon.Txt(dRowTmp["Units"].ToString()) + "','" + GetQuarterID(dRowTmp["Purpose"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Number"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Date"].ToString().Length > 10 ? dRowTmp["Purchase Order Date"].ToString().Substring(0, 10) : dRowTmp["Purchase Order Date"].ToString()) + "')");
                                     ok = ok + 1;
                                 }
                                 // Same steps with rate 5.
                                 if (dRowTmp["Pur 5%"].ToString() != "")
                                 {
-                                    System.Data.DataTable dt = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommName + "' and cRate=" + 5 + "", "Data");
+                                    System.Data.DataTable dt = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommId + "' and cRate=" + 5 + "", "Data");
                                     if (dt.Rows.Count > 0)
                                     {
-                                        cResult = dt.Rows[0]["nRecID"].ToString();
+                                        cCommDetailId = dt.Rows[0]["nRecID"].ToString();
                                     }
                                     else
                                     {
                                         nMaxid = Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcommoditydetails");
-                                        Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommName + "','" + 5 + "','Sale','" + SqlText(dRowTmp["Type of Goods"].ToString()) + "')");
-                                        cResult = nMaxid;
+                                        Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommId + "','" + 5 + "','Sale','" + SqlText(dRowTmp["Type of Goods"].ToString()) + "')");
+                                        cCommDetailId = nMaxid;
                                     }
 
                                     //Import new Records for supplier Name
@@ -353,24 +351,24 @@ namespace CYLAVIK.Forms
                                         Con.Execute("insert into  tblcustomer(nRecID,nCodeNo,cType,cName,cTIN,cStatus,cState) values ( '" + nMaxid + "','" + Program.nCodeNo + "','SUPP','" + SqlText(dRowTmp["Name of Seller"].ToString()) + "','" + SqlText(dRowTmp["TIN of  Selling Dealer"].ToString()) + "','Individual','UTTAR PRADESH')");
 
                                     }
-                                    cSuppName = nMaxid;
+                                    cSuppId = nMaxid;
                                     nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblintpur ");
-                                    Con.Execute("INSERT INTO  tblintpur  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cGoodsType , cPurType , nSuppID , cInvoiceNo , cInvoiceDate , nQty, nRate,nTaxableAmt,nWTIncluded ,cFormType,cCertificateNo,nSNO38,cUnit,nPURID,cPOrderNo,cPOrderDate) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + "," + cResult + " ,'" + SqlText(dRowTmp["Type of Goods"].ToString()) + "','" + SqlText(dRowTmp["Type of Purchase"].ToString()) + "'," + cSuppName + ",'" + SqlText(dRowTmp["Tax Invoice No"].ToString()) + "','" + ClsCommon.GetDate(dRowTmp["Invoice Date"].ToString()) + "','" + SqlText(dRowTmp["Measure/Quantity/Weight"].ToString()) + "'," + 5 + "," + Math.Round(ClsCommon.val(dRowTmp["Pur 5%"].ToString()), 2) + ",1,'" + SqlText(dRowTmp["Form Name"].ToString()) + "'," + ClsCommon.val(dRowTmp["Certificate Number"].ToString()) + "," + ClsCommon.val(dRowTmp["Serial Number of Form 38"].ToString()) + ",'" + ClsCommon.Txt(dRowTmp["Units"].ToString()) + "','" + GetQuarterID(dRowTmp["Purpose"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Number"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Date"].ToString().Length > 10 ? dRowTmp["Purchase Order Date"].ToString().Substring(0, 10) : dRowTmp["Purchase Order Date"].ToString()) + "')");
+                                    Con.Execute("INSERT INTO  tblintpur  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cGoodsType , cPurType , nSuppID , cInvoiceNo , cInvoiceDate , nQty, nRate,nTaxableAmt,nWTIncluded ,cFormType,cCertificateNo,nSNO38,cUnit,nPURID,cPOrderNo,cPOrderDate) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + "," + cCommDetailId + " ,'" + SqlText(dRowTmp["Type of Goods"].ToString()) + "','" + SqlText(dRowTmp["Type of Purchase"].ToString()) + "'," + cSuppId + ",'" + SqlText(dRowTmp["Tax Invoice No"].ToString()) + "','" + ClsCommon.GetDate(dRowTmp["Invoice Date"].ToString()) + "','" + SqlText(dRowTmp["Measure/Quantity/Weight"].ToString()) + "'," + 5 + "," + Math.Round(ClsCommon.val(dRowTmp["Pur 5%"].ToString()), 2) + ",1,'" + SqlText(dRowTmp["Form Name"].ToString()) + "'," + ClsCommon.val(dRowTmp["Certificate Number"].ToString()) + "," + ClsCommon.val(dRowTmp["Serial Number of Form 38"].ToString()) + ",'" + ClsCommon.Txt(dRowTmp["Units"].ToString()) + "','" + GetQuarterID(dRowTmp["Purpose"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Number"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Date"].ToString().Length > 10 ? dRowTmp["Purchase Order Date"].ToString().Substring(0, 10) : dRowTmp["Purchase Order Date"].ToString()) + "')");
                                     ok = ok + 1;
                                 }
                                 // Same steps with rate 10.
                                 if (dRowTmp["Pur 10%"].ToString() != "")
                                 {
-                                    System.Data.DataTable dt = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommName + "' and cRate=" + 10 + "", "Data");
+                                    System.Data.DataTable dt = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommId + "' and cRate=" + 10 + "", "Data");
                                     if (dt.Rows.Count > 0)
                                     {
-                                        cResult = dt.Rows[0]["nRecID"].ToString();
+                                        cCommDetailId = dt.Rows[0]["nRecID"].ToString();
                                     }
                                     else
                                     {
                                         nMaxid = Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcommoditydetails");
-                                        Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommName + "','" + 10 + "','Sale','" + SqlText(dRowTmp["Type of Goods"].ToString()) + "')");
-                                        cResult = nMaxid;
+                                        Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommId + "','" + 10 + "','Sale','" + SqlText(dRowTmp["Type of Goods"].ToString()) + "')");
+                                        cCommDetailId = nMaxid;
                                     }
 
                                     //Import new Records for supplier Name
@@ -385,9 +383,9 @@ namespace CYLAVIK.Forms
                                         Con.Execute("insert into  tblcustomer(nRecID,nCodeNo,cType,cName,cTIN,cStatus,cState) values ( '" + nMaxid + "','" + Program.nCodeNo + "','SUPP','" + SqlText(dRowTmp["Name of Seller"].ToString()) + "','" + SqlText(dRowTmp["TIN of  Selling Dealer"].ToString()) + "','Individual','UTTAR PRADESH')");
 
                                     }
-                                    cSuppName = nMaxid;
+                                    cSuppId = nMaxid;
                                     nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblintpur ");
-                                    Con.Execute("INSERT INTO  tblintpur  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cGoodsType , cPurType , nSuppID , cInvoiceNo , cInvoiceDate , nQty, nRate,nTaxableAmt,nWTIncluded ,cFormType,cCertificateNo,nSNO38,cUnit,nPURID,cPOrderNo,cPOrderDate) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + "," + cResult + " ,'" + SqlText(dRowTmp["Type of Goods"].ToString()) + "','" + SqlText(dRowTmp["Type of Purchase"].ToString()) + "'," + cSuppName + ",'" + SqlText(dRowTmp["Tax Invoice No"].ToString()) + "','" + ClsCommon.GetDate(dRowTmp["Invoice Date"].ToString()) + "','" + SqlText(dRowTmp["Measure/Quantity/Weight"].ToString()) + "'," + 10 + "," + Math.Round(ClsCommon.val(dRowTmp["Pur 10%"].ToString()), 2) + ",1,'" + SqlText(dRowTmp["Form Name"].ToString()) + "'," + ClsCommon.val(dRowTmp["Certificate Number"].ToString()) + "," + ClsCommon.val(dRowTmp["Serial Number of Form 38"].ToString()) + ",'" + ClsCommon.Txt(dRowTmp["Units"].ToString()) + "','" + GetQuarterID(dRowTmp["Purpose"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Number"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Date"].ToString().Length > 10 ? dRowTmp["Purchase Order Date"].ToString().Substring(0, 10) : dRowTmp["Purchase Order Date"].ToString()) + "')");
+                                    Con.Execute("INSERT INTO  tblintpur  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cGoodsType , cPurType , nSuppID , cInvoiceNo , cInvoiceDate , nQty, nRate,nTaxableAmt,nWTIncluded ,cFormType,cCertificateNo,nSNO38,cUnit,nPURID,cPOrderNo,cPOrderDate) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + "," + cCommDetailId + " ,'" + SqlText(dRowTmp["Type of Goods"].ToString()) + "','" + SqlText(dRowTmp["Type of Purchase"].ToString()) + "'," + cSuppId + ",'" + SqlText(dRowTmp["Tax Invoice No"].ToString()) + "','" + ClsCommon.GetDate(dRowTmp["Invoice Date"].ToString()) + "','" + SqlText(dRowTmp["Measure/Quantity/Weight"].ToString()) + "'," + 10 + "," + Math.Round(ClsCommon.val(dRowTmp["Pur 10%"].ToString()), 2) + ",1,'" + SqlText(dRowTmp["Form Name"].ToString()) + "'," + ClsCommon.val(dRowTmp["Certificate Number"].ToString()) + "," + ClsCommon.val(dRowTmp["Serial Number of Form 38"].ToString()) + ",'" + ClsCommon.Txt(dRowTmp["Units"].ToString()) + "','" + GetQuarterID(dRowTmp["Purpose"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Number"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Date"].ToString().Length > 10 ? dRowTmp["Purchase Order Date"].ToString().Substring(0, 10) : dRowTmp["Purchase Order Date"].ToString()) + "')");
                                     ok = ok + 1;
                                 }
                                 // Column "Pur 12#50%" maps to rate 12.5. Like the other fractional
@@ -395,16 +393,16 @@ namespace CYLAVIK.Forms
                                 // separator.
                                 if (dRowTmp["Pur 12#50%"].ToString() != "")
                                 {
-                                    System.Data.DataTable dt = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommName + "' and cRate=" + 12.5 + "", "Data");
+                                    System.Data.DataTable dt = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommId + "' and cRate=" + 12.5 + "", "Data");
                                     if (dt.Rows.Count > 0)
                                     {
-                                        cResult = dt.Rows[0]["nRecID"].ToString();
+                                        cCommDetailId = dt.Rows[0]["nRecID"].ToString();
                                     }
                                     else
                                     {
                                         nMaxid = Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcommoditydetails");
-                                        Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommName + "','" + 12.5 + "','Sale','" + SqlText(dRowTmp["Type of Goods"].ToString()) + "')");
-                                        cResult = nMaxid;
+                                        Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommId + "','" + 12.5 + "','Sale','" + SqlText(dRowTmp["Type of Goods"].ToString()) + "')");
+                                        cCommDetailId = nMaxid;
                                     }
 
                                     //Import new Records for supplier Name
@@ -419,25 +417,25 @@ namespace CYLAVIK.Forms
                                         Con.Execute("insert into  tblcustomer(nRecID,nCodeNo,cType,cName,cTIN,cStatus,cState) values ( '" + nMaxid + "','" + Program.nCodeNo + "','SUPP','" + SqlText(dRowTmp["Name of Seller"].ToString()) + "','" + SqlText(dRowTmp["TIN of  Selling Dealer"].ToString()) + "','Individual','UTTAR PRADESH')");
 
                                     }
-                                    cSuppName = nMaxid;
+                                    cSuppId = nMaxid;
                                     nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblintpur ");
-                                    Con.Execute("INSERT INTO  tblintpur  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cGoodsType , cPurType , nSuppID , cInvoiceNo , cInvoiceDate , nQty, nRate,nTaxableAmt,nWTIncluded ,cFormType,cCertificateNo,nSNO38,cUnit,nPURID,cPOrderNo,cPOrderDate) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + "," + cResult + " ,'" + SqlText(dRowTmp["Type of Goods"].ToString()) + "','" + SqlText(dRowTmp["Type of Purchase"].ToString()) + "'," + cSuppName + ",'" + SqlText(dRowTmp["Tax Invoice No"].ToString()) + "','" + ClsCommon.GetDate(dRowTmp["Invoice Date"].ToString()) + "','" + SqlText(dRowTmp["Measure/Quantity/Weight"].ToString()) + "'," + 12.5 + "," + Math.Round(ClsCommon.val(dRowTmp["Pur 12#50%"].ToString()), 2) + ",1,'" + SqlText(dRowTmp["Form Name"].ToString()) + "'," + ClsCommon.val(dRowTmp["Certificate Number"].ToString()) + "," + ClsCommon.val(dRowTmp["Serial Number of Form 38"].ToString()) + ",'" + ClsCommon.Txt(dRowTmp["Units"].ToString()) + "','" + GetQuarterID(dRowTmp["Purpose"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Number"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Date"].ToString().Length > 10 ? dRowTmp["Purchase Order Date"].ToString().Substring(0, 10) : dRowTmp["Purchase Order Date"].ToString()) + "')");
+                                    Con.Execute("INSERT INTO  tblintpur  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cGoodsType , cPurType , nSuppID , cInvoiceNo , cInvoiceDate , nQty, nRate,nTaxableAmt,nWTIncluded ,cFormType,cCertificateNo,nSNO38,cUnit,nPURID,cPOrderNo,cPOrderDate) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + "," + cCommDetailId + " ,'" + SqlText(dRowTmp["Type of Goods"].ToString()) + "','" + SqlText(dRowTmp["Type of Purchase"].ToString()) + "'," + cSuppId + ",'" + SqlText(dRowTmp["Tax Invoice No"].ToString()) + "','" + ClsCommon.GetDate(dRowTmp["Invoice Date"].ToString()) + "','" + SqlText(dRowTmp["Measure/Quantity/Weight"].ToString()) + "'," + 12.5 + "," + Math.Round(ClsCommon.val(dRowTmp["Pur 12#50%"].ToString()), 2) + ",1,'" + SqlText(dRowTmp["Form Name"].ToString()) + "'," + ClsCommon.val(dRowTmp["Certificate Number"].ToString()) + "," + ClsCommon.val(dRowTmp["Serial Number of Form 38"].ToString()) + ",'" + ClsCommon.Txt(dRowTmp["Units"].ToString()) + "','" + GetQuarterID(dRowTmp["Purpose"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Number"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Date"].ToString().Length > 10 ? dRowTmp["Purchase Order Date"].ToString().Substring(0, 10) : dRowTmp["Purchase Order Date"].ToString()) + "')");
                                     ok = ok + 1;
                                 }
                                 // Column "Pur 13#50%" maps to rate 13.5, with the same culture
                                 // dependence as the other fractional rates.
                                 if (dRowTmp["Pur 13#50%"].ToString() != "")
                                 {
-                                    System.Data.DataTable dt = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommName + "' and cRate=" + 13.5 + "", "Data");
+                                    System.Data.DataTable dt = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommId + "' and cRate=" + 13.5 + "", "Data");
                                     if (dt.Rows.Count > 0)
                                     {
-                                        cResult = dt.Rows[0]["nRecID"].ToString();
+                                        cCommDetailId = dt.Rows[0]["nRecID"].ToString();
                                     }
                                     else
                                     {
                                         nMaxid = Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcommoditydetails");
-                                        Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommName + "','" + 13.5 + "','Sale','" + SqlText(dRowTmp["Type of Goods"].ToString()) + "')");
-                                        cResult = nMaxid;
+                                        Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommId + "','" + 13.5 + "','Sale','" + SqlText(dRowTmp["Type of Goods"].ToString()) + "')");
+                                        cCommDetailId = nMaxid;
                                     }
 
                                     //Import new Records for supplier Name
@@ -452,24 +450,24 @@ namespace CYLAVIK.Forms
                                         Con.Execute("insert into  tblcustomer(nRecID,nCodeNo,cType,cName,cTIN,cStatus,cState) values ( '" + nMaxid + "','" + Program.nCodeNo + "','SUPP','" + SqlText(dRowTmp["Name of Seller"].ToString()) + "','" + SqlText(dRowTmp["TIN of  Selling Dealer"].ToString()) + "','Individual','UTTAR PRADESH')");
 
                                     }
-                                    cSuppName = nMaxid;
+                                    cSuppId = nMaxid;
                                     nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblintpur ");
-                                    Con.Execute("INSERT INTO  tblintpur  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cGoodsType , cPurType , nSuppID , cInvoiceNo , cInvoiceDate , nQty, nRate,nTaxableAmt,nWTIncluded ,cFormType,cCertificateNo,nSNO38,cUnit,nPURID,cPOrderNo,cPOrderDate) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + "," + cResult + " ,'" + SqlText(dRowTmp["Type of Goods"].ToString()) + "','" + SqlText(dRowTmp["Type of Purchase"].ToString()) + "'," + cSuppName + ",'" + SqlText(dRowTmp["Tax Invoice No"].ToString()) + "','" + ClsCommon.GetDate(dRowTmp["Invoice Date"].ToString()) + "','" + SqlText(dRowTmp["Measure/Quantity/Weight"].ToString()) + "'," + 13.5 + "," + Math.Round(ClsCommon.val(dRowTmp["Pur 13#50%"].ToString()), 2) + ",1,'" + SqlText(dRowTmp["Form Name"].ToString()) + "'," + ClsCommon.val(dRowTmp["Certificate Number"].ToString()) + "," + ClsCommon.val(dRowTmp["Serial Number of Form 38"].ToString()) + ",'" + ClsCommon.Txt(dRowTmp["Units"].ToString()) + "','" + GetQuarterID(dRowTmp["Purpose"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Number"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Date"].ToString().Length > 10 ? dRowTmp["Purchase Order Date"].ToString().Substring(0, 10) : dRowTmp["Purchase Order Date"].ToString()) + "')");
+                                    Con.Execute("INSERT INTO  tblintpur  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cGoodsType , cPurType , nSuppID , cInvoiceNo , cInvoiceDate , nQty, nRate,nTaxableAmt,nWTIncluded ,cFormType,cCertificateNo,nSNO38,cUnit,nPURID,cPOrderNo,cPOrderDate) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + "," + cCommDetailId + " ,'" + SqlText(dRowTmp["Type of Goods"].ToString()) + "','" + SqlText(dRowTmp["Type of Purchase"].ToString()) + "'," + cSuppId + ",'" + SqlText(dRowTmp["Tax Invoice No"].ToString()) + "','" + ClsCommon.GetDate(dRowTmp["Invoice Date"].ToString()) + "','" + SqlText(dRowTmp["Measure/Quantity/Weight"].ToString()) + "'," + 13.5 + "," + Math.Round(ClsCommon.val(dRowTmp["Pur 13#50%"].ToString()), 2) + ",1,'" + SqlText(dRowTmp["Form Name"].ToString()) + "'," + ClsCommon.val(dRowTmp["Certificate Number"].ToString()) + "," + ClsCommon.val(dRowTmp["Serial Number of Form 38"].ToString()) + ",'" + ClsCommon.Txt(dRowTmp["Units"].ToString()) + "','" + GetQuarterID(dRowTmp["Purpose"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Number"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Date"].ToString().Length > 10 ? dRowTmp["Purchase Order Date"].ToString().Substring(0, 10) : dRowTmp["Purchase Order Date"].ToString()) + "')");
                                     ok = ok + 1;
                                 }
                                 // Same steps with rate 14.
                                 if (dRowTmp["Pur 14%"].ToString() != "")
                                 {
-                                    System.Data.DataTable dt = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommName + "' and cRate=" + 14 + "", "Data");
+                                    System.Data.DataTable dt = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommId + "' and cRate=" + 14 + "", "Data");
                                     if (dt.Rows.Count > 0)
                                     {
-                                        cResult = dt.Rows[0]["nRecID"].ToString();
+                                        cCommDetailId = dt.Rows[0]["nRecID"].ToString();
                                     }
                                     else
                                     {
                                         nMaxid = Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcommoditydetails");
-                                        Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommName + "','" + 14 + "','Sale','" + SqlText(dRowTmp["Type of Goods"].ToString()) + "')");
-                                        cResult = nMaxid;
+                                        Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommId + "','" + 14 + "','Sale','" + SqlText(dRowTmp["Type of Goods"].ToString()) + "')");
+                                        cCommDetailId = nMaxid;
                                     }
 
                                     //Import new Records for supplier Name
@@ -484,24 +482,24 @@ namespace CYLAVIK.Forms
                                         Con.Execute("insert into  tblcustomer(nRecID,nCodeNo,cType,cName,cTIN,cStatus,cState) values ( '" + nMaxid + "','" + Program.nCodeNo + "','SUPP','" + SqlText(dRowTmp["Name of Seller"].ToString()) + "','" + SqlText(dRowTmp["TIN of  Selling Dealer"].ToString()) + "','Individual','UTTAR PRADESH')");
 
                                     }
-                                    cSuppName = nMaxid;
+                                    cSuppId = nMaxid;
                                     nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblintpur ");
-                                    Con.Execute("INSERT INTO  tblintpur  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cGoodsType , cPurType , nSuppID , cInvoiceNo , cInvoiceDate , nQty, nRate,nTaxableAmt,nWTIncluded ,cFormType,cCertificateNo,nSNO38,cUnit,nPURID,cPOrderNo,cPOrderDate) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + "," + cResult + " ,'" + SqlText(dRowTmp["Type of Goods"].ToString()) + "','" + SqlText(dRowTmp["Type of Purchase"].ToString()) + "'," + cSuppName + ",'" + SqlText(dRowTmp["Tax Invoice No"].ToString()) + "','" + ClsCommon.GetDate(dRowTmp["Invoice Date"].ToString()) + "','" + SqlText(dRowTmp["Measure/Quantity/Weight"].ToString()) + "'," + 14 + "," + Math.Round(ClsCommon.val(dRowTmp["Pur 14%"].ToString()), 2) + ",1,'" + SqlText(dRowTmp["Form Name"].ToString()) + "'," + ClsCommon.val(dRowTmp["Certificate Number"].ToString()) + "," + ClsCommon.val(dRowTmp["Serial Number of Form 38"].ToString()) + ",'" + ClsCommon.Txt(dRowTmp["Units"].ToString()) + "','" + GetQuarterID(dRowTmp["Purpose"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Number"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Date"].ToString().Length > 10 ? dRowTmp["Purchase Order Date"].ToString().Substring(0, 10) : dRowTmp["Purchase Order Date"].ToString()) + "')");
+                                    Con.Execute("INSERT INTO  tblintpur  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cGoodsType , cPurType , nSuppID , cInvoiceNo , cInvoiceDate , nQty, nRate,nTaxableAmt,nWTIncluded ,cFormType,cCertificateNo,nSNO38,cUnit,nPURID,cPOrderNo,cPOrderDate) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + "," + cCommDetailId + " ,'" + SqlText(dRowTmp["Type of Goods"].ToString()) + "','" + SqlText(dRowTmp["Type of Purchase"].ToString()) + "'," + cSuppId + ",'" + SqlText(dRowTmp["Tax Invoice No"].ToString()) + "','" + ClsCommon.GetDate(dRowTmp["Invoice Date"].ToString()) + "','" + SqlText(dRowTmp["Measure/Quantity/Weight"].ToString()) + "'," + 14 + "," + Math.Round(ClsCommon.val(dRowTmp["Pur 14%"].ToString()), 2) + ",1,'" + SqlText(dRowTmp["Form Name"].ToString()) + "'," + ClsCommon.val(dRowTmp["Certificate Number"].ToString()) + "," + ClsCommon.val(dRowTmp["Serial Number of Form 38"].ToString()) + ",'" + ClsCommon.Txt(dRowTmp["Units"].ToString()) + "','" + GetQuarterID(dRowTmp["Purpose"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Number"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Date"].ToString().Length > 10 ? dRowTmp["Purchase Order Date"].ToString().Substring(0, 10) : dRowTmp["Purchase Order Date"].ToString()) + "')");
                                     ok = ok + 1;
                                 }
                                 // Same steps with rate 20.
                                 if (dRowTmp["Pur 20%"].ToString() != "")
                                 {
-                                    System.Data.DataTable dt = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommName + "' and cRate=" + 20 + "", "Data");
+                                    System.Data.DataTable dt = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommId + "' and cRate=" + 20 + "", "Data");
                                     if (dt.Rows.Count > 0)
                                     {
-                                        cResult = dt.Rows[0]["nRecID"].ToString();
+                                        cCommDetailId = dt.Rows[0]["nRecID"].ToString();
                                     }
                                     else
                                     {
                                         nMaxid = Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcommoditydetails");
-                                        Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommName + "','" + 20 + "','Sale','" + SqlText(dRowTmp["Type of Goods"].ToString()) + "')");
-                                        cResult = nMaxid;
+                                        Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommId + "','" + 20 + "','Sale','" + SqlText(dRowTmp["Type of Goods"].ToString()) + "')");
+                                        cCommDetailId = nMaxid;
                                     }
 
                                     //Import new Records for supplier Name
@@ -516,24 +514,24 @@ namespace CYLAVIK.Forms
                                         Con.Execute("insert into  tblcustomer(nRecID,nCodeNo,cType,cName,cTIN,cStatus,cState) values ( '" + nMaxid + "','" + Program.nCodeNo + "','SUPP','" + SqlText(dRowTmp["Name of Seller"].ToString()) + "','" + SqlText(dRowTmp["TIN of  Selling Dealer"].ToString()) + "','Individual','UTTAR PRADESH')");
 
                                     }
-                                    cSuppName = nMaxid;
+                                    cSuppId = nMaxid;
                                     nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblintpur ");
-                                    Con.Execute("INSERT INTO  tblintpur  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cGoodsType , cPurType , nSuppID , cInvoiceNo , cInvoiceDate , nQty, nRate,nTaxableAmt,nWTIncluded ,cFormType,cCertificateNo,nSNO38,cUnit,nPURID,cPOrderNo,cPOrderDate) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + "," + cResult + " ,'" + SqlText(dRowTmp["Type of Goods"].ToString()) + "','" + SqlText(dRowTmp["Type of Purchase"].ToString()) + "'," + cSuppName + ",'" + SqlText(dRowTmp["Tax Invoice No"].ToString()) + "','" + ClsCommon.GetDate(dRowTmp["Invoice Date"].ToString()) + "','" + SqlText(dRowTmp["Measure/Quantity/Weight"].ToString()) + "'," + 20 + "," + Math.Round(ClsCommon.val(dRowTmp["Pur 20%"].ToString()), 2) + ",1,'" + SqlText(dRowTmp["Form Name"].ToString()) + "'," + ClsCommon.val(dRowTmp["Certificate Number"].ToString()) + "," + ClsCommon.val(dRowTmp["Serial Number of Form 38"].ToString()) + ",'" + ClsCommon.Txt(dRowTmp["Units"].ToString()) + "','" + GetQuarterID(dRowTmp["Purpose"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Number"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Date"].ToString().Length > 10 ? dRowTmp["Purchase Order Date"].ToString().Substring(0, 10) : dRowTmp["Purchase Order Date"].ToString()) + "')");
+                                    Con.Execute("INSERT INTO  tblintpur  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cGoodsType , cPurType , nSuppID , cInvoiceNo , cInvoiceDate , nQty, nRate,nTaxableAmt,nWTIncluded ,cFormType,cCertificateNo,nSNO38,cUnit,nPURID,cPOrderNo,cPOrderDate) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + "," + cCommDetailId + " ,'" + SqlText(dRowTmp["Type of Goods"].ToString()) + "','" + SqlText(dRowTmp["Type of Purchase"].ToString()) + "'," + cSuppId + ",'" + SqlText(dRowTmp["Tax Invoice No"].ToString()) + "','" + ClsCommon.GetDate(dRowTmp["Invoice Date"].ToString()) + "','" + SqlText(dRowTmp["Measure/Quantity/Weight"].ToString()) + "'," + 20 + "," + Math.Round(ClsCommon.val(dRowTmp["Pur 20%"].ToString()), 2) + ",1,'" + SqlText(dRowTmp["Form Name"].ToString()) + "'," + ClsCommon.val(dRowTmp["Certificate Number"].ToString()) + "," + ClsCommon.val(dRowTmp["Serial Number of Form 38"].ToString()) + ",'" + ClsCommon.Txt(dRowTmp["Units"].ToString()) + "','" + GetQuarterID(dRowTmp["Purpose"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Number"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Date"].ToString().Length > 10 ? dRowTmp["Purchase Order Date"].ToString().Substring(0, 10) : dRowTmp["Purchase Order Date"].ToString()) + "')");
                                     ok = ok + 1;
                                 }
                                 // Same steps with rate 21.
                                 if (dRowTmp["Pur 21%"].ToString() != "")
                                 {
-                                    System.Data.DataTable dt = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommName + "' and cRate=" + 21 + "", "Data");
+                                    System.Data.DataTable dt = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommId + "' and cRate=" + 21 + "", "Data");
                                     if (dt.Rows.Count > 0)
                                     {
-                                        cResult = dt.Rows[0]["nRecID"].ToString();
+                                        cCommDetailId = dt.Rows[0]["nRecID"].ToString();
                                     }
                                     else
                                     {
                                         nMaxid = Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcommoditydetails");
-                                        Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommName + "','" + 21 + "','Sale','" + SqlText(dRowTmp["Type of Goods"].ToString()) + "')");
-                                        cResult = nMaxid;
+                                        Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommId + "','" + 21 + "','Sale','" + SqlText(dRowTmp["Type of Goods"].ToString()) + "')");
+                                        cCommDetailId = nMaxid;
                                     }
 
                                     //Import new Records for supplier Name
@@ -548,9 +546,9 @@ namespace CYLAVIK.Forms
                                         Con.Execute("insert into  tblcustomer(nRecID,nCodeNo,cType,cName,cTIN,cStatus,cState) values ( '" + nMaxid + "','" + Program.nCodeNo + "','SUPP','" + SqlText(dRowTmp["Name of Seller"].ToString()) + "','" + SqlText(dRowTmp["TIN of  Selling Dealer"].ToString()) + "','Individual','UTTAR PRADESH')");
 
                                     }
-                                    cSuppName = nMaxid;
+                                    cSuppId = nMaxid;
                                     nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblintpur ");
-                                    Con.Execute("INSERT INTO  tblintpur  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cGoodsType , cPurType , nSuppID , cInvoiceNo , cInvoiceDate , nQty, nRate,nTaxableAmt,nWTIncluded ,cFormType,cCertificateNo,nSNO38,cUnit,nPURID,cPOrderNo,cPOrderDate) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + "," + cResult + " ,'" + SqlText(dRowTmp["Type of Goods"].ToString()) + "','" + SqlText(dRowTmp["Type of Purchase"].ToString()) + "'," + cSuppName + ",'" + SqlText(dRowTmp["Tax Invoice No"].ToString()) + "','" + ClsCommon.GetDate(dRowTmp["Invoice Date"].ToString()) + "','" + SqlText(dRowTmp["Measure/Quantity/Weight"].ToString()) + "'," + 21 + "," + Math.Round(ClsCommon.val(dRowTmp["Pur 21%"].ToString()), 2) + ",1,'" + SqlText(dRowTmp["Form Name"].ToString()) + "'," + ClsCommon.val(dRowTmp["Certificate Number"].ToString()) + "," + ClsCommon.val(dRowTmp["Serial Number of Form 38"].ToString()) + ",'" + ClsCommon.Txt(dRowTmp["Units"].ToString()) + "','" + GetQuarterID(dRowTmp["Purpose"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Number"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Date"].ToString().Length > 10 ? dRowTmp["Purchase Order Date"].ToString().Substring(0, 10) : dRowTmp["Purchase Order Date"].ToString()) + "')");
+                                    Con.Execute("INSERT INTO  tblintpur  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cGoodsType , cPurType , nSuppID , cInvoiceNo , cInvoiceDate , nQty, nRate,nTaxableAmt,nWTIncluded ,cFormType,cCertificateNo,nSNO38,cUnit,nPURID,cPOrderNo,cPOrderDate) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + "," + cCommDetailId + " ,'" + SqlText(dRowTmp["Type of Goods"].ToString()) + "','" + SqlText(dRowTmp["Type of Purchase"].ToString()) + "'," + cSuppId + ",'" + SqlText(dRowTmp["Tax Invoice No"].ToString()) + "','" + ClsCommon.GetDate(dRowTmp["Invoice Date"].ToString()) + "','" + SqlText(dRowTmp["Measure/Quantity/Weight"].ToString()) + "'," + 21 + "," + Math.Round(ClsCommon.val(dRowTmp["Pur 21%"].ToString()), 2) + ",1,'" + SqlText(dRowTmp["Form Name"].ToString()) + "'," + ClsCommon.val(dRowTmp["Certificate Number"].ToString()) + "," + ClsCommon.val(dRowTmp["Serial Number of Form 38"].ToString()) + ",'" + ClsCommon.Txt(dRowTmp["Units"].ToString()) + "','" + GetQuarterID(dRowTmp["Purpose"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Number"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Date"].ToString().Length > 10 ? dRowTmp["Purchase Order Date"].ToString().Substring(0, 10) : dRowTmp["Purchase Order Date"].ToString()) + "')");
                                     ok = ok + 1;
                                 }
                                 // Column "Pur 32#50%" maps to rate 32.5, the last rate checked.
@@ -558,16 +556,16 @@ namespace CYLAVIK.Forms
                                 // order.
                                 if (dRowTmp["Pur 32#50%"].ToString() != "")
                                 {
-                                    System.Data.DataTable dt = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommName + "' and cRate=" + 32.5 + "", "Data");
+                                    System.Data.DataTable dt = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommId + "' and cRate=" + 32.5 + "", "Data");
                                     if (dt.Rows.Count > 0)
                                     {
-                                        cResult = dt.Rows[0]["nRecID"].ToString();
+                                        cCommDetailId = dt.Rows[0]["nRecID"].ToString();
                                     }
                                     else
                                     {
                                         nMaxid = Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcommoditydetails");
-                                        Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommName + "','" + 32.5 + "','Sale','" + SqlText(dRowTmp["Type of Goods"].ToString()) + "')");
-                                        cResult = nMaxid;
+                                        Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommId + "','" + 32.5 + "','Sale','" + SqlText(dRowTmp["Type of Goods"].ToString()) + "')");
+                                        cCommDetailId = nMaxid;
                                     }
 
                                     //Import new Records for supplier Name
@@ -582,9 +580,9 @@ namespace CYLAVIK.Forms
                                         Con.Execute("insert into  tblcustomer(nRecID,nCodeNo,cType,cName,cTIN,cStatus,cState) values ( '" + nMaxid + "','" + Program.nCodeNo + "','SUPP','" + SqlText(dRowTmp["Name of Seller"].ToString()) + "','" + SqlText(dRowTmp["TIN of  Selling Dealer"].ToString()) + "','Individual','UTTAR PRADESH')");
 
                                     }
-                                    cSuppName = nMaxid;
+                                    cSuppId = nMaxid;
                                     nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblintpur ");
-                                    Con.Execute("INSERT INTO  tblintpur  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cGoodsType , cPurType , nSuppID , cInvoiceNo , cInvoiceDate , nQty, nRate,nTaxableAmt,nWTIncluded ,cFormType,cCertificateNo,nSNO38,cUnit,nPURID,cPOrderNo,cPOrderDate) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + "," + cResult + " ,'" + SqlText(dRowTmp["Type of Goods"].ToString()) + "','" + SqlText(dRowTmp["Type of Purchase"].ToString()) + "'," + cSuppName + ",'" + SqlText(dRowTmp["Tax Invoice No"].ToString()) + "','" + ClsCommon.GetDate(dRowTmp["Invoice Date"].ToString()) + "','" + SqlText(dRowTmp["Measure/Quantity/Weight"].ToString()) + "'," + 32.5 + "," + Math.Round(ClsCommon.val(dRowTmp["Pur 32#50%"].ToString()), 2) + ",1,'" + SqlText(dRowTmp["Form Name"].ToString()) + "'," + ClsCommon.val(dRowTmp["Certificate Number"].ToString()) + "," + ClsCommon.val(dRowTmp["Serial Number of Form 38"].ToString()) + ",'" + ClsCommon.Txt(dRowTmp["Units"].ToString()) + "','" + GetQuarterID(dRowTmp["Purpose"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Number"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Date"].ToString().Length > 10 ? dRowTmp["Purchase Order Date"].ToString().Substring(0, 10) : dRowTmp["Purchase Order Date"].ToString()) + "')");
+                                    Con.Execute("INSERT INTO  tblintpur  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cGoodsType , cPurType , nSuppID , cInvoiceNo , cInvoiceDate , nQty, nRate,nTaxableAmt,nWTIncluded ,cFormType,cCertificateNo,nSNO38,cUnit,nPURID,cPOrderNo,cPOrderDate) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + "," + cCommDetailId + " ,'" + SqlText(dRowTmp["Type of Goods"].ToString()) + "','" + SqlText(dRowTmp["Type of Purchase"].ToString()) + "'," + cSuppId + ",'" + SqlText(dRowTmp["Tax Invoice No"].ToString()) + "','" + ClsCommon.GetDate(dRowTmp["Invoice Date"].ToString()) + "','" + SqlText(dRowTmp["Measure/Quantity/Weight"].ToString()) + "'," + 32.5 + "," + Math.Round(ClsCommon.val(dRowTmp["Pur 32#50%"].ToString()), 2) + ",1,'" + SqlText(dRowTmp["Form Name"].ToString()) + "'," + ClsCommon.val(dRowTmp["Certificate Number"].ToString()) + "," + ClsCommon.val(dRowTmp["Serial Number of Form 38"].ToString()) + ",'" + ClsCommon.Txt(dRowTmp["Units"].ToString()) + "','" + GetQuarterID(dRowTmp["Purpose"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Number"].ToString()) + "','" + SqlText(dRowTmp["Purchase Order Date"].ToString().Length > 10 ? dRowTmp["Purchase Order Date"].ToString().Substring(0, 10) : dRowTmp["Purchase Order Date"].ToString()) + "')");
                                     ok = ok + 1;
                                 }
                             }
@@ -617,7 +615,7 @@ namespace CYLAVIK.Forms
 
             // Puts back the client name saved at the start. This runs on the normal path and when
             // no file was chosen.
-            Program.Fm.tsClientName.Text = cCompType;
+            Program.Fm.tsClientName.Text = cStatusText;
         }
 
         /// <summary>
