@@ -63,8 +63,8 @@ namespace CYLAVIK.Forms
             if (!Program.CheckLock())
                 return;
             ClsCommon cls = new ClsCommon();
-            string Nam = "", Resp = "";
-            string strFileName = Program.Fm.tsClientName.Text;
+            string Nam = "", cCustId = "";
+            string cStatusText = Program.Fm.tsClientName.Text;
             openFileDialog1.FileName = "";
             openFileDialog1.Filter = "Excel Files |*.xls";
             openFileDialog1.ShowDialog();
@@ -193,15 +193,15 @@ namespace CYLAVIK.Forms
 
                                     }
                                 }
-                                // Resp keeps the customer ID, because nMaxid is reused for the new
+                                // cCustId keeps the customer ID, because nMaxid is reused for the new
                                 // sale row ID on the next line.
-                                Resp = nMaxid;
+                                cCustId = nMaxid;
                                 // On an empty table IFNULL gives 1 as the first ID.
                                 nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblinterstatedetails ");
                                 // nWTIncluded is always written as 1 for imported rows. The
                                 // certificate number goes through val and is written without
                                 // quotes as a number.
-                                Con.Execute("INSERT INTO  tblinterstatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cSaleType, cGoodsType , cDealerType , nSuppID , cInvoiceNo , cInvoiceDate , cQty,nPrintdForm , nGAmount , nNonTaxCharge , nRate , nWTIncluded,cCertificateNo,cUnit,nCSTCollected,cSnoC) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + " ," + Nam + ",'" + SqlText(dt.Rows[i]["Type of Sale"].ToString()) + "','" + SqlText(dt.Rows[i]["Type of Goods"].ToString()) + "','" + SqlText(dt.Rows[i]["Type of Dealer"].ToString()) + "'," + Resp + ",'" + SqlText(dt.Rows[i]["Tax Invoice Number"].ToString()) + "','" + ClsCommon.GetDate(dt.Rows[i]["Invoice Date"].ToString()) + "','" + SqlText(dt.Rows[i]["Measure/Quantity/Weight"].ToString()) + "','" + SqlText(dt.Rows[i]["Print No of Form"].ToString()) + "'," + Math.Round(ClsCommon.val(dt.Rows[i]["Gross Amount"].ToString()), 2) + "," + Math.Round(ClsCommon.val(dt.Rows[i]["Non Taxable Charges"].ToString()), 2) + "," + ClsCommon.val(dt.Rows[i]["Rate of Tax"].ToString()) * 100 + ",1," + ClsCommon.val(dt.Rows[i]["Certificate Number of Form 21"].ToString()) + ",'" + ClsCommon.Txt(dt.Rows[i]["Units"].ToString()) + "','" + ClsCommon.Txt(dt.Rows[i]["Tax Amount"].ToString()) + "','" + ClsCommon.Txt(dt.Rows[i]["S NO C Form"].ToString()) + "')");
+                                Con.Execute("INSERT INTO  tblinterstatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cSaleType, cGoodsType , cDealerType , nSuppID , cInvoiceNo , cInvoiceDate , cQty,nPrintdForm , nGAmount , nNonTaxCharge , nRate , nWTIncluded,cCertificateNo,cUnit,nCSTCollected,cSnoC) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + " ," + Nam + ",'" + SqlText(dt.Rows[i]["Type of Sale"].ToString()) + "','" + SqlText(dt.Rows[i]["Type of Goods"].ToString()) + "','" + SqlText(dt.Rows[i]["Type of Dealer"].ToString()) + "'," + cCustId + ",'" + SqlText(dt.Rows[i]["Tax Invoice Number"].ToString()) + "','" + ClsCommon.GetDate(dt.Rows[i]["Invoice Date"].ToString()) + "','" + SqlText(dt.Rows[i]["Measure/Quantity/Weight"].ToString()) + "','" + SqlText(dt.Rows[i]["Print No of Form"].ToString()) + "'," + Math.Round(ClsCommon.val(dt.Rows[i]["Gross Amount"].ToString()), 2) + "," + Math.Round(ClsCommon.val(dt.Rows[i]["Non Taxable Charges"].ToString()), 2) + "," + ClsCommon.val(dt.Rows[i]["Rate of Tax"].ToString()) * 100 + ",1," + ClsCommon.val(dt.Rows[i]["Certificate Number of Form 21"].ToString()) + ",'" + ClsCommon.Txt(dt.Rows[i]["Units"].ToString()) + "','" + ClsCommon.Txt(dt.Rows[i]["Tax Amount"].ToString()) + "','" + ClsCommon.Txt(dt.Rows[i]["S NO C Form"].ToString()) + "')");
                                 i1++;
                             }
                             else
@@ -231,7 +231,7 @@ namespace CYLAVIK.Forms
                     MessageBox.Show("No Record found for import", "UP VAT", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 
-            Program.Fm.tsClientName.Text = strFileName;
+            Program.Fm.tsClientName.Text = cStatusText;
         }
 
         private void CmbTypeofSale_SelectedIndexChanged(object sender, EventArgs e)

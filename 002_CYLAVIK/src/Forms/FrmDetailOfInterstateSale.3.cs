@@ -14,7 +14,7 @@ namespace CYLAVIK.Forms
 			ClsCommon Cls=new ClsCommon();
 
 			string cFile="";
-			string cApp="";
+			string cCommDetailId="";
 			string cCommID="";
 			string cSuppID="";
 			string cMessage="";
@@ -91,13 +91,13 @@ namespace CYLAVIK.Forms
 										dtCommodityDetails=Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo +" and nFinYear=" + Program.cFinYear +" and nPeriod='" + Program.nPeriod +"' and nReturnID=" + Program.nReturnID +" and cCommID='" + cCommID +"' and cRate=" + 1,"Data");
 										if (dtCommodityDetails.Rows.Count > 0)
 										{
-											cApp=dtCommodityDetails.Rows[0]["nRecID"].ToString();
+											cCommDetailId=dtCommodityDetails.Rows[0]["nRecID"].ToString();
 										}
 										else
 										{
 											nMaxid=Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcommoditydetails");
 											Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid +"','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommID + "','" + 1 +"','Sale','" + SqlText(dtImport.Rows[i]["Type of Goods"].ToString()) +"')");
-											cApp=nMaxid;
+											cCommDetailId=nMaxid;
 										} 
 
 										dtSupplier=Con.Execute("Select *  from tblcustomer where cType ='CUST' and nCodeNo = " + Program.nCodeNo +" and cName='" + SqlText(dtImport.Rows[i]["Name of Purchaser"].ToString()) +"' and cTIN='" + SqlText(dtImport.Rows[i]["TIN of Purchaser"].ToString()) +"'" ,"tblcustomer");
@@ -113,7 +113,7 @@ namespace CYLAVIK.Forms
 										cSuppID=nMaxid;
 
 										nMaxid=Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblinterstatedetails ");
-										Con.Execute("INSERT INTO  tblinterstatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cSaleType, cGoodsType , cDealerType , nSuppID , cInvoiceNo , cInvoiceDate , cQty,nPrintdForm , nGAmount , nNonTaxCharge , nRate , nWTIncluded,cCertificateNo,cUnit,nCSTCollected) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + " ," + cApp + ",'" + SqlText(dtImport.Rows[i]["Type of Sale"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Goods"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Dealer"].ToString()) +"'," + cSuppID + ",'" + SqlText(dtImport.Rows[i]["Tax Invoice Number"].ToString()) +"','" + ClsCommon.GetDate(dtImport.Rows[i]["Invoice Date"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Measure /Quantity/Weight"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Print No of Form"].ToString()) +"'," + Math.Round(ClsCommon.val(dtImport.Rows[i]["sale 1%"].ToString()),2) +"," + Math.Round(ClsCommon.val(dtImport.Rows[i]["Non Taxable Charges"].ToString()),2) +"," + 1 +",1," + ClsCommon.val(dtImport.Rows[i]["Certificate Number of Form 21"].ToString()) +",'" + ClsCommon.Txt(dtImport.Rows[i]["Units"].ToString()) +"','" + ClsCommon.Txt(dtImport.Rows[i]["Tax1%"].ToString()) +"')");
+										Con.Execute("INSERT INTO  tblinterstatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cSaleType, cGoodsType , cDealerType , nSuppID , cInvoiceNo , cInvoiceDate , cQty,nPrintdForm , nGAmount , nNonTaxCharge , nRate , nWTIncluded,cCertificateNo,cUnit,nCSTCollected) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + " ," + cCommDetailId + ",'" + SqlText(dtImport.Rows[i]["Type of Sale"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Goods"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Dealer"].ToString()) +"'," + cSuppID + ",'" + SqlText(dtImport.Rows[i]["Tax Invoice Number"].ToString()) +"','" + ClsCommon.GetDate(dtImport.Rows[i]["Invoice Date"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Measure /Quantity/Weight"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Print No of Form"].ToString()) +"'," + Math.Round(ClsCommon.val(dtImport.Rows[i]["sale 1%"].ToString()),2) +"," + Math.Round(ClsCommon.val(dtImport.Rows[i]["Non Taxable Charges"].ToString()),2) +"," + 1 +",1," + ClsCommon.val(dtImport.Rows[i]["Certificate Number of Form 21"].ToString()) +",'" + ClsCommon.Txt(dtImport.Rows[i]["Units"].ToString()) +"','" + ClsCommon.Txt(dtImport.Rows[i]["Tax1%"].ToString()) +"')");
 										nTotalImport++;
 									}
 									#endregion
@@ -124,13 +124,13 @@ namespace CYLAVIK.Forms
 										dtCommodityDetails=Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo +" and nFinYear=" + Program.cFinYear +" and nPeriod='" + Program.nPeriod +"' and nReturnID=" + Program.nReturnID +" and cCommID='" + cCommID +"' and cRate=" + 2,"Data");
 										if (dtCommodityDetails.Rows.Count > 0)
 										{
-											cApp=dtCommodityDetails.Rows[0]["nRecID"].ToString();
+											cCommDetailId=dtCommodityDetails.Rows[0]["nRecID"].ToString();
 										}
 										else
 										{
 											nMaxid=Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcommoditydetails");
 											Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid +"','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommID + "','" + 2 +"','Sale','" + SqlText(dtImport.Rows[i]["Type of Goods"].ToString()) +"')");
-											cApp=nMaxid;
+											cCommDetailId=nMaxid;
 										} 
 
 										dtSupplier=Con.Execute("Select *  from tblcustomer where cType ='CUST' and nCodeNo = " + Program.nCodeNo +" and cName='" + SqlText(dtImport.Rows[i]["Name of Purchaser"].ToString()) +"' and cTIN='" + SqlText(dtImport.Rows[i]["TIN of Purchaser"].ToString()) +"'" ,"tblcustomer");
@@ -146,7 +146,7 @@ namespace CYLAVIK.Forms
 										cSuppID=nMaxid;
 
 										nMaxid=Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblinterstatedetails ");
-										Con.Execute("INSERT INTO  tblinterstatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cSaleType, cGoodsType , cDealerType , nSuppID , cInvoiceNo , cInvoiceDate , cQty,nPrintdForm , nGAmount , nNonTaxCharge , nRate , nWTIncluded,cCertificateNo,cUnit,nCSTCollected) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + " ," + cApp + ",'" + SqlText(dtImport.Rows[i]["Type of Sale"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Goods"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Dealer"].ToString()) +"'," + cSuppID + ",'" + SqlText(dtImport.Rows[i]["Tax Invoice Number"].ToString()) +"','" + ClsCommon.GetDate(dtImport.Rows[i]["Invoice Date"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Measure /Quantity/Weight"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Print No of Form"].ToString()) +"'," + Math.Round(ClsCommon.val(dtImport.Rows[i]["sale 2%"].ToString()),2) +"," + Math.Round(ClsCommon.val(dtImport.Rows[i]["Non Taxable Charges1"].ToString()),2) +"," + 2 +",1," + ClsCommon.val(dtImport.Rows[i]["Certificate Number of Form 21"].ToString()) +",'" + ClsCommon.Txt(dtImport.Rows[i]["Units"].ToString()) +"','" + ClsCommon.val(dtImport.Rows[i]["Tax2%"].ToString()) +"')");
+										Con.Execute("INSERT INTO  tblinterstatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cSaleType, cGoodsType , cDealerType , nSuppID , cInvoiceNo , cInvoiceDate , cQty,nPrintdForm , nGAmount , nNonTaxCharge , nRate , nWTIncluded,cCertificateNo,cUnit,nCSTCollected) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + " ," + cCommDetailId + ",'" + SqlText(dtImport.Rows[i]["Type of Sale"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Goods"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Dealer"].ToString()) +"'," + cSuppID + ",'" + SqlText(dtImport.Rows[i]["Tax Invoice Number"].ToString()) +"','" + ClsCommon.GetDate(dtImport.Rows[i]["Invoice Date"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Measure /Quantity/Weight"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Print No of Form"].ToString()) +"'," + Math.Round(ClsCommon.val(dtImport.Rows[i]["sale 2%"].ToString()),2) +"," + Math.Round(ClsCommon.val(dtImport.Rows[i]["Non Taxable Charges1"].ToString()),2) +"," + 2 +",1," + ClsCommon.val(dtImport.Rows[i]["Certificate Number of Form 21"].ToString()) +",'" + ClsCommon.Txt(dtImport.Rows[i]["Units"].ToString()) +"','" + ClsCommon.val(dtImport.Rows[i]["Tax2%"].ToString()) +"')");
 										nTotalImport++;
 									}
 									#endregion
@@ -157,13 +157,13 @@ namespace CYLAVIK.Forms
 										dtCommodityDetails=Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo +" and nFinYear=" + Program.cFinYear +" and nPeriod='" + Program.nPeriod +"' and nReturnID=" + Program.nReturnID +" and cCommID='" + cCommID +"' and cRate=" + 3,"Data");
 										if (dtCommodityDetails.Rows.Count > 0)
 										{
-											cApp=dtCommodityDetails.Rows[0]["nRecID"].ToString();
+											cCommDetailId=dtCommodityDetails.Rows[0]["nRecID"].ToString();
 										}
 										else
 										{
 											nMaxid=Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcommoditydetails");
 											Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid +"','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommID + "','" + 3 +"','Sale','" + SqlText(dtImport.Rows[i]["Type of Goods"].ToString()) +"')");
-											cApp=nMaxid;
+											cCommDetailId=nMaxid;
 										} 
 
 										dtSupplier=Con.Execute("Select *  from tblcustomer where cType ='CUST' and nCodeNo = " + Program.nCodeNo +" and cName='" + SqlText(dtImport.Rows[i]["Name of Purchaser"].ToString()) +"' and cTIN='" + SqlText(dtImport.Rows[i]["TIN of Purchaser"].ToString()) +"'" ,"tblcustomer");
@@ -179,7 +179,7 @@ namespace CYLAVIK.Forms
 										cSuppID=nMaxid;
 
 										nMaxid=Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblinterstatedetails ");
-										Con.Execute("INSERT INTO  tblinterstatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cSaleType, cGoodsType , cDealerType , nSuppID , cInvoiceNo , cInvoiceDate , cQty,nPrintdForm , nGAmount , nNonTaxCharge , nRate , nWTIncluded,cCertificateNo,cUnit,nCSTCollected) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + " ," + cApp + ",'" + SqlText(dtImport.Rows[i]["Type of Sale"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Goods"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Dealer"].ToString()) +"'," + cSuppID + ",'" + SqlText(dtImport.Rows[i]["Tax Invoice Number"].ToString()) +"','" + ClsCommon.GetDate(dtImport.Rows[i]["Invoice Date"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Measure /Quantity/Weight"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Print No of Form"].ToString()) +"'," + Math.Round(ClsCommon.val(dtImport.Rows[i]["sale 3%"].ToString()),2) +"," + Math.Round(ClsCommon.val(dtImport.Rows[i]["Non Taxable Charges (b)"].ToString()),2) +"," + 3 +",1," + ClsCommon.val(dtImport.Rows[i]["Certificate Number of Form 21"].ToString()) +",'" + ClsCommon.Txt(dtImport.Rows[i]["Units"].ToString()) +"','" + ClsCommon.Txt(dtImport.Rows[i]["Tax 3%"].ToString()) +"')");
+										Con.Execute("INSERT INTO  tblinterstatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cSaleType, cGoodsType , cDealerType , nSuppID , cInvoiceNo , cInvoiceDate , cQty,nPrintdForm , nGAmount , nNonTaxCharge , nRate , nWTIncluded,cCertificateNo,cUnit,nCSTCollected) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + " ," + cCommDetailId + ",'" + SqlText(dtImport.Rows[i]["Type of Sale"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Goods"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Dealer"].ToString()) +"'," + cSuppID + ",'" + SqlText(dtImport.Rows[i]["Tax Invoice Number"].ToString()) +"','" + ClsCommon.GetDate(dtImport.Rows[i]["Invoice Date"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Measure /Quantity/Weight"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Print No of Form"].ToString()) +"'," + Math.Round(ClsCommon.val(dtImport.Rows[i]["sale 3%"].ToString()),2) +"," + Math.Round(ClsCommon.val(dtImport.Rows[i]["Non Taxable Charges (b)"].ToString()),2) +"," + 3 +",1," + ClsCommon.val(dtImport.Rows[i]["Certificate Number of Form 21"].ToString()) +",'" + ClsCommon.Txt(dtImport.Rows[i]["Units"].ToString()) +"','" + ClsCommon.Txt(dtImport.Rows[i]["Tax 3%"].ToString()) +"')");
 										nTotalImport++;
 									}
 									#endregion
@@ -190,13 +190,13 @@ namespace CYLAVIK.Forms
 										dtCommodityDetails=Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo +" and nFinYear=" + Program.cFinYear +" and nPeriod='" + Program.nPeriod +"' and nReturnID=" + Program.nReturnID +" and cCommID='" + cCommID +"' and cRate=" + 4,"Data");
 										if (dtCommodityDetails.Rows.Count > 0)
 										{
-											cApp=dtCommodityDetails.Rows[0]["nRecID"].ToString();
+											cCommDetailId=dtCommodityDetails.Rows[0]["nRecID"].ToString();
 										}
 										else
 										{
 											nMaxid=Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcommoditydetails");
 											Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid +"','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommID + "','" + 4 +"','Sale','" + SqlText(dtImport.Rows[i]["Type of Goods"].ToString()) +"')");
-											cApp=nMaxid;
+											cCommDetailId=nMaxid;
 										} 										
 
 										dtSupplier=Con.Execute("Select *  from tblcustomer where cType ='CUST' and nCodeNo = " + Program.nCodeNo +" and cName='" + SqlText(dtImport.Rows[i]["Name of Purchaser"].ToString()) +"' and cTIN='" + SqlText(dtImport.Rows[i]["TIN of Purchaser"].ToString()) +"'" ,"tblcustomer");
@@ -212,7 +212,7 @@ namespace CYLAVIK.Forms
 										cSuppID=nMaxid;
 
 										nMaxid=Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblinterstatedetails ");
-										Con.Execute("INSERT INTO  tblinterstatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cSaleType, cGoodsType , cDealerType , nSuppID , cInvoiceNo , cInvoiceDate , cQty,nPrintdForm , nGAmount , nNonTaxCharge , nRate , nWTIncluded,cCertificateNo,cUnit,nCSTCollected) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + " ," + cApp + ",'" + SqlText(dtImport.Rows[i]["Type of Sale"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Goods"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Dealer"].ToString()) +"'," + cSuppID + ",'" + SqlText(dtImport.Rows[i]["Tax Invoice Number"].ToString()) +"','" + ClsCommon.GetDate(dtImport.Rows[i]["Invoice Date"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Measure /Quantity/Weight"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Print No of Form"].ToString()) +"'," + Math.Round(ClsCommon.val(dtImport.Rows[i]["sale 4%"].ToString()),2) +"," + Math.Round(ClsCommon.val(dtImport.Rows[i]["Non Taxable Charges2"].ToString()),2) +"," + 4 +",1," + ClsCommon.val(dtImport.Rows[i]["Certificate Number of Form 21"].ToString()) +",'" + ClsCommon.Txt(dtImport.Rows[i]["Units"].ToString()) +"','" + ClsCommon.Txt(dtImport.Rows[i]["Tax 4%"].ToString()) +"')");
+										Con.Execute("INSERT INTO  tblinterstatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cSaleType, cGoodsType , cDealerType , nSuppID , cInvoiceNo , cInvoiceDate , cQty,nPrintdForm , nGAmount , nNonTaxCharge , nRate , nWTIncluded,cCertificateNo,cUnit,nCSTCollected) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + " ," + cCommDetailId + ",'" + SqlText(dtImport.Rows[i]["Type of Sale"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Goods"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Dealer"].ToString()) +"'," + cSuppID + ",'" + SqlText(dtImport.Rows[i]["Tax Invoice Number"].ToString()) +"','" + ClsCommon.GetDate(dtImport.Rows[i]["Invoice Date"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Measure /Quantity/Weight"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Print No of Form"].ToString()) +"'," + Math.Round(ClsCommon.val(dtImport.Rows[i]["sale 4%"].ToString()),2) +"," + Math.Round(ClsCommon.val(dtImport.Rows[i]["Non Taxable Charges2"].ToString()),2) +"," + 4 +",1," + ClsCommon.val(dtImport.Rows[i]["Certificate Number of Form 21"].ToString()) +",'" + ClsCommon.Txt(dtImport.Rows[i]["Units"].ToString()) +"','" + ClsCommon.Txt(dtImport.Rows[i]["Tax 4%"].ToString()) +"')");
 										nTotalImport++;
 									}
 									#endregion
@@ -223,13 +223,13 @@ namespace CYLAVIK.Forms
 										dtCommodityDetails=Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo +" and nFinYear=" + Program.cFinYear +" and nPeriod='" + Program.nPeriod +"' and nReturnID=" + Program.nReturnID +" and cCommID='" + cCommID +"' and cRate=" + 4.5,"Data");
 										if (dtCommodityDetails.Rows.Count > 0)
 										{
-											cApp=dtCommodityDetails.Rows[0]["nRecID"].ToString();
+											cCommDetailId=dtCommodityDetails.Rows[0]["nRecID"].ToString();
 										}
 										else
 										{
 											nMaxid=Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcommoditydetails");
 											Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid +"','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommID + "','" + 4.5 +"','Sale','" + SqlText(dtImport.Rows[i]["Type of Goods"].ToString()) +"')");
-											cApp=nMaxid;
+											cCommDetailId=nMaxid;
 										} 
 
 										dtSupplier=Con.Execute("Select *  from tblcustomer where cType ='CUST' and nCodeNo = " + Program.nCodeNo +" and cName='" + SqlText(dtImport.Rows[i]["Name of Purchaser"].ToString()) +"' and cTIN='" + SqlText(dtImport.Rows[i]["TIN of Purchaser"].ToString()) +"'" ,"tblcustomer");
@@ -245,7 +245,7 @@ namespace CYLAVIK.Forms
 										cSuppID=nMaxid;
 
 										nMaxid=Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblinterstatedetails ");
-										Con.Execute("INSERT INTO  tblinterstatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cSaleType, cGoodsType , cDealerType , nSuppID , cInvoiceNo , cInvoiceDate , cQty,nPrintdForm , nGAmount , nNonTaxCharge , nRate , nWTIncluded,cCertificateNo,cUnit,nCSTCollected) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + " ," + cApp + ",'" + SqlText(dtImport.Rows[i]["Type of Sale"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Goods"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Dealer"].ToString()) +"'," + cSuppID + ",'" + SqlText(dtImport.Rows[i]["Tax Invoice Number"].ToString()) +"','" + ClsCommon.GetDate(dtImport.Rows[i]["Invoice Date"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Measure /Quantity/Weight"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Print No of Form"].ToString()) +"'," + Math.Round(ClsCommon.val(dtImport.Rows[i]["sale 4#50%"].ToString()),2) +"," + Math.Round(ClsCommon.val(dtImport.Rows[i]["Non Taxable Charges3"].ToString()),2) +"," + 4.5 +",1," + ClsCommon.val(dtImport.Rows[i]["Certificate Number of Form 21"].ToString()) +",'" + ClsCommon.Txt(dtImport.Rows[i]["Units"].ToString()) +"','" + ClsCommon.Txt(dtImport.Rows[i]["Tax 4#50%"].ToString()) +"')");
+										Con.Execute("INSERT INTO  tblinterstatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cSaleType, cGoodsType , cDealerType , nSuppID , cInvoiceNo , cInvoiceDate , cQty,nPrintdForm , nGAmount , nNonTaxCharge , nRate , nWTIncluded,cCertificateNo,cUnit,nCSTCollected) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + " ," + cCommDetailId + ",'" + SqlText(dtImport.Rows[i]["Type of Sale"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Goods"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Dealer"].ToString()) +"'," + cSuppID + ",'" + SqlText(dtImport.Rows[i]["Tax Invoice Number"].ToString()) +"','" + ClsCommon.GetDate(dtImport.Rows[i]["Invoice Date"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Measure /Quantity/Weight"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Print No of Form"].ToString()) +"'," + Math.Round(ClsCommon.val(dtImport.Rows[i]["sale 4#50%"].ToString()),2) +"," + Math.Round(ClsCommon.val(dtImport.Rows[i]["Non Taxable Charges3"].ToString()),2) +"," + 4.5 +",1," + ClsCommon.val(dtImport.Rows[i]["Certificate Number of Form 21"].ToString()) +",'" + ClsCommon.Txt(dtImport.Rows[i]["Units"].ToString()) +"','" + ClsCommon.Txt(dtImport.Rows[i]["Tax 4#50%"].ToString()) +"')");
 										nTotalImport++;
 									}
 									#endregion
@@ -256,13 +256,13 @@ namespace CYLAVIK.Forms
 										dtCommodityDetails=Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo +" and nFinYear=" + Program.cFinYear +" and nPeriod='" + Program.nPeriod +"' and nReturnID=" + Program.nReturnID +" and cCommID='" + cCommID +"' and cRate=" + 5,"Data");
 										if (dtCommodityDetails.Rows.Count > 0)
 										{
-											cApp=dtCommodityDetails.Rows[0]["nRecID"].ToString();
+											cCommDetailId=dtCommodityDetails.Rows[0]["nRecID"].ToString();
 										}
 										else
 										{
 											nMaxid=Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcommoditydetails");
 											Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid +"','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommID + "','" + 5 +"','Sale','" + SqlText(dtImport.Rows[i]["Type of Goods"].ToString()) +"')");
-											cApp=nMaxid;
+											cCommDetailId=nMaxid;
 										} 
 
 										dtSupplier=Con.Execute("Select *  from tblcustomer where cType ='CUST' and nCodeNo = " + Program.nCodeNo +" and cName='" + SqlText(dtImport.Rows[i]["Name of Purchaser"].ToString()) +"' and cTIN='" + SqlText(dtImport.Rows[i]["TIN of Purchaser"].ToString()) +"'" ,"tblcustomer");
@@ -278,7 +278,7 @@ namespace CYLAVIK.Forms
 										cSuppID=nMaxid;
 
 										nMaxid=Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblinterstatedetails ");
-										Con.Execute("INSERT INTO  tblinterstatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cSaleType, cGoodsType , cDealerType , nSuppID , cInvoiceNo , cInvoiceDate , cQty,nPrintdForm , nGAmount , nNonTaxCharge , nRate , nWTIncluded,cCertificateNo,cUnit,nCSTCollected) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + " ," + cApp + ",'" + SqlText(dtImport.Rows[i]["Type of Sale"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Goods"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Dealer"].ToString()) +"'," + cSuppID + ",'" + SqlText(dtImport.Rows[i]["Tax Invoice Number"].ToString()) +"','" + ClsCommon.GetDate(dtImport.Rows[i]["Invoice Date"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Measure /Quantity/Weight"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Print No of Form"].ToString()) +"'," + Math.Round(ClsCommon.val(dtImport.Rows[i]["sale 5%"].ToString()),2) +"," + Math.Round(ClsCommon.val(dtImport.Rows[i]["Non Taxable Charges4"].ToString()),2) +"," + 5 +",1," + ClsCommon.val(dtImport.Rows[i]["Certificate Number of Form 21"].ToString()) +",'" + ClsCommon.Txt(dtImport.Rows[i]["Units"].ToString()) +"','" + ClsCommon.Txt(dtImport.Rows[i]["Tax 5%"].ToString()) +"')");
+										Con.Execute("INSERT INTO  tblinterstatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cSaleType, cGoodsType , cDealerType , nSuppID , cInvoiceNo , cInvoiceDate , cQty,nPrintdForm , nGAmount , nNonTaxCharge , nRate , nWTIncluded,cCertificateNo,cUnit,nCSTCollected) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + " ," + cCommDetailId + ",'" + SqlText(dtImport.Rows[i]["Type of Sale"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Goods"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Dealer"].ToString()) +"'," + cSuppID + ",'" + SqlText(dtImport.Rows[i]["Tax Invoice Number"].ToString()) +"','" + ClsCommon.GetDate(dtImport.Rows[i]["Invoice Date"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Measure /Quantity/Weight"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Print No of Form"].ToString()) +"'," + Math.Round(ClsCommon.val(dtImport.Rows[i]["sale 5%"].ToString()),2) +"," + Math.Round(ClsCommon.val(dtImport.Rows[i]["Non Taxable Charges4"].ToString()),2) +"," + 5 +",1," + ClsCommon.val(dtImport.Rows[i]["Certificate Number of Form 21"].ToString()) +",'" + ClsCommon.Txt(dtImport.Rows[i]["Units"].ToString()) +"','" + ClsCommon.Txt(dtImport.Rows[i]["Tax 5%"].ToString()) +"')");
 										nTotalImport++;
 									}
 									#endregion
@@ -289,13 +289,13 @@ namespace CYLAVIK.Forms
 										dtCommodityDetails=Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo +" and nFinYear=" + Program.cFinYear +" and nPeriod='" + Program.nPeriod +"' and nReturnID=" + Program.nReturnID +" and cCommID='" + cCommID +"' and cRate=" + 10,"Data");
 										if (dtCommodityDetails.Rows.Count > 0)
 										{
-											cApp=dtCommodityDetails.Rows[0]["nRecID"].ToString();
+											cCommDetailId=dtCommodityDetails.Rows[0]["nRecID"].ToString();
 										}
 										else
 										{
 											nMaxid=Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcommoditydetails");
 											Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid +"','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommID + "','" + 10 +"','Sale','" + SqlText(dtImport.Rows[i]["Type of Goods"].ToString()) +"')");
-											cApp=nMaxid;
+											cCommDetailId=nMaxid;
 										} 
 
 										dtSupplier=Con.Execute("Select *  from tblcustomer where cType ='CUST' and nCodeNo = " + Program.nCodeNo +" and cName='" + SqlText(dtImport.Rows[i]["Name of Purchaser"].ToString()) +"' and cTIN='" + SqlText(dtImport.Rows[i]["TIN of Purchaser"].ToString()) +"'" ,"tblcustomer");
@@ -311,7 +311,7 @@ namespace CYLAVIK.Forms
 										cSuppID=nMaxid;
 
 										nMaxid=Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblinterstatedetails ");
-										Con.Execute("INSERT INTO  tblinterstatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cSaleType, cGoodsType , cDealerType , nSuppID , cInvoiceNo , cInvoiceDate , cQty,nPrintdForm , nGAmount , nNonTaxCharge , nRate , nWTIncluded,cCertificateNo,cUnit,nCSTCollected) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + " ," + cApp + ",'" + SqlText(dtImport.Rows[i]["Type of Sale"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Goods"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Dealer"].ToString()) +"'," + cSuppID + ",'" + SqlText(dtImport.Rows[i]["Tax Invoice Number"].ToString()) +"','" + ClsCommon.GetDate(dtImport.Rows[i]["Invoice Date"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Measure /Quantity/Weight"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Print No of Form"].ToString()) +"'," + Math.Round(ClsCommon.val(dtImport.Rows[i]["sale10%"].ToString()),2) +"," + Math.Round(ClsCommon.val(dtImport.Rows[i]["Non Taxable Charges5"].ToString()),2) +"," + 10 +",1," + ClsCommon.val(dtImport.Rows[i]["Certificate Number of Form 21"].ToString()) +",'" + ClsCommon.Txt(dtImport.Rows[i]["Units"].ToString()) +"','" + ClsCommon.Txt(dtImport.Rows[i]["Tax 10%"].ToString()) +"')");
+										Con.Execute("INSERT INTO  tblinterstatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cSaleType, cGoodsType , cDealerType , nSuppID , cInvoiceNo , cInvoiceDate , cQty,nPrintdForm , nGAmount , nNonTaxCharge , nRate , nWTIncluded,cCertificateNo,cUnit,nCSTCollected) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + " ," + cCommDetailId + ",'" + SqlText(dtImport.Rows[i]["Type of Sale"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Goods"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Dealer"].ToString()) +"'," + cSuppID + ",'" + SqlText(dtImport.Rows[i]["Tax Invoice Number"].ToString()) +"','" + ClsCommon.GetDate(dtImport.Rows[i]["Invoice Date"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Measure /Quantity/Weight"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Print No of Form"].ToString()) +"'," + Math.Round(ClsCommon.val(dtImport.Rows[i]["sale10%"].ToString()),2) +"," + Math.Round(ClsCommon.val(dtImport.Rows[i]["Non Taxable Charges5"].ToString()),2) +"," + 10 +",1," + ClsCommon.val(dtImport.Rows[i]["Certificate Number of Form 21"].ToString()) +",'" + ClsCommon.Txt(dtImport.Rows[i]["Units"].ToString()) +"','" + ClsCommon.Txt(dtImport.Rows[i]["Tax 10%"].ToString()) +"')");
 										nTotalImport++;
 									}
 									#endregion
@@ -322,13 +322,13 @@ namespace CYLAVIK.Forms
 										dtCommodityDetails=Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo +" and nFinYear=" + Program.cFinYear +" and nPeriod='" + Program.nPeriod +"' and nReturnID=" + Program.nReturnID +" and cCommID='" + cCommID +"' and cRate=" + 12.5,"Data");
 										if (dtCommodityDetails.Rows.Count > 0)
 										{
-											cApp=dtCommodityDetails.Rows[0]["nRecID"].ToString();
+											cCommDetailId=dtCommodityDetails.Rows[0]["nRecID"].ToString();
 										}
 										else
 										{
 											nMaxid=Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcommoditydetails");
 											Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid +"','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommID + "','" + 12.5 +"','Sale','" + SqlText(dtImport.Rows[i]["Type of Goods"].ToString()) +"')");
-											cApp=nMaxid;
+											cCommDetailId=nMaxid;
 										} 
 
 										dtSupplier=Con.Execute("Select *  from tblcustomer where cType ='CUST' and nCodeNo = " + Program.nCodeNo +" and cName='" + SqlText(dtImport.Rows[i]["Name of Purchaser"].ToString()) +"' and cTIN='" + SqlText(dtImport.Rows[i]["TIN of Purchaser"].ToString()) +"'" ,"tblcustomer");
@@ -344,7 +344,7 @@ namespace CYLAVIK.Forms
 										cSuppID=nMaxid;
 
 										nMaxid=Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblinterstatedetails ");
-										Con.Execute("INSERT INTO  tblinterstatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cSaleType, cGoodsType , cDealerType , nSuppID , cInvoiceNo , cInvoiceDate , cQty,nPrintdForm , nGAmount , nNonTaxCharge , nRate , nWTIncluded,cCertificateNo,cUnit,nCSTCollected) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + " ," + cApp + ",'" + SqlText(dtImport.Rows[i]["Type of Sale"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Goods"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Dealer"].ToString()) +"'," + cSuppID + ",'" + SqlText(dtImport.Rows[i]["Tax Invoice Number"].ToString()) +"','" + ClsCommon.GetDate(dtImport.Rows[i]["Invoice Date"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Measure /Quantity/Weight"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Print No of Form"].ToString()) +"'," + Math.Round(ClsCommon.val(dtImport.Rows[i]["sale 12#50%"].ToString()),2) +"," + Math.Round(ClsCommon.val(dtImport.Rows[i]["Non Taxable Charges6"].ToString()),2) +"," + 12.5 +",1," + ClsCommon.val(dtImport.Rows[i]["Certificate Number of Form 21"].ToString()) +",'" + ClsCommon.Txt(dtImport.Rows[i]["Units"].ToString()) +"','" + ClsCommon.Txt(dtImport.Rows[i]["Tax 12#50%"].ToString()) +"')");
+										Con.Execute("INSERT INTO  tblinterstatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cSaleType, cGoodsType , cDealerType , nSuppID , cInvoiceNo , cInvoiceDate , cQty,nPrintdForm , nGAmount , nNonTaxCharge , nRate , nWTIncluded,cCertificateNo,cUnit,nCSTCollected) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + " ," + cCommDetailId + ",'" + SqlText(dtImport.Rows[i]["Type of Sale"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Goods"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Dealer"].ToString()) +"'," + cSuppID + ",'" + SqlText(dtImport.Rows[i]["Tax Invoice Number"].ToString()) +"','" + ClsCommon.GetDate(dtImport.Rows[i]["Invoice Date"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Measure /Quantity/Weight"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Print No of Form"].ToString()) +"'," + Math.Round(ClsCommon.val(dtImport.Rows[i]["sale 12#50%"].ToString()),2) +"," + Math.Round(ClsCommon.val(dtImport.Rows[i]["Non Taxable Charges6"].ToString()),2) +"," + 12.5 +",1," + ClsCommon.val(dtImport.Rows[i]["Certificate Number of Form 21"].ToString()) +",'" + ClsCommon.Txt(dtImport.Rows[i]["Units"].ToString()) +"','" + ClsCommon.Txt(dtImport.Rows[i]["Tax 12#50%"].ToString()) +"')");
 										nTotalImport++;
 									}
 									#endregion
@@ -355,13 +355,13 @@ namespace CYLAVIK.Forms
 										dtCommodityDetails=Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo +" and nFinYear=" + Program.cFinYear +" and nPeriod='" + Program.nPeriod +"' and nReturnID=" + Program.nReturnID +" and cCommID='" + cCommID +"' and cRate=" + 13.5,"Data");
 										if (dtCommodityDetails.Rows.Count > 0)
 										{
-											cApp=dtCommodityDetails.Rows[0]["nRecID"].ToString();
+											cCommDetailId=dtCommodityDetails.Rows[0]["nRecID"].ToString();
 										}
 										else
 										{
 											nMaxid=Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcommoditydetails");
 											Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid +"','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommID + "','" + 13.5 +"','Sale','" + SqlText(dtImport.Rows[i]["Type of Goods"].ToString()) +"')");
-											cApp=nMaxid;
+											cCommDetailId=nMaxid;
 										} 
 
 										dtSupplier=Con.Execute("Select *  from tblcustomer where cType ='CUST' and nCodeNo = " + Program.nCodeNo +" and cName='" + SqlText(dtImport.Rows[i]["Name of Purchaser"].ToString()) +"' and cTIN='" + SqlText(dtImport.Rows[i]["TIN of Purchaser"].ToString()) +"'" ,"tblcustomer");
@@ -377,7 +377,7 @@ namespace CYLAVIK.Forms
 										cSuppID=nMaxid;
 
 										nMaxid=Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblinterstatedetails ");
-										Con.Execute("INSERT INTO  tblinterstatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cSaleType, cGoodsType , cDealerType , nSuppID , cInvoiceNo , cInvoiceDate , cQty,nPrintdForm , nGAmount , nNonTaxCharge , nRate , nWTIncluded,cCertificateNo,cUnit,nCSTCollected) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + " ," + cApp + ",'" + SqlText(dtImport.Rows[i]["Type of Sale"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Goods"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Dealer"].ToString()) +"'," + cSuppID + ",'" + SqlText(dtImport.Rows[i]["Tax Invoice Number"].ToString()) +"','" + ClsCommon.GetDate(dtImport.Rows[i]["Invoice Date"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Measure /Quantity/Weight"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Print No of Form"].ToString()) +"'," + Math.Round(ClsCommon.val(dtImport.Rows[i]["sale 13#50%"].ToString()),2) +"," + Math.Round(ClsCommon.val(dtImport.Rows[i]["Non Taxable Charges7"].ToString()),2) +"," + 13.5 +",1," + ClsCommon.val(dtImport.Rows[i]["Certificate Number of Form 21"].ToString()) +",'" + ClsCommon.Txt(dtImport.Rows[i]["Units"].ToString()) +"','" + ClsCommon.Txt(dtImport.Rows[i]["Tax 13#50%"].ToString()) +"')");
+										Con.Execute("INSERT INTO  tblinterstatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cSaleType, cGoodsType , cDealerType , nSuppID , cInvoiceNo , cInvoiceDate , cQty,nPrintdForm , nGAmount , nNonTaxCharge , nRate , nWTIncluded,cCertificateNo,cUnit,nCSTCollected) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + " ," + cCommDetailId + ",'" + SqlText(dtImport.Rows[i]["Type of Sale"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Goods"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Dealer"].ToString()) +"'," + cSuppID + ",'" + SqlText(dtImport.Rows[i]["Tax Invoice Number"].ToString()) +"','" + ClsCommon.GetDate(dtImport.Rows[i]["Invoice Date"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Measure /Quantity/Weight"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Print No of Form"].ToString()) +"'," + Math.Round(ClsCommon.val(dtImport.Rows[i]["sale 13#50%"].ToString()),2) +"," + Math.Round(ClsCommon.val(dtImport.Rows[i]["Non Taxable Charges7"].ToString()),2) +"," + 13.5 +",1," + ClsCommon.val(dtImport.Rows[i]["Certificate Number of Form 21"].ToString()) +",'" + ClsCommon.Txt(dtImport.Rows[i]["Units"].ToString()) +"','" + ClsCommon.Txt(dtImport.Rows[i]["Tax 13#50%"].ToString()) +"')");
 										nTotalImport++;
 									}
 									#endregion
@@ -388,13 +388,13 @@ namespace CYLAVIK.Forms
 										dtCommodityDetails=Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo +" and nFinYear=" + Program.cFinYear +" and nPeriod='" + Program.nPeriod +"' and nReturnID=" + Program.nReturnID +" and cCommID='" + cCommID +"' and cRate=" + 20,"Data");
 										if (dtCommodityDetails.Rows.Count > 0)
 										{
-											cApp=dtCommodityDetails.Rows[0]["nRecID"].ToString();
+											cCommDetailId=dtCommodityDetails.Rows[0]["nRecID"].ToString();
 										}
 										else
 										{
 											nMaxid=Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcommoditydetails");
 											Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid +"','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommID + "','" + 20 +"','Sale','" + SqlText(dtImport.Rows[i]["Type of Goods"].ToString()) +"')");
-											cApp=nMaxid;
+											cCommDetailId=nMaxid;
 										} 
 
 										dtSupplier=Con.Execute("Select *  from tblcustomer where cType ='CUST' and nCodeNo = " + Program.nCodeNo +" and cName='" + SqlText(dtImport.Rows[i]["Name of Purchaser"].ToString()) +"' and cTIN='" + SqlText(dtImport.Rows[i]["TIN of Purchaser"].ToString()) +"'" ,"tblcustomer");
@@ -410,7 +410,7 @@ namespace CYLAVIK.Forms
 										cSuppID=nMaxid;
 
 										nMaxid=Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblinterstatedetails ");
-										Con.Execute("INSERT INTO  tblinterstatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cSaleType, cGoodsType , cDealerType , nSuppID , cInvoiceNo , cInvoiceDate , cQty,nPrintdForm , nGAmount , nNonTaxCharge , nRate , nWTIncluded,cCertificateNo,cUnit,nCSTCollected) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + " ," + cApp + ",'" + SqlText(dtImport.Rows[i]["Type of Sale"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Goods"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Dealer"].ToString()) +"'," + cSuppID + ",'" + SqlText(dtImport.Rows[i]["Tax Invoice Number"].ToString()) +"','" + ClsCommon.GetDate(dtImport.Rows[i]["Invoice Date"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Measure /Quantity/Weight"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Print No of Form"].ToString()) +"'," + Math.Round(ClsCommon.val(dtImport.Rows[i]["sale 20%"].ToString()),2) +"," + Math.Round(ClsCommon.val(dtImport.Rows[i]["Non Taxable Charges9"].ToString()),2) +"," + 20 +",1," + ClsCommon.val(dtImport.Rows[i]["Certificate Number of Form 21"].ToString()) +",'" + ClsCommon.Txt(dtImport.Rows[i]["Units"].ToString()) +"','" + ClsCommon.Txt(dtImport.Rows[i]["Tax 20%"].ToString()) +"')");
+										Con.Execute("INSERT INTO  tblinterstatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cSaleType, cGoodsType , cDealerType , nSuppID , cInvoiceNo , cInvoiceDate , cQty,nPrintdForm , nGAmount , nNonTaxCharge , nRate , nWTIncluded,cCertificateNo,cUnit,nCSTCollected) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + " ," + cCommDetailId + ",'" + SqlText(dtImport.Rows[i]["Type of Sale"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Goods"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Dealer"].ToString()) +"'," + cSuppID + ",'" + SqlText(dtImport.Rows[i]["Tax Invoice Number"].ToString()) +"','" + ClsCommon.GetDate(dtImport.Rows[i]["Invoice Date"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Measure /Quantity/Weight"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Print No of Form"].ToString()) +"'," + Math.Round(ClsCommon.val(dtImport.Rows[i]["sale 20%"].ToString()),2) +"," + Math.Round(ClsCommon.val(dtImport.Rows[i]["Non Taxable Charges9"].ToString()),2) +"," + 20 +",1," + ClsCommon.val(dtImport.Rows[i]["Certificate Number of Form 21"].ToString()) +",'" + ClsCommon.Txt(dtImport.Rows[i]["Units"].ToString()) +"','" + ClsCommon.Txt(dtImport.Rows[i]["Tax 20%"].ToString()) +"')");
 										nTotalImport++;
 									}
 									#endregion
@@ -421,13 +421,13 @@ namespace CYLAVIK.Forms
 										dtCommodityDetails=Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo +" and nFinYear=" + Program.cFinYear +" and nPeriod='" + Program.nPeriod +"' and nReturnID=" + Program.nReturnID +" and cCommID='" + cCommID +"' and cRate=" + 21,"Data");
 										if (dtCommodityDetails.Rows.Count > 0)
 										{
-											cApp=dtCommodityDetails.Rows[0]["nRecID"].ToString();
+											cCommDetailId=dtCommodityDetails.Rows[0]["nRecID"].ToString();
 										}
 										else
 										{
 											nMaxid=Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcommoditydetails");
 											Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid +"','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommID + "','" + 21 +"','Sale','" + SqlText(dtImport.Rows[i]["Type of Goods"].ToString()) +"')");
-											cApp=nMaxid;
+											cCommDetailId=nMaxid;
 										} 
 
 										dtSupplier=Con.Execute("Select *  from tblcustomer where cType ='CUST' and nCodeNo = " + Program.nCodeNo +" and cName='" + SqlText(dtImport.Rows[i]["Name of Purchaser"].ToString()) +"' and cTIN='" + SqlText(dtImport.Rows[i]["TIN of Purchaser"].ToString()) +"'" ,"tblcustomer");
@@ -443,7 +443,7 @@ namespace CYLAVIK.Forms
 										cSuppID=nMaxid;
 
 										nMaxid=Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblinterstatedetails ");
-										Con.Execute("INSERT INTO  tblinterstatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cSaleType, cGoodsType , cDealerType , nSuppID , cInvoiceNo , cInvoiceDate , cQty,nPrintdForm , nGAmount , nNonTaxCharge , nRate , nWTIncluded,cCertificateNo,cUnit,nCSTCollected) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + " ," + cApp + ",'" + SqlText(dtImport.Rows[i]["Type of Sale"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Goods"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Dealer"].ToString()) +"'," + cSuppID + ",'" + SqlText(dtImport.Rows[i]["Tax Invoice Number"].ToString()) +"','" + ClsCommon.GetDate(dtImport.Rows[i]["Invoice Date"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Measure /Quantity/Weight"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Print No of Form"].ToString()) +"'," + Math.Round(ClsCommon.val(dtImport.Rows[i]["sale 21%"].ToString()),2) +"," + Math.Round(ClsCommon.val(dtImport.Rows[i]["Non Taxable Charges10"].ToString()),2) +"," + 21 +",1," + ClsCommon.val(dtImport.Rows[i]["Certificate Number of Form 21"].ToString()) +",'" + ClsCommon.Txt(dtImport.Rows[i]["Units"].ToString()) +"','" + ClsCommon.Txt(dtImport.Rows[i]["Tax 21%"].ToString()) +"')");
+										Con.Execute("INSERT INTO  tblinterstatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cSaleType, cGoodsType , cDealerType , nSuppID , cInvoiceNo , cInvoiceDate , cQty,nPrintdForm , nGAmount , nNonTaxCharge , nRate , nWTIncluded,cCertificateNo,cUnit,nCSTCollected) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + " ," + cCommDetailId + ",'" + SqlText(dtImport.Rows[i]["Type of Sale"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Goods"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Dealer"].ToString()) +"'," + cSuppID + ",'" + SqlText(dtImport.Rows[i]["Tax Invoice Number"].ToString()) +"','" + ClsCommon.GetDate(dtImport.Rows[i]["Invoice Date"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Measure /Quantity/Weight"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Print No of Form"].ToString()) +"'," + Math.Round(ClsCommon.val(dtImport.Rows[i]["sale 21%"].ToString()),2) +"," + Math.Round(ClsCommon.val(dtImport.Rows[i]["Non Taxable Charges10"].ToString()),2) +"," + 21 +",1," + ClsCommon.val(dtImport.Rows[i]["Certificate Number of Form 21"].ToString()) +",'" + ClsCommon.Txt(dtImport.Rows[i]["Units"].ToString()) +"','" + ClsCommon.Txt(dtImport.Rows[i]["Tax 21%"].ToString()) +"')");
 										nTotalImport++;
 									}
 									#endregion
@@ -454,13 +454,13 @@ namespace CYLAVIK.Forms
 										dtCommodityDetails=Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo +" and nFinYear=" + Program.cFinYear +" and nPeriod='" + Program.nPeriod +"' and nReturnID=" + Program.nReturnID +" and cCommID='" + cCommID +"' and cRate=" + 32.5,"Data");
 										if (dtCommodityDetails.Rows.Count > 0)
 										{
-											cApp=dtCommodityDetails.Rows[0]["nRecID"].ToString();
+											cCommDetailId=dtCommodityDetails.Rows[0]["nRecID"].ToString();
 										}
 										else
 										{
 											nMaxid=Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcommoditydetails");
 											Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + nMaxid +"','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + cCommID + "','" + 32.5 +"','Sale','" + SqlText(dtImport.Rows[i]["Type of Goods"].ToString()) +"')");
-											cApp=nMaxid;
+											cCommDetailId=nMaxid;
 										} 
 
 										dtSupplier=Con.Execute("Select *  from tblcustomer where cType ='CUST' and nCodeNo = " + Program.nCodeNo +" and cName='" + SqlText(dtImport.Rows[i]["Name of Purchaser"].ToString()) +"' and cTIN='" + SqlText(dtImport.Rows[i]["TIN of Purchaser"].ToString()) +"'" ,"tblcustomer");
@@ -476,7 +476,7 @@ namespace CYLAVIK.Forms
 										cSuppID=nMaxid;
 
 										nMaxid=Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblinterstatedetails ");
-										Con.Execute("INSERT INTO  tblinterstatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cSaleType, cGoodsType , cDealerType , nSuppID , cInvoiceNo , cInvoiceDate , cQty,nPrintdForm , nGAmount , nNonTaxCharge , nRate , nWTIncluded,cCertificateNo,cUnit,nCSTCollected) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + " ," + cApp + ",'" + SqlText(dtImport.Rows[i]["Type of Sale"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Goods"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Dealer"].ToString()) +"'," + cSuppID + ",'" + SqlText(dtImport.Rows[i]["Tax Invoice Number"].ToString()) +"','" + ClsCommon.GetDate(dtImport.Rows[i]["Invoice Date"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Measure /Quantity/Weight"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Print No of Form"].ToString()) +"'," + Math.Round(ClsCommon.val(dtImport.Rows[i]["sale 32#50%"].ToString()),2) +"," + Math.Round(ClsCommon.val(dtImport.Rows[i]["Non Taxable Charges11"].ToString()),2) +"," + 32.5 +",1," + ClsCommon.val(dtImport.Rows[i]["Certificate Number of Form 21"].ToString()) +",'" + ClsCommon.Txt(dtImport.Rows[i]["Units"].ToString()) +"','" + ClsCommon.val(dtImport.Rows[i]["Tax 32#50%"].ToString()) +"')");
+										Con.Execute("INSERT INTO  tblinterstatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cSaleType, cGoodsType , cDealerType , nSuppID , cInvoiceNo , cInvoiceDate , cQty,nPrintdForm , nGAmount , nNonTaxCharge , nRate , nWTIncluded,cCertificateNo,cUnit,nCSTCollected) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + " ," + cCommDetailId + ",'" + SqlText(dtImport.Rows[i]["Type of Sale"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Goods"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Type of Dealer"].ToString()) +"'," + cSuppID + ",'" + SqlText(dtImport.Rows[i]["Tax Invoice Number"].ToString()) +"','" + ClsCommon.GetDate(dtImport.Rows[i]["Invoice Date"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Measure /Quantity/Weight"].ToString()) +"','" + SqlText(dtImport.Rows[i]["Print No of Form"].ToString()) +"'," + Math.Round(ClsCommon.val(dtImport.Rows[i]["sale 32#50%"].ToString()),2) +"," + Math.Round(ClsCommon.val(dtImport.Rows[i]["Non Taxable Charges11"].ToString()),2) +"," + 32.5 +",1," + ClsCommon.val(dtImport.Rows[i]["Certificate Number of Form 21"].ToString()) +",'" + ClsCommon.Txt(dtImport.Rows[i]["Units"].ToString()) +"','" + ClsCommon.val(dtImport.Rows[i]["Tax 32#50%"].ToString()) +"')");
 										nTotalImport++;
 									}
 									#endregion																
