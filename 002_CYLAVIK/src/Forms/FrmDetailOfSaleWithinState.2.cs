@@ -11,9 +11,9 @@ namespace CYLAVIK.Forms
         private void CmdBusyImport_Click(object sender, EventArgs e)
         {
             ClsCommon clscommon = new ClsCommon();
-            string Cfilename = "", cCommid = "", cCommID = "", nCuStomerID = "", VCLIENET;
+            string Cfilename = "", cCommDetailId = "", cCommID = "", nCuStomerID = "", cStatusText;
             string Overwrite = "";
-            VCLIENET = Program.Fm.tsClientName.Text;
+            cStatusText = Program.Fm.tsClientName.Text;
             openFileDialog1.FileName = "";
             openFileDialog1.Filter = "Excel Files |*.xls";
             openFileDialog1.ShowDialog();          
@@ -80,7 +80,7 @@ namespace CYLAVIK.Forms
                                     DataTable dt1 = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommID + "' and cRate=" + 1 + " and cAddRate=" + 0 + "", "Data");
                                     if (dt1.Rows.Count > 0)
                                     {
-                                        cCommid = dt1.Rows[0]["nRecID"].ToString();
+                                        cCommDetailId = dt1.Rows[0]["nRecID"].ToString();
                                     }
                                     else
                                     {
@@ -94,7 +94,7 @@ namespace CYLAVIK.Forms
                                                 1 + "','Sale','" +
                                                 SqlText(dt.Rows[i]["Type of Goods"].ToString()) + "','" +
                                                 0 + "')");
-                                        cCommid = nMaxid;
+                                        cCommDetailId = nMaxid;
 
                                     }
 
@@ -125,7 +125,7 @@ namespace CYLAVIK.Forms
                                         Program.nPeriod + ", " +
                                         Program.nReturnID + "," +
                                         Program.nOfficeID + " ," +
-                                        cCommid + ",'" +
+                                        cCommDetailId + ",'" +
                                         SqlText(dt.Rows[i]["Type of Goods"].ToString()) + "','" +
                                         SqlText(dt.Rows[i]["Type of Dealer"].ToString()) + "'," +
                                         nCuStomerID + ",'" +
@@ -151,7 +151,7 @@ namespace CYLAVIK.Forms
                                     DataTable dt1 = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommID + "' and cRate=" + 1 + " and cAddRate=" + 0.5 + "", "Data");
                                     if (dt1.Rows.Count > 0)
                                     {
-                                        cCommid = dt1.Rows[0]["nRecID"].ToString();
+                                        cCommDetailId = dt1.Rows[0]["nRecID"].ToString();
                                     }
                                     else
                                     {
@@ -165,7 +165,7 @@ namespace CYLAVIK.Forms
                                             1 + "','Sale','" +
                                             SqlText(dt.Rows[i]["Type of Goods"].ToString()) + "','" +
                                             0.5 + "')");
-                                        cCommid = nMaxid;
+                                        cCommDetailId = nMaxid;
 
                                     }
 
@@ -196,7 +196,7 @@ namespace CYLAVIK.Forms
                                         Program.nPeriod + ", " +
                                         Program.nReturnID + "," +
                                         Program.nOfficeID + " ," +
-                                        cCommid + ",'" +
+                                        cCommDetailId + ",'" +
                                         SqlText(dt.Rows[i]["Type of Goods"].ToString()) + "','" +
                                         SqlText(dt.Rows[i]["Type of Dealer"].ToString()) + "'," +
                                         nCuStomerID + ",'" +
@@ -222,7 +222,7 @@ namespace CYLAVIK.Forms
                                     DataTable dt1 = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommID + "' and cRate=" + 1 + " and cAddRate=" + 1 + "", "Data");
                                     if (dt1.Rows.Count > 0)
                                     {
-                                        cCommid = dt1.Rows[0]["nRecID"].ToString();
+                                        cCommDetailId = dt1.Rows[0]["nRecID"].ToString();
                                     }
                                     else
                                     {
@@ -236,7 +236,7 @@ namespace CYLAVIK.Forms
                                           1 + "','Sale','" +
                                           SqlText(dt.Rows[i]["Type of Goods"].ToString()) + "','" +
                                           1 + "')");
-                                        cCommid = nMaxid;
+                                        cCommDetailId = nMaxid;
 
                                     }
 
@@ -266,7 +266,7 @@ namespace CYLAVIK.Forms
                                         Program.nPeriod + ", " +
                                         Program.nReturnID + "," +
                                         Program.nOfficeID + " ," +
-                                        cCommid + ",'" +
+                                        cCommDetailId + ",'" +
                                         SqlText(dt.Rows[i]["Type of Goods"].ToString()) + "','" +
                                         SqlText(dt.Rows[i]["Type of Dealer"].ToString()) + "'," +
                                         nCuStomerID + ",'" +
@@ -291,7 +291,7 @@ namespace CYLAVIK.Forms
                                     DataTable dt1 = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommID + "' and cRate=" + 4 + " and cAddRate=" + 1 + "", "Data");
                                     if (dt1.Rows.Count > 0)
                                     {
-                                        cCommid = dt1.Rows[0]["nRecID"].ToString();
+                                        cCommDetailId = dt1.Rows[0]["nRecID"].ToString();
                                     }
                                     else
                                     {
@@ -305,7 +305,7 @@ namespace CYLAVIK.Forms
                                         4 + "','Sale','" +
                                         SqlText(dt.Rows[i]["Type of Goods"].ToString()) + "','" +
                                         1 + "')");
-                                        cCommid = nMaxid;
+                                        cCommDetailId = nMaxid;
 
                                     }
 
@@ -335,7 +335,7 @@ namespace CYLAVIK.Forms
                                     Program.nPeriod + ", " +
                                     Program.nReturnID + "," +
                                     Program.nOfficeID + " ," +
-                                    cCommid + ",'" +
+                                    cCommDetailId + ",'" +
                                     SqlText(dt.Rows[i]["Type of Goods"].ToString()) + "','" +
                                     SqlText(dt.Rows[i]["Type of Dealer"].ToString()) + "'," +
                                     nCuStomerID + ",'" +
@@ -359,7 +359,7 @@ namespace CYLAVIK.Forms
                                     DataTable dt1 = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommID + "' and cRate=" + 4 + " and cAddRate=" + 0.5 + "", "Data");
                                     if (dt1.Rows.Count > 0)
                                     {
-                                        cCommid = dt1.Rows[0]["nRecID"].ToString();
+                                        cCommDetailId = dt1.Rows[0]["nRecID"].ToString();
                                     }
                                     else
                                     {
@@ -373,7 +373,7 @@ namespace CYLAVIK.Forms
                                         4 + "','Sale','" +
                                         SqlText(dt.Rows[i]["Type of Goods"].ToString()) + "','" +
                                         0.5 + "')");
-                                        cCommid = nMaxid;
+                                        cCommDetailId = nMaxid;
 
                                     }
 
@@ -403,7 +403,7 @@ namespace CYLAVIK.Forms
                                     Program.nPeriod + ", " +
                                     Program.nReturnID + "," +
                                     Program.nOfficeID + " ," +
-                                    cCommid + ",'" +
+                                    cCommDetailId + ",'" +
                                     SqlText(dt.Rows[i]["Type of Goods"].ToString()) + "','" +
                                     SqlText(dt.Rows[i]["Type of Dealer"].ToString()) + "'," +
                                     nCuStomerID + ",'" +
@@ -427,7 +427,7 @@ namespace CYLAVIK.Forms
                                     DataTable dt1 = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommID + "' and cRate=" + 12.5 + " and cAddRate=" + 0 + "", "Data");
                                     if (dt1.Rows.Count > 0)
                                     {
-                                        cCommid = dt1.Rows[0]["nRecID"].ToString();
+                                        cCommDetailId = dt1.Rows[0]["nRecID"].ToString();
                                     }
                                     else
                                     {
@@ -441,7 +441,7 @@ namespace CYLAVIK.Forms
                                        12.5 + "','Sale','" +
                                        SqlText(dt.Rows[i]["Type of Goods"].ToString()) + "','" +
                                        0 + "')");
-                                        cCommid = nMaxid;
+                                        cCommDetailId = nMaxid;
 
                                     }
 
@@ -471,7 +471,7 @@ namespace CYLAVIK.Forms
                                         Program.nPeriod + ", " +
                                         Program.nReturnID + "," +
                                         Program.nOfficeID + " ," +
-                                        cCommid + ",'" +
+                                        cCommDetailId + ",'" +
                                         SqlText(dt.Rows[i]["Type of Goods"].ToString()) + "','" +
                                         SqlText(dt.Rows[i]["Type of Dealer"].ToString()) + "'," +
                                         nCuStomerID + ",'" +
@@ -496,7 +496,7 @@ namespace CYLAVIK.Forms
                                     DataTable dt1 = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommID + "' and cRate=" + 12.5 + " and cAddRate=" + 0.5 + "", "Data");
                                     if (dt1.Rows.Count > 0)
                                     {
-                                        cCommid = dt1.Rows[0]["nRecID"].ToString();
+                                        cCommDetailId = dt1.Rows[0]["nRecID"].ToString();
                                     }
                                     else
                                     {
@@ -510,7 +510,7 @@ namespace CYLAVIK.Forms
                                        12.5 + "','Sale','" +
                                        SqlText(dt.Rows[i]["Type of Goods"].ToString()) + "','" +
                                        0.5 + "')");
-                                        cCommid = nMaxid;
+                                        cCommDetailId = nMaxid;
 
                                     }
 
@@ -540,7 +540,7 @@ namespace CYLAVIK.Forms
                                     Program.nPeriod + ", " +
                                     Program.nReturnID + "," +
                                     Program.nOfficeID + " ," +
-                                    cCommid + ",'" +
+                                    cCommDetailId + ",'" +
                                     SqlText(dt.Rows[i]["Type of Goods"].ToString()) + "','" +
                                     SqlText(dt.Rows[i]["Type of Dealer"].ToString()) + "'," +
                                     nCuStomerID + ",'" +
@@ -564,7 +564,7 @@ namespace CYLAVIK.Forms
                                     DataTable dt1 = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommID + "' and cRate=" + 12.5 + " and cAddRate=" + 1 + "", "Data");
                                     if (dt1.Rows.Count > 0)
                                     {
-                                        cCommid = dt1.Rows[0]["nRecID"].ToString();
+                                        cCommDetailId = dt1.Rows[0]["nRecID"].ToString();
                                     }
                                     else
                                     {
@@ -578,7 +578,7 @@ namespace CYLAVIK.Forms
                                       12.5 + "','Sale','" +
                                       SqlText(dt.Rows[i]["Type of Goods"].ToString()) + "','" +
                                       1 + "')");
-                                        cCommid = nMaxid;
+                                        cCommDetailId = nMaxid;
 
                                     }
 
@@ -608,7 +608,7 @@ namespace CYLAVIK.Forms
                                     Program.nPeriod + ", " +
                                     Program.nReturnID + "," +
                                     Program.nOfficeID + " ," +
-                                    cCommid + ",'" +
+                                    cCommDetailId + ",'" +
                                     SqlText(dt.Rows[i]["Type of Goods"].ToString()) + "','" +
                                     SqlText(dt.Rows[i]["Type of Dealer"].ToString()) + "'," +
                                     nCuStomerID + ",'" +
@@ -632,7 +632,7 @@ namespace CYLAVIK.Forms
                                     DataTable dt1 = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommID + "' and cRate=" + 20 + " and cAddRate=" + 0 + "", "Data");
                                     if (dt1.Rows.Count > 0)
                                     {
-                                        cCommid = dt1.Rows[0]["nRecID"].ToString();
+                                        cCommDetailId = dt1.Rows[0]["nRecID"].ToString();
                                     }
                                     else
                                     {
@@ -646,7 +646,7 @@ namespace CYLAVIK.Forms
                                      20 + "','Sale','" +
                                       SqlText(dt.Rows[i]["Type of Goods"].ToString()) + "','" +
                                      0 + "')");
-                                        cCommid = nMaxid;
+                                        cCommDetailId = nMaxid;
 
                                     }
 
@@ -676,7 +676,7 @@ namespace CYLAVIK.Forms
                                            Program.nPeriod + ", " +
                                            Program.nReturnID + "," +
                                            Program.nOfficeID + " ," +
-                                           cCommid + ",'" +
+                                           cCommDetailId + ",'" +
                                            SqlText(dt.Rows[i]["Type of Goods"].ToString()) + "','" +
                                            SqlText(dt.Rows[i]["Type of Dealer"].ToString()) + "'," +
                                            nCuStomerID + ",'" +
@@ -700,7 +700,7 @@ namespace CYLAVIK.Forms
                                     DataTable dt1 = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommID + "' and cRate=" + 20 + " and cAddRate=" + 0.5 + "", "Data");
                                     if (dt1.Rows.Count > 0)
                                     {
-                                        cCommid = dt1.Rows[0]["nRecID"].ToString();
+                                        cCommDetailId = dt1.Rows[0]["nRecID"].ToString();
                                     }
                                     else
                                     {
@@ -714,7 +714,7 @@ namespace CYLAVIK.Forms
                                        20 + "','Sale','" +
                                        SqlText(dt.Rows[i]["Type of Goods"].ToString()) + "','" +
                                        0.5 + "')");
-                                        cCommid = nMaxid;
+                                        cCommDetailId = nMaxid;
 
                                     }
 
@@ -744,7 +744,7 @@ namespace CYLAVIK.Forms
                                     Program.nPeriod + ", " +
                                     Program.nReturnID + "," +
                                     Program.nOfficeID + " ," +
-                                    cCommid + ",'" +
+                                    cCommDetailId + ",'" +
                                     SqlText(dt.Rows[i]["Type of Goods"].ToString()) + "','" +
                                     SqlText(dt.Rows[i]["Type of Dealer"].ToString()) + "'," +
                                     nCuStomerID + ",'" +
@@ -766,7 +766,7 @@ namespace CYLAVIK.Forms
                                     DataTable dt1 = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommID + "' and cRate=" + 20 + " and cAddRate=" + 1 + "", "Data");
                                     if (dt1.Rows.Count > 0)
                                     {
-                                        cCommid = dt1.Rows[0]["nRecID"].ToString();
+                                        cCommDetailId = dt1.Rows[0]["nRecID"].ToString();
                                     }
                                     else
                                     {
@@ -780,7 +780,7 @@ namespace CYLAVIK.Forms
                                          20 + "','Sale','" +
                                         SqlText(dt.Rows[i]["Type of Goods"].ToString()) + "','" +
                                         1 + "')");
-                                        cCommid = nMaxid;
+                                        cCommDetailId = nMaxid;
 
                                     }
 
@@ -810,7 +810,7 @@ namespace CYLAVIK.Forms
                                     Program.nPeriod + ", " +
                                     Program.nReturnID + "," +
                                     Program.nOfficeID + " ," +
-                                    cCommid + ",'" +
+                                    cCommDetailId + ",'" +
                                     SqlText(dt.Rows[i]["Type of Goods"].ToString()) + "','" +
                                     SqlText(dt.Rows[i]["Type of Dealer"].ToString()) + "'," +
                                     nCuStomerID + ",'" +
@@ -833,7 +833,7 @@ namespace CYLAVIK.Forms
                                     DataTable dt1 = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommID + "' and cRate=" + 21 + " and cAddRate=" + 0 + "", "Data");
                                     if (dt1.Rows.Count > 0)
                                     {
-                                        cCommid = dt1.Rows[0]["nRecID"].ToString();
+                                        cCommDetailId = dt1.Rows[0]["nRecID"].ToString();
                                     }
                                     else
                                     {
@@ -847,7 +847,7 @@ namespace CYLAVIK.Forms
                                        21 + "','Sale','" +
                                        SqlText(dt.Rows[i]["Type of Goods"].ToString()) + "','" +
                                        0 + "')");
-                                        cCommid = nMaxid;
+                                        cCommDetailId = nMaxid;
 
                                     }
 
@@ -877,7 +877,7 @@ namespace CYLAVIK.Forms
                                     Program.nPeriod + ", " +
                                     Program.nReturnID + "," +
                                     Program.nOfficeID + " ," +
-                                    cCommid + ",'" +
+                                    cCommDetailId + ",'" +
                                     SqlText(dt.Rows[i]["Type of Goods"].ToString()) + "','" +
                                     SqlText(dt.Rows[i]["Type of Dealer"].ToString()) + "'," +
                                     nCuStomerID + ",'" +
@@ -900,7 +900,7 @@ namespace CYLAVIK.Forms
                                     DataTable dt1 = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommID + "' and cRate=" + 21 + " and cAddRate=" + 0.5 + "", "Data");
                                     if (dt1.Rows.Count > 0)
                                     {
-                                        cCommid = dt1.Rows[0]["nRecID"].ToString();
+                                        cCommDetailId = dt1.Rows[0]["nRecID"].ToString();
                                     }
                                     else
                                     {
@@ -914,7 +914,7 @@ namespace CYLAVIK.Forms
                                         21 + "','Sale','" +
                                         SqlText(dt.Rows[i]["Type of Goods"].ToString()) + "','" +
                                         0.5 + "')");
-                                        cCommid = nMaxid;
+                                        cCommDetailId = nMaxid;
 
                                     }
 
@@ -944,7 +944,7 @@ namespace CYLAVIK.Forms
                                     Program.nPeriod + ", " +
                                     Program.nReturnID + "," +
                                     Program.nOfficeID + " ," +
-                                    cCommid + ",'" +
+                                    cCommDetailId + ",'" +
                                     SqlText(dt.Rows[i]["Type of Goods"].ToString()) + "','" +
                                     SqlText(dt.Rows[i]["Type of Dealer"].ToString()) + "'," +
                                     nCuStomerID + ",'" +
@@ -967,7 +967,7 @@ namespace CYLAVIK.Forms
                                     DataTable dt1 = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommID + "' and cRate=" + 21 + " and cAddRate=" + 1 + "", "Data");
                                     if (dt1.Rows.Count > 0)
                                     {
-                                        cCommid = dt1.Rows[0]["nRecID"].ToString();
+                                        cCommDetailId = dt1.Rows[0]["nRecID"].ToString();
                                     }
                                     else
                                     {
@@ -981,7 +981,7 @@ namespace CYLAVIK.Forms
                                         21 + "','Sale','" +
                                         SqlText(dt.Rows[i]["Type of Goods"].ToString()) + "','" +
                                         1 + "')");
-                                        cCommid = nMaxid;
+                                        cCommDetailId = nMaxid;
 
                                     }
 
@@ -1011,7 +1011,7 @@ namespace CYLAVIK.Forms
                                     Program.nPeriod + ", " +
                                     Program.nReturnID + "," +
                                     Program.nOfficeID + " ," +
-                                    cCommid + ",'" +
+                                    cCommDetailId + ",'" +
                                     SqlText(dt.Rows[i]["Type of Goods"].ToString()) + "','" +
                                     SqlText(dt.Rows[i]["Type of Dealer"].ToString()) + "'," +
                                     nCuStomerID + ",'" +
@@ -1035,7 +1035,7 @@ namespace CYLAVIK.Forms
                                     DataTable dt1 = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommID + "' and cRate=" + 32.5 + " and cAddRate=" + 0 + "", "Data");
                                     if (dt1.Rows.Count > 0)
                                     {
-                                        cCommid = dt1.Rows[0]["nRecID"].ToString();
+                                        cCommDetailId = dt1.Rows[0]["nRecID"].ToString();
                                     }
                                     else
                                     {
@@ -1049,7 +1049,7 @@ namespace CYLAVIK.Forms
                                      32.5 + "','Sale','" +
                                       SqlText(dt.Rows[i]["Type of Goods"].ToString()) + "','" +
                                      0 + "')");
-                                        cCommid = nMaxid;
+                                        cCommDetailId = nMaxid;
 
                                     }
 
@@ -1079,7 +1079,7 @@ namespace CYLAVIK.Forms
                                            Program.nPeriod + ", " +
                                            Program.nReturnID + "," +
                                            Program.nOfficeID + " ," +
-                                           cCommid + ",'" +
+                                           cCommDetailId + ",'" +
                                            SqlText(dt.Rows[i]["Type of Goods"].ToString()) + "','" +
                                            SqlText(dt.Rows[i]["Type of Dealer"].ToString()) + "'," +
                                            nCuStomerID + ",'" +
@@ -1103,7 +1103,7 @@ namespace CYLAVIK.Forms
                                     DataTable dt1 = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommID + "' and cRate=" + 32.5 + " and cAddRate=" + 0.5 + "", "Data");
                                     if (dt1.Rows.Count > 0)
                                     {
-                                        cCommid = dt1.Rows[0]["nRecID"].ToString();
+                                        cCommDetailId = dt1.Rows[0]["nRecID"].ToString();
                                     }
                                     else
                                     {
@@ -1117,7 +1117,7 @@ namespace CYLAVIK.Forms
                                        32.5 + "','Sale','" +
                                        SqlText(dt.Rows[i]["Type of Goods"].ToString()) + "','" +
                                        0.5 + "')");
-                                        cCommid = nMaxid;
+                                        cCommDetailId = nMaxid;
 
                                     }
 
@@ -1147,7 +1147,7 @@ namespace CYLAVIK.Forms
                                     Program.nPeriod + ", " +
                                     Program.nReturnID + "," +
                                     Program.nOfficeID + " ," +
-                                    cCommid + ",'" +
+                                    cCommDetailId + ",'" +
                                     SqlText(dt.Rows[i]["Type of Goods"].ToString()) + "','" +
                                     SqlText(dt.Rows[i]["Type of Dealer"].ToString()) + "'," +
                                     nCuStomerID + ",'" +
@@ -1170,7 +1170,7 @@ namespace CYLAVIK.Forms
                                     DataTable dt1 = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod + "' and nReturnID=" + Program.nReturnID + " and cCommID='" + cCommID + "' and cRate=" + 32.5 + " and cAddRate=" + 1 + "", "Data");
                                     if (dt1.Rows.Count > 0)
                                     {
-                                        cCommid = dt1.Rows[0]["nRecID"].ToString();
+                                        cCommDetailId = dt1.Rows[0]["nRecID"].ToString();
                                     }
                                     else
                                     {
@@ -1184,7 +1184,7 @@ namespace CYLAVIK.Forms
                                        32.5 + "','Sale','" +
                                        SqlText(dt.Rows[i]["Type of Goods"].ToString()) + "','" +
                                        1 + "')");
-                                        cCommid = nMaxid;
+                                        cCommDetailId = nMaxid;
 
                                     }
 
@@ -1214,7 +1214,7 @@ namespace CYLAVIK.Forms
                                     Program.nPeriod + ", " +
                                     Program.nReturnID + "," +
                                     Program.nOfficeID + " ," +
-                                    cCommid + ",'" +
+                                    cCommDetailId + ",'" +
                                     SqlText(dt.Rows[i]["Type of Goods"].ToString()) + "','" +
                                     SqlText(dt.Rows[i]["Type of Dealer"].ToString()) + "'," +
                                     nCuStomerID + ",'" +
@@ -1248,7 +1248,7 @@ namespace CYLAVIK.Forms
                 SetButton(false, 0);
                 if (importCount > 0) MessageBox.Show(importCount.ToString() + " Record Import Successfully", "UP VAT", MessageBoxButtons.OK, MessageBoxIcon.Information); else MessageBox.Show("No Record found for import", "UP VAT", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
-            Program.Fm.tsClientName.Text = VCLIENET;
+            Program.Fm.tsClientName.Text = cStatusText;
         }
 
         private static string SqlText(string value)
