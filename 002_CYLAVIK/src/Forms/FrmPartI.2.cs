@@ -285,31 +285,31 @@ namespace CYLAVIK.Forms
                     // A row with no saved record keeps whatever the grid already shows.
                     if (dtbl.Rows.Count > 0)
                     {
-                        int nNum = (System.Convert.ToInt16(dataGridView2.Rows[i].Cells[5].Value));
+                        int nFieldMask = (System.Convert.ToInt16(dataGridView2.Rows[i].Cells[5].Value));
                         // Column 5 holds a bit mask telling which stored fields to restore: 4
                         // means cDescription, 2 means nAmount, 1 means nRate. Example: 6 restores
                         // description then amount (amount wins in column 2), leaving 0 so no rate;
                         // 5 restores description and rate.
-                        if ((nNum / 4) >= 1)
+                        if ((nFieldMask / 4) >= 1)
                         {
                             // The checks must run from the highest bit down, subtracting each as
                             // it is consumed, so that the final equality test against 1 only sees
                             // the lowest bit.
-                            nNum -= 4;
+                            nFieldMask -= 4;
                             // Description and amount both write column 2, so when both bits are
                             // set the amount written next overwrites the description.
                             dataGridView2.Rows[i].Cells[2].Value = dtbl.Rows[0]["cDescription"];
 
                         }
-                        if ((nNum / 2) >= 1)
+                        if ((nFieldMask / 2) >= 1)
                         {
-                            nNum -= 2;
+                            nFieldMask -= 2;
                             dataGridView2.Rows[i].Cells[2].Value = dtbl.Rows[0]["nAmount"];
 
                         }
                         // Only an exact remainder of 1 restores the rate; a mask above 7 leaves a
                         // remainder that skips it.
-                        if ((nNum == 1))
+                        if ((nFieldMask == 1))
                         {
                             dataGridView2.Rows[i].Cells[1].Value = dtbl.Rows[0]["nRate"];
                         }

@@ -430,39 +430,39 @@ namespace CYLAVIK.Forms
                     string InsQry = "insert into tblvarification (nCodeNo,nFinYear,nPeriod,nReturnID,cTableID,cRowID";
                     string strValue = " values ( '" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + AuditReturnID + "','" + GrdType + "','" + ClsCommon.val(Convert.ToString(dataGridView2.Rows[i].Cells[4].Value)) + "'";
 
-                    bool childValue = false;
+                    bool blnHasFieldToSave = false;
                     if (Convert.ToString(dataGridView2.Rows[i].Cells[6].Value) == "1")
                     {
 
                         objDB.Execute("Delete From tblvarification where nCodeNo = '" + Program.nCodeNo + "' and nFinYear='" + Program.cFinYear + "' and nPeriod='" + Program.nPeriod + "' and nReturnID='" + AuditReturnID + "' and cTableID='" + GrdType + "' and cRowID='" + dataGridView2.Rows[i].Cells[4].Value + "'");
-                        int strCount = Convert.ToInt16(dataGridView2.Rows[i].Cells[5].Value);
-                        if (strCount / 4 >= 1)
+                        int nFieldMask = Convert.ToInt16(dataGridView2.Rows[i].Cells[5].Value);
+                        if (nFieldMask / 4 >= 1)
                         {
-                            strCount = strCount - 4;
+                            nFieldMask = nFieldMask - 4;
                             if (Convert.ToString(dataGridView2.Rows[i].Cells[2].Value) != "")
                             {
-                                childValue = true;
+                                blnHasFieldToSave = true;
                                 InsQry = InsQry + ",cDescription";
                                 strValue = strValue + ",'" + ClsCommon.Txt(Convert.ToString(dataGridView2.Rows[i].Cells[2].Value)) + "'";
                             }
                         }
-                        if (strCount / 2 >= 1)
+                        if (nFieldMask / 2 >= 1)
                         {
-                            strCount = strCount - 2;
+                            nFieldMask = nFieldMask - 2;
                             if (ClsCommon.val(Convert.ToString(dataGridView2.Rows[i].Cells[2].Value)) >= 0)
                             {
-                                childValue = true;
+                                blnHasFieldToSave = true;
                                 InsQry = InsQry + ",nAmount";
                                 strValue = strValue + ",'" + ClsCommon.val(Convert.ToString(dataGridView2.Rows[i].Cells[2].Value)) + "'";
                             }
                         }
                         if (Convert.ToString(dataGridView2.Rows[i].Cells[3].Value) != "")
                         {
-                            childValue = true;
+                            blnHasFieldToSave = true;
                             InsQry = InsQry + ",cRemarks";
                             strValue = strValue + ",'" + ClsCommon.Txt(Convert.ToString(dataGridView2.Rows[i].Cells[3].Value)) + "'";
                         }
-                        if (childValue == true)
+                        if (blnHasFieldToSave == true)
                         {
                             objDB.Execute(InsQry + ")" + strValue + ")");
                         }
