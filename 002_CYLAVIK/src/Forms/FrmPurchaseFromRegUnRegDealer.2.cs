@@ -402,18 +402,18 @@ namespace CYLAVIK.Forms
 
         private void Calculation()
         {
-            int num = 0;
+            int nTaxIncluded = 0;
             // The text is normalised from TextValue before it is used in the calculation.
             TxtTaxableAmt.Text = TxtTaxableAmt.TextValue;
             if ((CmbWhetherTax.SelectedIndex != -1) && (TxtRateTax.Text != "") && (TxtAddTaxRate.Text != ""))
             {
                 // Index 1 of the Whether-Tax-Included list means the tax is not included, which is
                 // passed as 0. Any other index means the amount includes the tax, passed as 1.
-                num = (CmbWhetherTax.SelectedIndex == 1) ? 0 : 1;
-                TxtTaxAmount.Text = Program.CalcTax(ClsCommon.val(TxtRateTax.Text), ClsCommon.val(TxtAddTaxRate.Text), ClsCommon.val(TxtTaxableAmt.Text), num, false).ToString();
+                nTaxIncluded = (CmbWhetherTax.SelectedIndex == 1) ? 0 : 1;
+                TxtTaxAmount.Text = Program.CalcTax(ClsCommon.val(TxtRateTax.Text), ClsCommon.val(TxtAddTaxRate.Text), ClsCommon.val(TxtTaxableAmt.Text), nTaxIncluded, false).ToString();
                 // The rates are passed in swapped order, so the same routine produces the
                 // additional tax.
-                AddTaxRate.Text = Program.CalcTax(ClsCommon.val(TxtAddTaxRate.Text), ClsCommon.val(TxtRateTax.Text), ClsCommon.val(TxtTaxableAmt.Text), num, false).ToString();
+                AddTaxRate.Text = Program.CalcTax(ClsCommon.val(TxtAddTaxRate.Text), ClsCommon.val(TxtRateTax.Text), ClsCommon.val(TxtTaxableAmt.Text), nTaxIncluded, false).ToString();
             }
             // The total is recomputed even when the rates are missing, so it always equals the two
             // shown amounts added and rounded to 2 places.

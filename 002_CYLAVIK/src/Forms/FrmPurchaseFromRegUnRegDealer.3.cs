@@ -27,8 +27,8 @@ namespace CYLAVIK.Forms
             ClsCommon CLS = new ClsCommon();
             string fFile = "";
             string Result = "";
-            string Result2 = "";
-            string Flag = "";
+            string cSupplierID = "";
+            string cOverwriteAnswer = "";
 
 
             openFileDialog1.FileName = "";
@@ -69,15 +69,15 @@ namespace CYLAVIK.Forms
                 // Cancel leaves everything as it was.
                 if (Result3.Rows.Count > 0)
                 {
-                    Flag = MessageBox.Show("Data already exists, Do You want to Overwrite Existing  Data...? \nClick 'Yes' to Overwrite, Click 'No' for Append or Click Cancel to Abort the Process.",
+                    cOverwriteAnswer = MessageBox.Show("Data already exists, Do You want to Overwrite Existing  Data...? \nClick 'Yes' to Overwrite, Click 'No' for Append or Click Cancel to Abort the Process.",
                     "UP VAT", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question).ToString();
-                    if (Flag == "Yes")
+                    if (cOverwriteAnswer == "Yes")
                         Con.Execute("delete from tblpurreg where nCodeNo=" + Program.nCodeNo +
                                                        " and nFinYear=" + Program.cFinYear + " and nReturnID=" + Program.nReturnID +
                                                        " and nOfficeID=" + Program.nOfficeID + " and nPeriod=" + Program.nPeriod + "", "Data");
 
                     else
-                        if (Flag == "Cancel") return;
+                        if (cOverwriteAnswer == "Cancel") return;
 
                 }
                 int count = 0;
@@ -174,7 +174,7 @@ namespace CYLAVIK.Forms
 
                                 }
                                 //---------------------
-                                Result2 = nMaxid;
+                                cSupplierID = nMaxid;
                                 // IFNULL around MAX+1 gives 1 for an empty register.
                                 nMaxid = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblpurreg ");
                                 // nWTIncluded is always saved as 2 for imported rows, and the
@@ -182,7 +182,7 @@ namespace CYLAVIK.Forms
                                 // 1234.57).
                                 Con.Execute("INSERT INTO  tblpurreg( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , cSName ,cVGUsed, cDatePur,cSTIN,cInvoiceNo , cInvoiceDate , nQty , nRate, nTaxableAmt ,  nWTIncluded ,cSaleType,cCertificateNo,nTaxPaid,cUnit,cPOrderNo ,cPOrderDate ) values ( '" + nMaxid + "'," + Program.nCodeNo + ",'" + Program.cFinYear
                                             + "'," + Program.nPeriod + ", " + Program.nReturnID + "," + Program.nOfficeID + " ," + Result + ",'" + SqlText(MyDT.Rows[i]["Type of Goods"].ToString()) + "','" + SqlText(MyDT.Rows[i]["Type of Dealer"].ToString())
-                                            + "'," + Result2 + ",'" + SqlText(MyDT.Rows[i]["VAT Goods Used"].ToString()) + "','" + SqlText(ClsCommon.GetDate(MyDT.Rows[i]["Date of Purchase of Capital Goods"].ToString())) + "'," + "'" + SqlText(MyDT.Rows[i]["TIN of Selling Dealer"].ToString()) + "','" + SqlText(MyDT.Rows[i]["Tax Invoice Number"].ToString()) + "','" + SqlText(ClsCommon.GetDate(MyDT.Rows[i]["Invoice Date"].ToString()))
+                                            + "'," + cSupplierID + ",'" + SqlText(MyDT.Rows[i]["VAT Goods Used"].ToString()) + "','" + SqlText(ClsCommon.GetDate(MyDT.Rows[i]["Date of Purchase of Capital Goods"].ToString())) + "'," + "'" + SqlText(MyDT.Rows[i]["TIN of Selling Dealer"].ToString()) + "','" + SqlText(MyDT.Rows[i]["Tax Invoice Number"].ToString()) + "','" + SqlText(ClsCommon.GetDate(MyDT.Rows[i]["Invoice Date"].ToString()))
                                             + "','" + SqlText(MyDT.Rows[i]["Measure/Quantity/Weight"].ToString()) + "'," + (MyDT.Rows[i]["Type of Goods"].ToString() == "Exempt" ? 0 : ClsCommon.val(MyDT.Rows[i]["Rate of Tax"].ToString()) * 100) + "," + Math.Round(ClsCommon.val(MyDT.Rows[i]["Taxable Amount"].ToString()), 2) + ",2,'"  + SqlText(MyDT.Rows[i]["Type of Purchase"].ToString()) +
                                              "'," + ClsCommon.val(MyDT.Rows[i]["Certificate Number of From V"].ToString()) + "," + ClsCommon.val(MyDT.Rows[i]["Tax Paid"].ToString())+ ",'" + ClsCommon.Txt(MyDT.Rows[i]["Units"].ToString()) + "','" + SqlText(MyDT.Rows[i]["Purchase Order Number"].ToString()) + "','" + SqlText(MyDT.Rows[i]["Purchase Order Date"].ToString()) + "')");
                             }
@@ -327,12 +327,12 @@ namespace CYLAVIK.Forms
         private void CheckDealerType()
         {
             DataTable DT = new DataTable();
-            string RefID;
-            RefID = Con.ExecuteResult("Select nDealerType From tblreturnperiod Where  nCodeNo =" +
+            string cDealerType;
+            cDealerType = Con.ExecuteResult("Select nDealerType From tblreturnperiod Where  nCodeNo =" +
             Program.nCodeNo + " and nfinyear ='" + Program.cFinYear + "' and nPeriod =" +
             Program.nPeriod + " and nReturnID = ' " + Program.nReturnID + " '");
             // A dealer type of 1 is the only value that enables the invoice-received choice.
-            if (Convert.ToInt32(RefID) == 1)
+            if (Convert.ToInt32(cDealerType) == 1)
             {
                 CmbInvoReceived.Enabled = true;
             }

@@ -16,9 +16,9 @@ namespace CYLAVIK.Forms
 			string CustID="";
 			System.Data.DataTable Dt=new System.Data.DataTable (); 
 			string cResult="";
-			string cCutPro="";
+			string cCommDetailID="";
 			
-			string strErr=Program.Fm.tsClientName.Text;
+			string cSavedStatusText=Program.Fm.tsClientName.Text;
 			this.openFileDialog1.FileName="";
 			this.openFileDialog1.Filter="Excel Files |*.xls";
 			this.openFileDialog1.ShowDialog (); 
@@ -81,7 +81,7 @@ namespace CYLAVIK.Forms
 									Dt=Con.Execute("select * from tblcommoditydetails where nCodeNo="+Program.nCodeNo+" and nFinYear="+Program.cFinYear+" and nPeriod='"+Program.nPeriod+"' and nReturnID="+Program.nReturnID+" and cCommID='"+CommID +"' and cRate="+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:1)+" and cAddRate="+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:0)+"" ,"Data");
 									if(Dt.Rows.Count>0)
 									{
-										cCutPro=Dt.Rows[0]["nRecID"].ToString ();
+										cCommDetailID=Dt.Rows[0]["nRecID"].ToString ();
 									}
 									else
 									{
@@ -91,7 +91,7 @@ namespace CYLAVIK.Forms
 										Con.Execute("insert into  tblcommoditydetails " +
 											" ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType,cAddRate) values " +
 											" ( '"+ nMaxid +"','"+Program.nCodeNo +"','"+Program.cFinYear +"','"+Program.nPeriod+"','"+Program.nReturnID+"','"+CommID +"','"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:1)+"','Sale','"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:0)+"')");
-										cCutPro=nMaxid;
+										cCommDetailID=nMaxid;
 									}
 									
 									Dt=Con.Execute("Select *  from tblcustomer where cType ='SUPP' and nCodeNo = "+Program.nCodeNo+" and cName='"+DtExcel.Rows [i]["Name of Seller"].ToString ()+"' and cTIN='"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"'","tblcustomer");
@@ -112,7 +112,7 @@ namespace CYLAVIK.Forms
 									Con.Execute("INSERT INTO  tblpurreg " +
 										" ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , cSName ,cVGUsed, "+
 										" cDatePur,cSTIN,cInvoiceNo , cInvoiceDate , nQty , nRate, nTaxableAmt ,  nWTIncluded ,cSaleType,cCertificateNo,nTaxPaid,cUnit,cPOrderNo ,cPOrderDate ) values " +
-										" ( '"+ nMaxid +"'," + Program.nCodeNo +",'"+ Program.cFinYear +"',"+Program.nPeriod +", "+ Program.nReturnID + ","+Program.nOfficeID +" ,"+cCutPro+",'"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+DtExcel.Rows [i]["Type of Dealer"].ToString ()+"',"+CustID +",'"+DtExcel.Rows [i]["VAT Goods Used"].ToString ()+"','"+
+										" ( '"+ nMaxid +"'," + Program.nCodeNo +",'"+ Program.cFinYear +"',"+Program.nPeriod +", "+ Program.nReturnID + ","+Program.nOfficeID +" ,"+cCommDetailID+",'"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+DtExcel.Rows [i]["Type of Dealer"].ToString ()+"',"+CustID +",'"+DtExcel.Rows [i]["VAT Goods Used"].ToString ()+"','"+
 										ClsCommon.GetDate(DtExcel.Rows [i]["Date of Purchase of Capital  Goods"].ToString ())+"','"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"','"+DtExcel.Rows [i]["Tax Invoice Number"].ToString ()+"','"+ClsCommon .GetDate (DtExcel.Rows [i]["Invoice Date"].ToString ())+"','"+DtExcel.Rows [i]["Measure/Quantity/Weight"].ToString ()+"',"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:1)+","+Math.Round(ClsCommon.val(DtExcel.Rows [i]["Pur 1%"].ToString ()),2)+
 										",2,'"+DtExcel.Rows [i]["Type of Purchase"].ToString ()+"',"+ClsCommon .val(DtExcel.Rows [i]["Certificate Number of From V"].ToString ())+","+ClsCommon .val(DtExcel.Rows [i]["Tax 1%"].ToString ())+",'"+ClsCommon .Txt (DtExcel.Rows [i]["Units"].ToString ())+"','"+DtExcel.Rows [i]["Purchase Order Number"].ToString ()+
 										"','"+((DtExcel.Rows [i]["Purchase Order Date"].ToString ().Length>10)?DtExcel.Rows [i]["Purchase Order Date"].ToString ().Substring(0,10):DtExcel.Rows [i]["Purchase Order Date"].ToString ())+"')"
@@ -125,7 +125,7 @@ namespace CYLAVIK.Forms
 									Dt=Con.Execute("select * from tblcommoditydetails where nCodeNo="+Program.nCodeNo+" and nFinYear="+Program.cFinYear+" and nPeriod='"+Program.nPeriod+"' and nReturnID="+Program.nReturnID+" and cCommID='"+CommID +"' and cRate="+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:1)+" and cAddRate="+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:0.5)+"" ,"Data");
 									if(Dt.Rows.Count>0)
 									{
-										cCutPro=Dt.Rows[0]["nRecID"].ToString ();
+										cCommDetailID=Dt.Rows[0]["nRecID"].ToString ();
 									}
 									else
 									{
@@ -135,7 +135,7 @@ namespace CYLAVIK.Forms
 										Con.Execute("insert into  tblcommoditydetails " +
 											" ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType,cAddRate) values " +
 											" ( '"+ nMaxid +"','"+Program.nCodeNo +"','"+Program.cFinYear +"','"+Program.nPeriod+"','"+Program.nReturnID+"','"+CommID +"','"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:1)+"','Sale','"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:0.5)+"')");
-										cCutPro=nMaxid;
+										cCommDetailID=nMaxid;
 									}
 									
 									Dt=Con.Execute("Select *  from tblcustomer where cType ='SUPP' and nCodeNo = "+Program.nCodeNo+" and cName='"+DtExcel.Rows [i]["Name of Seller"].ToString ()+"' and cTIN='"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"'","tblcustomer");
@@ -156,7 +156,7 @@ namespace CYLAVIK.Forms
 									Con.Execute("INSERT INTO  tblpurreg " +
 										" ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , cSName ,cVGUsed, "+
 										" cDatePur,cSTIN,cInvoiceNo , cInvoiceDate , nQty , nRate, nTaxableAmt ,  nWTIncluded ,cSaleType,cCertificateNo,nTaxPaid,cUnit,cPOrderNo ,cPOrderDate ) values " +
-										" ( '"+ nMaxid +"'," + Program.nCodeNo +",'"+ Program.cFinYear +"',"+Program.nPeriod +", "+ Program.nReturnID + ","+Program.nOfficeID +" ,"+cCutPro+",'"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+DtExcel.Rows [i]["Type of Dealer"].ToString ()+"',"+CustID +",'"+DtExcel.Rows [i]["VAT Goods Used"].ToString ()+"','"+
+										" ( '"+ nMaxid +"'," + Program.nCodeNo +",'"+ Program.cFinYear +"',"+Program.nPeriod +", "+ Program.nReturnID + ","+Program.nOfficeID +" ,"+cCommDetailID+",'"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+DtExcel.Rows [i]["Type of Dealer"].ToString ()+"',"+CustID +",'"+DtExcel.Rows [i]["VAT Goods Used"].ToString ()+"','"+
 										ClsCommon.GetDate(DtExcel.Rows [i]["Date of Purchase of Capital  Goods"].ToString ())+"','"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"','"+DtExcel.Rows [i]["Tax Invoice Number"].ToString ()+"','"+ClsCommon .GetDate (DtExcel.Rows [i]["Invoice Date"].ToString ())+"','"+DtExcel.Rows [i]["Measure/Quantity/Weight"].ToString ()+"',"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:1)+","+Math.Round(ClsCommon.val(DtExcel.Rows [i]["Pur (1 + #5)"].ToString ()),2)+
 										",2,'"+DtExcel.Rows [i]["Type of Purchase"].ToString ()+"',"+ClsCommon .val(DtExcel.Rows [i]["Certificate Number of From V"].ToString ())+","+vat+",'"+ClsCommon .Txt (DtExcel.Rows [i]["Units"].ToString ())+"','"+DtExcel.Rows [i]["Purchase Order Number"].ToString ()+
 										"','"+((DtExcel.Rows [i]["Purchase Order Date"].ToString ().Length>10)?DtExcel.Rows [i]["Purchase Order Date"].ToString ().Substring(0,10):DtExcel.Rows [i]["Purchase Order Date"].ToString ())+"')"
@@ -169,7 +169,7 @@ namespace CYLAVIK.Forms
 									Dt=Con.Execute("select * from tblcommoditydetails where nCodeNo="+Program.nCodeNo+" and nFinYear="+Program.cFinYear+" and nPeriod='"+Program.nPeriod+"' and nReturnID="+Program.nReturnID+" and cCommID='"+CommID +"' and cRate="+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:1)+" and cAddRate="+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:1)+"" ,"Data");
 									if(Dt.Rows.Count>0)
 									{
-										cCutPro=Dt.Rows[0]["nRecID"].ToString ();
+										cCommDetailID=Dt.Rows[0]["nRecID"].ToString ();
 									}
 									else
 									{
@@ -179,7 +179,7 @@ namespace CYLAVIK.Forms
 										Con.Execute("insert into  tblcommoditydetails " +
 											" ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType,cAddRate) values " +
 											" ( '"+ nMaxid +"','"+Program.nCodeNo +"','"+Program.cFinYear +"','"+Program.nPeriod+"','"+Program.nReturnID+"','"+CommID +"','"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:1)+"','Sale','"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:1)+"')");
-										cCutPro=nMaxid;
+										cCommDetailID=nMaxid;
 									}
 									
 									Dt=Con.Execute("Select *  from tblcustomer where cType ='SUPP' and nCodeNo = "+Program.nCodeNo+" and cName='"+DtExcel.Rows [i]["Name of Seller"].ToString ()+"' and cTIN='"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"'","tblcustomer");
@@ -200,7 +200,7 @@ namespace CYLAVIK.Forms
 									Con.Execute("INSERT INTO  tblpurreg " +
 										" ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , cSName ,cVGUsed, "+
 										" cDatePur,cSTIN,cInvoiceNo , cInvoiceDate , nQty , nRate, nTaxableAmt ,  nWTIncluded ,cSaleType,cCertificateNo,nTaxPaid,cUnit,cPOrderNo ,cPOrderDate ) values " +
-										" ( '"+ nMaxid +"'," + Program.nCodeNo +",'"+ Program.cFinYear +"',"+Program.nPeriod +", "+ Program.nReturnID + ","+Program.nOfficeID +" ,"+cCutPro+",'"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+DtExcel.Rows [i]["Type of Dealer"].ToString ()+"',"+CustID +",'"+DtExcel.Rows [i]["VAT Goods Used"].ToString ()+"','"+
+										" ( '"+ nMaxid +"'," + Program.nCodeNo +",'"+ Program.cFinYear +"',"+Program.nPeriod +", "+ Program.nReturnID + ","+Program.nOfficeID +" ,"+cCommDetailID+",'"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+DtExcel.Rows [i]["Type of Dealer"].ToString ()+"',"+CustID +",'"+DtExcel.Rows [i]["VAT Goods Used"].ToString ()+"','"+
 										ClsCommon.GetDate(DtExcel.Rows [i]["Date of Purchase of Capital  Goods"].ToString ())+"','"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"','"+DtExcel.Rows [i]["Tax Invoice Number"].ToString ()+"','"+ClsCommon .GetDate (DtExcel.Rows [i]["Invoice Date"].ToString ())+"','"+DtExcel.Rows [i]["Measure/Quantity/Weight"].ToString ()+"',"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:1)+","+Math.Round(ClsCommon.val(DtExcel.Rows [i]["Pur (1 + 1)"].ToString ()),2)+
 										",2,'"+DtExcel.Rows [i]["Type of Purchase"].ToString ()+"',"+ClsCommon .val(DtExcel.Rows [i]["Certificate Number of From V"].ToString ())+","+vat+",'"+ClsCommon .Txt (DtExcel.Rows [i]["Units"].ToString ())+"','"+DtExcel.Rows [i]["Purchase Order Number"].ToString ()+
 										"','"+((DtExcel.Rows [i]["Purchase Order Date"].ToString ().Length>10)?DtExcel.Rows [i]["Purchase Order Date"].ToString ().Substring(0,10):DtExcel.Rows [i]["Purchase Order Date"].ToString ())+"')"
@@ -213,7 +213,7 @@ namespace CYLAVIK.Forms
 									Dt=Con.Execute("select * from tblcommoditydetails where nCodeNo="+Program.nCodeNo+" and nFinYear="+Program.cFinYear+" and nPeriod='"+Program.nPeriod+"' and nReturnID="+Program.nReturnID+" and cCommID='"+CommID +"' and cRate="+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:4)+" and cAddRate="+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:0)+"" ,"Data");
 									if(Dt.Rows.Count>0)
 									{
-										cCutPro=Dt.Rows[0]["nRecID"].ToString ();
+										cCommDetailID=Dt.Rows[0]["nRecID"].ToString ();
 									}
 									else
 									{
@@ -223,7 +223,7 @@ namespace CYLAVIK.Forms
 										Con.Execute("insert into  tblcommoditydetails " +
 											" ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType,cAddRate) values " +
 											" ( '"+ nMaxid +"','"+Program.nCodeNo +"','"+Program.cFinYear +"','"+Program.nPeriod+"','"+Program.nReturnID+"','"+CommID +"','"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:4)+"','Sale','"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:0)+"')");
-										cCutPro=nMaxid;
+										cCommDetailID=nMaxid;
 									}
 									
 									Dt=Con.Execute("Select *  from tblcustomer where cType ='SUPP' and nCodeNo = "+Program.nCodeNo+" and cName='"+DtExcel.Rows [i]["Name of Seller"].ToString ()+"' and cTIN='"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"'","tblcustomer");
@@ -244,7 +244,7 @@ namespace CYLAVIK.Forms
 									Con.Execute("INSERT INTO  tblpurreg " +
 										" ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , cSName ,cVGUsed, "+
 										" cDatePur,cSTIN,cInvoiceNo , cInvoiceDate , nQty , nRate, nTaxableAmt ,  nWTIncluded ,cSaleType,cCertificateNo,nTaxPaid,cUnit,cPOrderNo ,cPOrderDate ) values " +
-										" ( '"+ nMaxid +"'," + Program.nCodeNo +",'"+ Program.cFinYear +"',"+Program.nPeriod +", "+ Program.nReturnID + ","+Program.nOfficeID +" ,"+cCutPro+",'"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+DtExcel.Rows [i]["Type of Dealer"].ToString ()+"',"+CustID +",'"+DtExcel.Rows [i]["VAT Goods Used"].ToString ()+"','"+
+										" ( '"+ nMaxid +"'," + Program.nCodeNo +",'"+ Program.cFinYear +"',"+Program.nPeriod +", "+ Program.nReturnID + ","+Program.nOfficeID +" ,"+cCommDetailID+",'"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+DtExcel.Rows [i]["Type of Dealer"].ToString ()+"',"+CustID +",'"+DtExcel.Rows [i]["VAT Goods Used"].ToString ()+"','"+
 										ClsCommon.GetDate(DtExcel.Rows [i]["Date of Purchase of Capital  Goods"].ToString ())+"','"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"','"+DtExcel.Rows [i]["Tax Invoice Number"].ToString ()+"','"+ClsCommon .GetDate (DtExcel.Rows [i]["Invoice Date"].ToString ())+"','"+DtExcel.Rows [i]["Measure/Quantity/Weight"].ToString ()+"',"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:4)+","+Math.Round(ClsCommon.val(DtExcel.Rows [i]["Pur 4%"].ToString ()),2)+
 										",2,'"+DtExcel.Rows [i]["Type of Purchase"].ToString ()+"',"+ClsCommon .val(DtExcel.Rows [i]["Certificate Number of From V"].ToString ())+","+ClsCommon .val(DtExcel.Rows [i]["Tax 4%"].ToString ())+",'"+ClsCommon .Txt (DtExcel.Rows [i]["Units"].ToString ())+"','"+DtExcel.Rows [i]["Purchase Order Number"].ToString ()+
 										"','"+((DtExcel.Rows [i]["Purchase Order Date"].ToString ().Length>10)?DtExcel.Rows [i]["Purchase Order Date"].ToString ().Substring(0,10):DtExcel.Rows [i]["Purchase Order Date"].ToString ())+"')"
@@ -257,7 +257,7 @@ namespace CYLAVIK.Forms
 									Dt=Con.Execute("select * from tblcommoditydetails where nCodeNo="+Program.nCodeNo+" and nFinYear="+Program.cFinYear+" and nPeriod='"+Program.nPeriod+"' and nReturnID="+Program.nReturnID+" and cCommID='"+CommID +"' and cRate="+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:4)+" and cAddRate="+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:0.5)+"" ,"Data");
 									if(Dt.Rows.Count>0)
 									{
-										cCutPro=Dt.Rows[0]["nRecID"].ToString ();
+										cCommDetailID=Dt.Rows[0]["nRecID"].ToString ();
 									}
 									else
 									{
@@ -267,7 +267,7 @@ namespace CYLAVIK.Forms
 										Con.Execute("insert into  tblcommoditydetails " +
 											" ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType,cAddRate) values " +
 											" ( '"+ nMaxid +"','"+Program.nCodeNo +"','"+Program.cFinYear +"','"+Program.nPeriod+"','"+Program.nReturnID+"','"+CommID +"','"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:4)+"','Sale','"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:0.5)+"')");
-										cCutPro=nMaxid;
+										cCommDetailID=nMaxid;
 									}
 									
 									Dt=Con.Execute("Select *  from tblcustomer where cType ='SUPP' and nCodeNo = "+Program.nCodeNo+" and cName='"+DtExcel.Rows [i]["Name of Seller"].ToString ()+"' and cTIN='"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"'","tblcustomer");
@@ -288,7 +288,7 @@ namespace CYLAVIK.Forms
 									Con.Execute("INSERT INTO  tblpurreg " +
 										" ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , cSName ,cVGUsed, "+
 										" cDatePur,cSTIN,cInvoiceNo , cInvoiceDate , nQty , nRate, nTaxableAmt ,  nWTIncluded ,cSaleType,cCertificateNo,nTaxPaid,cUnit,cPOrderNo ,cPOrderDate ) values " +
-										" ( '"+ nMaxid +"'," + Program.nCodeNo +",'"+ Program.cFinYear +"',"+Program.nPeriod +", "+ Program.nReturnID + ","+Program.nOfficeID +" ,"+cCutPro+",'"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+DtExcel.Rows [i]["Type of Dealer"].ToString ()+"',"+CustID +",'"+DtExcel.Rows [i]["VAT Goods Used"].ToString ()+"','"+
+										" ( '"+ nMaxid +"'," + Program.nCodeNo +",'"+ Program.cFinYear +"',"+Program.nPeriod +", "+ Program.nReturnID + ","+Program.nOfficeID +" ,"+cCommDetailID+",'"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+DtExcel.Rows [i]["Type of Dealer"].ToString ()+"',"+CustID +",'"+DtExcel.Rows [i]["VAT Goods Used"].ToString ()+"','"+
 										ClsCommon.GetDate(DtExcel.Rows [i]["Date of Purchase of Capital  Goods"].ToString ())+"','"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"','"+DtExcel.Rows [i]["Tax Invoice Number"].ToString ()+"','"+ClsCommon .GetDate (DtExcel.Rows [i]["Invoice Date"].ToString ())+"','"+DtExcel.Rows [i]["Measure/Quantity/Weight"].ToString ()+"',"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:4)+","+Math.Round(ClsCommon.val(DtExcel.Rows [i]["Pur (4+#5)"].ToString ()),2)+
 										",2,'"+DtExcel.Rows [i]["Type of Purchase"].ToString ()+"',"+ClsCommon .val(DtExcel.Rows [i]["Certificate Number of From V"].ToString ())+","+vat+",'"+ClsCommon .Txt (DtExcel.Rows [i]["Units"].ToString ())+"','"+DtExcel.Rows [i]["Purchase Order Number"].ToString ()+
 										"','"+((DtExcel.Rows [i]["Purchase Order Date"].ToString ().Length>10)?DtExcel.Rows [i]["Purchase Order Date"].ToString ().Substring(0,10):DtExcel.Rows [i]["Purchase Order Date"].ToString ())+"')"
@@ -301,7 +301,7 @@ namespace CYLAVIK.Forms
 									Dt=Con.Execute("select * from tblcommoditydetails where nCodeNo="+Program.nCodeNo+" and nFinYear="+Program.cFinYear+" and nPeriod='"+Program.nPeriod+"' and nReturnID="+Program.nReturnID+" and cCommID='"+CommID +"' and cRate="+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:4)+" and cAddRate="+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:1)+"" ,"Data");
 									if(Dt.Rows.Count>0)
 									{
-										cCutPro=Dt.Rows[0]["nRecID"].ToString ();
+										cCommDetailID=Dt.Rows[0]["nRecID"].ToString ();
 									}
 									else
 									{
@@ -311,7 +311,7 @@ namespace CYLAVIK.Forms
 										Con.Execute("insert into  tblcommoditydetails " +
 											" ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType,cAddRate) values " +
 											" ( '"+ nMaxid +"','"+Program.nCodeNo +"','"+Program.cFinYear +"','"+Program.nPeriod+"','"+Program.nReturnID+"','"+CommID +"','"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:4)+"','Sale','"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:1)+"')");
-										cCutPro=nMaxid;
+										cCommDetailID=nMaxid;
 									}
 									
 									Dt=Con.Execute("Select *  from tblcustomer where cType ='SUPP' and nCodeNo = "+Program.nCodeNo+" and cName='"+DtExcel.Rows [i]["Name of Seller"].ToString ()+"' and cTIN='"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"'","tblcustomer");
@@ -332,7 +332,7 @@ namespace CYLAVIK.Forms
 									Con.Execute("INSERT INTO  tblpurreg " +
 										" ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , cSName ,cVGUsed, "+
 										" cDatePur,cSTIN,cInvoiceNo , cInvoiceDate , nQty , nRate, nTaxableAmt ,  nWTIncluded ,cSaleType,cCertificateNo,nTaxPaid,cUnit,cPOrderNo ,cPOrderDate ) values " +
-										" ( '"+ nMaxid +"'," + Program.nCodeNo +",'"+ Program.cFinYear +"',"+Program.nPeriod +", "+ Program.nReturnID + ","+Program.nOfficeID +" ,"+cCutPro+",'"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+DtExcel.Rows [i]["Type of Dealer"].ToString ()+"',"+CustID +",'"+DtExcel.Rows [i]["VAT Goods Used"].ToString ()+"','"+
+										" ( '"+ nMaxid +"'," + Program.nCodeNo +",'"+ Program.cFinYear +"',"+Program.nPeriod +", "+ Program.nReturnID + ","+Program.nOfficeID +" ,"+cCommDetailID+",'"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+DtExcel.Rows [i]["Type of Dealer"].ToString ()+"',"+CustID +",'"+DtExcel.Rows [i]["VAT Goods Used"].ToString ()+"','"+
 										ClsCommon.GetDate(DtExcel.Rows [i]["Date of Purchase of Capital  Goods"].ToString ())+"','"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"','"+DtExcel.Rows [i]["Tax Invoice Number"].ToString ()+"','"+ClsCommon .GetDate (DtExcel.Rows [i]["Invoice Date"].ToString ())+"','"+DtExcel.Rows [i]["Measure/Quantity/Weight"].ToString ()+"',"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:4)+","+Math.Round(ClsCommon.val(DtExcel.Rows [i]["Pur (4+1)"].ToString ()),2)+
 										",2,'"+DtExcel.Rows [i]["Type of Purchase"].ToString ()+"',"+ClsCommon .val(DtExcel.Rows [i]["Certificate Number of From V"].ToString ())+","+vat+",'"+ClsCommon .Txt (DtExcel.Rows [i]["Units"].ToString ())+"','"+DtExcel.Rows [i]["Purchase Order Number"].ToString ()+
 										"','"+((DtExcel.Rows [i]["Purchase Order Date"].ToString ().Length>10)?DtExcel.Rows [i]["Purchase Order Date"].ToString ().Substring(0,10):DtExcel.Rows [i]["Purchase Order Date"].ToString ())+"')"
@@ -345,7 +345,7 @@ namespace CYLAVIK.Forms
 									Dt=Con.Execute("select * from tblcommoditydetails where nCodeNo="+Program.nCodeNo+" and nFinYear="+Program.cFinYear+" and nPeriod='"+Program.nPeriod+"' and nReturnID="+Program.nReturnID+" and cCommID='"+CommID +"' and cRate="+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:12.5)+" and cAddRate="+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:0)+"" ,"Data");
 									if(Dt.Rows.Count>0)
 									{
-										cCutPro=Dt.Rows[0]["nRecID"].ToString ();
+										cCommDetailID=Dt.Rows[0]["nRecID"].ToString ();
 									}
 									else
 									{
@@ -355,7 +355,7 @@ namespace CYLAVIK.Forms
 										Con.Execute("insert into  tblcommoditydetails " +
 											" ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType,cAddRate) values " +
 											" ( '"+ nMaxid +"','"+Program.nCodeNo +"','"+Program.cFinYear +"','"+Program.nPeriod+"','"+Program.nReturnID+"','"+CommID +"','"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:12.5)+"','Sale','"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:0)+"')");
-										cCutPro=nMaxid;
+										cCommDetailID=nMaxid;
 									}
 									
 									Dt=Con.Execute("Select *  from tblcustomer where cType ='SUPP' and nCodeNo = "+Program.nCodeNo+" and cName='"+DtExcel.Rows [i]["Name of Seller"].ToString ()+"' and cTIN='"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"'","tblcustomer");
@@ -376,7 +376,7 @@ namespace CYLAVIK.Forms
 									Con.Execute("INSERT INTO  tblpurreg " +
 										" ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , cSName ,cVGUsed, "+
 										" cDatePur,cSTIN,cInvoiceNo , cInvoiceDate , nQty , nRate, nTaxableAmt ,  nWTIncluded ,cSaleType,cCertificateNo,nTaxPaid,cUnit,cPOrderNo ,cPOrderDate ) values " +
-										" ( '"+ nMaxid +"'," + Program.nCodeNo +",'"+ Program.cFinYear +"',"+Program.nPeriod +", "+ Program.nReturnID + ","+Program.nOfficeID +" ,"+cCutPro+",'"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+DtExcel.Rows [i]["Type of Dealer"].ToString ()+"',"+CustID +",'"+DtExcel.Rows [i]["VAT Goods Used"].ToString ()+"','"+
+										" ( '"+ nMaxid +"'," + Program.nCodeNo +",'"+ Program.cFinYear +"',"+Program.nPeriod +", "+ Program.nReturnID + ","+Program.nOfficeID +" ,"+cCommDetailID+",'"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+DtExcel.Rows [i]["Type of Dealer"].ToString ()+"',"+CustID +",'"+DtExcel.Rows [i]["VAT Goods Used"].ToString ()+"','"+
 										ClsCommon.GetDate(DtExcel.Rows [i]["Date of Purchase of Capital  Goods"].ToString ())+"','"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"','"+DtExcel.Rows [i]["Tax Invoice Number"].ToString ()+"','"+ClsCommon .GetDate (DtExcel.Rows [i]["Invoice Date"].ToString ())+"','"+DtExcel.Rows [i]["Measure/Quantity/Weight"].ToString ()+"',"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:12.5)+","+Math.Round(ClsCommon.val(DtExcel.Rows [i]["Pur 12#50%"].ToString ()),2)+
 										",2,'"+DtExcel.Rows [i]["Type of Purchase"].ToString ()+"',"+ClsCommon .val(DtExcel.Rows [i]["Certificate Number of From V"].ToString ())+","+ClsCommon .val(DtExcel.Rows [i]["Tax 12#50%"].ToString ())+",'"+ClsCommon .Txt (DtExcel.Rows [i]["Units"].ToString ())+"','"+DtExcel.Rows [i]["Purchase Order Number"].ToString ()+
 										"','"+((DtExcel.Rows [i]["Purchase Order Date"].ToString ().Length>10)?DtExcel.Rows [i]["Purchase Order Date"].ToString ().Substring(0,10):DtExcel.Rows [i]["Purchase Order Date"].ToString ())+"')"
@@ -389,7 +389,7 @@ namespace CYLAVIK.Forms
 									Dt=Con.Execute("select * from tblcommoditydetails where nCodeNo="+Program.nCodeNo+" and nFinYear="+Program.cFinYear+" and nPeriod='"+Program.nPeriod+"' and nReturnID="+Program.nReturnID+" and cCommID='"+CommID +"' and cRate="+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:12.5)+" and cAddRate="+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:0.5)+"" ,"Data");
 									if(Dt.Rows.Count>0)
 									{
-										cCutPro=Dt.Rows[0]["nRecID"].ToString ();
+										cCommDetailID=Dt.Rows[0]["nRecID"].ToString ();
 									}
 									else
 									{
@@ -399,7 +399,7 @@ namespace CYLAVIK.Forms
 										Con.Execute("insert into  tblcommoditydetails " +
 											" ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType,cAddRate) values " +
 											" ( '"+ nMaxid +"','"+Program.nCodeNo +"','"+Program.cFinYear +"','"+Program.nPeriod+"','"+Program.nReturnID+"','"+CommID +"','"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:12.5)+"','Sale','"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:0.5)+"')");
-										cCutPro=nMaxid;
+										cCommDetailID=nMaxid;
 									}
 									
 									Dt=Con.Execute("Select *  from tblcustomer where cType ='SUPP' and nCodeNo = "+Program.nCodeNo+" and cName='"+DtExcel.Rows [i]["Name of Seller"].ToString ()+"' and cTIN='"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"'","tblcustomer");
@@ -420,7 +420,7 @@ namespace CYLAVIK.Forms
 									Con.Execute("INSERT INTO  tblpurreg " +
 										" ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , cSName ,cVGUsed, "+
 										" cDatePur,cSTIN,cInvoiceNo , cInvoiceDate , nQty , nRate, nTaxableAmt ,  nWTIncluded ,cSaleType,cCertificateNo,nTaxPaid,cUnit,cPOrderNo ,cPOrderDate ) values " +
-										" ( '"+ nMaxid +"'," + Program.nCodeNo +",'"+ Program.cFinYear +"',"+Program.nPeriod +", "+ Program.nReturnID + ","+Program.nOfficeID +" ,"+cCutPro+",'"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+DtExcel.Rows [i]["Type of Dealer"].ToString ()+"',"+CustID +",'"+DtExcel.Rows [i]["VAT Goods Used"].ToString ()+"','"+
+										" ( '"+ nMaxid +"'," + Program.nCodeNo +",'"+ Program.cFinYear +"',"+Program.nPeriod +", "+ Program.nReturnID + ","+Program.nOfficeID +" ,"+cCommDetailID+",'"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+DtExcel.Rows [i]["Type of Dealer"].ToString ()+"',"+CustID +",'"+DtExcel.Rows [i]["VAT Goods Used"].ToString ()+"','"+
 										ClsCommon.GetDate(DtExcel.Rows [i]["Date of Purchase of Capital  Goods"].ToString ())+"','"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"','"+DtExcel.Rows [i]["Tax Invoice Number"].ToString ()+"','"+ClsCommon .GetDate (DtExcel.Rows [i]["Invoice Date"].ToString ())+"','"+DtExcel.Rows [i]["Measure/Quantity/Weight"].ToString ()+"',"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:12.5)+","+Math.Round(ClsCommon.val(DtExcel.Rows [i]["Pur (12#50+#5)"].ToString ()),2)+
 										",2,'"+DtExcel.Rows [i]["Type of Purchase"].ToString ()+"',"+ClsCommon .val(DtExcel.Rows [i]["Certificate Number of From V"].ToString ())+","+vat+",'"+ClsCommon .Txt (DtExcel.Rows [i]["Units"].ToString ())+"','"+DtExcel.Rows [i]["Purchase Order Number"].ToString ()+
 										"','"+((DtExcel.Rows [i]["Purchase Order Date"].ToString ().Length>10)?DtExcel.Rows [i]["Purchase Order Date"].ToString ().Substring(0,10):DtExcel.Rows [i]["Purchase Order Date"].ToString ())+"')"
@@ -435,7 +435,7 @@ namespace CYLAVIK.Forms
 									Dt=Con.Execute("select * from tblcommoditydetails where nCodeNo="+Program.nCodeNo+" and nFinYear="+Program.cFinYear+" and nPeriod='"+Program.nPeriod+"' and nReturnID="+Program.nReturnID+" and cCommID='"+CommID +"' and cRate="+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:12.5)+" and cAddRate="+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:1)+"" ,"Data");
 									if(Dt.Rows.Count>0)
 									{
-										cCutPro=Dt.Rows[0]["nRecID"].ToString ();
+										cCommDetailID=Dt.Rows[0]["nRecID"].ToString ();
 									}
 									else
 									{
@@ -445,7 +445,7 @@ namespace CYLAVIK.Forms
 										Con.Execute("insert into  tblcommoditydetails " +
 											" ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType,cAddRate) values " +
 											" ( '"+ nMaxid +"','"+Program.nCodeNo +"','"+Program.cFinYear +"','"+Program.nPeriod+"','"+Program.nReturnID+"','"+CommID +"','"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:12.5)+"','Sale','"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:1)+"')");
-										cCutPro=nMaxid;
+										cCommDetailID=nMaxid;
 									}
 									
 									Dt=Con.Execute("Select *  from tblcustomer where cType ='SUPP' and nCodeNo = "+Program.nCodeNo+" and cName='"+DtExcel.Rows [i]["Name of Seller"].ToString ()+"' and cTIN='"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"'","tblcustomer");
@@ -466,7 +466,7 @@ namespace CYLAVIK.Forms
 									Con.Execute("INSERT INTO  tblpurreg " +
 										" ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , cSName ,cVGUsed, "+
 										" cDatePur,cSTIN,cInvoiceNo , cInvoiceDate , nQty , nRate, nTaxableAmt ,  nWTIncluded ,cSaleType,cCertificateNo,nTaxPaid,cUnit,cPOrderNo ,cPOrderDate ) values " +
-										" ( '"+ nMaxid +"'," + Program.nCodeNo +",'"+ Program.cFinYear +"',"+Program.nPeriod +", "+ Program.nReturnID + ","+Program.nOfficeID +" ,"+cCutPro+",'"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+DtExcel.Rows [i]["Type of Dealer"].ToString ()+"',"+CustID +",'"+DtExcel.Rows [i]["VAT Goods Used"].ToString ()+"','"+
+										" ( '"+ nMaxid +"'," + Program.nCodeNo +",'"+ Program.cFinYear +"',"+Program.nPeriod +", "+ Program.nReturnID + ","+Program.nOfficeID +" ,"+cCommDetailID+",'"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+DtExcel.Rows [i]["Type of Dealer"].ToString ()+"',"+CustID +",'"+DtExcel.Rows [i]["VAT Goods Used"].ToString ()+"','"+
 										ClsCommon.GetDate(DtExcel.Rows [i]["Date of Purchase of Capital  Goods"].ToString ())+"','"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"','"+DtExcel.Rows [i]["Tax Invoice Number"].ToString ()+"','"+ClsCommon .GetDate (DtExcel.Rows [i]["Invoice Date"].ToString ())+"','"+DtExcel.Rows [i]["Measure/Quantity/Weight"].ToString ()+"',"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:12.5)+","+Math.Round(ClsCommon.val(DtExcel.Rows [i]["Pur (12#50+1)"].ToString ()),2)+
 										",2,'"+DtExcel.Rows [i]["Type of Purchase"].ToString ()+"',"+ClsCommon .val(DtExcel.Rows [i]["Certificate Number of From V"].ToString ())+","+vat+",'"+ClsCommon .Txt (DtExcel.Rows [i]["Units"].ToString ())+"','"+DtExcel.Rows [i]["Purchase Order Number"].ToString ()+
 										"','"+((DtExcel.Rows [i]["Purchase Order Date"].ToString ().Length>10)?DtExcel.Rows [i]["Purchase Order Date"].ToString ().Substring(0,10):DtExcel.Rows [i]["Purchase Order Date"].ToString ())+"')"
@@ -479,7 +479,7 @@ namespace CYLAVIK.Forms
 									Dt=Con.Execute("select * from tblcommoditydetails where nCodeNo="+Program.nCodeNo+" and nFinYear="+Program.cFinYear+" and nPeriod='"+Program.nPeriod+"' and nReturnID="+Program.nReturnID+" and cCommID='"+CommID +"' and cRate="+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:20)+" and cAddRate="+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:0)+"" ,"Data");
 									if(Dt.Rows.Count>0)
 									{
-										cCutPro=Dt.Rows[0]["nRecID"].ToString ();
+										cCommDetailID=Dt.Rows[0]["nRecID"].ToString ();
 									}
 									else
 									{
@@ -489,7 +489,7 @@ namespace CYLAVIK.Forms
 										Con.Execute("insert into  tblcommoditydetails " +
 											" ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType,cAddRate) values " +
 											" ( '"+ nMaxid +"','"+Program.nCodeNo +"','"+Program.cFinYear +"','"+Program.nPeriod+"','"+Program.nReturnID+"','"+CommID +"','"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:20)+"','Sale','"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:0)+"')");
-										cCutPro=nMaxid;
+										cCommDetailID=nMaxid;
 									}
 									
 									Dt=Con.Execute("Select *  from tblcustomer where cType ='SUPP' and nCodeNo = "+Program.nCodeNo+" and cName='"+DtExcel.Rows [i]["Name of Seller"].ToString ()+"' and cTIN='"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"'","tblcustomer");
@@ -510,7 +510,7 @@ namespace CYLAVIK.Forms
 									Con.Execute("INSERT INTO  tblpurreg " +
 										" ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , cSName ,cVGUsed, "+
 										" cDatePur,cSTIN,cInvoiceNo , cInvoiceDate , nQty , nRate, nTaxableAmt ,  nWTIncluded ,cSaleType,cCertificateNo,nTaxPaid,cUnit,cPOrderNo ,cPOrderDate ) values " +
-										" ( '"+ nMaxid +"'," + Program.nCodeNo +",'"+ Program.cFinYear +"',"+Program.nPeriod +", "+ Program.nReturnID + ","+Program.nOfficeID +" ,"+cCutPro+",'"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+DtExcel.Rows [i]["Type of Dealer"].ToString ()+"',"+CustID +",'"+DtExcel.Rows [i]["VAT Goods Used"].ToString ()+"','"+
+										" ( '"+ nMaxid +"'," + Program.nCodeNo +",'"+ Program.cFinYear +"',"+Program.nPeriod +", "+ Program.nReturnID + ","+Program.nOfficeID +" ,"+cCommDetailID+",'"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+DtExcel.Rows [i]["Type of Dealer"].ToString ()+"',"+CustID +",'"+DtExcel.Rows [i]["VAT Goods Used"].ToString ()+"','"+
 										ClsCommon.GetDate(DtExcel.Rows [i]["Date of Purchase of Capital  Goods"].ToString ())+"','"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"','"+DtExcel.Rows [i]["Tax Invoice Number"].ToString ()+"','"+ClsCommon .GetDate (DtExcel.Rows [i]["Invoice Date"].ToString ())+"','"+DtExcel.Rows [i]["Measure/Quantity/Weight"].ToString ()+"',"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:20)+","+Math.Round(ClsCommon.val(DtExcel.Rows [i]["Pur 20%"].ToString ()),2)+
 										",2,'"+DtExcel.Rows [i]["Type of Purchase"].ToString ()+"',"+ClsCommon .val(DtExcel.Rows [i]["Certificate Number of From V"].ToString ())+","+ClsCommon .val(DtExcel.Rows [i]["Tax 20%"].ToString ())+",'"+ClsCommon .Txt (DtExcel.Rows [i]["Units"].ToString ())+"','"+DtExcel.Rows [i]["Purchase Order Number"].ToString ()+
 										"','"+((DtExcel.Rows [i]["Purchase Order Date"].ToString ().Length>10)?DtExcel.Rows [i]["Purchase Order Date"].ToString ().Substring(0,10):DtExcel.Rows [i]["Purchase Order Date"].ToString ())+"')"
@@ -523,7 +523,7 @@ namespace CYLAVIK.Forms
 									Dt=Con.Execute("select * from tblcommoditydetails where nCodeNo="+Program.nCodeNo+" and nFinYear="+Program.cFinYear+" and nPeriod='"+Program.nPeriod+"' and nReturnID="+Program.nReturnID+" and cCommID='"+CommID +"' and cRate="+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:20)+" and cAddRate="+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:0.5)+"" ,"Data");
 									if(Dt.Rows.Count>0)
 									{
-										cCutPro=Dt.Rows[0]["nRecID"].ToString ();
+										cCommDetailID=Dt.Rows[0]["nRecID"].ToString ();
 									}
 									else
 									{
@@ -533,7 +533,7 @@ namespace CYLAVIK.Forms
 										Con.Execute("insert into  tblcommoditydetails " +
 											" ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType,cAddRate) values " +
 											" ( '"+ nMaxid +"','"+Program.nCodeNo +"','"+Program.cFinYear +"','"+Program.nPeriod+"','"+Program.nReturnID+"','"+CommID +"','"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:20)+"','Sale','"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:0.5)+"')");
-										cCutPro=nMaxid;
+										cCommDetailID=nMaxid;
 									}
 									
 									Dt=Con.Execute("Select *  from tblcustomer where cType ='SUPP' and nCodeNo = "+Program.nCodeNo+" and cName='"+DtExcel.Rows [i]["Name of Seller"].ToString ()+"' and cTIN='"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"'","tblcustomer");
@@ -554,7 +554,7 @@ namespace CYLAVIK.Forms
 									Con.Execute("INSERT INTO  tblpurreg " +
 										" ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , cSName ,cVGUsed, "+
 										" cDatePur,cSTIN,cInvoiceNo , cInvoiceDate , nQty , nRate, nTaxableAmt ,  nWTIncluded ,cSaleType,cCertificateNo,nTaxPaid,cUnit,cPOrderNo ,cPOrderDate ) values " +
-										" ( '"+ nMaxid +"'," + Program.nCodeNo +",'"+ Program.cFinYear +"',"+Program.nPeriod +", "+ Program.nReturnID + ","+Program.nOfficeID +" ,"+cCutPro+",'"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+DtExcel.Rows [i]["Type of Dealer"].ToString ()+"',"+CustID +",'"+DtExcel.Rows [i]["VAT Goods Used"].ToString ()+"','"+
+										" ( '"+ nMaxid +"'," + Program.nCodeNo +",'"+ Program.cFinYear +"',"+Program.nPeriod +", "+ Program.nReturnID + ","+Program.nOfficeID +" ,"+cCommDetailID+",'"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+DtExcel.Rows [i]["Type of Dealer"].ToString ()+"',"+CustID +",'"+DtExcel.Rows [i]["VAT Goods Used"].ToString ()+"','"+
 										ClsCommon.GetDate(DtExcel.Rows [i]["Date of Purchase of Capital  Goods"].ToString ())+"','"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"','"+DtExcel.Rows [i]["Tax Invoice Number"].ToString ()+"','"+ClsCommon .GetDate (DtExcel.Rows [i]["Invoice Date"].ToString ())+"','"+DtExcel.Rows [i]["Measure/Quantity/Weight"].ToString ()+"',"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:20)+","+Math.Round(ClsCommon.val(DtExcel.Rows [i]["Pur (20+#5)"].ToString ()),2)+
 										",2,'"+DtExcel.Rows [i]["Type of Purchase"].ToString ()+"',"+ClsCommon .val(DtExcel.Rows [i]["Certificate Number of From V"].ToString ())+","+vat+",'"+ClsCommon .Txt (DtExcel.Rows [i]["Units"].ToString ())+"','"+DtExcel.Rows [i]["Purchase Order Number"].ToString ()+
 										"','"+((DtExcel.Rows [i]["Purchase Order Date"].ToString ().Length>10)?DtExcel.Rows [i]["Purchase Order Date"].ToString ().Substring(0,10):DtExcel.Rows [i]["Purchase Order Date"].ToString ())+"')"
@@ -567,7 +567,7 @@ namespace CYLAVIK.Forms
 									Dt=Con.Execute("select * from tblcommoditydetails where nCodeNo="+Program.nCodeNo+" and nFinYear="+Program.cFinYear+" and nPeriod='"+Program.nPeriod+"' and nReturnID="+Program.nReturnID+" and cCommID='"+CommID +"' and cRate="+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:20)+" and cAddRate="+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:1)+"" ,"Data");
 									if(Dt.Rows.Count>0)
 									{
-										cCutPro=Dt.Rows[0]["nRecID"].ToString ();
+										cCommDetailID=Dt.Rows[0]["nRecID"].ToString ();
 									}
 									else
 									{
@@ -577,7 +577,7 @@ namespace CYLAVIK.Forms
 										Con.Execute("insert into  tblcommoditydetails " +
 											" ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType,cAddRate) values " +
 											" ( '"+ nMaxid +"','"+Program.nCodeNo +"','"+Program.cFinYear +"','"+Program.nPeriod+"','"+Program.nReturnID+"','"+CommID +"','"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:20)+"','Sale','"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:1)+"')");
-										cCutPro=nMaxid;
+										cCommDetailID=nMaxid;
 									}
 									
 									Dt=Con.Execute("Select *  from tblcustomer where cType ='SUPP' and nCodeNo = "+Program.nCodeNo+" and cName='"+DtExcel.Rows [i]["Name of Seller"].ToString ()+"' and cTIN='"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"'","tblcustomer");
@@ -598,7 +598,7 @@ namespace CYLAVIK.Forms
 									Con.Execute("INSERT INTO  tblpurreg " +
 										" ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , cSName ,cVGUsed, "+
 										" cDatePur,cSTIN,cInvoiceNo , cInvoiceDate , nQty , nRate, nTaxableAmt ,  nWTIncluded ,cSaleType,cCertificateNo,nTaxPaid,cUnit,cPOrderNo ,cPOrderDate ) values " +
-										" ( '"+ nMaxid +"'," + Program.nCodeNo +",'"+ Program.cFinYear +"',"+Program.nPeriod +", "+ Program.nReturnID + ","+Program.nOfficeID +" ,"+cCutPro+",'"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+DtExcel.Rows [i]["Type of Dealer"].ToString ()+"',"+CustID +",'"+DtExcel.Rows [i]["VAT Goods Used"].ToString ()+"','"+
+										" ( '"+ nMaxid +"'," + Program.nCodeNo +",'"+ Program.cFinYear +"',"+Program.nPeriod +", "+ Program.nReturnID + ","+Program.nOfficeID +" ,"+cCommDetailID+",'"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+DtExcel.Rows [i]["Type of Dealer"].ToString ()+"',"+CustID +",'"+DtExcel.Rows [i]["VAT Goods Used"].ToString ()+"','"+
 										ClsCommon.GetDate(DtExcel.Rows [i]["Date of Purchase of Capital  Goods"].ToString ())+"','"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"','"+DtExcel.Rows [i]["Tax Invoice Number"].ToString ()+"','"+ClsCommon .GetDate (DtExcel.Rows [i]["Invoice Date"].ToString ())+"','"+DtExcel.Rows [i]["Measure/Quantity/Weight"].ToString ()+"',"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:20)+","+Math.Round(ClsCommon.val(DtExcel.Rows [i]["Pur (20 +1)"].ToString ()),2)+
 										",2,'"+DtExcel.Rows [i]["Type of Purchase"].ToString ()+"',"+ClsCommon .val(DtExcel.Rows [i]["Certificate Number of From V"].ToString ())+","+vat+",'"+ClsCommon .Txt (DtExcel.Rows [i]["Units"].ToString ())+"','"+DtExcel.Rows [i]["Purchase Order Number"].ToString ()+
 										"','"+((DtExcel.Rows [i]["Purchase Order Date"].ToString ().Length>10)?DtExcel.Rows [i]["Purchase Order Date"].ToString ().Substring(0,10):DtExcel.Rows [i]["Purchase Order Date"].ToString ())+"')"
@@ -610,7 +610,7 @@ namespace CYLAVIK.Forms
 									Dt=Con.Execute("select * from tblcommoditydetails where nCodeNo="+Program.nCodeNo+" and nFinYear="+Program.cFinYear+" and nPeriod='"+Program.nPeriod+"' and nReturnID="+Program.nReturnID+" and cCommID='"+CommID +"' and cRate="+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:21)+" and cAddRate="+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:0)+"" ,"Data");
 									if(Dt.Rows.Count>0)
 									{
-										cCutPro=Dt.Rows[0]["nRecID"].ToString ();
+										cCommDetailID=Dt.Rows[0]["nRecID"].ToString ();
 									}
 									else
 									{
@@ -620,7 +620,7 @@ namespace CYLAVIK.Forms
 										Con.Execute("insert into  tblcommoditydetails " +
 											" ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType,cAddRate) values " +
 											" ( '"+ nMaxid +"','"+Program.nCodeNo +"','"+Program.cFinYear +"','"+Program.nPeriod+"','"+Program.nReturnID+"','"+CommID +"','"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:21)+"','Sale','"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:0)+"')");
-										cCutPro=nMaxid;
+										cCommDetailID=nMaxid;
 									}
 									
 									Dt=Con.Execute("Select *  from tblcustomer where cType ='SUPP' and nCodeNo = "+Program.nCodeNo+" and cName='"+DtExcel.Rows [i]["Name of Seller"].ToString ()+"' and cTIN='"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"'","tblcustomer");
@@ -640,7 +640,7 @@ namespace CYLAVIK.Forms
 									Con.Execute("INSERT INTO  tblpurreg " +
 										" ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , cSName ,cVGUsed, "+
 										" cDatePur,cSTIN,cInvoiceNo , cInvoiceDate , nQty , nRate, nTaxableAmt ,  nWTIncluded ,cSaleType,cCertificateNo,nTaxPaid,cUnit,cPOrderNo ,cPOrderDate ) values " +
-										" ( '"+ nMaxid +"'," + Program.nCodeNo +",'"+ Program.cFinYear +"',"+Program.nPeriod +", "+ Program.nReturnID + ","+Program.nOfficeID +" ,"+cCutPro+",'"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+DtExcel.Rows [i]["Type of Dealer"].ToString ()+"',"+CustID +",'"+DtExcel.Rows [i]["VAT Goods Used"].ToString ()+"','"+
+										" ( '"+ nMaxid +"'," + Program.nCodeNo +",'"+ Program.cFinYear +"',"+Program.nPeriod +", "+ Program.nReturnID + ","+Program.nOfficeID +" ,"+cCommDetailID+",'"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+DtExcel.Rows [i]["Type of Dealer"].ToString ()+"',"+CustID +",'"+DtExcel.Rows [i]["VAT Goods Used"].ToString ()+"','"+
 										ClsCommon.GetDate(DtExcel.Rows [i]["Date of Purchase of Capital  Goods"].ToString ())+"','"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"','"+DtExcel.Rows [i]["Tax Invoice Number"].ToString ()+"','"+ClsCommon .GetDate (DtExcel.Rows [i]["Invoice Date"].ToString ())+"','"+DtExcel.Rows [i]["Measure/Quantity/Weight"].ToString ()+"',"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:21)+","+Math.Round(ClsCommon.val(DtExcel.Rows [i]["Pur 21%"].ToString ()),2)+
 										",2,'"+DtExcel.Rows [i]["Type of Purchase"].ToString ()+"',"+ClsCommon .val(DtExcel.Rows [i]["Certificate Number of From V"].ToString ())+","+ClsCommon .val(DtExcel.Rows [i]["Tax 21%"].ToString ())+",'"+ClsCommon .Txt (DtExcel.Rows [i]["Units"].ToString ())+"','"+DtExcel.Rows [i]["Purchase Order Number"].ToString ()+
 										"','"+((DtExcel.Rows [i]["Purchase Order Date"].ToString ().Length>10)?DtExcel.Rows [i]["Purchase Order Date"].ToString ().Substring(0,10):DtExcel.Rows [i]["Purchase Order Date"].ToString ())+"')"
@@ -652,7 +652,7 @@ namespace CYLAVIK.Forms
 									Dt=Con.Execute("select * from tblcommoditydetails where nCodeNo="+Program.nCodeNo+" and nFinYear="+Program.cFinYear+" and nPeriod='"+Program.nPeriod+"' and nReturnID="+Program.nReturnID+" and cCommID='"+CommID +"' and cRate="+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:21)+" and cAddRate="+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:0.5)+"" ,"Data");
 									if(Dt.Rows.Count>0)
 									{
-										cCutPro=Dt.Rows[0]["nRecID"].ToString ();
+										cCommDetailID=Dt.Rows[0]["nRecID"].ToString ();
 									}
 									else
 									{
@@ -662,7 +662,7 @@ namespace CYLAVIK.Forms
 										Con.Execute("insert into  tblcommoditydetails " +
 											" ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType,cAddRate) values " +
 											" ( '"+ nMaxid +"','"+Program.nCodeNo +"','"+Program.cFinYear +"','"+Program.nPeriod+"','"+Program.nReturnID+"','"+CommID +"','"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:21)+"','Sale','"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:0.5)+"')");
-										cCutPro=nMaxid;
+										cCommDetailID=nMaxid;
 									}
 									
 									Dt=Con.Execute("Select *  from tblcustomer where cType ='SUPP' and nCodeNo = "+Program.nCodeNo+" and cName='"+DtExcel.Rows [i]["Name of Seller"].ToString ()+"' and cTIN='"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"'","tblcustomer");
@@ -683,7 +683,7 @@ namespace CYLAVIK.Forms
 									Con.Execute("INSERT INTO  tblpurreg " +
 										" ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , cSName ,cVGUsed, "+
 										" cDatePur,cSTIN,cInvoiceNo , cInvoiceDate , nQty , nRate, nTaxableAmt ,  nWTIncluded ,cSaleType,cCertificateNo,nTaxPaid,cUnit,cPOrderNo ,cPOrderDate ) values " +
-										" ( '"+ nMaxid +"'," + Program.nCodeNo +",'"+ Program.cFinYear +"',"+Program.nPeriod +", "+ Program.nReturnID + ","+Program.nOfficeID +" ,"+cCutPro+",'"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+DtExcel.Rows [i]["Type of Dealer"].ToString ()+"',"+CustID +",'"+DtExcel.Rows [i]["VAT Goods Used"].ToString ()+"','"+
+										" ( '"+ nMaxid +"'," + Program.nCodeNo +",'"+ Program.cFinYear +"',"+Program.nPeriod +", "+ Program.nReturnID + ","+Program.nOfficeID +" ,"+cCommDetailID+",'"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+DtExcel.Rows [i]["Type of Dealer"].ToString ()+"',"+CustID +",'"+DtExcel.Rows [i]["VAT Goods Used"].ToString ()+"','"+
 										ClsCommon.GetDate(DtExcel.Rows [i]["Date of Purchase of Capital  Goods"].ToString ())+"','"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"','"+DtExcel.Rows [i]["Tax Invoice Number"].ToString ()+"','"+ClsCommon .GetDate (DtExcel.Rows [i]["Invoice Date"].ToString ())+"','"+DtExcel.Rows [i]["Measure/Quantity/Weight"].ToString ()+"',"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:21)+","+Math.Round(ClsCommon.val(DtExcel.Rows [i]["Pur (21 +#5)"].ToString ()),2)+
 										",2,'"+DtExcel.Rows [i]["Type of Purchase"].ToString ()+"',"+ClsCommon .val(DtExcel.Rows [i]["Certificate Number of From V"].ToString ())+","+vat+",'"+ClsCommon .Txt (DtExcel.Rows [i]["Units"].ToString ())+"','"+DtExcel.Rows [i]["Purchase Order Number"].ToString ()+
 										"','"+((DtExcel.Rows [i]["Purchase Order Date"].ToString ().Length>10)?DtExcel.Rows [i]["Purchase Order Date"].ToString ().Substring(0,10):DtExcel.Rows [i]["Purchase Order Date"].ToString ())+"')"
@@ -695,7 +695,7 @@ namespace CYLAVIK.Forms
 									Dt=Con.Execute("select * from tblcommoditydetails where nCodeNo="+Program.nCodeNo+" and nFinYear="+Program.cFinYear+" and nPeriod='"+Program.nPeriod+"' and nReturnID="+Program.nReturnID+" and cCommID='"+CommID +"' and cRate="+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:21)+" and cAddRate="+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:1)+"" ,"Data");
 									if(Dt.Rows.Count>0)
 									{
-										cCutPro=Dt.Rows[0]["nRecID"].ToString ();
+										cCommDetailID=Dt.Rows[0]["nRecID"].ToString ();
 									}
 									else
 									{
@@ -705,7 +705,7 @@ namespace CYLAVIK.Forms
 										Con.Execute("insert into  tblcommoditydetails " +
 											" ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType,cAddRate) values " +
 											" ( '"+ nMaxid +"','"+Program.nCodeNo +"','"+Program.cFinYear +"','"+Program.nPeriod+"','"+Program.nReturnID+"','"+CommID +"','"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:21)+"','Sale','"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:1)+"')");
-										cCutPro=nMaxid;
+										cCommDetailID=nMaxid;
 									}
 									
 									Dt=Con.Execute("Select *  from tblcustomer where cType ='SUPP' and nCodeNo = "+Program.nCodeNo+" and cName='"+DtExcel.Rows [i]["Name of Seller"].ToString ()+"' and cTIN='"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"'","tblcustomer");
@@ -726,7 +726,7 @@ namespace CYLAVIK.Forms
 									Con.Execute("INSERT INTO  tblpurreg " +
 										" ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , cSName ,cVGUsed, "+
 										" cDatePur,cSTIN,cInvoiceNo , cInvoiceDate , nQty , nRate, nTaxableAmt ,  nWTIncluded ,cSaleType,cCertificateNo,nTaxPaid,cUnit,cPOrderNo ,cPOrderDate ) values " +
-										" ( '"+ nMaxid +"'," + Program.nCodeNo +",'"+ Program.cFinYear +"',"+Program.nPeriod +", "+ Program.nReturnID + ","+Program.nOfficeID +" ,"+cCutPro+",'"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+DtExcel.Rows [i]["Type of Dealer"].ToString ()+"',"+CustID +",'"+DtExcel.Rows [i]["VAT Goods Used"].ToString ()+"','"+
+										" ( '"+ nMaxid +"'," + Program.nCodeNo +",'"+ Program.cFinYear +"',"+Program.nPeriod +", "+ Program.nReturnID + ","+Program.nOfficeID +" ,"+cCommDetailID+",'"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+DtExcel.Rows [i]["Type of Dealer"].ToString ()+"',"+CustID +",'"+DtExcel.Rows [i]["VAT Goods Used"].ToString ()+"','"+
 										ClsCommon.GetDate(DtExcel.Rows [i]["Date of Purchase of Capital  Goods"].ToString ())+"','"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"','"+DtExcel.Rows [i]["Tax Invoice Number"].ToString ()+"','"+ClsCommon .GetDate (DtExcel.Rows [i]["Invoice Date"].ToString ())+"','"+DtExcel.Rows [i]["Measure/Quantity/Weight"].ToString ()+"',"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:21)+","+Math.Round(ClsCommon.val(DtExcel.Rows [i]["Pur (21+1)"].ToString ()),2)+
 										",2,'"+DtExcel.Rows [i]["Type of Purchase"].ToString ()+"',"+ClsCommon .val(DtExcel.Rows [i]["Certificate Number of From V"].ToString ())+","+vat+",'"+ClsCommon .Txt (DtExcel.Rows [i]["Units"].ToString ())+"','"+DtExcel.Rows [i]["Purchase Order Number"].ToString ()+
 										"','"+((DtExcel.Rows [i]["Purchase Order Date"].ToString ().Length>10)?DtExcel.Rows [i]["Purchase Order Date"].ToString ().Substring(0,10):DtExcel.Rows [i]["Purchase Order Date"].ToString ())+"')"
@@ -739,7 +739,7 @@ namespace CYLAVIK.Forms
 									Dt=Con.Execute("select * from tblcommoditydetails where nCodeNo="+Program.nCodeNo+" and nFinYear="+Program.cFinYear+" and nPeriod='"+Program.nPeriod+"' and nReturnID="+Program.nReturnID+" and cCommID='"+CommID +"' and cRate="+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:32.5)+" and cAddRate="+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:0)+"" ,"Data");
 									if(Dt.Rows.Count>0)
 									{
-										cCutPro=Dt.Rows[0]["nRecID"].ToString ();
+										cCommDetailID=Dt.Rows[0]["nRecID"].ToString ();
 									}
 									else
 									{
@@ -749,7 +749,7 @@ namespace CYLAVIK.Forms
 										Con.Execute("insert into  tblcommoditydetails " +
 											" ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType,cAddRate) values " +
 											" ( '"+ nMaxid +"','"+Program.nCodeNo +"','"+Program.cFinYear +"','"+Program.nPeriod+"','"+Program.nReturnID+"','"+CommID +"','"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:32.5)+"','Sale','"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:0)+"')");
-										cCutPro=nMaxid;
+										cCommDetailID=nMaxid;
 									}
 									
 									Dt=Con.Execute("Select *  from tblcustomer where cType ='SUPP' and nCodeNo = "+Program.nCodeNo+" and cName='"+DtExcel.Rows [i]["Name of Seller"].ToString ()+"' and cTIN='"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"'","tblcustomer");
@@ -770,7 +770,7 @@ namespace CYLAVIK.Forms
 									Con.Execute("INSERT INTO  tblpurreg " +
 										" ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , cSName ,cVGUsed, "+
 										" cDatePur,cSTIN,cInvoiceNo , cInvoiceDate , nQty , nRate, nTaxableAmt ,  nWTIncluded ,cSaleType,cCertificateNo,nTaxPaid,cUnit,cPOrderNo ,cPOrderDate ) values " +
-										" ( '"+ nMaxid +"'," + Program.nCodeNo +",'"+ Program.cFinYear +"',"+Program.nPeriod +", "+ Program.nReturnID + ","+Program.nOfficeID +" ,"+cCutPro+",'"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+DtExcel.Rows [i]["Type of Dealer"].ToString ()+"',"+CustID +",'"+DtExcel.Rows [i]["VAT Goods Used"].ToString ()+"','"+
+										" ( '"+ nMaxid +"'," + Program.nCodeNo +",'"+ Program.cFinYear +"',"+Program.nPeriod +", "+ Program.nReturnID + ","+Program.nOfficeID +" ,"+cCommDetailID+",'"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+DtExcel.Rows [i]["Type of Dealer"].ToString ()+"',"+CustID +",'"+DtExcel.Rows [i]["VAT Goods Used"].ToString ()+"','"+
 										ClsCommon.GetDate(DtExcel.Rows [i]["Date of Purchase of Capital  Goods"].ToString ())+"','"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"','"+DtExcel.Rows [i]["Tax Invoice Number"].ToString ()+"','"+ClsCommon .GetDate (DtExcel.Rows [i]["Invoice Date"].ToString ())+"','"+DtExcel.Rows [i]["Measure/Quantity/Weight"].ToString ()+"',"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:32.5)+","+Math.Round(ClsCommon.val(DtExcel.Rows [i]["Pur 32#50%"].ToString ()),2)+
 										",2,'"+DtExcel.Rows [i]["Type of Purchase"].ToString ()+"',"+ClsCommon .val(DtExcel.Rows [i]["Certificate Number of From V"].ToString ())+","+ClsCommon .val(DtExcel.Rows [i]["Tax 32#50%"].ToString ())+",'"+ClsCommon .Txt (DtExcel.Rows [i]["Units"].ToString ())+"','"+DtExcel.Rows [i]["Purchase Order Number"].ToString ()+
 										"','"+((DtExcel.Rows [i]["Purchase Order Date"].ToString ().Length>10)?DtExcel.Rows [i]["Purchase Order Date"].ToString ().Substring(0,10):DtExcel.Rows [i]["Purchase Order Date"].ToString ())+"')"
@@ -783,7 +783,7 @@ namespace CYLAVIK.Forms
 									Dt=Con.Execute("select * from tblcommoditydetails where nCodeNo="+Program.nCodeNo+" and nFinYear="+Program.cFinYear+" and nPeriod='"+Program.nPeriod+"' and nReturnID="+Program.nReturnID+" and cCommID='"+CommID +"' and cRate="+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:32.5)+" and cAddRate="+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:0.5)+"" ,"Data");
 									if(Dt.Rows.Count>0)
 									{
-										cCutPro=Dt.Rows[0]["nRecID"].ToString ();
+										cCommDetailID=Dt.Rows[0]["nRecID"].ToString ();
 									}
 									else
 									{
@@ -793,7 +793,7 @@ namespace CYLAVIK.Forms
 										Con.Execute("insert into  tblcommoditydetails " +
 											" ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType,cAddRate) values " +
 											" ( '"+ nMaxid +"','"+Program.nCodeNo +"','"+Program.cFinYear +"','"+Program.nPeriod+"','"+Program.nReturnID+"','"+CommID +"','"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:32.5)+"','Sale','"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:0.5)+"')");
-										cCutPro=nMaxid;
+										cCommDetailID=nMaxid;
 									}
 									
 									Dt=Con.Execute("Select *  from tblcustomer where cType ='SUPP' and nCodeNo = "+Program.nCodeNo+" and cName='"+DtExcel.Rows [i]["Name of Seller"].ToString ()+"' and cTIN='"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"'","tblcustomer");
@@ -814,7 +814,7 @@ namespace CYLAVIK.Forms
 									Con.Execute("INSERT INTO  tblpurreg " +
 										" ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , cSName ,cVGUsed, "+
 										" cDatePur,cSTIN,cInvoiceNo , cInvoiceDate , nQty , nRate, nTaxableAmt ,  nWTIncluded ,cSaleType,cCertificateNo,nTaxPaid,cUnit,cPOrderNo ,cPOrderDate ) values " +
-										" ( '"+ nMaxid +"'," + Program.nCodeNo +",'"+ Program.cFinYear +"',"+Program.nPeriod +", "+ Program.nReturnID + ","+Program.nOfficeID +" ,"+cCutPro+",'"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+DtExcel.Rows [i]["Type of Dealer"].ToString ()+"',"+CustID +",'"+DtExcel.Rows [i]["VAT Goods Used"].ToString ()+"','"+
+										" ( '"+ nMaxid +"'," + Program.nCodeNo +",'"+ Program.cFinYear +"',"+Program.nPeriod +", "+ Program.nReturnID + ","+Program.nOfficeID +" ,"+cCommDetailID+",'"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+DtExcel.Rows [i]["Type of Dealer"].ToString ()+"',"+CustID +",'"+DtExcel.Rows [i]["VAT Goods Used"].ToString ()+"','"+
 										ClsCommon.GetDate(DtExcel.Rows [i]["Date of Purchase of Capital  Goods"].ToString ())+"','"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"','"+DtExcel.Rows [i]["Tax Invoice Number"].ToString ()+"','"+ClsCommon .GetDate (DtExcel.Rows [i]["Invoice Date"].ToString ())+"','"+DtExcel.Rows [i]["Measure/Quantity/Weight"].ToString ()+"',"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:32.5)+","+Math.Round(ClsCommon.val(DtExcel.Rows [i]["Pur (32#50+#5)"].ToString ()),2)+
 										",2,'"+DtExcel.Rows [i]["Type of Purchase"].ToString ()+"',"+ClsCommon .val(DtExcel.Rows [i]["Certificate Number of From V"].ToString ())+","+vat+",'"+ClsCommon .Txt (DtExcel.Rows [i]["Units"].ToString ())+"','"+DtExcel.Rows [i]["Purchase Order Number"].ToString ()+
 										"','"+((DtExcel.Rows [i]["Purchase Order Date"].ToString ().Length>10)?DtExcel.Rows [i]["Purchase Order Date"].ToString ().Substring(0,10):DtExcel.Rows [i]["Purchase Order Date"].ToString ())+"')"
@@ -827,7 +827,7 @@ namespace CYLAVIK.Forms
 									Dt=Con.Execute("select * from tblcommoditydetails where nCodeNo="+Program.nCodeNo+" and nFinYear="+Program.cFinYear+" and nPeriod='"+Program.nPeriod+"' and nReturnID="+Program.nReturnID+" and cCommID='"+CommID +"' and cRate="+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:32.5)+" and cAddRate="+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:1)+"" ,"Data");
 									if(Dt.Rows.Count>0)
 									{
-										cCutPro=Dt.Rows[0]["nRecID"].ToString ();
+										cCommDetailID=Dt.Rows[0]["nRecID"].ToString ();
 									}
 									else
 									{
@@ -837,7 +837,7 @@ namespace CYLAVIK.Forms
 										Con.Execute("insert into  tblcommoditydetails " +
 											" ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType,cAddRate) values " +
 											" ( '"+ nMaxid +"','"+Program.nCodeNo +"','"+Program.cFinYear +"','"+Program.nPeriod+"','"+Program.nReturnID+"','"+CommID +"','"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:32.5)+"','Sale','"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:1)+"')");
-										cCutPro=nMaxid;
+										cCommDetailID=nMaxid;
 									}
 									
 									Dt=Con.Execute("Select *  from tblcustomer where cType ='SUPP' and nCodeNo = "+Program.nCodeNo+" and cName='"+DtExcel.Rows [i]["Name of Seller"].ToString ()+"' and cTIN='"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"'","tblcustomer");
@@ -858,7 +858,7 @@ namespace CYLAVIK.Forms
 									Con.Execute("INSERT INTO  tblpurreg " +
 										" ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , cSName ,cVGUsed, "+
 										" cDatePur,cSTIN,cInvoiceNo , cInvoiceDate , nQty , nRate, nTaxableAmt ,  nWTIncluded ,cSaleType,cCertificateNo,nTaxPaid,cUnit,cPOrderNo ,cPOrderDate ) values " +
-										" ( '"+ nMaxid +"'," + Program.nCodeNo +",'"+ Program.cFinYear +"',"+Program.nPeriod +", "+ Program.nReturnID + ","+Program.nOfficeID +" ,"+cCutPro+",'"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+DtExcel.Rows [i]["Type of Dealer"].ToString ()+"',"+CustID +",'"+DtExcel.Rows [i]["VAT Goods Used"].ToString ()+"','"+
+										" ( '"+ nMaxid +"'," + Program.nCodeNo +",'"+ Program.cFinYear +"',"+Program.nPeriod +", "+ Program.nReturnID + ","+Program.nOfficeID +" ,"+cCommDetailID+",'"+DtExcel.Rows [i]["Type of Goods"].ToString ()+"','"+DtExcel.Rows [i]["Type of Dealer"].ToString ()+"',"+CustID +",'"+DtExcel.Rows [i]["VAT Goods Used"].ToString ()+"','"+
 										ClsCommon.GetDate(DtExcel.Rows [i]["Date of Purchase of Capital  Goods"].ToString ())+"','"+DtExcel.Rows [i]["TIN of Selling Dealer"].ToString ()+"','"+DtExcel.Rows [i]["Tax Invoice Number"].ToString ()+"','"+ClsCommon .GetDate (DtExcel.Rows [i]["Invoice Date"].ToString ())+"','"+DtExcel.Rows [i]["Measure/Quantity/Weight"].ToString ()+"',"+((DtExcel.Rows [i]["Type of Goods"].ToString ()=="Exempt")?0:32.5)+","+Math.Round(ClsCommon.val(DtExcel.Rows [i]["Pur 32#50+1"].ToString ()),2)+
 										",2,'"+DtExcel.Rows [i]["Type of Purchase"].ToString ()+"',"+ClsCommon .val(DtExcel.Rows [i]["Certificate Number of From V"].ToString ())+","+vat+",'"+ClsCommon .Txt (DtExcel.Rows [i]["Units"].ToString ())+"','"+DtExcel.Rows [i]["Purchase Order Number"].ToString ()+
 										"','"+((DtExcel.Rows [i]["Purchase Order Date"].ToString ().Length>10)?DtExcel.Rows [i]["Purchase Order Date"].ToString ().Substring(0,10):DtExcel.Rows [i]["Purchase Order Date"].ToString ())+"')"
@@ -872,7 +872,7 @@ namespace CYLAVIK.Forms
 					catch(Exception Ex)
 					{
 						System.Windows.Forms.MessageBox .Show (Ex.Message.ToString (),"Error !!",MessageBoxButtons.OK   ,MessageBoxIcon.Error   );
-						Program.Fm.tsClientName.Text =strErr;
+						Program.Fm.tsClientName.Text =cSavedStatusText;
 						return;
 					}
 				}
@@ -885,7 +885,7 @@ namespace CYLAVIK.Forms
 					System.Windows.Forms.MessageBox .Show  ("No Record found for import","UP VAT",MessageBoxButtons.OK,MessageBoxIcon.Information  );
 				
 			}
-			Program.Fm.tsClientName.Text =strErr;
+			Program.Fm.tsClientName.Text =cSavedStatusText;
 		}
 		#endregion
 	}
