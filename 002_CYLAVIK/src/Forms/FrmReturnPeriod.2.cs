@@ -10,14 +10,14 @@ namespace CYLAVIK.Forms {
             DbConnection Con1 = new DbConnection();
             System.Data.DataTable MyDataTable = new System.Data.DataTable();
             int ik = 0;
-            string sMCode = "";
+            string cNewRecID = "";
             //Adjusment tax
             MyDataTable = Con1.Execute("Select * From  tblAdjXXXIII Where nCodeNo= " + Program.nCodeNo + " and nFinYear = " + CmbFinYear.Text.ToString().Substring(0, 4) + " and nPeriod = " + CmbPeriod.SelectedValue + " and nReturnID = " + (nRetID - 1) + " and nOfficeID = " + Program.nOfficeID + " ", "DATA");
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
-                sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblAdjXXXIII ");
+                cNewRecID = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblAdjXXXIII ");
 
                 Con1.ExecuteResult(" Insert Into tblAdjXXXIII(nRecID ,nCodeNo ,nFinYear,nPeriod ,nReturnID , nOfficeID, cOrderNo,cMonth,nAmt,cYearFrom) Values ("
-                    + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "  ," + (nRetID) + " , " + Program.nOfficeID
+                    + cNewRecID + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "  ," + (nRetID) + " , " + Program.nOfficeID
                     + ", '" + MyDataTable.Rows[ik]["cOrderNo"] + "','" + MyDataTable.Rows[ik]["cMonth"] + "','" + MyDataTable.Rows[ik]["nAmt"] + "','" + MyDataTable.Rows[ik]["cYearFrom"] + "')");
             }
 
@@ -25,10 +25,10 @@ namespace CYLAVIK.Forms {
 
             MyDataTable = Con1.Execute("Select * From tblComparision Where nCodeNo= " + Program.nCodeNo + " and nFinYear = " + CmbFinYear.Text.ToString().Substring(0, 4) + " and nPeriod = " + CmbPeriod.SelectedValue + " and nReturnID = " + (nRetID - 1) + "  and nOfficeID = " + Program.nOfficeID + " ", "DATA");
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
-                sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblComparision ");
+                cNewRecID = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblComparision ");
 
                 Con1.ExecuteResult(" Insert Into tblComparision( nRecID ,nCodeNo ,nFinYear,nPeriod ,nReturnID ,nOfficeID ,cMonth,nGTOR,nGTOB,nNTOR,nNTOB,nGPTOR,nGPTOB,nNPTOR,nNPTOB)Values ("
-                    + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID
+                    + cNewRecID + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID
                     + ", '" + MyDataTable.Rows[ik]["cMonth"] + "','" + MyDataTable.Rows[ik]["nGTOR"] + "','" + MyDataTable.Rows[ik]["nGTOB"] + "','" + MyDataTable.Rows[ik]["nNTOR"] + "','" + MyDataTable.Rows[ik]["nNTOB"] + "','" + MyDataTable.Rows[ik]["nGPTOR"] + "','"
                     + MyDataTable.Rows[ik]["nGPTOB"] + "','" + MyDataTable.Rows[ik]["nNPTOR"] + "','" + MyDataTable.Rows[ik]["nNPTOB"] + "')");
             }
@@ -39,10 +39,10 @@ namespace CYLAVIK.Forms {
                 int nCommID = 0;
                 nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
-                sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblCompTax ");
+                cNewRecID = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblCompTax ");
 
                 Con1.Execute(" Insert Into tblCompTax(nRecID ,nCodeNo ,nFinYear,nPeriod,nReturnID , nOfficeID, nCommID ,nRate,nTaxableTO,nTaxAmt)Values ("
-                    + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "  ," + (nRetID) + " , " + Program.nOfficeID
+                    + cNewRecID + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "  ," + (nRetID) + " , " + Program.nOfficeID
                     + ", '" + nCommID + "' ,'" + MyDataTable.Rows[ik]["nRate"] + "','" + MyDataTable.Rows[ik]["nTaxableTO"] + "','" + MyDataTable.Rows[ik]["nTaxAmt"] + "')");
 
             }
@@ -93,11 +93,11 @@ namespace CYLAVIK.Forms {
             MyDataTable = Con1.Execute("Select * From tblFormC Where nCodeNo= " + Program.nCodeNo + " and nFinYear = " + CmbFinYear.Text.ToString().Substring(0, 4) + " and nPeriod = " + CmbPeriod.SelectedValue + " and nReturnID = " + (nRetID - 1) + "  and nOfficeID = " + Program.nOfficeID + " ", "DATA");
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
                 int nCommID = 0;
-                sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblFormC ");
+                cNewRecID = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblFormC ");
                 nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblFormC(nRecID ,nCodeNo ,nFinYear,nPeriod,nReturnID , nOfficeID, cDecNo,nDealerID ,nCommID ,cInvoiceNo,cDate,nQty,nTaxAmt,cDecFormNo) Values ("
-                    + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "," + (nRetID) + " , " + Program.nOfficeID
+                    + cNewRecID + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "," + (nRetID) + " , " + Program.nOfficeID
                     + ", '" + MyDataTable.Rows[ik]["cDecNo"] + "', '"
                     + MyDataTable.Rows[ik]["nDealerID"] + "','"
                     + nCommID + "' ,'"
@@ -114,12 +114,12 @@ namespace CYLAVIK.Forms {
             MyDataTable = Con1.Execute("Select * From tblFormE Where nCodeNo= " + Program.nCodeNo + " and nFinYear = " + CmbFinYear.Text.ToString().Substring(0, 4) + " and nPeriod = " + CmbPeriod.SelectedValue + " and nReturnID = " + (nRetID - 1) + "  and nOfficeID = " + Program.nOfficeID + " ", "DATA");
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
                 int nCommID = 0;
-                sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblFormE ");
+                cNewRecID = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblFormE ");
 
                 nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblFormE(nRecID ,nCodeNo ,nFinYear,nPeriod ,nReturnID , nOfficeID, cFormType,cCertNo,nDealerID ,cPlaceFrom,cPlaceTo,cInvoiceNo,cDate,nCommID ,nQty,nGoodsValue,cGRError,cFormCDealer,cFormCState)" +
-                    "Values (" + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " , " + (nRetID) + " , " + Program.nOfficeID + ",'"
+                    "Values (" + cNewRecID + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " , " + (nRetID) + " , " + Program.nOfficeID + ",'"
                     + MyDataTable.Rows[ik]["cFormType"] + "','" + MyDataTable.Rows[ik]["cCertNo"] + "','" + MyDataTable.Rows[ik]["nDealerID"] + "','" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cPlaceFrom"])) + "','" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cPlaceTo"])) + "','" + MyDataTable.Rows[ik]["cInvoiceNo"] + "','" + MyDataTable.Rows[ik]["cDate"] + "','"
                     + nCommID + "' ,'" + MyDataTable.Rows[ik]["nQty"] + "','" + MyDataTable.Rows[ik]["nGoodsValue"] + "','" + MyDataTable.Rows[ik]["cGRError"] + "','" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cFormCDealer"])) + "','" + MyDataTable.Rows[ik]["cFormCState"] + "')");
             }
@@ -128,12 +128,12 @@ namespace CYLAVIK.Forms {
             MyDataTable = Con1.Execute("Select * From tblFormFH Where nCodeNo= " + Program.nCodeNo + " and nFinYear = " + CmbFinYear.Text.ToString().Substring(0, 4) + " and nPeriod = " + CmbPeriod.SelectedValue + " and nReturnID = " + (nRetID - 1) + "  and nOfficeID = " + Program.nOfficeID + " ", "DATA");
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
                 int nCommID = 0;
-                sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblFormFH ");
+                cNewRecID = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblFormFH ");
 
                 nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblFormFH(nRecID ,nCodeNo ,nFinYear,nPeriod ,nReturnID , nOfficeID, cFormType,cCertNo,nDealerID ,cIssueDate,cDate,nCommID ,nQty,nGoodsValue,cExpoName,cAirlineName,cConsNo,cConDate,nQtySold,nAmtSold,nQtyRemain,nAmtCheque,nAmtCash,nAmtBalance) Values ("
-                    + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID
+                    + cNewRecID + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID
                     + ",'" + MyDataTable.Rows[ik]["cFormType"] + "','"
                     + MyDataTable.Rows[ik]["cCertNo"] + "','" + MyDataTable.Rows[ik]["nDealerID"] + "' ,'"
                     + MyDataTable.Rows[ik]["cIssueDate"] + "','" + MyDataTable.Rows[ik]["cDate"] + "','" + nCommID + "' ,'"
@@ -150,7 +150,7 @@ namespace CYLAVIK.Forms {
             MyDataTable = Con1.Execute("Select * From tblFormIssued Where nCodeNo= " + Program.nCodeNo + " and nFinYear = " + CmbFinYear.Text.ToString().Substring(0, 4) + " and nPeriod = " + CmbPeriod.SelectedValue + " and nReturnID = " + (nRetID - 1) + "  and nOfficeID = " + Program.nOfficeID + " ", "DATA");
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
 
-                sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblFormIssued ");
+                cNewRecID = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblFormIssued ");
 
                 Con1.ExecuteResult(" Insert Into tblFormIssued(nRecID ,nCodeNo ,nFinYear,nPeriod ,nReturnID , nOfficeID, cFormType,cFormName,nOpBalance ,nRecevied ,nUsed ,nUsedAmt,nLostDestroy ,nSurrended ,nClBalance) Values ("
                     + MyDataTable.Rows[ik]["nRecID"] + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID + ",'"
@@ -177,12 +177,12 @@ namespace CYLAVIK.Forms {
             MyDataTable = Con1.Execute("Select * From tblFormXXI Where nCodeNo= " + Program.nCodeNo + " and nFinYear = " + CmbFinYear.Text.ToString().Substring(0, 4) + " and nPeriod = " + CmbPeriod.SelectedValue + " and nReturnID = " + (nRetID - 1) + "  and nOfficeID = " + Program.nOfficeID + " ", "DATA");
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
                 int nCommID = 0;
-                sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblFormXXI ");
+                cNewRecID = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblFormXXI ");
 
                 nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["cCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblFormXXI(nRecID ,nCodeNo ,nFinYear,nPeriod ,nReturnID , nOfficeID, cFormNo,cConID ,cCommID ,cBillNo,cDate,cQty,cAmount) Values ("
-                    + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID
+                    + cNewRecID + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID
                     + ", '" + MyDataTable.Rows[ik]["cFormNo"] + "','"
                     + MyDataTable.Rows[ik]["cConID"] + "' ,'"
                     + nCommID + "' ,'"
@@ -196,12 +196,12 @@ namespace CYLAVIK.Forms {
             MyDataTable = Con1.Execute("Select * From tblFormXXXVIII Where nCodeNo= " + Program.nCodeNo + " and nFinYear = " + CmbFinYear.Text.ToString().Substring(0, 4) + " and nPeriod = " + CmbPeriod.SelectedValue + " and nReturnID = " + (nRetID - 1) + "  and nOfficeID = " + Program.nOfficeID + " ", "DATA");
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
                 int nCommID = 0;
-                sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblFormXXXVIII ");
+                cNewRecID = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblFormXXXVIII ");
 
                 nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblFormXXXVIII(nRecID ,nCodeNo ,nFinYear,nPeriod ,nReturnID , nOfficeID, cDecFormNo,cConID ,nCommID ,cInvoiceDate,nQty,nQtyPerInvoice,nAmt,nAmtTaxSale,cReason,cReason1) Values ("
-                    + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "  ," + (nRetID) + " , " + Program.nOfficeID
+                    + cNewRecID + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "  ," + (nRetID) + " , " + Program.nOfficeID
                     + ", '" + MyDataTable.Rows[ik]["cDecFormNo"] + "','" + MyDataTable.Rows[ik]["cConID"] + "' , '" + nCommID + "','"
                     + MyDataTable.Rows[ik]["cInvoiceDate"] + "' ,'"
                     + MyDataTable.Rows[ik]["nQty"] + "','"
@@ -216,12 +216,12 @@ namespace CYLAVIK.Forms {
             MyDataTable = Con1.Execute("Select * From tblInterStateDetails Where nCodeNo= " + Program.nCodeNo + " and nFinYear = " + CmbFinYear.Text.ToString().Substring(0, 4) + " and nPeriod = " + CmbPeriod.SelectedValue + " and nReturnID = " + (nRetID - 1) + "  and nOfficeID = " + Program.nOfficeID + " ", "DATA");
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
                 int nCommID = 0;
-                sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblInterStateDetails ");
+                cNewRecID = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblInterStateDetails ");
 
                 nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblInterStateDetails(nRecID ,nCodeNo ,nFinYear,nPeriod   ,nReturnID , nOfficeID, nCommID ,cSaleType,cGoodsType,cDealerType,nSuppID ,cInvoiceNo,cInvoiceDate,cQty,nPrintdForm,nGAmount,nNonTaxCharge,nRate,nWTIncluded,cCertificateNo,cUnit,nCSTCollected,cSnoC) Values ("
-                    + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "  ," + (nRetID) + " ,  " + Program.nOfficeID
+                    + cNewRecID + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "  ," + (nRetID) + " ,  " + Program.nOfficeID
                     + ",'" + nCommID + "'  ,'" + MyDataTable.Rows[ik]["cSaleType"] + "','"
                     + MyDataTable.Rows[ik]["cGoodsType"] + "','" + MyDataTable.Rows[ik]["cDealerType"] + "','"
                     + MyDataTable.Rows[ik]["nSuppID"] + "' ,'"
@@ -279,12 +279,12 @@ namespace CYLAVIK.Forms {
             MyDataTable = Con1.Execute("Select * From tblTaxInterStateSales Where nCodeNo= " + Program.nCodeNo + " and nFinYear = " + CmbFinYear.Text.ToString().Substring(0, 4) + " and nPeriod = " + CmbPeriod.SelectedValue + " and nReturnID = " + (nRetID - 1) + "  and nOfficeID = " + Program.nOfficeID + " ", "DATA");
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
                 int nCommID = 0;
-                sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblTaxInterStateSales ");
+                cNewRecID = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblTaxInterStateSales ");
 
                 nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblTaxInterStateSales(nRecID ,nCodeNo ,nFinYear,nPeriod   ,nReturnID , nOfficeID, cTableID,cDealerType,cTraType,nRate,nCommID ,nSaleAmt,nSaleReturn,nNetSale,nWTIncluded,nTax,nTaxCollected) Values ("
-                    + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " ,  " + Program.nOfficeID
+                    + cNewRecID + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " ,  " + Program.nOfficeID
                     + ",'" + MyDataTable.Rows[ik]["cTableID"] + "','"
                     + MyDataTable.Rows[ik]["cDealerType"] + "','"
                     + MyDataTable.Rows[ik]["cTraType"] + "','"
@@ -307,10 +307,10 @@ namespace CYLAVIK.Forms {
                 int nCommID = 0;
                 nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
-                sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblIntPur ");
+                cNewRecID = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblIntPur ");
 
                 Con1.ExecuteResult(" Insert Into tblIntPur(nRecID ,nCodeNo ,nFinYear,nPeriod   ,nReturnID , nOfficeID, nCommID ,cGoodsType,cPurType,nSuppID ,cInvoiceNo,cInvoiceDate,nQty,nRate,nTaxableAmt,nWTIncluded,cFormType,cCertificateNo,nSNO38,cUnit,cPOrderNo,cPOrderDate,cFOrderNo,cFOrderDate,cNameAirport,cNameAirline,cTransDocuNo,cTransDocuDate,cGoodsDate,cRecoIDFrom,cRecoIDTo,cRecoIDE,cRecoIDC,nPURID)" +
-                " Values (" + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " , " + (nRetID) + " , " + Program.nOfficeID
+                " Values (" + cNewRecID + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " , " + (nRetID) + " , " + Program.nOfficeID
                 + ",'" + nCommID + "'  ,'"
                 + MyDataTable.Rows[ik]["cGoodsType"] + "','"
                 + MyDataTable.Rows[ik]["cPurType"] + "','"
@@ -375,11 +375,11 @@ namespace CYLAVIK.Forms {
             MyDataTable = Con1.Execute("Select * From tblListCredit Where nCodeNo= " + Program.nCodeNo + " and nFinYear = " + CmbFinYear.Text.ToString().Substring(0, 4) + " and nPeriod = " + CmbPeriod.SelectedValue + " and nReturnID = " + (nRetID - 1) + "  and nOfficeID = " + Program.nOfficeID + " ", "DATA");
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
                 int nCommID = 0;
-                sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblListCredit ");
+                cNewRecID = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblListCredit ");
                 nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblListCredit( nRecID ,nCodeNo ,nFinYear,nPeriod   ,nReturnID , nOfficeID, cDate,nPurID ,nCommID ,nNo,cDateInvoice,nExcAmtSale,nAmountTax,nAmountExTaxCr,nAmountTaxCr)Values ("
-                    + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "  , " + (nRetID) + " ,  " + Program.nOfficeID
+                    + cNewRecID + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "  , " + (nRetID) + " ,  " + Program.nOfficeID
                     + ",'" + MyDataTable.Rows[ik]["cDate"] + "' ,'" + MyDataTable.Rows[ik]["nPurID"] + "', '"
                     + nCommID + "', '" + MyDataTable.Rows[ik]["nNo"] + "','"
                     + MyDataTable.Rows[ik]["cDateInvoice"] + "','"
@@ -448,12 +448,12 @@ namespace CYLAVIK.Forms {
             MyDataTable = Con1.Execute("Select * From tblPurReg Where nCodeNo= " + Program.nCodeNo + " and nFinYear = " + CmbFinYear.Text.ToString().Substring(0, 4) + " and nPeriod = " + CmbPeriod.SelectedValue + " and nReturnID = " + (nRetID - 1) + "  and nOfficeID = " + Program.nOfficeID + " ", "DATA");
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
                 int nCommID = 0;
-                sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblPurReg ");
+                cNewRecID = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblPurReg ");
 
                 nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblPurReg(nRecID ,nCodeNo ,nFinYear,nPeriod   ,nReturnID , nOfficeID, nCommID ,cGoodsType,cDealerType,cSName,cVGUsed,cDatePur,cSTIN,cInvoiceNo,cInvoiceDate,nQty,nRate,nTaxableAmt,nWTIncluded,cSaleType,cCertificateNo,nTaxPaid,cUnit) Values ("
-                    + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "  ," + (nRetID) + " , " + Program.nOfficeID
+                    + cNewRecID + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "  ," + (nRetID) + " , " + Program.nOfficeID
                     + ",'" + nCommID + "' ,'"
                     + MyDataTable.Rows[ik]["cGoodsType"] + "','"
                     + MyDataTable.Rows[ik]["cDealerType"] + "','"
@@ -480,12 +480,12 @@ namespace CYLAVIK.Forms {
             MyDataTable = Con1.Execute("Select * From tblQuantitative Where nCodeNo= " + Program.nCodeNo + " and nFinYear = " + CmbFinYear.Text.ToString().Substring(0, 4) + " and nPeriod = " + CmbPeriod.SelectedValue + " and nReturnID = " + (nRetID - 1) + "  and nOfficeID = " + Program.nOfficeID + " ", "DATA");
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
                 int nCommID = 0;
-                sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblQuantitative ");
+                cNewRecID = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblQuantitative ");
 
                 nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblQuantitative(nRecID ,nCodeNo ,nFinYear,nPeriod   ,nReturnID , nOfficeID, nCommID ,cType, cFieldType, nQty,nValue,nClosingValue)Values ("
-                    + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "  ," + (nRetID) + " , " + Program.nOfficeID
+                    + cNewRecID + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "  ," + (nRetID) + " , " + Program.nOfficeID
                     + ",'" + nCommID + "' ,'" + MyDataTable.Rows[ik]["cType"] + "','" + MyDataTable.Rows[ik]["cFieldType"] + "' ,'" + MyDataTable.Rows[ik]["nQty"] + "' ,'" + MyDataTable.Rows[ik]["nValue"] + "','" + MyDataTable.Rows[ik]["nClosingValue"] + "')");
             }
 
@@ -493,10 +493,10 @@ namespace CYLAVIK.Forms {
             MyDataTable = Con1.Execute("Select * From tblRITC Where nCodeNo= " + Program.nCodeNo + " and nFinYear = " + CmbFinYear.Text.ToString().Substring(0, 4) + " and nPeriod = " + CmbPeriod.SelectedValue + " and nReturnID = " + (nRetID - 1) + "  and nOfficeID = " + Program.nOfficeID + " ", "DATA");
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
 
-                sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblRITC ");
+                cNewRecID = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblRITC ");
 
                 Con1.ExecuteResult(" Insert Into tblRITC(nRecID ,nCodeNo ,nFinYear,nPeriod   ,nReturnID , nOfficeID, cDescription,nQTY,nExcTax,nREgAmt,nTreaAmt,nDisQty,nDisValue,nIntupTax,nRITCAmt,nInsAmt) Values ("
-                    + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "  ," + (nRetID) + " , " + Program.nOfficeID
+                    + cNewRecID + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "  ," + (nRetID) + " , " + Program.nOfficeID
                     + ",'" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cDescription"])) + "' ,'" + MyDataTable.Rows[ik]["nQTY"] + "','"
                     + MyDataTable.Rows[ik]["nExcTax"] + "','" + MyDataTable.Rows[ik]["nREgAmt"] + "','"
                     + MyDataTable.Rows[ik]["nTreaAmt"] + "','"
@@ -511,12 +511,12 @@ namespace CYLAVIK.Forms {
             MyDataTable = Con1.Execute("Select * From tblRITCDetails Where nCodeNo= " + Program.nCodeNo + " and nFinYear = " + CmbFinYear.Text.ToString().Substring(0, 4) + " and nPeriod = " + CmbPeriod.SelectedValue + " and nReturnID = " + (nRetID - 1) + "  and nOfficeID = " + Program.nOfficeID + " ", "DATA");
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
                 int nCommID = 0;
-                sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblRITCDetails ");
+                cNewRecID = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblRITCDetails ");
 
                 nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblRITCDetails(nRecID ,nCodeNo ,nFinYear,nPeriod   ,nReturnID , nOfficeID, cTableId,nCommID,nQty,nPurValue,nRate,nAdmAmt,nClaAmt) Values ("
-                    + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID
+                    + cNewRecID + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID
                     + ", '" + MyDataTable.Rows[ik]["cTableId"] + "','"
                     + nCommID + "','" + MyDataTable.Rows[ik]["nQty"] + "','"
                     + MyDataTable.Rows[ik]["nPurValue"] + "','"
@@ -530,12 +530,12 @@ namespace CYLAVIK.Forms {
             MyDataTable = Con1.Execute("Select * From tblSalesReturn Where nCodeNo= " + Program.nCodeNo + " and nFinYear = " + CmbFinYear.Text.ToString().Substring(0, 4) + " and nPeriod = " + CmbPeriod.SelectedValue + " and nReturnID = " + (nRetID - 1) + " and nOfficeID = " + Program.nOfficeID + " ", "DATA");
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
                 int nCommID = 0;
-                sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblSalesReturn ");
+                cNewRecID = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblSalesReturn ");
 
                 nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblSalesReturn(nRecID ,nCodeNo ,nFinYear,nPeriod   ,nReturnID , nOfficeID, cDateRec,nPurID ,nCommID ,cNo,cDate,nQty,nAmount,nTaxAmt) Values ("
-                    + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " ,  " + Program.nOfficeID
+                    + cNewRecID + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " ,  " + Program.nOfficeID
                     + ",'" + MyDataTable.Rows[ik]["cDateRec"] + "' ,'" + MyDataTable.Rows[ik]["nPurID"] + "' ,'" + nCommID + "' ,'"
                     + MyDataTable.Rows[ik]["cNo"] + "','"
                     + MyDataTable.Rows[ik]["cDate"] + "','"
@@ -551,12 +551,12 @@ namespace CYLAVIK.Forms {
             MyDataTable = Con1.Execute("Select * From tblSaleStateDetails Where nCodeNo= " + Program.nCodeNo + " and nFinYear = " + CmbFinYear.Text.ToString().Substring(0, 4) + " and nPeriod = " + CmbPeriod.SelectedValue + " and nReturnID = " + (nRetID - 1) + "  and nOfficeID = " + Program.nOfficeID + " ", "DATA");
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
                 int nCommID = 0;
-                sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblSaleStateDetails ");
+                cNewRecID = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblSaleStateDetails ");
 
                 nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblSaleStateDetails(nRecID ,nCodeNo ,nFinYear,nPeriod   ,nReturnID , nOfficeID, nCommID ,cGoodsType,cDealerType,nCustomerID ,cInvoiceNo,cInvoiceDate,nQty,nGAmount,nTaxableAmt,nRate,nWTIncluded,nAnyOtherRed,cUnit,nTaxCollected,cSaleType,cCertificateNo) Values ("
-                    + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "  ," + (nRetID) + " , " + Program.nOfficeID + ",'"
+                    + cNewRecID + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "  ," + (nRetID) + " , " + Program.nOfficeID + ",'"
                     + nCommID + "' ,'" + MyDataTable.Rows[ik]["cGoodsType"] + "','" + MyDataTable.Rows[ik]["cDealerType"] + "','" + MyDataTable.Rows[ik]["nCustomerID"] + "', '"
                     + MyDataTable.Rows[ik]["cInvoiceNo"] + "','" + MyDataTable.Rows[ik]["cInvoiceDate"] + "','" + MyDataTable.Rows[ik]["nQty"] + "','" + MyDataTable.Rows[ik]["nGAmount"] + "','" + MyDataTable.Rows[ik]["nTaxableAmt"] + "','" + MyDataTable.Rows[ik]["nRate"]
                     + "','" + MyDataTable.Rows[ik]["nWTIncluded"] + "','" + MyDataTable.Rows[ik]["nAnyOtherRed"] + "','" + MyDataTable.Rows[ik]["cUnit"] + "','" + MyDataTable.Rows[ik]["nTaxCollected"] + "','" + MyDataTable.Rows[ik]["cSaleType"] + "','" + MyDataTable.Rows[ik]["cCertificateNo"]
@@ -582,10 +582,10 @@ namespace CYLAVIK.Forms {
             MyDataTable = Con1.Execute("Select * From tblTDSDetail Where nCodeNo= " + Program.nCodeNo + " and nFinYear = " + CmbFinYear.Text.ToString().Substring(0, 4) + " and nPeriod = " + CmbPeriod.SelectedValue + " and nReturnID = " + (nRetID - 1) + "  and nOfficeID = " + Program.nOfficeID + " ", "DATA");
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
 
-                sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblTDSDetail ");
+                cNewRecID = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblTDSDetail ");
 
                 Con1.ExecuteResult(" Insert Into tblTDSDetail (nRecID ,nCodeNo ,nFinYear,nPeriod   ,nReturnID , nOfficeID, cName,cAddress,cContract,cDate,nAmtRec,nAmtTDS,cPrinted) Values ("
-                    + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "  ," + (nRetID) + " , " + Program.nOfficeID
+                    + cNewRecID + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + "  ," + (nRetID) + " , " + Program.nOfficeID
                     + ", '" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cName"])) + "','" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cAddress"])) + "', '" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cContract"])) + "', '" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cDate"])) + "', '" + MyDataTable.Rows[ik]["nAmtRec"] + "', '" + MyDataTable.Rows[ik]["nAmtTDS"] + "', '" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cPrinted"])) + "')" );
             }
 
@@ -602,10 +602,10 @@ namespace CYLAVIK.Forms {
 
             MyDataTable = Con1.Execute("Select * From tblVATCSTPay Where nCodeNo= " + Program.nCodeNo + " and nFinYear = " + CmbFinYear.Text.ToString().Substring(0, 4) + " and nPeriod = " + CmbPeriod.SelectedValue + " and nReturnID = " + (nRetID - 1) + "  and nOfficeID = " + Program.nOfficeID + " ", "DATA");
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
-                sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblVATCSTPay ");
+                cNewRecID = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblVATCSTPay ");
 
                 Con1.ExecuteResult(" Insert Into tblVATCSTPay(nRecID ,nCodeNo ,nFinYear,nPeriod   ,nReturnID , nOfficeID, cType,cTaxLiability,nPayPeriod ,cBank,cBranch,cChallan,cTCNo,cDueDate,cDatePay,nIntAmount,nCSTVATAmt,cDistrict) Values ("
-                    + sMCode.ToString() + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID
+                    + cNewRecID.ToString() + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID
                     + ", '" + MyDataTable.Rows[ik]["cType"] + "','" + MyDataTable.Rows[ik]["cTaxLiability"] + "','" + MyDataTable.Rows[ik]["nPayPeriod"] + "', '" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cBank"])) + "','" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cBranch"])) + "','" + MyDataTable.Rows[ik]["cChallan"] + "','" + MyDataTable.Rows[ik]["cTCNo"] + "'"
                     + ",'" + MyDataTable.Rows[ik]["cDueDate"] + "','" + MyDataTable.Rows[ik]["cDatePay"] + "','" + MyDataTable.Rows[ik]["nIntAmount"] + "','" + MyDataTable.Rows[ik]["nCSTVATAmt"] + "','" + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cDistrict"])) + "')");
             }
@@ -613,12 +613,12 @@ namespace CYLAVIK.Forms {
             MyDataTable = Con1.Execute("Select * From tblPurUnRegister Where nCodeNo= " + Program.nCodeNo + " and nFinYear = " + CmbFinYear.Text.ToString().Substring(0, 4) + " and nPeriod = " + CmbPeriod.SelectedValue + " and nReturnID = " + (nRetID - 1) + "  and nOfficeID = " + Program.nOfficeID + " ", "DATA");
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
                 int nCommID = 0;
-                sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblPurUnRegister ");
+                cNewRecID = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblPurUnRegister ");
 
                 nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult("Insert Into tblPurUnRegister (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID, cTableID,cType,cUsed,nRate,nCommID,nQty,nAmt,nWTIncluded,nTax,nATax,nGPurchase,nRPurchase,nTaxPaid,cGType,cTraType) Values ("
-                    + sMCode.ToString() + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID + ",  '"
+                    + cNewRecID.ToString() + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID + ",  '"
                     + MyDataTable.Rows[ik]["cTableID"] + "','"
                     + MyDataTable.Rows[ik]["cType"] + "','"
                     + MyDataTable.Rows[ik]["cUsed"] + "','"
@@ -639,12 +639,12 @@ namespace CYLAVIK.Forms {
             MyDataTable = Con1.Execute("Select * From tblSaleRetDet Where nCodeNo= " + Program.nCodeNo + " and nFinYear = " + CmbFinYear.Text.ToString().Substring(0, 4) + " and nPeriod = " + CmbPeriod.SelectedValue + " and nReturnID = " + (nRetID - 1) + "  and nOfficeID = " + Program.nOfficeID + " ", "DATA");
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
                 int nCommID = 0;
-                sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblSaleRetDet ");
+                cNewRecID = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblSaleRetDet ");
 
                 nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblSaleRetDet (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nPurID,cSaleType,cSaleDes,cGoodsType,nCommID,nQty,cInvoiceNo,cInvoiceDate,nTaxVal,nAmt,cReturnDate,nReturnQty,nRTaxVal,nRAmt,cDrNote,cDrDate,cCrNote,cCrDate) Values ("
-                    + sMCode.ToString() + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID + ",  '"
+                    + cNewRecID.ToString() + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID + ",  '"
                     + MyDataTable.Rows[ik]["nPurID"] + "','"
                     + MyDataTable.Rows[ik]["cSaleType"] + "','"
                     + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cSaleDes"])) + "','"
@@ -669,12 +669,12 @@ namespace CYLAVIK.Forms {
             MyDataTable = Con1.Execute("Select * From TblPurRetDet Where nCodeNo= " + Program.nCodeNo + " and nFinYear = " + CmbFinYear.Text.ToString().Substring(0, 4) + " and nPeriod = " + CmbPeriod.SelectedValue + " and nReturnID = " + (nRetID - 1) + "  and nOfficeID = " + Program.nOfficeID + " ", "DATA");
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
                 int nCommID = 0;
-                sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  TblPurRetDet ");
+                cNewRecID = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  TblPurRetDet ");
 
                 nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into TblPurRetDet (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nDealerID,cPurType,cPurDes,cGoodsType,nCommID,cUsed,nQty,cInvoiceNo,cInvoiceDate,nTaxVal,nAmt,cReturnDate,nReturnQty,nRTaxVal,nRAmt,cDrNote,cDrDate,cCrNote,cCrDate) Values ("
-                    + sMCode.ToString() + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID + ",  '"
+                    + cNewRecID.ToString() + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID + ",  '"
                     + MyDataTable.Rows[ik]["nDealerID"] + "','"
                     + MyDataTable.Rows[ik]["cPurType"] + "','"
                     + SqlText(Convert.ToString(MyDataTable.Rows[ik]["cPurDes"])) + "','"
@@ -700,12 +700,12 @@ namespace CYLAVIK.Forms {
             MyDataTable = Con1.Execute("Select * From tblcommagentsalepur Where nCodeNo= " + Program.nCodeNo + " and nFinYear = " + CmbFinYear.Text.ToString().Substring(0, 4) + " and nPeriod = " + CmbPeriod.SelectedValue + " and nReturnID = " + (nRetID - 1) + "  and nOfficeID = " + Program.nOfficeID + " ", "DATA");
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
                 int nCommID = 0;
-                sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblcommagentsalepur ");
+                cNewRecID = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblcommagentsalepur ");
 
                 nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblcommagentsalepur (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTblID, cDealerType,cCRNo,cDate,nCommID,nQty,nGross,nReturn,nNet,nAmtTax,nAmtPaid,cTCNO,cTCDAte,cUsedType) Values ("
-                    + sMCode.ToString() + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID + ",  '"
+                    + cNewRecID.ToString() + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID + ",  '"
                     + MyDataTable.Rows[ik]["cTblID"] + "','"
                     + MyDataTable.Rows[ik]["cDealerType"] + "','"
                     + MyDataTable.Rows[ik]["cCRNo"] + "','"
@@ -726,12 +726,12 @@ namespace CYLAVIK.Forms {
             MyDataTable = Con1.Execute("Select * From tblsaleprincipal Where nCodeNo= " + Program.nCodeNo + " and nFinYear = " + CmbFinYear.Text.ToString().Substring(0, 4) + " and nPeriod = " + CmbPeriod.SelectedValue + " and nReturnID = " + (nRetID - 1) + "  and nOfficeID = " + Program.nOfficeID + " ", "DATA");
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
                 int nCommID = 0;
-                sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblsaleprincipal ");
+                cNewRecID = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblsaleprincipal ");
 
                 nCommID = checkCommBackRestore(Convert.ToInt32(MyDataTable.Rows[ik]["nCommID"]), Convert.ToInt16(MyDataTable.Rows[ik]["nPeriod"]), Convert.ToInt16(nRetID - 1));
 
                 Con1.ExecuteResult(" Insert Into tblsaleprincipal (nRecID,nCodeNo, nFinYear,nPeriod,nReturnID, nOfficeID,cGoodsType, cDealerType,nCommID,nQty,nGross,nReturn,nNet,cTaxIncluded,nTaxAmt,nAddTaxAmt,cTranType) Values ("
-                    + sMCode.ToString() + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID + ",  '"
+                    + cNewRecID.ToString() + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID + ",  '"
                     + MyDataTable.Rows[ik]["cGoodsType"] + "','"
                     + MyDataTable.Rows[ik]["cDealerType"] + "','"
                     + nCommID + "','"
@@ -751,10 +751,10 @@ namespace CYLAVIK.Forms {
             MyDataTable = Con1.Execute("Select * From tblitccgaft Where nCodeNo= " + Program.nCodeNo + " and nFinYear = " + CmbFinYear.Text.ToString().Substring(0, 4) + " and nPeriod = " + CmbPeriod.SelectedValue + " and nReturnID = " + (nRetID - 1) + "  and nOfficeID = " + Program.nOfficeID + " ", "DATA");
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
 
-                sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblitccgaft ");
+                cNewRecID = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblitccgaft ");
 
                 Con1.ExecuteResult(" insert into tblitccgaft (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTFinYear,nPurAmt,nITCErnCG,nITCClmLP,nITCClmDy) values ("
-                    + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID + ",  '"
+                    + cNewRecID + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID + ",  '"
                     + MyDataTable.Rows[ik]["cTFinYear"] + "'," + MyDataTable.Rows[ik]["nPurAmt"] + "," + MyDataTable.Rows[ik]["nITCErnCG"] + "," + MyDataTable.Rows[ik]["nITCClmLP"] + "," + MyDataTable.Rows[ik]["nITCClmDy"] + ")");
 
             }
@@ -762,10 +762,10 @@ namespace CYLAVIK.Forms {
             MyDataTable = Con1.Execute("Select * From tblitccgason Where nCodeNo= " + Program.nCodeNo + " and nFinYear = " + CmbFinYear.Text.ToString().Substring(0, 4) + " and nPeriod = " + CmbPeriod.SelectedValue + " and nReturnID = " + (nRetID - 1) + "  and nOfficeID = " + Program.nOfficeID + " ", "DATA");
             for (ik = 0; ik < MyDataTable.Rows.Count; ik++) {
 
-                sMCode = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblitccgason ");
+                cNewRecID = Con1.ExecuteResult("Select IFNULL(MAX(nRecID) + 1,0) From  tblitccgason ");
 
                 Con1.ExecuteResult(" insert into tblitccgason (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTFinYear,nNoIns,nErnCap,nClaUp,nClaDur) values ( "
-                    + sMCode + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID + ",  '"
+                    + cNewRecID + " ," + Program.nCodeNo + " ," + CmbFinYear.Text.ToString().Substring(0, 4) + ", " + CmbPeriod.SelectedValue + " ," + (nRetID) + " , " + Program.nOfficeID + ",  '"
                     + MyDataTable.Rows[ik]["cTFinYear"] + "'," + MyDataTable.Rows[ik]["nNoIns"] + "," + MyDataTable.Rows[ik]["nErnCap"] + "," + MyDataTable.Rows[ik]["nClaUp"] + "," + MyDataTable.Rows[ik]["nClaDur"] + ")");
 
             }

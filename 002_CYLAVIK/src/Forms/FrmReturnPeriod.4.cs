@@ -38,7 +38,7 @@ namespace CYLAVIK.Forms
             int IsElectrical = 0;
             int IsOther = 0;
             string nReturnID = "0";
-            string Ctype = "0";
+            string cNextReturnID = "0";
             if ((ChkReseller.Checked) == true)
             {
                 IsReseller = 1;
@@ -71,7 +71,7 @@ namespace CYLAVIK.Forms
             // A year with no rows gives 0 here rather than NULL, so the Int16 conversions below do
             // not fail.
             string N_PerId = Con.ExecuteResult("SELECT if(isnull(max(nPeriod)),0,max(nPeriod)) as `MaxnPeriodId`   from tblreturnperiod  where nCodeNo =" + Program.nCodeNo + "  and nFinYear=" + System.Convert.ToInt16(CmbFinYear.Text.Substring(0, 4)) + "");
-            string ConfigValue1 = Con.ExecuteResult("SELECT nDealerType  from tblreturnperiod  where nCodeNo =" + Program.nCodeNo + "  and nFinYear=" + System.Convert.ToInt16(CmbFinYear.Text.Substring(0, 4)) + " and  nPeriod = " + N_PerId + "");//set tshe value for  dealer type
+            string cLastDealerType = Con.ExecuteResult("SELECT nDealerType  from tblreturnperiod  where nCodeNo =" + Program.nCodeNo + "  and nFinYear=" + System.Convert.ToInt16(CmbFinYear.Text.Substring(0, 4)) + " and  nPeriod = " + N_PerId + "");//set tshe value for  dealer type
             // Period 17 stops the run. Any last period above 16 matches neither block below, so
             // nothing is inserted and only the grid is refilled.
             if (System.Convert.ToInt16(N_PerId) == 17)
@@ -92,19 +92,19 @@ namespace CYLAVIK.Forms
                 {
                     // The next nReturnID is counted per period. For example, if period 5 already
                     // holds IDs up to 2, the new one is 3, and a period with no rows gets 0.
-                    Ctype = Con.ExecuteResult("Select IFNULL(MAX(nReturnID) + 1,0) From  tblreturnperiod Where nCodeNo =" + ClientCode + " and nfinyear ='" + CmbFinYear.SelectedItem.ToString().Substring(0, 4) + "' and nPeriod =" + PerID.ToString() + "");
+                    cNextReturnID = Con.ExecuteResult("Select IFNULL(MAX(nReturnID) + 1,0) From  tblreturnperiod Where nCodeNo =" + ClientCode + " and nfinyear ='" + CmbFinYear.SelectedItem.ToString().Substring(0, 4) + "' and nPeriod =" + PerID.ToString() + "");
                     // Each row copies the dealer type of the last period and the current check
                     // boxes, text fields and signatory. Every generated period therefore repeats
                     // the same selections.
-                    Con.Execute("INSERT INTO  tblreturnperiod(nCodeNo ,nReturnID ,nReturnPeriod ,nPeriod ,nFinYear , nDealerType , nReturnType , nIsReseller , nIsCivil , nIsElectrical , nIsOther , cOther , cAuthDesig,nAuthSignID ) values ( '" + ClientCode + "','" + Ctype + "','" + ReturnType(PerID) + "','" + PerID + "','" + CmbFinYear.SelectedItem.ToString().Substring(0, 4) + "','" + ConfigValue1 + "','" + CmbRtnType.SelectedIndex + "'," + IsReseller + "," + IsCivil + "," + IsElectrical + "," + IsOther + ",'" + EscapeSql(TxtOther.Text) + "','" + EscapeSql(TxtDesgOfAssAuth.Text) + "','" + CmbAuthSign.SelectedValue + "')");
+                    Con.Execute("INSERT INTO  tblreturnperiod(nCodeNo ,nReturnID ,nReturnPeriod ,nPeriod ,nFinYear , nDealerType , nReturnType , nIsReseller , nIsCivil , nIsElectrical , nIsOther , cOther , cAuthDesig,nAuthSignID ) values ( '" + ClientCode + "','" + cNextReturnID + "','" + ReturnType(PerID) + "','" + PerID + "','" + CmbFinYear.SelectedItem.ToString().Substring(0, 4) + "','" + cLastDealerType + "','" + CmbRtnType.SelectedIndex + "'," + IsReseller + "," + IsCivil + "," + IsElectrical + "," + IsOther + ",'" + EscapeSql(TxtOther.Text) + "','" + EscapeSql(TxtDesgOfAssAuth.Text) + "','" + CmbAuthSign.SelectedValue + "')");
                 }
             }
             else if (System.Convert.ToInt16(N_PerId) > 12 && System.Convert.ToInt16(N_PerId) <= 16)
             {
                 for (int PerID = System.Convert.ToInt16(N_PerId) + 1; PerID < 17; PerID++)
                 {
-                    Ctype = Con.ExecuteResult("Select IFNULL(MAX(nReturnID) + 1,0) From  tblreturnperiod Where nCodeNo =" + ClientCode + " and nfinyear ='" + CmbFinYear.SelectedItem.ToString().Substring(0, 4) + "' and nPeriod =" + PerID.ToString() + "");
-                    Con.Execute("INSERT INTO  tblreturnperiod(nCodeNo ,nReturnID ,nReturnPeriod ,nPeriod ,nFinYear , nDealerType , nReturnType , nIsReseller , nIsCivil , nIsElectrical , nIsOther , cOther , cAuthDesig,nAuthSignID ) values ( '" + ClientCode + "','" + Ctype + "','" + ReturnType(PerID) + "','" + PerID + "','" + CmbFinYear.SelectedItem.ToString().Substring(0, 4) + "','" + ConfigValue1 + "','" + CmbRtnType.SelectedIndex + "'," + IsReseller + "," + IsCivil + "," + IsElectrical + "," + IsOther + ",'" + EscapeSql(TxtOther.Text) + "','" + EscapeSql(TxtDesgOfAssAuth.Text) + "','" + CmbAuthSign.SelectedValue + "')");
+                    cNextReturnID = Con.ExecuteResult("Select IFNULL(MAX(nReturnID) + 1,0) From  tblreturnperiod Where nCodeNo =" + ClientCode + " and nfinyear ='" + CmbFinYear.SelectedItem.ToString().Substring(0, 4) + "' and nPeriod =" + PerID.ToString() + "");
+                    Con.Execute("INSERT INTO  tblreturnperiod(nCodeNo ,nReturnID ,nReturnPeriod ,nPeriod ,nFinYear , nDealerType , nReturnType , nIsReseller , nIsCivil , nIsElectrical , nIsOther , cOther , cAuthDesig,nAuthSignID ) values ( '" + ClientCode + "','" + cNextReturnID + "','" + ReturnType(PerID) + "','" + PerID + "','" + CmbFinYear.SelectedItem.ToString().Substring(0, 4) + "','" + cLastDealerType + "','" + CmbRtnType.SelectedIndex + "'," + IsReseller + "," + IsCivil + "," + IsElectrical + "," + IsOther + ",'" + EscapeSql(TxtOther.Text) + "','" + EscapeSql(TxtDesgOfAssAuth.Text) + "','" + CmbAuthSign.SelectedValue + "')");
                 }
             }
             // The detail grid is refilled even when no period was inserted.
