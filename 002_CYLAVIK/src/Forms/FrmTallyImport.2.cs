@@ -294,12 +294,12 @@ namespace CYLAVIK.Forms
                 if (TbLocalSale.SelectedTab.Name == "TbLSale")
                 {
                     GroupMasterSearch(TxtMaster.Text, "Sales Accounts", "Inter-State Sales");
-                    // cbool is set only when GroupMasterSearch rejects the master file. It is
+                    // blnMasterFileInvalid is set only when GroupMasterSearch rejects the master file. It is
                     // reset here so the next click starts clean, and the transaction import is
                     // skipped.
-                    if (cbool)
+                    if (blnMasterFileInvalid)
                     {
-                        cbool = false;
+                        blnMasterFileInvalid = false;
                         return;
                     }
                     TransLocalSale(TxtTransaction.Text, "Sales");
@@ -308,17 +308,17 @@ namespace CYLAVIK.Forms
                 else if (TbLocalSale.SelectedTab.Name == "TbLPurchase")
                 {
                     GroupMasterSearch(TxtMaster.Text, "Purchase Accounts", "Inter-State Purchase");
-                    if (cbool)
+                    if (blnMasterFileInvalid)
                     {
-                        cbool = false;
+                        blnMasterFileInvalid = false;
                         return;
                     }
                     TransLocalPurchase(TxtTransaction.Text, "Purchase");
                 }
                 else if (TbLocalSale.SelectedTab.Name == "TbIPurchase")
                 {
-                    // For the interstate tabs the cbool flag is not checked, so the transaction
-                    // import still runs after a master-file error. In that case cbool also stays
+                    // For the interstate tabs the blnMasterFileInvalid flag is not checked, so the transaction
+                    // import still runs after a master-file error. In that case blnMasterFileInvalid also stays
                     // true until a local tab is run.
                     GroupMasterSearch(TxtMaster.Text, "", "");
                     TransInterstatePurchase(TxtTransaction.Text, "Purchase");
@@ -367,9 +367,9 @@ namespace CYLAVIK.Forms
                 DG.Columns.Add("", "Dealer Type");
                 DG.Columns.Add("", "Goods Type");
 
-                string L1 = "";
-                string G1 = "";
-                string T1 = "";
+                string cLedgerName = "";
+                string cParentGroup = "";
+                string cTaxClass = "";
                 DG.Columns[0].Width = 170;
                 DG.Columns[1].Width = 150;
                 DG.Columns[2].Width = 150;
@@ -397,7 +397,7 @@ namespace CYLAVIK.Forms
                                             {
                                                 if (xn1.Item(0).ChildNodes[m].ChildNodes[m1].ChildNodes[m2].Attributes[l].Name == "NAME")
                                                 {
-                                                    L1 = xn1.Item(0).ChildNodes[m].ChildNodes[m1].ChildNodes[m2].Attributes[l].Value ?? "";
+                                                    cLedgerName = xn1.Item(0).ChildNodes[m].ChildNodes[m1].ChildNodes[m2].Attributes[l].Value ?? "";
                                                     break;
                                                 }
                                             }
@@ -406,9 +406,9 @@ namespace CYLAVIK.Forms
                                             for (l = 0; l < xn1.Item(0).ChildNodes[m].ChildNodes[m1].ChildNodes[m2].ChildNodes.Count; l++)
                                             {
                                                 if (xn1.Item(0).ChildNodes[m].ChildNodes[m1].ChildNodes[m2].ChildNodes[l].Name == "PARENT")
-                                                    G1 = xn1.Item(0).ChildNodes[m].ChildNodes[m1].ChildNodes[m2].ChildNodes[l].InnerXml ?? "";
+                                                    cParentGroup = xn1.Item(0).ChildNodes[m].ChildNodes[m1].ChildNodes[m2].ChildNodes[l].InnerXml ?? "";
                                                 else if (xn1.Item(0).ChildNodes[m].ChildNodes[m1].ChildNodes[m2].ChildNodes[l].Name == "TAXCLASSIFICATIONNAME")
-                                                    T1 = xn1.Item(0).ChildNodes[m].ChildNodes[m1].ChildNodes[m2].ChildNodes[l].InnerXml ?? "";
+                                                    cTaxClass = xn1.Item(0).ChildNodes[m].ChildNodes[m1].ChildNodes[m2].ChildNodes[l].InnerXml ?? "";
                                             }
 
                                             // InnerXml returns the markup as it is written, so
@@ -419,14 +419,14 @@ namespace CYLAVIK.Forms
                                             // unescaped by the parser, so it only changes if its
                                             // text literally contains an entity. &apos; and
                                             // numeric references are left as they are.
-                                            L1 = L1.Replace("&amp;", "&").Replace("&quot;", "\"").Replace("&lt;", "<").Replace("&gt;", ">");
-                                            G1 = G1.Replace("&amp;", "&").Replace("&quot;", "\"").Replace("&lt;", "<").Replace("&gt;", ">");
-                                            T1 = T1.Replace("&amp;", "&").Replace("&quot;", "\"").Replace("&lt;", "<").Replace("&gt;", ">");
+                                            cLedgerName = cLedgerName.Replace("&amp;", "&").Replace("&quot;", "\"").Replace("&lt;", "<").Replace("&gt;", ">");
+                                            cParentGroup = cParentGroup.Replace("&amp;", "&").Replace("&quot;", "\"").Replace("&lt;", "<").Replace("&gt;", ">");
+                                            cTaxClass = cTaxClass.Replace("&amp;", "&").Replace("&quot;", "\"").Replace("&lt;", "<").Replace("&gt;", ">");
 
                                             // Only ledgers under these three parent groups are
                                             // added to DG. Every other ledger is skipped, and i
                                             // stays the index of the next free row.
-                                            if (G1 == "Duties & Taxes" || G1 == "Purchase Accounts" || G1 == "Sales Accounts")
+                                            if (cParentGroup == "Duties & Taxes" || cParentGroup == "Purchase Accounts" || cParentGroup == "Sales Accounts")
                                             {
                                                 // Rows.Add(1) adds exactly one row, and the row
                                                 // indexer then writes into position i. This only
@@ -434,9 +434,9 @@ namespace CYLAVIK.Forms
                                                 // CmdOk_Click clears the columns first, which also
                                                 // drops any existing rows.
                                                 DG.Rows.Add(1);
-                                                DG[0, i].Value = L1;
-                                                DG[1, i].Value = G1;
-                                                DG[2, i].Value = T1;
+                                                DG[0, i].Value = cLedgerName;
+                                                DG[1, i].Value = cParentGroup;
+                                                DG[2, i].Value = cTaxClass;
 
                                                 // A ledger in "Purchase Accounts" is always marked
                                                 // PURCHASE. A ledger in any other allowed group is a
@@ -444,11 +444,11 @@ namespace CYLAVIK.Forms
                                                 // "Input", and otherwise a sale. For example, a
                                                 // "Duties & Taxes" ledger whose classification
                                                 // contains "Input" becomes PURCHASE.
-                                                if (G1 == "Purchase Accounts")
+                                                if (cParentGroup == "Purchase Accounts")
                                                     DG[3, i].Value = "PURCHASE";
                                                 else
                                                 {
-                                                    if (T1.Contains("Input"))
+                                                    if (cTaxClass.Contains("Input"))
                                                         DG[3, i].Value = "PURCHASE";
                                                     else
                                                         DG[3, i].Value = "SALE";
@@ -457,21 +457,21 @@ namespace CYLAVIK.Forms
                                                 // These checks are substring tests and are
                                                 // case-sensitive. An empty classification gives
                                                 // LOCAL, REG and VAT.
-                                                if (T1.Contains("Inter-State"))
+                                                if (cTaxClass.Contains("Inter-State"))
                                                     DG[4, i].Value = "INTERSTATE";
                                                 else
                                                     DG[4, i].Value = "LOCAL";
 
-                                                if (T1.Contains("URDs"))
+                                                if (cTaxClass.Contains("URDs"))
                                                     DG[5, i].Value = "UNREG";
                                                 else
                                                     DG[5, i].Value = "REG";
 
                                                 // "Non VATable" is checked before "Exempt", so a
                                                 // classification containing both becomes NONVAT.
-                                                if (T1.Contains("Non VATable"))
+                                                if (cTaxClass.Contains("Non VATable"))
                                                     DG[6, i].Value = "NONVAT";
-                                                else if (T1.Contains("Exempt"))
+                                                else if (cTaxClass.Contains("Exempt"))
                                                     DG[6, i].Value = "EXEMPT";
                                                 else
                                                     DG[6, i].Value = "VAT";
@@ -483,9 +483,9 @@ namespace CYLAVIK.Forms
                                             // element. This stops a ledger with no PARENT or
                                             // TAXCLASSIFICATIONNAME from inheriting the previous
                                             // ledger's values.
-                                            L1 = "";
-                                            G1 = "";
-                                            T1 = "";
+                                            cLedgerName = "";
+                                            cParentGroup = "";
+                                            cTaxClass = "";
                                         }
 
                                     }
@@ -498,12 +498,12 @@ namespace CYLAVIK.Forms
             catch (Exception ex)
             {
                 // Only a null-reference failure is treated as a malformed master file. It sets
-                // cbool, which CmdOk_Click reads to stop before importing transactions. The match
+                // blnMasterFileInvalid, which CmdOk_Click reads to stop before importing transactions. The match
                 // is done on the exact message text, so it depends on the runtime's English
-                // message. Every other error only shows its message and leaves cbool false.
+                // message. Every other error only shows its message and leaves blnMasterFileInvalid false.
                 if (ex.Message == "Object reference not set to an instance of an object.")
                 {
-                    cbool = true;
+                    blnMasterFileInvalid = true;
                     MessageBox.Show(" Invalid Master Xml File ", "CylaVik", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 else

@@ -322,11 +322,11 @@ namespace CYLAVIK.Forms
             catch (Exception ex)
             {
                 // The exception is told apart by its message text, so a null reference during the
-                // walk is reported as an invalid master file and sets cbool. The text depends on
+                // walk is reported as an invalid master file and sets blnMasterFileInvalid. The text depends on
                 // the framework's display language.
                 if (ex.Message == "Object reference not set to an instance of an object.")
                 {
-                    cbool = true;
+                    blnMasterFileInvalid = true;
                     MessageBox.Show(" Invalid Master Xml File ", "CylaVik", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 else
@@ -346,8 +346,8 @@ namespace CYLAVIK.Forms
         private void TransLocalSale(string vPath, string TranType)
         {
             var oDataCommon = new ClsCommon();
-            string SwitchOption, SellerTIN, SellerName;
-            double TaxableRate, AdditionalTax;
+            string cGroupName, cGoodsType, cLedgerName;
+            double nTaxRate, nAdditionalRate;
             try
             {
                 GrdTallyImport.Rows.Clear();
@@ -584,16 +584,16 @@ namespace CYLAVIK.Forms
                                             GrdTallyImport[5, SrNo].Value = "Non Registered";
                                         }
 
-                                        this.GetLocalSaleInformation(DS.Tables[TableTaxClass].Rows[ix][TAGTAxClassName].ToString() ?? "", out SwitchOption, out SellerName, out SellerTIN, out TaxableRate, out AdditionalTax);
+                                        this.GetLocalSaleInformation(DS.Tables[TableTaxClass].Rows[ix][TAGTAxClassName].ToString() ?? "", out cGroupName, out cLedgerName, out cGoodsType, out nTaxRate, out nAdditionalRate);
 
-                                        GrdTallyImport[9, SrNo].Value = SellerTIN;
+                                        GrdTallyImport[9, SrNo].Value = cGoodsType;
 
-                                        GrdTallyImport[14, SrNo].Value = TaxableRate.ToString();
+                                        GrdTallyImport[14, SrNo].Value = nTaxRate.ToString();
 
                                         // An additional tax of -1 from GetLocalSaleInformation is
                                         // shown as 0.
-                                        if (AdditionalTax == -1.00) AdditionalTax = 0.00;
-                                        GrdTallyImport[15, SrNo].Value = AdditionalTax.ToString();
+                                        if (nAdditionalRate == -1.00) nAdditionalRate = 0.00;
+                                        GrdTallyImport[15, SrNo].Value = nAdditionalRate.ToString();
 
                                         if (DRRow.Length > 0) GrdTallyImport[11, SrNo].Value = DRRow[0].ItemArray[DS.Tables[TableLedger].Columns[TAGGrossValue].Ordinal].ToString() ?? "";
 
@@ -723,11 +723,11 @@ namespace CYLAVIK.Forms
                                             GrdTallyImport[5, SrNo].Value = "Non Registered";
                                         }
 
-                                        this.GetLocalSaleInformation(DS.Tables[TableLedger].Rows[ix][TAGTAxClassName].ToString() ?? "", out SwitchOption, out SellerName, out SellerTIN, out TaxableRate, out AdditionalTax);
-                                        GrdTallyImport[9, SrNo].Value = SellerTIN;
-                                        GrdTallyImport[14, SrNo].Value = TaxableRate.ToString();
-                                        if (AdditionalTax == -1.00) AdditionalTax = 0.00;
-                                        GrdTallyImport[15, SrNo].Value = AdditionalTax.ToString();
+                                        this.GetLocalSaleInformation(DS.Tables[TableLedger].Rows[ix][TAGTAxClassName].ToString() ?? "", out cGroupName, out cLedgerName, out cGoodsType, out nTaxRate, out nAdditionalRate);
+                                        GrdTallyImport[9, SrNo].Value = cGoodsType;
+                                        GrdTallyImport[14, SrNo].Value = nTaxRate.ToString();
+                                        if (nAdditionalRate == -1.00) nAdditionalRate = 0.00;
+                                        GrdTallyImport[15, SrNo].Value = nAdditionalRate.ToString();
 
                                         if (DRRow.Length > 0) GrdTallyImport[11, SrNo].Value = DRRow[0].ItemArray[DS.Tables[TableLedger].Columns[TAGGrossValue].Ordinal].ToString() ?? "";
 

@@ -13,11 +13,11 @@ namespace CYLAVIK.Forms
         private void TransLocalPurchase(string vPath, string TranType)
         {
             ClsCommon objClsCommon = new ClsCommon();
-            String pLedgerName;
-            String pGroupName;
-            String pCST;
-            String pVatRor;
-            Double pVat = 0;
+            String cGroupName;
+            String cDealerType;
+            String cGoodsType;
+            String cLedgerName;
+            Double nTaxRate = 0;
 
             try
             {
@@ -243,11 +243,11 @@ namespace CYLAVIK.Forms
                                         // of range and throws.
                                         if (ds.Tables[ALLLEDGERENTRIESLIST].Rows[i][TAXCLASSIFICATIONNAME].ToString() == "")
                                         {
-                                            GetLocalPurInformation(ds.Tables[ALLLEDGERENTRIESLIST].Rows[i + 1][TAXCLASSIFICATIONNAME].ToString() ?? "", out pLedgerName, out pVatRor, out pCST, out pGroupName, out  pVat);
+                                            GetLocalPurInformation(ds.Tables[ALLLEDGERENTRIESLIST].Rows[i + 1][TAXCLASSIFICATIONNAME].ToString() ?? "", out cGroupName, out cLedgerName, out cGoodsType, out cDealerType, out  nTaxRate);
                                         }
                                         else
                                             {
-                                            GetLocalPurInformation(ds.Tables[ALLLEDGERENTRIESLIST].Rows[i][TAXCLASSIFICATIONNAME].ToString() ?? "", out pLedgerName, out pVatRor, out pCST, out pGroupName, out  pVat);
+                                            GetLocalPurInformation(ds.Tables[ALLLEDGERENTRIESLIST].Rows[i][TAXCLASSIFICATIONNAME].ToString() ?? "", out cGroupName, out cLedgerName, out cGoodsType, out cDealerType, out  nTaxRate);
                                         }
                                         if (ds.Tables.Contains(INVENTORYALLOCATIONSLIST))
                                         {
@@ -266,7 +266,7 @@ namespace CYLAVIK.Forms
                                             // table present, the rest of the file is handed to
                                             // LoadTransactionXML. The break then stops this loop,
                                             // so only rows filled before it stay from this method.
-                                            LoadTransactionXML(vPath, TranType, pGridNo, Effective_Date, pGroupName, pCST);
+                                            LoadTransactionXML(vPath, TranType, pGridNo, Effective_Date, cDealerType, cGoodsType);
                                             break;
                                         }
                                         if (ds.Tables[VOUCHER1].Columns.Contains(REFERENCE))
@@ -279,7 +279,7 @@ namespace CYLAVIK.Forms
                                         }
                                         GrdTallyImport1[3, pGridNo].Value = Convert.ToDateTime(Convert.ToString(Effective_Date ?? "")).ToString("dd/MM/yyyy");
 
-                                        GrdTallyImport1[4, pGridNo].Value = pGroupName;
+                                        GrdTallyImport1[4, pGridNo].Value = cDealerType;
                                         GrdTallyImport1[5, pGridNo].Value = "Purchase Own A/c";
                                         if (ds.Tables[VOUCHER1].Columns.Contains(PARTYNAME))
                                         {
@@ -325,7 +325,7 @@ namespace CYLAVIK.Forms
                                                 }
                                             }
                                         }
-                                        GrdTallyImport1[9, pGridNo].Value = pCST;
+                                        GrdTallyImport1[9, pGridNo].Value = cGoodsType;
                                         if (ds.Tables.Contains(INVENTORYALLOCATIONSLIST))
                                         {
                                             if (ds.Tables[INVENTORYALLOCATIONSLIST].Columns.Contains(ACTUALQTY))
@@ -405,13 +405,13 @@ namespace CYLAVIK.Forms
         private void TransInterstateSale(string vPath, string TranType)
         {
             ClsCommon objClsCommon = new ClsCommon();
-            String pLedgerName;
-            String pGroupName;
-            String pCST;
-            String pVatRor;
-            String pTaxClass;
-            Double pCForm = 0;
-            Double pVat = 0;
+            String cGroupName;
+            String cLedgerName;
+            String cDealerType;
+            String cGoodsType;
+            String cSaleType;
+            Double nTaxRate = 0;
+            Double nAdditionalRate = 0;
 
             try
             {
@@ -624,25 +624,25 @@ namespace CYLAVIK.Forms
                                             }
                                         }
 
-                                        GetISSaleInfo(ds.Tables[ACCOMTINGALLOCATIONSLIST].Rows[i][TAXCLASSIFICATIONNAME].ToString() ?? "", out pLedgerName, out pGroupName, out pVatRor, out pCST, out pTaxClass, out pCForm, out pVat);
+                                        GetISSaleInfo(ds.Tables[ACCOMTINGALLOCATIONSLIST].Rows[i][TAXCLASSIFICATIONNAME].ToString() ?? "", out cGroupName, out cLedgerName, out cGoodsType, out cDealerType, out cSaleType, out nTaxRate, out nAdditionalRate);
 
-                                        // A class-specific CST text wins. Otherwise the party is
+                                        // A class-specific dealer type wins. Otherwise the party is
                                         // marked "Registered" when a tax number was filled in
                                         // column 5 above, so column 5 must be set first.
-                                        if (pCST != "")
+                                        if (cDealerType != "")
                                         {
-                                            GrdTallyImport2[6, pGridNo].Value = pCST;
+                                            GrdTallyImport2[6, pGridNo].Value = cDealerType;
                                         }
                                         else if (!string.IsNullOrEmpty(Convert.ToString(GrdTallyImport2[5, pGridNo].Value)))
                                         {
                                             GrdTallyImport2[6, pGridNo].Value = "Registered";
                                         }
 
-                                        GrdTallyImport2[7, pGridNo].Value = pTaxClass;
-                                        GrdTallyImport2[8, pGridNo].Value = pVatRor;
-                                        // Column 15 is first seeded with pCForm, then overwritten
+                                        GrdTallyImport2[7, pGridNo].Value = cSaleType;
+                                        GrdTallyImport2[8, pGridNo].Value = cGoodsType;
+                                        // Column 15 is first seeded with nTaxRate, then overwritten
                                         // by the rate tags below when they are present.
-                                        GrdTallyImport2[15, pGridNo].Value = pCForm.ToString();   //1st Rate may Zero
+                                        GrdTallyImport2[15, pGridNo].Value = nTaxRate.ToString();   //1st Rate may Zero
 
                                         if (ds.Tables.Contains(ACCOMTINGALLOCATIONSLIST))
                                         {
@@ -667,7 +667,7 @@ namespace CYLAVIK.Forms
                                         if (RptTally9.Checked)
                                         {
                                             // The rate is read by voucher index only when that
-                                            // many rate rows exist. Otherwise the pCForm value
+                                            // many rate rows exist. Otherwise the nTaxRate value
                                             // stays.
                                             if (!(i >= ds.Tables[BASICRATEOFINVOICETAXLIST].Rows.Count))
                                             {
@@ -769,20 +769,20 @@ namespace CYLAVIK.Forms
                                             }
                                         }
 
-                                        GetISSaleInfo(ds.Tables[ALLLEDGERENTRIESLIST].Rows[i][TAXCLASSIFICATIONNAME].ToString() ?? "", out pLedgerName, out pGroupName, out pVatRor, out pCST, out pTaxClass, out pCForm, out pVat);
+                                        GetISSaleInfo(ds.Tables[ALLLEDGERENTRIESLIST].Rows[i][TAXCLASSIFICATIONNAME].ToString() ?? "", out cGroupName, out cLedgerName, out cGoodsType, out cDealerType, out cSaleType, out nTaxRate, out nAdditionalRate);
 
-                                        if (pCST != "")
+                                        if (cDealerType != "")
                                         {
-                                            GrdTallyImport2[6, pGridNo].Value = pCST;
+                                            GrdTallyImport2[6, pGridNo].Value = cDealerType;
                                         }
                                         else if (!string.IsNullOrEmpty(Convert.ToString(GrdTallyImport2[5, pGridNo].Value)))
                                         {
                                             GrdTallyImport2[6, pGridNo].Value = "Registered";
                                         }
 
-                                        GrdTallyImport2[7, pGridNo].Value = pTaxClass;
-                                        GrdTallyImport2[8, pGridNo].Value = pVatRor;
-                                        GrdTallyImport2[15, pGridNo].Value = pCForm.ToString();   //1st Rate may Zero
+                                        GrdTallyImport2[7, pGridNo].Value = cSaleType;
+                                        GrdTallyImport2[8, pGridNo].Value = cGoodsType;
+                                        GrdTallyImport2[15, pGridNo].Value = nTaxRate.ToString();   //1st Rate may Zero
 
                                         if (ds.Tables.Contains(ALLLEDGERENTRIESLIST))
                                         {

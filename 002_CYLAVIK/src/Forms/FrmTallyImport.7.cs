@@ -27,7 +27,7 @@ namespace CYLAVIK.Forms
             string cOverwrite;
             string cStatusText;
             string cNewID;
-            DataTable localSlsTable;
+            DataTable dtImport;
             DataTable dtLookup;
             int nImported;
             int nRow;
@@ -53,13 +53,13 @@ namespace CYLAVIK.Forms
                     // Repaints the form before the long import loop starts, which blocks the UI
                     // thread.
                     this.Refresh();
-                    localSlsTable = new DataTable();
-                    localSlsTable = this.GetLocalSlsTable();
-                    if (localSlsTable == null)
+                    dtImport = new DataTable();
+                    dtImport = this.GetLocalSlsTable();
+                    if (dtImport == null)
                     {
                         return;
                     }
-                    if (localSlsTable.Rows.Count == 0)
+                    if (dtImport.Rows.Count == 0)
                     {
                         MessageBox.Show("No Record found for import!", "UP VAT", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
@@ -86,7 +86,7 @@ namespace CYLAVIK.Forms
                     }
                     nImported = 0;
                     nRow = 0;
-                    while (nRow < localSlsTable.Rows.Count)
+                    while (nRow < dtImport.Rows.Count)
                     {
                         // Any exception shows its message and ends the whole import at that row.
                         // Rows written before it stay in the database.
@@ -96,15 +96,15 @@ namespace CYLAVIK.Forms
                             // for commodity, goods type, sale type, purchaser, gross amount and
                             // rate. Rows failing this, or dated outside the current period below,
                             // are skipped silently and are not counted.
-                            if ((ClsCommon.GetDate(localSlsTable.Rows[nRow]["Invoice Date"].ToString()) != "") && (localSlsTable.Rows[nRow]["Name of Commodity"] != DBNull.Value) && ((localSlsTable.Rows[nRow]["Type of Goods"] + "") != "") && (localSlsTable.Rows[nRow]["Type of Sale"] != DBNull.Value) && (localSlsTable.Rows[nRow]["Name of Purchaser"] != DBNull.Value) && (localSlsTable.Rows[nRow]["Gross Amount"] != DBNull.Value) && (localSlsTable.Rows[nRow]["Rate of Tax"] != DBNull.Value))
+                            if ((ClsCommon.GetDate(dtImport.Rows[nRow]["Invoice Date"].ToString()) != "") && (dtImport.Rows[nRow]["Name of Commodity"] != DBNull.Value) && ((dtImport.Rows[nRow]["Type of Goods"] + "") != "") && (dtImport.Rows[nRow]["Type of Sale"] != DBNull.Value) && (dtImport.Rows[nRow]["Name of Purchaser"] != DBNull.Value) && (dtImport.Rows[nRow]["Gross Amount"] != DBNull.Value) && (dtImport.Rows[nRow]["Rate of Tax"] != DBNull.Value))
                             {
-                                if (common.IsValidPeriodDate(ClsCommon.GetDate(localSlsTable.Rows[nRow]["Invoice Date"].ToString()), false))
+                                if (common.IsValidPeriodDate(ClsCommon.GetDate(dtImport.Rows[nRow]["Invoice Date"].ToString()), false))
                                 {
                                     // Progress is shown by row index from 0, counting skipped rows
                                     // too, so it can run ahead of the imported count.
                                     Program.Fm.tsClientName.Text = "Reading Row No. : " + nRow.ToString();
                                     Program.Fm.statusStrip1.Refresh();
-                                    cCommID = Con.ExecuteResult("Select nRecID From  tblcommoditymaster where cName='" + SqlText(localSlsTable.Rows[nRow]["Name of Commodity"]) + "'");
+                                    cCommID = Con.ExecuteResult("Select nRecID From  tblcommoditymaster where cName='" + SqlText(dtImport.Rows[nRow]["Name of Commodity"]) + "'");
                                     if (string.IsNullOrEmpty(cCommID))
                                     {
                                         // New commodity master rows get IDs counting down from the
@@ -117,7 +117,7 @@ namespace CYLAVIK.Forms
                                         // Clears any row already holding the chosen ID, so the
                                         // insert below cannot collide with it.
                                         Con.ExecuteResult("Delete From  tblcommoditymaster Where  nRecID = " + cNewID);
-                                        Con.Execute("INSERT INTO  tblcommoditymaster ( nRecID ,cName,cCode) values ( '" + cNewID + "','" + SqlText(localSlsTable.Rows[nRow]["Name of Commodity"]) + "','0000')");
+                                        Con.Execute("INSERT INTO  tblcommoditymaster ( nRecID ,cName,cCode) values ( '" + cNewID + "','" + SqlText(dtImport.Rows[nRow]["Name of Commodity"]) + "','0000')");
                                         if (cCommID == "")
                                         {
                                             cCommID = cNewID;
@@ -130,7 +130,7 @@ namespace CYLAVIK.Forms
                                     // scaled by 100 in the same way as the insert below, or
                                     // existing entries would never match and duplicates would be
                                     // added.
-                                    dtLookup = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo.ToString() + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod.ToString() + "' and nReturnID=" + Program.nReturnID.ToString() + " and cCommID='" + cCommID + "' and cRate=" + (ClsCommon.val(localSlsTable.Rows[nRow]["Rate of Tax"].ToString()) * 100.0).ToString() + " and cAddRate=" + (ClsCommon.val(localSlsTable.Rows[nRow]["Additional Rate of Tax"].ToString()) * 100.0).ToString(), "Data");
+                                    dtLookup = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo.ToString() + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod.ToString() + "' and nReturnID=" + Program.nReturnID.ToString() + " and cCommID='" + cCommID + "' and cRate=" + (ClsCommon.val(dtImport.Rows[nRow]["Rate of Tax"].ToString()) * 100.0).ToString() + " and cAddRate=" + (ClsCommon.val(dtImport.Rows[nRow]["Additional Rate of Tax"].ToString()) * 100.0).ToString(), "Data");
                                     if (dtLookup.Rows.Count > 0)
                                     {
                                         cCommID = dtLookup.Rows[0]["nRecID"].ToString();
@@ -145,13 +145,13 @@ namespace CYLAVIK.Forms
                                         // Rates are stored multiplied by 100. If val reads "5" as
                                         // 5, then 500 is written. The same scaling is used in the
                                         // lookup above and in nRate of the sale row.
-                                        Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType,cAddRate) values ( '" + cNewID + "','" + Program.nCodeNo.ToString() + "','" + Program.cFinYear + "','" + Program.nPeriod.ToString() + "','" + Program.nReturnID.ToString() + "','" + cCommID + "','" + (ClsCommon.val(localSlsTable.Rows[nRow]["Rate of Tax"].ToString()) * 100.0).ToString() + "','Sale','" + SqlText(localSlsTable.Rows[nRow]["Type of Goods"]) + "','" + (ClsCommon.val(localSlsTable.Rows[nRow]["Additional Rate of Tax"].ToString()) * 100.0).ToString() + "')");
+                                        Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType,cAddRate) values ( '" + cNewID + "','" + Program.nCodeNo.ToString() + "','" + Program.cFinYear + "','" + Program.nPeriod.ToString() + "','" + Program.nReturnID.ToString() + "','" + cCommID + "','" + (ClsCommon.val(dtImport.Rows[nRow]["Rate of Tax"].ToString()) * 100.0).ToString() + "','Sale','" + SqlText(dtImport.Rows[nRow]["Type of Goods"]) + "','" + (ClsCommon.val(dtImport.Rows[nRow]["Additional Rate of Tax"].ToString()) * 100.0).ToString() + "')");
                                         cCommID = cNewID;
                                     }
                                     // A purchaser is matched on name and TIN together within this
                                     // client code. The same name with a different TIN becomes a
                                     // separate customer row.
-                                    dtLookup = Con.Execute("Select *  from tblcustomer where cType ='CUST' and nCodeNo = " + Program.nCodeNo.ToString() + " and cName='" + SqlText(localSlsTable.Rows[nRow]["Name of Purchaser"]) + "' and cTIN='" + SqlText(localSlsTable.Rows[nRow]["TIN of Purchaser"]) + "'", "tblcustomer");
+                                    dtLookup = Con.Execute("Select *  from tblcustomer where cType ='CUST' and nCodeNo = " + Program.nCodeNo.ToString() + " and cName='" + SqlText(dtImport.Rows[nRow]["Name of Purchaser"]) + "' and cTIN='" + SqlText(dtImport.Rows[nRow]["TIN of Purchaser"]) + "'", "tblcustomer");
                                     if (dtLookup.Rows.Count > 0)
                                     {
                                         cNewID = dtLookup.Rows[0]["nRecID"].ToString();
@@ -161,7 +161,7 @@ namespace CYLAVIK.Forms
                                         cNewID = Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcustomer");
                                         // New parties are always created with status Individual
                                         // and state UTTAR PRADESH, whatever the source row says.
-                                        Con.Execute("insert into  tblcustomer  (nRecID,nCodeNo,cType,cName,cTIN,cStatus,cState) values ( '" + cNewID + "','" + Program.nCodeNo.ToString() + "','CUST','" + SqlText(localSlsTable.Rows[nRow]["Name of Purchaser"]) + "','" + SqlText(localSlsTable.Rows[nRow]["TIN of Purchaser"]) + "','Individual','UTTAR PRADESH')");
+                                        Con.Execute("insert into  tblcustomer  (nRecID,nCodeNo,cType,cName,cTIN,cStatus,cState) values ( '" + cNewID + "','" + Program.nCodeNo.ToString() + "','CUST','" + SqlText(dtImport.Rows[nRow]["Name of Purchaser"]) + "','" + SqlText(dtImport.Rows[nRow]["TIN of Purchaser"]) + "','Individual','UTTAR PRADESH')");
                                     }
                                     cPartyID = cNewID;
                                     // IFNULL(MAX+1,1) starts the numbering at 1 when the table is
@@ -173,7 +173,7 @@ namespace CYLAVIK.Forms
                                     // written as parsed. Certificate Number goes through val, so
                                     // only its numeric reading is stored. nWTIncluded is fixed at
                                     // 2 for local sales.
-                                    Con.Execute("INSERT INTO  tblsalestatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , nCustomerID , cInvoiceNo , cInvoiceDate , nQty , nGAmount , nTaxableAmt , nRate , nWTIncluded , nAnyOtherRed,cSaleType,cCertificateNo,cUnit,nTaxCollected) values ( '" + cNewID + "'," + Program.nCodeNo.ToString() + ",'" + Program.cFinYear + "'," + Program.nPeriod.ToString() + ", " + Program.nReturnID.ToString() + "," + Program.nOfficeID.ToString() + " ," + cCommID + ",'" + SqlText(localSlsTable.Rows[nRow]["Type of Goods"]) + "','" + SqlText(localSlsTable.Rows[nRow]["Type of Dealer"]) + "'," + cPartyID + ",'" + SqlText(localSlsTable.Rows[nRow]["Tax Invoice Number"]) + "','" + ClsCommon.GetDate(localSlsTable.Rows[nRow]["Invoice Date"].ToString()) + "','" + SqlText(localSlsTable.Rows[nRow]["Measure/Quantity/Weight"]) + "'," + Math.Round(ClsCommon.val(localSlsTable.Rows[nRow]["Gross Amount"].ToString())).ToString() + "," + ClsCommon.val(localSlsTable.Rows[nRow]["Taxable Amount"].ToString()).ToString() + "," + (ClsCommon.val(localSlsTable.Rows[nRow]["Rate of Tax"].ToString()) * 100.0).ToString() + ",2," + ClsCommon.val(localSlsTable.Rows[nRow]["Any Other Reduction"].ToString()).ToString() + ",'" + SqlText(localSlsTable.Rows[nRow]["Type of Sale"]) + "'," + ClsCommon.val(localSlsTable.Rows[nRow]["Certificate Number"].ToString()).ToString() + ",'" + ClsCommon.Txt(localSlsTable.Rows[nRow]["Units"].ToString()) + "'," + ClsCommon.val(localSlsTable.Rows[nRow]["Total Tax"].ToString()).ToString() + ")");
+                                    Con.Execute("INSERT INTO  tblsalestatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , nCustomerID , cInvoiceNo , cInvoiceDate , nQty , nGAmount , nTaxableAmt , nRate , nWTIncluded , nAnyOtherRed,cSaleType,cCertificateNo,cUnit,nTaxCollected) values ( '" + cNewID + "'," + Program.nCodeNo.ToString() + ",'" + Program.cFinYear + "'," + Program.nPeriod.ToString() + ", " + Program.nReturnID.ToString() + "," + Program.nOfficeID.ToString() + " ," + cCommID + ",'" + SqlText(dtImport.Rows[nRow]["Type of Goods"]) + "','" + SqlText(dtImport.Rows[nRow]["Type of Dealer"]) + "'," + cPartyID + ",'" + SqlText(dtImport.Rows[nRow]["Tax Invoice Number"]) + "','" + ClsCommon.GetDate(dtImport.Rows[nRow]["Invoice Date"].ToString()) + "','" + SqlText(dtImport.Rows[nRow]["Measure/Quantity/Weight"]) + "'," + Math.Round(ClsCommon.val(dtImport.Rows[nRow]["Gross Amount"].ToString())).ToString() + "," + ClsCommon.val(dtImport.Rows[nRow]["Taxable Amount"].ToString()).ToString() + "," + (ClsCommon.val(dtImport.Rows[nRow]["Rate of Tax"].ToString()) * 100.0).ToString() + ",2," + ClsCommon.val(dtImport.Rows[nRow]["Any Other Reduction"].ToString()).ToString() + ",'" + SqlText(dtImport.Rows[nRow]["Type of Sale"]) + "'," + ClsCommon.val(dtImport.Rows[nRow]["Certificate Number"].ToString()).ToString() + ",'" + ClsCommon.Txt(dtImport.Rows[nRow]["Units"].ToString()) + "'," + ClsCommon.val(dtImport.Rows[nRow]["Total Tax"].ToString()).ToString() + ")");
                                     // Counted only after the insert has succeeded.
                                     nImported++;
                                 }
@@ -217,12 +217,12 @@ namespace CYLAVIK.Forms
                 if (cImportType != "")
                 {
                     this.Refresh();
-                    localSlsTable = this.GetLocalPurTable();
-                    if (localSlsTable == null)
+                    dtImport = this.GetLocalPurTable();
+                    if (dtImport == null)
                     {
                         return;
                     }
-                    if (localSlsTable.Rows.Count == 0)
+                    if (dtImport.Rows.Count == 0)
                     {
                         MessageBox.Show("No Record found for import!", "UP VAT", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
@@ -242,16 +242,16 @@ namespace CYLAVIK.Forms
                     }
                     nImported = 0;
                     nRow = 0;
-                    while (nRow < localSlsTable.Rows.Count)
+                    while (nRow < dtImport.Rows.Count)
                     {
                         try
                         {
                             // Local purchases require Taxable Amount and Name of Seller in place
                             // of the sale's gross amount and purchaser. Type of Goods is compared
                             // as text, so an empty string is rejected as well as null.
-                            if ((ClsCommon.GetDate(localSlsTable.Rows[nRow]["Invoice Date"].ToString()) != "") && (localSlsTable.Rows[nRow]["Name of Commodity"] != DBNull.Value) && (localSlsTable.Rows[nRow]["Rate of Tax"] != DBNull.Value) && (localSlsTable.Rows[nRow]["Taxable Amount"] != DBNull.Value) && (localSlsTable.Rows[nRow]["Type of Goods"].ToString() != "") && (localSlsTable.Rows[nRow]["Name of Seller"] != DBNull.Value))
+                            if ((ClsCommon.GetDate(dtImport.Rows[nRow]["Invoice Date"].ToString()) != "") && (dtImport.Rows[nRow]["Name of Commodity"] != DBNull.Value) && (dtImport.Rows[nRow]["Rate of Tax"] != DBNull.Value) && (dtImport.Rows[nRow]["Taxable Amount"] != DBNull.Value) && (dtImport.Rows[nRow]["Type of Goods"].ToString() != "") && (dtImport.Rows[nRow]["Name of Seller"] != DBNull.Value))
                             {
-                                if (common.IsValidPeriodDate(localSlsTable.Rows[nRow]["Invoice Date"].ToString(), false))
+                                if (common.IsValidPeriodDate(dtImport.Rows[nRow]["Invoice Date"].ToString(), false))
                                 {
                                     Program.Fm.tsClientName.Text = "Reading Row No. : " + nRow.ToString();
                                     // Here the count is incremented before the inserts, so a row
@@ -259,12 +259,12 @@ namespace CYLAVIK.Forms
                                     // because the error path returns before the total is shown.
                                     nImported++;
                                     Program.Fm.statusStrip1.Refresh();
-                                    cCommID = Con.ExecuteResult("Select nRecID From  tblcommoditymaster where cName='" + SqlText(localSlsTable.Rows[nRow]["Name of Commodity"]) + "'");
+                                    cCommID = Con.ExecuteResult("Select nRecID From  tblcommoditymaster where cName='" + SqlText(dtImport.Rows[nRow]["Name of Commodity"]) + "'");
                                     if (string.IsNullOrEmpty(cCommID))
                                     {
                                         cNewID = Con.ExecuteResult("Select  if(IFNULL(MIN(nRecID)-1,0)=0,-1,IFNULL(MIN(nRecID)-1,0))As Maxid  From  tblcommoditymaster");
                                         Con.ExecuteResult("Delete From  tblcommoditymaster Where  nRecID = " + cNewID);
-                                        Con.Execute("INSERT INTO  tblcommoditymaster ( nRecID ,cName,cCode) values ( '" + cNewID + "','" + SqlText(localSlsTable.Rows[nRow]["Name of Commodity"]) + "','0000')");
+                                        Con.Execute("INSERT INTO  tblcommoditymaster ( nRecID ,cName,cCode) values ( '" + cNewID + "','" + SqlText(dtImport.Rows[nRow]["Name of Commodity"]) + "','0000')");
                                         if (cCommID == "")
                                         {
                                             cCommID = cNewID;
@@ -273,7 +273,7 @@ namespace CYLAVIK.Forms
                                     // For goods typed Exempt, the rate and additional rate are
                                     // forced to 0 whatever the source says. Exempt purchases of
                                     // one commodity therefore share a single details entry.
-                                    dtLookup = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo.ToString() + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod.ToString() + "' and nReturnID=" + Program.nReturnID.ToString() + " and cCommID='" + cCommID + "' and cRate=" + (localSlsTable.Rows[nRow]["Type of Goods"].ToString() == "Exempt" ? 0.0 : ClsCommon.val(localSlsTable.Rows[nRow]["Rate of Tax"].ToString()) * 100.0).ToString() + " and cAddRate=" + (localSlsTable.Rows[nRow]["Type of Goods"].ToString() == "Exempt" ? 0.0 : ClsCommon.val(localSlsTable.Rows[nRow]["Additional Rate of Tax"].ToString()) * 100.0).ToString(), "Data");
+                                    dtLookup = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo.ToString() + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod.ToString() + "' and nReturnID=" + Program.nReturnID.ToString() + " and cCommID='" + cCommID + "' and cRate=" + (dtImport.Rows[nRow]["Type of Goods"].ToString() == "Exempt" ? 0.0 : ClsCommon.val(dtImport.Rows[nRow]["Rate of Tax"].ToString()) * 100.0).ToString() + " and cAddRate=" + (dtImport.Rows[nRow]["Type of Goods"].ToString() == "Exempt" ? 0.0 : ClsCommon.val(dtImport.Rows[nRow]["Additional Rate of Tax"].ToString()) * 100.0).ToString(), "Data");
                                     if (dtLookup.Rows.Count > 0)
                                     {
                                         cCommID = dtLookup.Rows[0]["nRecID"].ToString();
@@ -281,12 +281,12 @@ namespace CYLAVIK.Forms
                                     else
                                     {
                                         cNewID = Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcommoditydetails");
-                                        Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType,cAddRate) values ( '" + cNewID + "','" + Program.nCodeNo.ToString() + "','" + Program.cFinYear + "','" + Program.nPeriod.ToString() + "','" + Program.nReturnID.ToString() + "','" + cCommID + "','" + (localSlsTable.Rows[nRow]["Type of Goods"].ToString() == "Exempt" ? 0.0 : ClsCommon.val(localSlsTable.Rows[nRow]["Rate of Tax"].ToString()) * 100.0).ToString() + "','Sale','" + SqlText(localSlsTable.Rows[nRow]["Type of Goods"]) + "','" + (localSlsTable.Rows[nRow]["Type of Goods"].ToString() == "Exempt" ? 0.0 : ClsCommon.val(localSlsTable.Rows[nRow]["Additional Rate of Tax"].ToString()) * 100.0).ToString() + "')");
+                                        Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType,cAddRate) values ( '" + cNewID + "','" + Program.nCodeNo.ToString() + "','" + Program.cFinYear + "','" + Program.nPeriod.ToString() + "','" + Program.nReturnID.ToString() + "','" + cCommID + "','" + (dtImport.Rows[nRow]["Type of Goods"].ToString() == "Exempt" ? 0.0 : ClsCommon.val(dtImport.Rows[nRow]["Rate of Tax"].ToString()) * 100.0).ToString() + "','Sale','" + SqlText(dtImport.Rows[nRow]["Type of Goods"]) + "','" + (dtImport.Rows[nRow]["Type of Goods"].ToString() == "Exempt" ? 0.0 : ClsCommon.val(dtImport.Rows[nRow]["Additional Rate of Tax"].ToString()) * 100.0).ToString() + "')");
                                         cCommID = cNewID;
                                     }
                                     // Suppliers are kept in the same customer table, told apart by
                                     // cType SUPP. As with customers, both name and TIN must match.
-                                    dtLookup = Con.Execute("Select *  from tblcustomer where cType ='SUPP' and nCodeNo = " + Program.nCodeNo.ToString() + " and cName='" + SqlText(localSlsTable.Rows[nRow]["Name of Seller"]) + "' and cTIN='" + SqlText(localSlsTable.Rows[nRow]["TIN of Selling Dealer"]) + "'", "tblcustomer");
+                                    dtLookup = Con.Execute("Select *  from tblcustomer where cType ='SUPP' and nCodeNo = " + Program.nCodeNo.ToString() + " and cName='" + SqlText(dtImport.Rows[nRow]["Name of Seller"]) + "' and cTIN='" + SqlText(dtImport.Rows[nRow]["TIN of Selling Dealer"]) + "'", "tblcustomer");
                                     if (dtLookup.Rows.Count > 0)
                                     {
                                         cNewID = dtLookup.Rows[0]["nRecID"].ToString();
@@ -294,7 +294,7 @@ namespace CYLAVIK.Forms
                                     else
                                     {
                                         cNewID = Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcustomer");
-                                        Con.Execute("insert into  tblcustomer  (nRecID,nCodeNo,cType,cName,cTIN,cStatus,cState) values ( '" + cNewID + "','" + Program.nCodeNo.ToString() + "','SUPP','" + SqlText(localSlsTable.Rows[nRow]["Name of Seller"]) + "','" + SqlText(localSlsTable.Rows[nRow]["TIN of Selling Dealer"]) + "','Individual','UTTAR PRADESH')");
+                                        Con.Execute("insert into  tblcustomer  (nRecID,nCodeNo,cType,cName,cTIN,cStatus,cState) values ( '" + cNewID + "','" + Program.nCodeNo.ToString() + "','SUPP','" + SqlText(dtImport.Rows[nRow]["Name of Seller"]) + "','" + SqlText(dtImport.Rows[nRow]["TIN of Selling Dealer"]) + "','Individual','UTTAR PRADESH')");
                                     }
                                     cPartyID = cNewID;
                                     cNewID = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblpurreg ");
@@ -303,7 +303,7 @@ namespace CYLAVIK.Forms
                                     // invoice date. Taxable Amount is rounded to a whole number.
                                     // Rate uses the same Exempt-to-zero rule as the commodity
                                     // lookup.
-                                    cSQLStatement = "INSERT INTO  tblpurreg  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , cSName ,cVGUsed, cDatePur,cSTIN,cInvoiceNo , cInvoiceDate , nQty , nRate, nTaxableAmt ,  nWTIncluded ,cSaleType,cCertificateNo,nTaxPaid,cUnit) values ( '" + cNewID + "'," + Program.nCodeNo.ToString() + ",'" + Program.cFinYear + "'," + Program.nPeriod.ToString() + ", " + Program.nReturnID.ToString() + "," + Program.nOfficeID.ToString() + " ," + cCommID + ",'" + SqlText(localSlsTable.Rows[nRow]["Type of Goods"]) + "','" + SqlText(localSlsTable.Rows[nRow]["Type of Dealer"]) + "'," + cPartyID + ",'" + SqlText(localSlsTable.Rows[nRow]["VAT Goods Used"]) + "','" + ClsCommon.GetDate(localSlsTable.Rows[nRow]["Date of Purchase of Capital Goods"].ToString()) + "','" + SqlText(localSlsTable.Rows[nRow]["TIN of Selling Dealer"]) + "','" + SqlText(localSlsTable.Rows[nRow]["Tax Invoice Number"]) + "','" + ClsCommon.GetDate(localSlsTable.Rows[nRow]["Invoice Date"].ToString()) + "','" + SqlText(localSlsTable.Rows[nRow]["Measure/Quantity/Weight"]) + "'," + (localSlsTable.Rows[nRow]["Type of Goods"].ToString() == "Exempt" ? 0.0 : ClsCommon.val(localSlsTable.Rows[nRow]["Rate of Tax"].ToString()) * 100.0).ToString() + "," + Math.Round(ClsCommon.val(localSlsTable.Rows[nRow]["Taxable Amount"].ToString())).ToString() + ",2,'" + SqlText(localSlsTable.Rows[nRow]["Type of Purchase"]) + "'," + ClsCommon.val(localSlsTable.Rows[nRow]["Certificate Number of From V"].ToString()).ToString() + "," + ClsCommon.val(localSlsTable.Rows[nRow]["Tax Paid"].ToString()).ToString() + ",'" + ClsCommon.Txt(localSlsTable.Rows[nRow]["Units"].ToString()) + "')";
+                                    cSQLStatement = "INSERT INTO  tblpurreg  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID , cGoodsType , cDealerType , cSName ,cVGUsed, cDatePur,cSTIN,cInvoiceNo , cInvoiceDate , nQty , nRate, nTaxableAmt ,  nWTIncluded ,cSaleType,cCertificateNo,nTaxPaid,cUnit) values ( '" + cNewID + "'," + Program.nCodeNo.ToString() + ",'" + Program.cFinYear + "'," + Program.nPeriod.ToString() + ", " + Program.nReturnID.ToString() + "," + Program.nOfficeID.ToString() + " ," + cCommID + ",'" + SqlText(dtImport.Rows[nRow]["Type of Goods"]) + "','" + SqlText(dtImport.Rows[nRow]["Type of Dealer"]) + "'," + cPartyID + ",'" + SqlText(dtImport.Rows[nRow]["VAT Goods Used"]) + "','" + ClsCommon.GetDate(dtImport.Rows[nRow]["Date of Purchase of Capital Goods"].ToString()) + "','" + SqlText(dtImport.Rows[nRow]["TIN of Selling Dealer"]) + "','" + SqlText(dtImport.Rows[nRow]["Tax Invoice Number"]) + "','" + ClsCommon.GetDate(dtImport.Rows[nRow]["Invoice Date"].ToString()) + "','" + SqlText(dtImport.Rows[nRow]["Measure/Quantity/Weight"]) + "'," + (dtImport.Rows[nRow]["Type of Goods"].ToString() == "Exempt" ? 0.0 : ClsCommon.val(dtImport.Rows[nRow]["Rate of Tax"].ToString()) * 100.0).ToString() + "," + Math.Round(ClsCommon.val(dtImport.Rows[nRow]["Taxable Amount"].ToString())).ToString() + ",2,'" + SqlText(dtImport.Rows[nRow]["Type of Purchase"]) + "'," + ClsCommon.val(dtImport.Rows[nRow]["Certificate Number of From V"].ToString()).ToString() + "," + ClsCommon.val(dtImport.Rows[nRow]["Tax Paid"].ToString()).ToString() + ",'" + ClsCommon.Txt(dtImport.Rows[nRow]["Units"].ToString()) + "')";
                                     Con.Execute(cSQLStatement);
                                 }
                             }
@@ -343,12 +343,12 @@ namespace CYLAVIK.Forms
                 if (cImportType != "")
                 {
                     this.Refresh();
-                    localSlsTable = this.GetIstatePurTable();
-                    if (localSlsTable == null)
+                    dtImport = this.GetIstatePurTable();
+                    if (dtImport == null)
                     {
                         return;
                     }
-                    if (localSlsTable.Rows.Count == 0)
+                    if (dtImport.Rows.Count == 0)
                     {
                         MessageBox.Show("No Record found for import!", "UP VAT", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
@@ -368,7 +368,7 @@ namespace CYLAVIK.Forms
                     }
                     nImported = 0;
                     nRow = 0;
-                    while (nRow < localSlsTable.Rows.Count)
+                    while (nRow < dtImport.Rows.Count)
                     {
                         try
                         {
@@ -376,19 +376,19 @@ namespace CYLAVIK.Forms
                             // never imported. Convert.ToString turns a missing form name into an
                             // empty string, so such rows still pass. Rate and amount are not
                             // required here, and val decides what blank values become.
-                            if ((ClsCommon.GetDate(localSlsTable.Rows[nRow]["Invoice Date"].ToString()) != "") && (localSlsTable.Rows[nRow]["Name of Commodity"] != DBNull.Value) && (localSlsTable.Rows[nRow]["Type of Goods"] != DBNull.Value) && (localSlsTable.Rows[nRow]["Name of Seller"] != DBNull.Value) && (Convert.ToString(localSlsTable.Rows[nRow]["Form Name"]) != "D Form"))
+                            if ((ClsCommon.GetDate(dtImport.Rows[nRow]["Invoice Date"].ToString()) != "") && (dtImport.Rows[nRow]["Name of Commodity"] != DBNull.Value) && (dtImport.Rows[nRow]["Type of Goods"] != DBNull.Value) && (dtImport.Rows[nRow]["Name of Seller"] != DBNull.Value) && (Convert.ToString(dtImport.Rows[nRow]["Form Name"]) != "D Form"))
                             {
-                                if (common.IsValidPeriodDate(localSlsTable.Rows[nRow]["Invoice Date"].ToString(), false))
+                                if (common.IsValidPeriodDate(dtImport.Rows[nRow]["Invoice Date"].ToString(), false))
                                 {
                                     Program.Fm.tsClientName.Text = "Reading Row No. : " + nRow.ToString();
                                     nImported++;
                                     Program.Fm.statusStrip1.Refresh();
-                                    cCommID = Con.ExecuteResult("Select nRecID From  tblcommoditymaster where cName='" + SqlText(localSlsTable.Rows[nRow]["Name of Commodity"]) + "'");
+                                    cCommID = Con.ExecuteResult("Select nRecID From  tblcommoditymaster where cName='" + SqlText(dtImport.Rows[nRow]["Name of Commodity"]) + "'");
                                     if (string.IsNullOrEmpty(cCommID))
                                     {
                                         cNewID = Con.ExecuteResult("Select  if(IFNULL(MIN(nRecID)-1,0)=0,-1,IFNULL(MIN(nRecID)-1,0))As Maxid  From  tblcommoditymaster");
                                         Con.ExecuteResult("Delete From  tblcommoditymaster Where  nRecID = " + cNewID);
-                                        Con.Execute("INSERT INTO  tblcommoditymaster ( nRecID ,cName,cCode) values ( '" + cNewID + "','" + SqlText(localSlsTable.Rows[nRow]["Name of Commodity"]) + "','0000')");
+                                        Con.Execute("INSERT INTO  tblcommoditymaster ( nRecID ,cName,cCode) values ( '" + cNewID + "','" + SqlText(dtImport.Rows[nRow]["Name of Commodity"]) + "','0000')");
                                         if (cCommID == "")
                                         {
                                             cCommID = cNewID;
@@ -396,7 +396,7 @@ namespace CYLAVIK.Forms
                                     }
                                     // Inter-state rows match commodity details on rate only. No
                                     // additional rate is read or stored.
-                                    dtLookup = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo.ToString() + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod.ToString() + "' and nReturnID=" + Program.nReturnID.ToString() + " and cCommID='" + cCommID + "' and cRate=" + (ClsCommon.val(localSlsTable.Rows[nRow]["Rate of Tax"].ToString()) * 100.0).ToString(), "Data");
+                                    dtLookup = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo.ToString() + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod.ToString() + "' and nReturnID=" + Program.nReturnID.ToString() + " and cCommID='" + cCommID + "' and cRate=" + (ClsCommon.val(dtImport.Rows[nRow]["Rate of Tax"].ToString()) * 100.0).ToString(), "Data");
                                     if (dtLookup.Rows.Count > 0)
                                     {
                                         cCommID = dtLookup.Rows[0]["nRecID"].ToString();
@@ -404,10 +404,10 @@ namespace CYLAVIK.Forms
                                     else
                                     {
                                         cNewID = Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcommoditydetails");
-                                        Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + cNewID + "','" + Program.nCodeNo.ToString() + "','" + Program.cFinYear + "','" + Program.nPeriod.ToString() + "','" + Program.nReturnID.ToString() + "','" + cCommID + "','" + (ClsCommon.val(localSlsTable.Rows[nRow]["Rate of Tax"].ToString()) * 100.0).ToString() + "','Sale','" + SqlText(localSlsTable.Rows[nRow]["Type of Goods"]) + "')");
+                                        Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + cNewID + "','" + Program.nCodeNo.ToString() + "','" + Program.cFinYear + "','" + Program.nPeriod.ToString() + "','" + Program.nReturnID.ToString() + "','" + cCommID + "','" + (ClsCommon.val(dtImport.Rows[nRow]["Rate of Tax"].ToString()) * 100.0).ToString() + "','Sale','" + SqlText(dtImport.Rows[nRow]["Type of Goods"]) + "')");
                                         cCommID = cNewID;
                                     }
-                                    dtLookup = Con.Execute("Select *  from tblcustomer where cType ='SUPP' and nCodeNo = " + Program.nCodeNo.ToString() + " and cName='" + SqlText(localSlsTable.Rows[nRow]["Name of Seller"]) + "' and cTIN='" + SqlText(localSlsTable.Rows[nRow]["TIN of Selling Dealer"]) + "'", "tblcustomer");
+                                    dtLookup = Con.Execute("Select *  from tblcustomer where cType ='SUPP' and nCodeNo = " + Program.nCodeNo.ToString() + " and cName='" + SqlText(dtImport.Rows[nRow]["Name of Seller"]) + "' and cTIN='" + SqlText(dtImport.Rows[nRow]["TIN of Selling Dealer"]) + "'", "tblcustomer");
                                     if (dtLookup.Rows.Count > 0)
                                     {
                                         cNewID = dtLookup.Rows[0]["nRecID"].ToString();
@@ -415,14 +415,14 @@ namespace CYLAVIK.Forms
                                     else
                                     {
                                         cNewID = Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcustomer");
-                                        Con.Execute("insert into  tblcustomer  (nRecID,nCodeNo,cType,cName,cTIN,cStatus,cState) values ( '" + cNewID + "','" + Program.nCodeNo.ToString() + "','SUPP','" + SqlText(localSlsTable.Rows[nRow]["Name of Seller"]) + "','" + SqlText(localSlsTable.Rows[nRow]["TIN of Selling Dealer"]) + "','Individual','UTTAR PRADESH')");
+                                        Con.Execute("insert into  tblcustomer  (nRecID,nCodeNo,cType,cName,cTIN,cStatus,cState) values ( '" + cNewID + "','" + Program.nCodeNo.ToString() + "','SUPP','" + SqlText(dtImport.Rows[nRow]["Name of Seller"]) + "','" + SqlText(dtImport.Rows[nRow]["TIN of Selling Dealer"]) + "','Individual','UTTAR PRADESH')");
                                     }
                                     cPartyID = cNewID;
                                     cNewID = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblintpur ");
                                     // nWTIncluded is fixed at 1 for inter-state purchases. Form
                                     // Name is turned into a stored form type by GetFormType, and
                                     // the Form 38 serial is kept as its numeric value.
-                                    Con.Execute("INSERT INTO  tblintpur  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cGoodsType , cPurType , nSuppID , cInvoiceNo , cInvoiceDate , nQty, nRate,nTaxableAmt,nWTIncluded ,cFormType,cCertificateNo,nSNO38,cUnit) values ( '" + cNewID + "'," + Program.nCodeNo.ToString() + ",'" + Program.cFinYear + "'," + Program.nPeriod.ToString() + ", " + Program.nReturnID.ToString() + "," + Program.nOfficeID.ToString() + "," + cCommID + " ,'" + SqlText(localSlsTable.Rows[nRow]["Type of Goods"]) + "','" + SqlText(localSlsTable.Rows[nRow]["Type of Purchase"]) + "'," + cPartyID + ",'" + SqlText(localSlsTable.Rows[nRow]["Tax Invoice No"]) + "','" + ClsCommon.GetDate(localSlsTable.Rows[nRow]["Invoice Date"].ToString()) + "','" + SqlText(localSlsTable.Rows[nRow]["Measure/Quantity/Weight"]) + "'," + (ClsCommon.val(localSlsTable.Rows[nRow]["Rate of Tax"].ToString()) * 100.0).ToString() + "," + Math.Round(ClsCommon.val(localSlsTable.Rows[nRow]["Taxable Amount"].ToString())).ToString() + ",1,'" + this.GetFormType(localSlsTable.Rows[nRow]["Form Name"].ToString()) + "'," + ClsCommon.val(localSlsTable.Rows[nRow]["Certificate Number"].ToString()).ToString() + "," + ClsCommon.val(localSlsTable.Rows[nRow]["Serial Number of Form 38"].ToString()).ToString() + ",'" + ClsCommon.Txt(localSlsTable.Rows[nRow]["Units"].ToString()) + "')");
+                                    Con.Execute("INSERT INTO  tblintpur  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cGoodsType , cPurType , nSuppID , cInvoiceNo , cInvoiceDate , nQty, nRate,nTaxableAmt,nWTIncluded ,cFormType,cCertificateNo,nSNO38,cUnit) values ( '" + cNewID + "'," + Program.nCodeNo.ToString() + ",'" + Program.cFinYear + "'," + Program.nPeriod.ToString() + ", " + Program.nReturnID.ToString() + "," + Program.nOfficeID.ToString() + "," + cCommID + " ,'" + SqlText(dtImport.Rows[nRow]["Type of Goods"]) + "','" + SqlText(dtImport.Rows[nRow]["Type of Purchase"]) + "'," + cPartyID + ",'" + SqlText(dtImport.Rows[nRow]["Tax Invoice No"]) + "','" + ClsCommon.GetDate(dtImport.Rows[nRow]["Invoice Date"].ToString()) + "','" + SqlText(dtImport.Rows[nRow]["Measure/Quantity/Weight"]) + "'," + (ClsCommon.val(dtImport.Rows[nRow]["Rate of Tax"].ToString()) * 100.0).ToString() + "," + Math.Round(ClsCommon.val(dtImport.Rows[nRow]["Taxable Amount"].ToString())).ToString() + ",1,'" + this.GetFormType(dtImport.Rows[nRow]["Form Name"].ToString()) + "'," + ClsCommon.val(dtImport.Rows[nRow]["Certificate Number"].ToString()).ToString() + "," + ClsCommon.val(dtImport.Rows[nRow]["Serial Number of Form 38"].ToString()).ToString() + ",'" + ClsCommon.Txt(dtImport.Rows[nRow]["Units"].ToString()) + "')");
                                 }
                             }
                         }
@@ -461,12 +461,12 @@ namespace CYLAVIK.Forms
                 if (cImportType != "")
                 {
                     this.Refresh();
-                    localSlsTable = this.GetIstateSaleTable();
-                    if (localSlsTable == null)
+                    dtImport = this.GetIstateSaleTable();
+                    if (dtImport == null)
                     {
                         return;
                     }
-                    if (localSlsTable.Rows.Count == 0)
+                    if (dtImport.Rows.Count == 0)
                     {
                         MessageBox.Show("No Record found for import!", "UP VAT", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
@@ -486,31 +486,31 @@ namespace CYLAVIK.Forms
                     }
                     nImported = 0;
                     nRow = 0;
-                    while (nRow < localSlsTable.Rows.Count)
+                    while (nRow < dtImport.Rows.Count)
                     {
                         try
                         {
                             // Inter-state sales need the same fields as local sales except Type of
                             // Sale. Type of Goods is checked by concatenation, so null and empty
                             // are both rejected.
-                            if ((ClsCommon.GetDate(localSlsTable.Rows[nRow]["Invoice Date"].ToString()) != "") && (localSlsTable.Rows[nRow]["Name of Purchaser"] != DBNull.Value) && (localSlsTable.Rows[nRow]["Name of Commodity"] != DBNull.Value) && ((localSlsTable.Rows[nRow]["Type of Goods"] + "") != "") && (localSlsTable.Rows[nRow]["Gross Amount"] != DBNull.Value) && (localSlsTable.Rows[nRow]["Rate of Tax"] != DBNull.Value))
+                            if ((ClsCommon.GetDate(dtImport.Rows[nRow]["Invoice Date"].ToString()) != "") && (dtImport.Rows[nRow]["Name of Purchaser"] != DBNull.Value) && (dtImport.Rows[nRow]["Name of Commodity"] != DBNull.Value) && ((dtImport.Rows[nRow]["Type of Goods"] + "") != "") && (dtImport.Rows[nRow]["Gross Amount"] != DBNull.Value) && (dtImport.Rows[nRow]["Rate of Tax"] != DBNull.Value))
                             {
-                                if (common.IsValidPeriodDate(localSlsTable.Rows[nRow]["Invoice Date"].ToString(), false))
+                                if (common.IsValidPeriodDate(dtImport.Rows[nRow]["Invoice Date"].ToString(), false))
                                 {
                                     Program.Fm.tsClientName.Text = "Reading Row No. : " + nRow.ToString();
                                     Program.Fm.statusStrip1.Refresh();
-                                    cCommID = Con.ExecuteResult("Select nRecID From  tblcommoditymaster where cName='" + SqlText(localSlsTable.Rows[nRow]["Name of Commodity"]) + "'");
+                                    cCommID = Con.ExecuteResult("Select nRecID From  tblcommoditymaster where cName='" + SqlText(dtImport.Rows[nRow]["Name of Commodity"]) + "'");
                                     if (string.IsNullOrEmpty(cCommID))
                                     {
                                         cNewID = Con.ExecuteResult("Select  if(IFNULL(MIN(nRecID)-1,0)=0,-1,IFNULL(MIN(nRecID)-1,0))As Maxid  From  tblcommoditymaster");
                                         Con.ExecuteResult("Delete From  tblcommoditymaster Where  nRecID = " + cNewID);
-                                        Con.Execute("INSERT INTO  tblcommoditymaster ( nRecID ,cName,cCode) values ( '" + cNewID + "','" + SqlText(localSlsTable.Rows[nRow]["Name of Commodity"]) + "','0000')");
+                                        Con.Execute("INSERT INTO  tblcommoditymaster ( nRecID ,cName,cCode) values ( '" + cNewID + "','" + SqlText(dtImport.Rows[nRow]["Name of Commodity"]) + "','0000')");
                                         if (cCommID == "")
                                         {
                                             cCommID = cNewID;
                                         }
                                     }
-                                    dtLookup = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo.ToString() + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod.ToString() + "' and nReturnID=" + Program.nReturnID.ToString() + " and cCommID='" + cCommID + "' and cRate=" + (ClsCommon.val(localSlsTable.Rows[nRow]["Rate of Tax"].ToString()) * 100.0).ToString(), "Data");
+                                    dtLookup = Con.Execute("select * from tblcommoditydetails where nCodeNo=" + Program.nCodeNo.ToString() + " and nFinYear=" + Program.cFinYear + " and nPeriod='" + Program.nPeriod.ToString() + "' and nReturnID=" + Program.nReturnID.ToString() + " and cCommID='" + cCommID + "' and cRate=" + (ClsCommon.val(dtImport.Rows[nRow]["Rate of Tax"].ToString()) * 100.0).ToString(), "Data");
                                     if (dtLookup.Rows.Count > 0)
                                     {
                                         cCommID = dtLookup.Rows[0]["nRecID"].ToString();
@@ -518,10 +518,10 @@ namespace CYLAVIK.Forms
                                     else
                                     {
                                         cNewID = Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcommoditydetails");
-                                        Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + cNewID + "','" + Program.nCodeNo.ToString() + "','" + Program.cFinYear + "','" + Program.nPeriod.ToString() + "','" + Program.nReturnID.ToString() + "','" + cCommID + "','" + (ClsCommon.val(localSlsTable.Rows[nRow]["Rate of Tax"].ToString()) * 100.0).ToString() + "','Sale','" + SqlText(localSlsTable.Rows[nRow]["Type of Goods"]) + "')");
+                                        Con.Execute("insert into  tblcommoditydetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID,cRate,cTrType,cGdsType) values ( '" + cNewID + "','" + Program.nCodeNo.ToString() + "','" + Program.cFinYear + "','" + Program.nPeriod.ToString() + "','" + Program.nReturnID.ToString() + "','" + cCommID + "','" + (ClsCommon.val(dtImport.Rows[nRow]["Rate of Tax"].ToString()) * 100.0).ToString() + "','Sale','" + SqlText(dtImport.Rows[nRow]["Type of Goods"]) + "')");
                                         cCommID = cNewID;
                                     }
-                                    dtLookup = Con.Execute("Select *  from tblcustomer where cType ='CUST' and nCodeNo = " + Program.nCodeNo.ToString() + " and cName='" + SqlText(localSlsTable.Rows[nRow]["Name of Purchaser"]) + "' and cTIN='" + SqlText(localSlsTable.Rows[nRow]["TIN of Purchaser"]) + "'", "tblcustomer");
+                                    dtLookup = Con.Execute("Select *  from tblcustomer where cType ='CUST' and nCodeNo = " + Program.nCodeNo.ToString() + " and cName='" + SqlText(dtImport.Rows[nRow]["Name of Purchaser"]) + "' and cTIN='" + SqlText(dtImport.Rows[nRow]["TIN of Purchaser"]) + "'", "tblcustomer");
                                     if (dtLookup.Rows.Count > 0)
                                     {
                                         cNewID = dtLookup.Rows[0]["nRecID"].ToString();
@@ -529,7 +529,7 @@ namespace CYLAVIK.Forms
                                     else
                                     {
                                         cNewID = Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcustomer");
-                                        Con.Execute("insert into  tblcustomer  (nRecID,nCodeNo,cType,cName,cTIN,cStatus,cState) values ( '" + cNewID + "','" + Program.nCodeNo.ToString() + "','CUST','" + SqlText(localSlsTable.Rows[nRow]["Name of Purchaser"]) + "','" + SqlText(localSlsTable.Rows[nRow]["TIN of Purchaser"]) + "','Individual','UTTAR PRADESH')");
+                                        Con.Execute("insert into  tblcustomer  (nRecID,nCodeNo,cType,cName,cTIN,cStatus,cState) values ( '" + cNewID + "','" + Program.nCodeNo.ToString() + "','CUST','" + SqlText(dtImport.Rows[nRow]["Name of Purchaser"]) + "','" + SqlText(dtImport.Rows[nRow]["TIN of Purchaser"]) + "','Individual','UTTAR PRADESH')");
                                     }
                                     cPartyID = cNewID;
                                     cNewID = Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblinterstatedetails ");
@@ -537,7 +537,7 @@ namespace CYLAVIK.Forms
                                     // nCSTCollected, unlike the other numeric columns. Gross
                                     // Amount is rounded, while Non Taxable Charges is kept as
                                     // parsed.
-                                    Con.Execute("INSERT INTO  tblinterstatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cSaleType, cGoodsType , cDealerType , nSuppID , cInvoiceNo , cInvoiceDate , cQty,nPrintdForm , nGAmount , nNonTaxCharge , nRate , nWTIncluded,cCertificateNo,cUnit,nCSTCollected) values ( '" + cNewID + "'," + Program.nCodeNo.ToString() + ",'" + Program.cFinYear + "'," + Program.nPeriod.ToString() + ", " + Program.nReturnID.ToString() + "," + Program.nOfficeID.ToString() + " ," + cCommID + ",'" + SqlText(localSlsTable.Rows[nRow]["Type of Sale"]) + "','" + SqlText(localSlsTable.Rows[nRow]["Type of Goods"]) + "','" + SqlText(localSlsTable.Rows[nRow]["Type of Dealer"]) + "'," + cPartyID + ",'" + SqlText(localSlsTable.Rows[nRow]["Tax Invoice Number"]) + "','" + ClsCommon.GetDate(localSlsTable.Rows[nRow]["Invoice Date"].ToString()) + "','" + SqlText(localSlsTable.Rows[nRow]["Measure/Quantity/Weight"]) + "','" + SqlText(localSlsTable.Rows[nRow]["Print No of Form"]) + "'," + Math.Round(ClsCommon.val(localSlsTable.Rows[nRow]["Gross Amount"].ToString())).ToString() + "," + ClsCommon.val(localSlsTable.Rows[nRow]["Non Taxable Charges"].ToString()).ToString() + "," + (ClsCommon.val(localSlsTable.Rows[nRow]["Rate of Tax"].ToString()) * 100.0).ToString() + ",1," + ClsCommon.val(localSlsTable.Rows[nRow]["Certificate Number of Form 21"].ToString()).ToString() + ",'" + ClsCommon.Txt(localSlsTable.Rows[nRow]["Units"].ToString()) + "','" + ClsCommon.val(localSlsTable.Rows[nRow]["Tax Amount"].ToString()).ToString() + "')");
+                                    Con.Execute("INSERT INTO  tblinterstatedetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, nCommID ,cSaleType, cGoodsType , cDealerType , nSuppID , cInvoiceNo , cInvoiceDate , cQty,nPrintdForm , nGAmount , nNonTaxCharge , nRate , nWTIncluded,cCertificateNo,cUnit,nCSTCollected) values ( '" + cNewID + "'," + Program.nCodeNo.ToString() + ",'" + Program.cFinYear + "'," + Program.nPeriod.ToString() + ", " + Program.nReturnID.ToString() + "," + Program.nOfficeID.ToString() + " ," + cCommID + ",'" + SqlText(dtImport.Rows[nRow]["Type of Sale"]) + "','" + SqlText(dtImport.Rows[nRow]["Type of Goods"]) + "','" + SqlText(dtImport.Rows[nRow]["Type of Dealer"]) + "'," + cPartyID + ",'" + SqlText(dtImport.Rows[nRow]["Tax Invoice Number"]) + "','" + ClsCommon.GetDate(dtImport.Rows[nRow]["Invoice Date"].ToString()) + "','" + SqlText(dtImport.Rows[nRow]["Measure/Quantity/Weight"]) + "','" + SqlText(dtImport.Rows[nRow]["Print No of Form"]) + "'," + Math.Round(ClsCommon.val(dtImport.Rows[nRow]["Gross Amount"].ToString())).ToString() + "," + ClsCommon.val(dtImport.Rows[nRow]["Non Taxable Charges"].ToString()).ToString() + "," + (ClsCommon.val(dtImport.Rows[nRow]["Rate of Tax"].ToString()) * 100.0).ToString() + ",1," + ClsCommon.val(dtImport.Rows[nRow]["Certificate Number of Form 21"].ToString()).ToString() + ",'" + ClsCommon.Txt(dtImport.Rows[nRow]["Units"].ToString()) + "','" + ClsCommon.val(dtImport.Rows[nRow]["Tax Amount"].ToString()).ToString() + "')");
                                     // Counted after the insert, as in local sales.
                                     nImported++;
                                 }

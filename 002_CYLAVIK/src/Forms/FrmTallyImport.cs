@@ -38,7 +38,7 @@ namespace CYLAVIK.Forms
         DataRow[] DRRate9;
         DataRow[] DRRate7;
         public static string FType;
-        bool cbool = false;
+        bool blnMasterFileInvalid = false;
         DbConnection Con = new DbConnection();
 
         #region FrmTallyImport
