@@ -12,24 +12,24 @@ namespace CYLAVIK.Forms
     {
         private void CmdImportExcel_Click(object sender, EventArgs e)
         {
-            double a = 0;
-            string aa = "";
-            string r = "";
-            double ksid = 0;
-            double qm = 0;
-            string qmQ = "";
+            double nNewID = 0;
+            string cFileName = "";
+            string cOverwriteAnswer = "";
+            double nContractorID = 0;
+            double nContractID = 0;
+            string cContractorCode = "";
             openFileDialog1.FileName = "";
             openFileDialog1.Filter = "Excel Files |*.xls";
             openFileDialog1.ShowDialog();
-            aa = openFileDialog1.FileName;
-            if (aa != "")
+            cFileName = openFileDialog1.FileName;
+            if (cFileName != "")
             {
                 if (Var == "TaskTDSDeposited")
                 {
                     Refresh();
                     // Rows with an empty month or challan number are filtered out by the sheet
                     // query itself, so they never reach the count or the loop below.
-                    DataTable Dt = Con.OpenExcelSheet((string)aa, "TDS Deposited(Challan Details)", "where `Month*`<>Null  and `Challan Number*` <> Null");
+                    DataTable Dt = Con.OpenExcelSheet((string)cFileName, "TDS Deposited(Challan Details)", "where `Month*`<>Null  and `Challan Number*` <> Null");
                     // A null table is treated as a failed open and ends the import with no message
                     // from this method.
                     if (Dt == null) return;
@@ -41,15 +41,15 @@ namespace CYLAVIK.Forms
                     DataTable DtMain = Con.Execute("SELECT * from tbltdsdeposited where nCodeno = " + Program.nCodeNo + " and nFinYear = " + Program.cFinYear + "  and nReturnID = " + Program.nReturnID, "DATA");
                     if (DtMain.Rows.Count > 0)
                     {
-                        r = MessageBox.Show("Data already exists, Do You want to Overwrite Existing  Data...? ", "CYLAVIK", MessageBoxButtons.YesNo, MessageBoxIcon.Question).ToString();
+                        cOverwriteAnswer = MessageBox.Show("Data already exists, Do You want to Overwrite Existing  Data...? ", "CYLAVIK", MessageBoxButtons.YesNo, MessageBoxIcon.Question).ToString();
                         // Existing rows for this client, year and return are deleted before any
                         // row is read from the sheet. If an insert then fails, the loop stops and
                         // the deleted data is not restored.
-                        if (r == "Yes")
+                        if (cOverwriteAnswer == "Yes")
                         {
                             Con.Execute("delete from tbltdsdeposited where nCodeno = " + Program.nCodeNo + " and nFinYear = " + Program.cFinYear + "  and nReturnID = " + Program.nReturnID, "DATA");
                         }
-                        else if (r == "No")
+                        else if (cOverwriteAnswer == "No")
                         {
                             return;
                         }
@@ -63,11 +63,11 @@ namespace CYLAVIK.Forms
                             // The next id is read as MAX(nRecID)+1, or 1 for an empty table, just
                             // before each insert. The read and the insert are separate statements,
                             // so two imports running at once could get the same id.
-                            a = Convert.ToInt32(Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid From  tbltdsdeposited"));
+                            nNewID = Convert.ToInt32(Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid From  tbltdsdeposited"));
                             // Dates longer than ten characters are cut to their first ten, which
                             // removes a time part that may be attached to the cell text. The due
                             // date is always stored empty.
-                            Con.Execute(("INSERT INTO  tbltdsdeposited(nRecID ,nCodeno,nFinYear,nPeriod,nReturnID,nMonthId,cDueDate,nTDSAmt,nIntAmt,cPayDate,cChallanNo,cDepBank,cChequeNo,cDrwnBank,cBranchName)" + "values(" + a + "," + Program.nCodeNo + "," + Program.cFinYear + ",'" + GetQuarterID(Dt.Rows[j]["Month*"].ToString()) + "'," + Program.nReturnID + ",'" + ClsCommon.GetMonthID(Dt.Rows[j]["Month*"].ToString()) + "','', '" + ClsCommon.val(Dt.Rows[j]["TDS Amount"] + "") + "','" + ClsCommon.val(Dt.Rows[j]["Interest"] + "") + "','" + SqlText(Dt.Rows[j]["Date of payment"].ToString().Length > 10 ? Dt.Rows[j]["Date of payment"].ToString().Substring(0, 10) : Dt.Rows[j]["Date of payment"].ToString()) + "','" + SqlText(Dt.Rows[j]["Challan Number*"]) + "','" + SqlText(Dt.Rows[j]["Deposit bank Name"]) + "','" + ClsCommon.val(Dt.Rows[j]["Cheque No"] + "") + "','" + SqlText(Dt.Rows[j]["Bank Name(Drawn On)"]) + "','" + SqlText(Dt.Rows[j]["Branch"]) + "')"));
+                            Con.Execute(("INSERT INTO  tbltdsdeposited(nRecID ,nCodeno,nFinYear,nPeriod,nReturnID,nMonthId,cDueDate,nTDSAmt,nIntAmt,cPayDate,cChallanNo,cDepBank,cChequeNo,cDrwnBank,cBranchName)" + "values(" + nNewID + "," + Program.nCodeNo + "," + Program.cFinYear + ",'" + GetQuarterID(Dt.Rows[j]["Month*"].ToString()) + "'," + Program.nReturnID + ",'" + ClsCommon.GetMonthID(Dt.Rows[j]["Month*"].ToString()) + "','', '" + ClsCommon.val(Dt.Rows[j]["TDS Amount"] + "") + "','" + ClsCommon.val(Dt.Rows[j]["Interest"] + "") + "','" + SqlText(Dt.Rows[j]["Date of payment"].ToString().Length > 10 ? Dt.Rows[j]["Date of payment"].ToString().Substring(0, 10) : Dt.Rows[j]["Date of payment"].ToString()) + "','" + SqlText(Dt.Rows[j]["Challan Number*"]) + "','" + SqlText(Dt.Rows[j]["Deposit bank Name"]) + "','" + ClsCommon.val(Dt.Rows[j]["Cheque No"] + "") + "','" + SqlText(Dt.Rows[j]["Bank Name(Drawn On)"]) + "','" + SqlText(Dt.Rows[j]["Branch"]) + "')"));
 
                             n1++;
                         }
@@ -92,7 +92,7 @@ namespace CYLAVIK.Forms
                     Refresh();
                     // Only rows with a contractor id, contractor name, contract reference and
                     // month are read from the sheet.
-                    DataTable Dt = Con.OpenExcelSheet((string)aa, "TDS details", "where `Contractor ID*`<>NULL and `Name Of Contractor*`<>Null and `Works Contract Ref No*`<>Null and `Month*`<>Null  ");
+                    DataTable Dt = Con.OpenExcelSheet((string)cFileName, "TDS details", "where `Contractor ID*`<>NULL and `Name Of Contractor*`<>Null and `Works Contract Ref No*`<>Null and `Month*`<>Null  ");
                     if (Dt == null) return;
                     if (Dt.Rows.Count == 0)
                     {
@@ -103,12 +103,12 @@ namespace CYLAVIK.Forms
                     DataTable DtMain = Con.Execute("SELECT * from tblannexa where nCodeNo = " + Program.nCodeNo + " and nFinYear = " + Program.cFinYear + " and nReturnID = " + Program.nReturnID + "  " + "", "DATA");
                     if (DtMain.Rows.Count > 0)
                     {
-                        r = MessageBox.Show("Data already exists, Do You want to Overwrite Existing  Data...? ", "ZEN MVAT", MessageBoxButtons.YesNo, MessageBoxIcon.Question).ToString();
-                        if (r == "Yes")
+                        cOverwriteAnswer = MessageBox.Show("Data already exists, Do You want to Overwrite Existing  Data...? ", "ZEN MVAT", MessageBoxButtons.YesNo, MessageBoxIcon.Question).ToString();
+                        if (cOverwriteAnswer == "Yes")
                         {
                             Con.Execute("delete from tblannexa where nCodeNo = " + Program.nCodeNo + " and nFinYear = " + Program.cFinYear + " and nReturnID = " + Program.nReturnID + " " + "", "DATA");
                         }
-                        else if (r == "No")
+                        else if (cOverwriteAnswer == "No")
                         {
                             return;
                         }
@@ -125,16 +125,16 @@ namespace CYLAVIK.Forms
                             DataTable DtC = Con.Execute("select nRecID,cConCode from tblcontractormaster where nCodeNo=" + Program.nCodeNo + " and cConName = '" + SqlText(Dt.Rows[j]["Name Of Contractor*"]) + "' and cConCode = '" + SqlText(Dt.Rows[j]["Contractor ID*"]) + "' ", "Data");
                             if (DtC.Rows.Count > 0)
                             {
-                                ksid = Convert.ToInt32(DtC.Rows[0]["nRecID"].ToString());
-                                qmQ = Convert.ToString(DtC.Rows[0]["cConCode"].ToString());
+                                nContractorID = Convert.ToInt32(DtC.Rows[0]["nRecID"].ToString());
+                                cContractorCode = Convert.ToString(DtC.Rows[0]["cConCode"].ToString());
                             }
                             else
                             {
                                 // A new contractor is stored with only its code and name; the TIN
                                 // and address fields are left empty.
-                                a = Convert.ToInt32(Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblcontractormaster "));
-                                Con.Execute(("INSERT INTO  tblcontractormaster ( nRecID ,nCodeNo,cConCode,cConName ,cTIN ,cBldName, cBldNo ,cStreet ,cArea ,cCity , cPIN ,cDistrict ,cState ) values ( '" + a + "','" + Program.nCodeNo + "','" + SqlText(Dt.Rows[j]["Contractor ID*"]) + "','" + SqlText(Dt.Rows[j]["Name Of Contractor*"]) + "','','','','','','','','','')"));
-                                ksid = a;
+                                nNewID = Convert.ToInt32(Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid  From  tblcontractormaster "));
+                                Con.Execute(("INSERT INTO  tblcontractormaster ( nRecID ,nCodeNo,cConCode,cConName ,cTIN ,cBldName, cBldNo ,cStreet ,cArea ,cCity , cPIN ,cDistrict ,cState ) values ( '" + nNewID + "','" + Program.nCodeNo + "','" + SqlText(Dt.Rows[j]["Contractor ID*"]) + "','" + SqlText(Dt.Rows[j]["Name Of Contractor*"]) + "','','','','','','','','','')"));
+                                nContractorID = nNewID;
                             }
                             // The contract lookup matches on contractor name and code only, not on
                             // the contract reference number. Any existing contract of that
@@ -143,24 +143,24 @@ namespace CYLAVIK.Forms
                             DataTable DtQ = Con.Execute("select a.nRecID,a.cContCode as `Contractor Code`,a.nContId as `nContid`,a.cContRefNo as `cContRefNo`  from tblworkscontaward as a left join  tblcontractormaster as b On b.nRecID =a.nContid  Where   a.nCodeNo = " + Program.nCodeNo + "  and b.cConName = '" + SqlText(Dt.Rows[j]["Name Of Contractor*"]) + "' and b.cConCode = '" + SqlText(Dt.Rows[j]["Contractor ID*"]) + "' ", "DATAW");
                             if (DtQ.Rows.Count > 0)
                             {
-                                ksid = Convert.ToInt32(DtQ.Rows[0]["nContId"].ToString());
-                                qmQ = Convert.ToString(DtQ.Rows[0]["Contractor Code"].ToString());
-                                qm = Convert.ToInt32(DtQ.Rows[0]["nRecID"].ToString());
+                                nContractorID = Convert.ToInt32(DtQ.Rows[0]["nContId"].ToString());
+                                cContractorCode = Convert.ToString(DtQ.Rows[0]["Contractor Code"].ToString());
+                                nContractID = Convert.ToInt32(DtQ.Rows[0]["nRecID"].ToString());
                             }
                             else
                             {
                                 // A contract is created only when the contractor has none yet. It
                                 // gets the sheet's reference number, a zero amount and the
                                 // contractor id resolved above.
-                                a = Convert.ToInt32(Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid from tblWorksContAward"));
-                                Con.Execute(("INSERT INTO  tblworkscontaward ( nRecID ,nCodeNo,cContCode ,nContId  ,cNatContract ,cContRefNo, cContDate ,nAmount ,nWhether ,cCompDate)" + "values(" + a + "," + Program.nCodeNo + ",'" + SqlText(Dt.Rows[j]["Contractor ID*"]) + "','" + ksid + "','','" + SqlText(Dt.Rows[j]["Works Contract Ref No*"]) + "','','0','','')"));
-                                qm = a;
+                                nNewID = Convert.ToInt32(Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid from tblWorksContAward"));
+                                Con.Execute(("INSERT INTO  tblworkscontaward ( nRecID ,nCodeNo,cContCode ,nContId  ,cNatContract ,cContRefNo, cContDate ,nAmount ,nWhether ,cCompDate)" + "values(" + nNewID + "," + Program.nCodeNo + ",'" + SqlText(Dt.Rows[j]["Contractor ID*"]) + "','" + nContractorID + "','','" + SqlText(Dt.Rows[j]["Works Contract Ref No*"]) + "','','0','','')"));
+                                nContractID = nNewID;
                             }
-                            a = Convert.ToInt32(Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid from tblannexa"));
-                            // Each deduction row is linked to the resolved contractor (ksid) and
-                            // contract (qm). The challan id is always set to 0 and the certificate
+                            nNewID = Convert.ToInt32(Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid from tblannexa"));
+                            // Each deduction row is linked to the resolved contractor (nContractorID) and
+                            // contract (nContractID). The challan id is always set to 0 and the certificate
                             // number left empty, so no challan is linked at import.
-                            Con.Execute(("INSERT INTO  tblannexa (nRecID ,nCodeno ,nFinYear , nPeriod , nReturnID ,nMonthId ,nContId ,nRefId ,cBillNo ,cBillDate ,nGrossPAmt ,nRate ,nAmtVAT ,cPayDate ,nChallanId ,cTDSCerNo)" + "values(" + a + "," + Program.nCodeNo + "," + Program.cFinYear + ",'" + GetQuarterID(Dt.Rows[j]["Month*"].ToString()) + "'," + Program.nReturnID + ",'" + ClsCommon.GetMonthID(Dt.Rows[j]["Month*"].ToString()) + "','" + ksid + "','" + qm + "','" + SqlText((Dt.Rows[j]["Contractor Bill no"] + "").ToString()) + "','" + SqlText(Dt.Rows[j]["Bill date"].ToString().Length > 10 ? Dt.Rows[j]["Bill date"].ToString().Substring(0, 10) : Dt.Rows[j]["Bill date"].ToString()) + "','" + ClsCommon.val(Dt.Rows[j]["Amount Paid"] + "") + "','" + ClsCommon.val(Dt.Rows[j]["Rate"] + "") + "','" + ClsCommon.val(Dt.Rows[j]["TDS Deducted"] + "") + "','" + SqlText(Dt.Rows[j]["Date of Deduction"].ToString().Length > 10 ? Dt.Rows[j]["Date of Deduction"].ToString().Substring(0, 10) : Dt.Rows[j]["Date of Deduction"].ToString()) + "','0','')"));
+                            Con.Execute(("INSERT INTO  tblannexa (nRecID ,nCodeno ,nFinYear , nPeriod , nReturnID ,nMonthId ,nContId ,nRefId ,cBillNo ,cBillDate ,nGrossPAmt ,nRate ,nAmtVAT ,cPayDate ,nChallanId ,cTDSCerNo)" + "values(" + nNewID + "," + Program.nCodeNo + "," + Program.cFinYear + ",'" + GetQuarterID(Dt.Rows[j]["Month*"].ToString()) + "'," + Program.nReturnID + ",'" + ClsCommon.GetMonthID(Dt.Rows[j]["Month*"].ToString()) + "','" + nContractorID + "','" + nContractID + "','" + SqlText((Dt.Rows[j]["Contractor Bill no"] + "").ToString()) + "','" + SqlText(Dt.Rows[j]["Bill date"].ToString().Length > 10 ? Dt.Rows[j]["Bill date"].ToString().Substring(0, 10) : Dt.Rows[j]["Bill date"].ToString()) + "','" + ClsCommon.val(Dt.Rows[j]["Amount Paid"] + "") + "','" + ClsCommon.val(Dt.Rows[j]["Rate"] + "") + "','" + ClsCommon.val(Dt.Rows[j]["TDS Deducted"] + "") + "','" + SqlText(Dt.Rows[j]["Date of Deduction"].ToString().Length > 10 ? Dt.Rows[j]["Date of Deduction"].ToString().Substring(0, 10) : Dt.Rows[j]["Date of Deduction"].ToString()) + "','0','')"));
 
                             // Both refresh calls run once per imported row, after that row is
                             // inserted, so newly created contractors and contracts show up in the
