@@ -12,7 +12,7 @@ namespace CYLAVIK
 
         public string ReportXXVI(string WhereString)
         {
-            TID = Con.ExecuteResult("Select cName from tblListFill where cType ='Opt_Annual'");
+            NilText = Con.ExecuteResult("Select cName from tblListFill where cType ='Opt_Annual'");
             DS.Merge(Con.Execute("Select " + ClsSecurity.GFSFields(fReturnFields.fAll) + ", " + ClsSecurity.GFSFields(fReturnFields.fAdd1) + "," + ClsSecurity.GFSFields(fReturnFields.fAdd2) + " from tblClientmaster where nCodeNo=" + Program.nCodeNo + "", "CM"));
             if (DS.Tables["CM"].Rows.Count == 0)
                 return "Please Create a client in Client Master, and try again";

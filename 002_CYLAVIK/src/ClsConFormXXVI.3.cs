@@ -206,16 +206,16 @@ namespace CYLAVIK
             DbConnection Cont = new DbConnection();
             DataTable Tb = new DataTable();
             double nAmount = 0;
-            double amecount = 0;
+            double nNetRow = 0;
             Tb = Cont.Execute("Select if(nWTIncluded=1,nAmt,0) as `amt1` , if(nWTIncluded=0,nAmt,0) as `amt2`, nTax, nATax  From tblpurunregister as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID Where  a.nCodeNo=" + Forms.Program.nCodeNo + " and  a.nFinYear  ='" + Forms.Program.cFinYear + "' and a.nPeriod = " + nPeriod + " and a.nReturnID =" + Forms.Program.nReturnID + " and a.cTableId ='PURPRINCIPALAC' and cUsed='UnRegistered Dealer'" + WhereString + "", "DATA");
             for (int i = 0; i < Tb.Rows.Count; i++)
             {
-                amecount = Convert.ToDouble("0" + Tb.Rows[i]["amt1"]) - (Convert.ToDouble("0" + Tb.Rows[i]["nTax"]) + Convert.ToDouble("0" + Tb.Rows[i]["nATax"]));
+                nNetRow = Convert.ToDouble("0" + Tb.Rows[i]["amt1"]) - (Convert.ToDouble("0" + Tb.Rows[i]["nTax"]) + Convert.ToDouble("0" + Tb.Rows[i]["nATax"]));
                 // A tax-inclusive row whose stored tax is larger than its amount counts as 0
                 // rather than lowering the total. For example, amt1 100 with tax 120 adds 0.
-                if (amecount < 0) amecount = 0;
+                if (nNetRow < 0) nNetRow = 0;
                 // The amt2 (tax-exclusive) value is added without being clamped.
-                nAmount = nAmount + amecount + Convert.ToDouble("0" + Tb.Rows[i]["amt2"]);
+                nAmount = nAmount + nNetRow + Convert.ToDouble("0" + Tb.Rows[i]["amt2"]);
             }
             return nAmount;
         }

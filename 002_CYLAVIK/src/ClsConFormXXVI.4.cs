@@ -15,41 +15,41 @@ namespace CYLAVIK
         {
             DbConnection ObjDB = new DbConnection();
             string sStr = "";
-            double nTotalTax = 0;
+            double nTotal = 0;
 
             sStr = ObjDB.ExecuteResult("Select IFNULL(SUM(nGSalExeN+nGSalGoodsN+nGSalOthN),0)  as `amt`  From tbldetailspurreg  Where  nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + 
             " and  nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and nPeriod = '17' and nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " "+WhereString+"");
-            nTotalTax = ClsCommon.val((sStr ?? "").ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncUnGRegVAT(WhereString)).ToString())
+            nTotal = ClsCommon.val((sStr ?? "").ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncUnGRegVAT(WhereString)).ToString())
                 + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncUnGRegNonVAT(WhereString)).ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.SalePrincipalGACNONVAT(WhereString)).ToString())
                 + ClsCommon.val(Convert.ToString(ObPurchSale.SaleInterStateNonVATGoods(WhereString)).ToString());
 
-            return nTotalTax;
+            return nTotal;
         }
         public double NETVATSaleTOTAL(string WhereString)
         {
             DbConnection ObjDB = new DbConnection();
             string sStr = "";
-            double nTotalTax = 0;
+            double nTotal = 0;
 
             sStr = ObjDB.ExecuteResult("Select IFNULL(SUM(nSalCon+nSalExe+nSalOth),0)  as `amt`  From tbldetailspurreg  Where  nCodeNo = " + CYLAVIK.Forms.Program.nCodeNo +
             " and  nFinYear  = '" + CYLAVIK.Forms.Program.cFinYear + "' and nPeriod = '17' and nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " " + WhereString + "");
-            nTotalTax = ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncRegVAT(WhereString)).ToString())
+            nTotal = ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncRegVAT(WhereString)).ToString())
                 + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncRegNonVAT(WhereString)).ToString());
 
-            return nTotalTax;
+            return nTotal;
         }
         public double NETNonVATSaleTOTAL(string WhereString)
         {
             DbConnection ObjDB = new DbConnection();
             string sStr = "";
-            double nTotalTax = 0;
+            double nTotal = 0;
 
             sStr = ObjDB.ExecuteResult("Select IFNULL(SUM(nSalExeN+nSalPriN+nSalGoodsN+nInterStateN+nSalOthN),0)  as `amt`  From tbldetailspurreg  Where  nCodeNo="+ CYLAVIK.Forms.Program.nCodeNo +
             " and  nFinYear  ='"+ CYLAVIK.Forms.Program.cFinYear +"' and nPeriod = '17' and nReturnID =" + CYLAVIK.Forms.Program.nReturnID+" "+WhereString+"");
-            nTotalTax = ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncUnRegVAT(WhereString)).ToString())
+            nTotal = ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncUnRegVAT(WhereString)).ToString())
                 + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncUnRegNonVAT(WhereString)).ToString());
 
-            return nTotalTax;
+            return nTotal;
         }
 
         /// <summary>
@@ -60,7 +60,7 @@ namespace CYLAVIK
         {
             DbConnection ObjDB = new DbConnection();
             string sStr = "";
-            double nTotalTax = 0;
+            double nTotal = 0;
             
             // The IFNULL(...,0) wrappers mean that an empty match comes back as 0, not as an empty
             // result.
@@ -70,11 +70,11 @@ namespace CYLAVIK
             sStr = ObjDB.ExecuteResult("Select IFNULL(SUM(nGSaleCon+nGSalOth),0)  as `amt`  From tbldetailspurreg"+ 
             " Where  nCodeNo = " + CYLAVIK.Forms.Program.nCodeNo +
             " and  nFinYear  = '"+CYLAVIK.Forms.Program.cFinYear+"' and nPeriod = '17' and nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " " + WhereString + "");
-            nTotalTax = ClsCommon.val(sStr1??"") + ClsCommon.val((sStr??"").ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncGRegVAT(WhereString)).ToString())
+            nTotal = ClsCommon.val(sStr1??"") + ClsCommon.val((sStr??"").ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncGRegVAT(WhereString)).ToString())
                 + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncRegGNonVAT(WhereString)).ToString())
                 + ClsCommon.val(Convert.ToString(ObPurchSale.SalePrincipalGAC(WhereString)).ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.SaleInterStateGVATGoods(WhereString)).ToString());
 
-            return nTotalTax;
+            return nTotal;
         }
         /// <summary>
         /// Adds the same five parts as NonVATSaleTOTAL, but the table sum leaves out nGSalExeN.
@@ -83,16 +83,16 @@ namespace CYLAVIK
         {
             DbConnection ObjDB = new DbConnection();
             string sStr = "";
-            double nTotalTax = 0;
+            double nTotal = 0;
 
             sStr = ObjDB.ExecuteResult("Select IFNULL(SUM(nGSalGoodsN+nGSalOthN),0)  as `amt`  From tbldetailspurreg  Where  nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo +
             " and  nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and nPeriod = '17' and nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " " + WhereString + "");
             
-            nTotalTax = ClsCommon.val((sStr??"").ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncUnGRegVAT(WhereString)).ToString())
+            nTotal = ClsCommon.val((sStr??"").ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncUnGRegVAT(WhereString)).ToString())
                 + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncUnGRegNonVAT(WhereString)).ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.SalePrincipalGACNONVAT(WhereString)).ToString())
                 + ClsCommon.val(Convert.ToString(ObPurchSale.SaleInterStateNonVATGoods(WhereString)).ToString());
             
-            return nTotalTax;
+            return nTotal;
         }
 
         /// <summary>
@@ -116,8 +116,8 @@ namespace CYLAVIK
         {
             DbConnection ObjDB = new DbConnection();
             DataTable dtbl = new DataTable();
-            double nTaxAmtOne = 0;
-            double nTaxAmt = 0;
+            double nNetRow = 0;
+            double nNetSale = 0;
 
             // amt1 holds the gross only when tax is included, and amt2 only when it is not. So
             // each row puts its gross into exactly one of the two.
@@ -130,19 +130,19 @@ namespace CYLAVIK
             {
                 // Takes the stored tax and additional tax out of a tax-inclusive gross. A
                 // tax-exclusive row gets 0 minus its taxes, which becomes negative.
-                nTaxAmtOne = ClsCommon.val(Convert.ToString(dtbl.Rows[i]["amt1"])) - (ClsCommon.val(Convert.ToString(dtbl.Rows[i]["nTaxAmt"]
+                nNetRow = ClsCommon.val(Convert.ToString(dtbl.Rows[i]["amt1"])) - (ClsCommon.val(Convert.ToString(dtbl.Rows[i]["nTaxAmt"]
                 )) + ClsCommon.val(Convert.ToString(dtbl.Rows[i]["nAddTaxAmt"])));
 
                 // A negative result is set to zero. This stops tax-exclusive rows, and rows whose
                 // stored tax is larger than the gross, from lowering the total.
-                if (nTaxAmtOne < 0) nTaxAmtOne = 0;
+                if (nNetRow < 0) nNetRow = 0;
 
                 // Example: amt1 1120 with nTaxAmt 120 and nAddTaxAmt 0 adds 1000. A tax-exclusive
                 // row with amt2 500 adds 0 + 500.
-                nTaxAmt = nTaxAmt + nTaxAmtOne + ClsCommon.val(Convert.ToString(dtbl.Rows[i]["amt2"]));
+                nNetSale = nNetSale + nNetRow + ClsCommon.val(Convert.ToString(dtbl.Rows[i]["amt2"]));
             }
 
-            return nTaxAmt;
+            return nNetSale;
         }
 
         /// <summary>
@@ -164,8 +164,8 @@ namespace CYLAVIK
         {
             DbConnection ObjDB = new DbConnection();
             DataTable dtbl = new DataTable();
-            double nTaxAmtOne = 0;
-            double nTaxAmt = 0;
+            double nNetRow = 0;
+            double nNetSale = 0;
 
             dtbl = ObjDB.Execute("Select if(cTaxIncluded ='YES' ,nGross,0) as `amt1` , if(cTaxIncluded = 'NO',nGross,0) as `amt2`, nTaxAmt, nAddTaxAmt  From tblsaleprincipal" +
             " as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID Where  a.nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  a.nFinYear  ='" +
@@ -176,15 +176,15 @@ namespace CYLAVIK
             {
                 // Same net-of-tax step as SalePrincipalGAC. The clamp below keeps each row's share
                 // at zero or more.
-                nTaxAmtOne = ClsCommon.val(Convert.ToString(dtbl.Rows[i]["amt1"])) - (ClsCommon.val(Convert.ToString(dtbl.Rows[i]["nTaxAmt"]
+                nNetRow = ClsCommon.val(Convert.ToString(dtbl.Rows[i]["amt1"])) - (ClsCommon.val(Convert.ToString(dtbl.Rows[i]["nTaxAmt"]
                 )) + ClsCommon.val(Convert.ToString(dtbl.Rows[i]["nAddTaxAmt"])));
 
-                if (nTaxAmtOne < 0) nTaxAmtOne = 0;
+                if (nNetRow < 0) nNetRow = 0;
 
-                nTaxAmt = nTaxAmt + nTaxAmtOne + ClsCommon.val(Convert.ToString(dtbl.Rows[i]["amt2"]));
+                nNetSale = nNetSale + nNetRow + ClsCommon.val(Convert.ToString(dtbl.Rows[i]["amt2"]));
             }
 
-            return nTaxAmt;
+            return nNetSale;
         }
 
         /// <summary>
@@ -197,7 +197,7 @@ namespace CYLAVIK
             DbConnection ObjDB = new DbConnection();
             DataTable dtbl = new DataTable();
             string sStr = "";
-            double nTotalTax = 0.0, nTotal = 0.0;
+            double nNetSale = 0.0, nTotal = 0.0;
 
             // Each row fills only one of amt1 or amt2, depending on nWTIncluded. Tax is non-zero
             // only for tax-inclusive rows and is rounded to a whole number. Example: nSaleAmt
@@ -209,14 +209,14 @@ namespace CYLAVIK
             "DATA");
             for (int i = 0; i < dtbl.Rows.Count; i++)
             {
-                nTotalTax = nTotalTax + (Convert.ToDouble(dtbl.Rows[i]["amt1"]) - Convert.ToDouble(dtbl.Rows[i]["Tax"])) + Convert.ToDouble(dtbl.Rows[i]["amt2"]);
+                nNetSale = nNetSale + (Convert.ToDouble(dtbl.Rows[i]["amt1"]) - Convert.ToDouble(dtbl.Rows[i]["Tax"])) + Convert.ToDouble(dtbl.Rows[i]["amt2"]);
             }
 
             // This second query filters on Program.nPeriod, while the query above filters on
             // period '17'.
             sStr = ObjDB.ExecuteResult("Select IFNULL(SUM(nExport + nImport + nOutside + nUFormH + nUFormI + nUFormF + nS56CEI + nS56CEII),0)  From tblinterstatesales" +
             " Where  nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and nPeriod = "+CYLAVIK.Forms.Program.nPeriod+" and nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " " + WhereString + "");
-            nTotal = ClsCommon.val((sStr ?? "").ToString()) + ClsCommon.val(Convert.ToString(nTotalTax).ToString());
+            nTotal = ClsCommon.val((sStr ?? "").ToString()) + ClsCommon.val(Convert.ToString(nNetSale).ToString());
 
             return nTotal;
         }
@@ -229,7 +229,7 @@ namespace CYLAVIK
         {
             DbConnection ObjDB = new DbConnection();
             DataTable dtbl = new DataTable();
-            double nTotalTax = 0.0;
+            double nTotal = 0.0;
 
             dtbl = ObjDB.Execute("Select if(nWTIncluded=1,nSaleAmt,0) as `amt1` , if(nWTIncluded=0,nSaleAmt,0) as `amt2`"+
             ", round(if(nWTIncluded=1,((nSaleAmt-nSaleReturn) *nRate/(100+nRate)),0)) as `Tax`" + " From tbltaxinterstatesales"+ 
@@ -238,10 +238,10 @@ namespace CYLAVIK
             "DATA");
             for (int i = 0; i < dtbl.Rows.Count; i++)
             {
-                nTotalTax = nTotalTax + (Convert.ToDouble(dtbl.Rows[i]["amt1"]) - Convert.ToDouble(dtbl.Rows[i]["Tax"])) + Convert.ToDouble(dtbl.Rows[i]["amt2"]);
+                nTotal = nTotal + (Convert.ToDouble(dtbl.Rows[i]["amt1"]) - Convert.ToDouble(dtbl.Rows[i]["Tax"])) + Convert.ToDouble(dtbl.Rows[i]["amt2"]);
             }
 
-            return nTotalTax;
+            return nTotal;
         }
 
         public double netSale(string WhereString)
@@ -297,7 +297,7 @@ namespace CYLAVIK
             DbConnection ObjDB = new DbConnection();
             DataTable dtbl = new DataTable();
             ClsCompTax ObjSales = new ClsCompTax();
-            double nTotalTax = 0.0, nAmount = 0, nRITCAmt = 0;
+            double nClaimed = 0.0, nAmount = 0, nRITCAmt = 0;
 
             dtbl = ObjDB.Execute("Select IFNULL(sum(nITCSoldClaim+nITCCommFormIVClm + nITCManuClaim + nITCCommClaim + nITCDealerClaim + nInstallCSClaim + nInstallPreYrClaim + nInstallCurrYrClaim + nInstallAnyYrClaim),0) as `Total`,IFNULL(SUM(nAnyRITCClaim),0) as `nAnyRITCClaim` From tblitcearned Where nCodeno ="+CYLAVIK.Forms.Program.nCodeNo+" and nFinYear ='"+CYLAVIK.Forms.Program.cFinYear+
             "' and nPeriod ='17' and nReturnID = "+CYLAVIK.Forms.Program.nReturnID+" "+WhereString+"",
@@ -307,11 +307,11 @@ namespace CYLAVIK
             {
                 // Both sums are rounded to two decimals before the subtraction. Example: Total
                 // 1000.456 and nAnyRITCClaim 100.004 become 1000.46 and 100.00.
-                nTotalTax = Math.Round(ClsCommon.val(Convert.ToString(dtbl.Rows[0]["Total"])),2);
+                nClaimed = Math.Round(ClsCommon.val(Convert.ToString(dtbl.Rows[0]["Total"])),2);
                 nRITCAmt = Math.Round(ClsCommon.val(Convert.ToString(dtbl.Rows[0]["nAnyRITCClaim"])),2);
             }
             // The result can be negative when the RITC amounts are larger than the claims.
-            nAmount = nTotalTax - (Convert.ToDouble(nRITCAmt) + Convert.ToDouble(ObjSales.TotalRITC(17, WhereString)));
+            nAmount = nClaimed - (Convert.ToDouble(nRITCAmt) + Convert.ToDouble(ObjSales.TotalRITC(17, WhereString)));
 
             return nAmount;
         }
@@ -324,7 +324,7 @@ namespace CYLAVIK
         {
             DbConnection ObjDB = new DbConnection();
             DataTable dtbl = new DataTable();
-            double nTotalTax = 0, nTotalTax1 = 0;
+            double nTotal = 0, nTotalTax1 = 0;
 
             string sStr = ObjDB.ExecuteResult("select IFNULL(sum(nNet),0) from tblcommagentsalepur Where nCodeNo = " + CYLAVIK.Forms.Program.nCodeNo + " and nFinYear=" + CYLAVIK.Forms.Program.cFinYear + 
             " and  nPeriod = '17' and nReturnID=" + CYLAVIK.Forms.Program.nReturnID + " " + WhereString + " and cDealerType = 'Registered' and cTblID = 'PUR' ");
@@ -338,10 +338,10 @@ namespace CYLAVIK
             " " + WhereString + " order By a.nRecid ", "DATA");
             for (int i = 0; i < dtbl.Rows.Count; i++)
             {
-                nTotalTax += ClsCommon.val(Convert.ToString(dtbl.Rows[i]["nAmt"]).ToString()) - ((ClsCommon.val(Convert.ToString(dtbl.Rows[i]["Tax"]).ToString()) + ClsCommon.val(Convert.ToString(dtbl.Rows[i]["AddTax"]).ToString())));
+                nTotal += ClsCommon.val(Convert.ToString(dtbl.Rows[i]["nAmt"]).ToString()) - ((ClsCommon.val(Convert.ToString(dtbl.Rows[i]["Tax"]).ToString()) + ClsCommon.val(Convert.ToString(dtbl.Rows[i]["AddTax"]).ToString())));
             }
 
-            nTotalTax1 = nTotalTax + ClsCommon.val(sStr??"");
+            nTotalTax1 = nTotal + ClsCommon.val(sStr??"");
             return nTotalTax1;
         }
 
@@ -353,7 +353,7 @@ namespace CYLAVIK
         {
             DbConnection ObjDB = new DbConnection();
             DataTable dtbl = new DataTable();
-            double nTotalTax = 0;
+            double nTotal = 0;
 
             dtbl = ObjDB.Execute("Select round(if(a.nWTIncluded=1,(a.nAmt*b.cRate/(100+b.cAddRate+b.cRate)),0)) 'Tax',round(if(a.nWTIncluded=1,(a.nAmt*b.cAddRate/(100+b.cRate+b.cAddRate)),0)) 'AddTax', nAmt " +
             " from tblpurunregister as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID Where" +
@@ -362,9 +362,9 @@ namespace CYLAVIK
             " " + WhereString + " order By a.nRecid ", "DATA");
             for (int i = 0; i < dtbl.Rows.Count; i++)
             {
-                nTotalTax += ClsCommon.val(Convert.ToString(dtbl.Rows[i]["nAmt"]).ToString()) - ((ClsCommon.val(Convert.ToString(dtbl.Rows[i]["Tax"]).ToString()) + ClsCommon.val(Convert.ToString(dtbl.Rows[i]["AddTax"]).ToString())));
+                nTotal += ClsCommon.val(Convert.ToString(dtbl.Rows[i]["nAmt"]).ToString()) - ((ClsCommon.val(Convert.ToString(dtbl.Rows[i]["Tax"]).ToString()) + ClsCommon.val(Convert.ToString(dtbl.Rows[i]["AddTax"]).ToString())));
             }
-            return nTotalTax;
+            return nTotal;
         }
 
         /// <summary>
@@ -375,7 +375,7 @@ namespace CYLAVIK
         {
             DbConnection ObjDB = new DbConnection();
             DataTable dtbl = new DataTable();
-            double nTotalTax = 0;
+            double nTotal = 0;
 
             dtbl = ObjDB.Execute("Select round(if(a.nWTIncluded=1,(a.nAmt*b.cRate/(100+b.cAddRate+b.cRate)),0)) 'Tax',round(if(a.nWTIncluded=1,(a.nAmt*b.cAddRate/(100+b.cRate+b.cAddRate)),0)) 'AddTax', nAmt " +
             " from tblpurunregister as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID Where" +
@@ -384,10 +384,10 @@ namespace CYLAVIK
             " " + WhereString + " order By a.nRecid ", "DATA");
             for (int i = 0; i < dtbl.Rows.Count; i++)
             {
-                nTotalTax += ClsCommon.val(Convert.ToString(dtbl.Rows[i]["nAmt"]).ToString()) - ((ClsCommon.val(Convert.ToString(dtbl.Rows[i]["Tax"]).ToString()) + ClsCommon.val(Convert.ToString(dtbl.Rows[i]["AddTax"]).ToString())));
+                nTotal += ClsCommon.val(Convert.ToString(dtbl.Rows[i]["nAmt"]).ToString()) - ((ClsCommon.val(Convert.ToString(dtbl.Rows[i]["Tax"]).ToString()) + ClsCommon.val(Convert.ToString(dtbl.Rows[i]["AddTax"]).ToString())));
             }
 
-            return nTotalTax;
+            return nTotal;
         }
 
         /// <summary>
@@ -398,7 +398,7 @@ namespace CYLAVIK
         {
             DbConnection ObjDB = new DbConnection();
             DataTable dtbl = new DataTable();
-            double nTotalTax = 0;
+            double nTotal = 0;
 
             string sStr = ObjDB.ExecuteResult("select IFNULL(sum(nNet),0) from tblcommagentsalepur Where nCodeNo = " + CYLAVIK.Forms.Program.nCodeNo + 
             " and nFinYear=" + CYLAVIK.Forms.Program.cFinYear + " and  nPeriod = '17' and nReturnID=" + CYLAVIK.Forms.Program.nReturnID + " " +
@@ -411,9 +411,9 @@ namespace CYLAVIK
             " " + WhereString + " order By a.nRecid ", "DATA");
             for (int i = 0; i < dtbl.Rows.Count; i++)
             {
-                nTotalTax += ClsCommon.val(Convert.ToString(dtbl.Rows[i]["nAmt"]).ToString()) - ((ClsCommon.val(Convert.ToString(dtbl.Rows[i]["Tax"]).ToString()) + ClsCommon.val(Convert.ToString(dtbl.Rows[i]["AddTax"]).ToString())));
+                nTotal += ClsCommon.val(Convert.ToString(dtbl.Rows[i]["nAmt"]).ToString()) - ((ClsCommon.val(Convert.ToString(dtbl.Rows[i]["Tax"]).ToString()) + ClsCommon.val(Convert.ToString(dtbl.Rows[i]["AddTax"]).ToString())));
             }
-            double nTotalTax1 = nTotalTax + ClsCommon.val(sStr??"");
+            double nTotalTax1 = nTotal + ClsCommon.val(sStr??"");
 
             return nTotalTax1;
         }
@@ -426,14 +426,14 @@ namespace CYLAVIK
             DbConnection ObjDB = new DbConnection();
             DataTable dtbl = new DataTable();
             string sStr = "";
-            double nTotalTax = 0;
+            double nTotal = 0;
 
             sStr = ObjDB.ExecuteResult("Select IFNULL(SUM(nPurOth),0)  from tbldetailspurreg  Where  nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo +
             " and  nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear +
             "' and nPeriod = '17' and nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " " + WhereString + " ");
-            nTotalTax = ClsCommon.val(sStr.ToString());
+            nTotal = ClsCommon.val(sStr.ToString());
 
-            return nTotalTax;
+            return nTotal;
         }
          
         /// <summary>
@@ -444,14 +444,14 @@ namespace CYLAVIK
             DbConnection ObjDB = new DbConnection();
             DataTable dtbl = new DataTable();
             string sStr = "";
-            double nTotalTax = 0;
+            double nTotal = 0;
 
             sStr = ObjDB.ExecuteResult("Select IFNULL(SUM(nPurOthN),0)  from tbldetailspurreg  Where  nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + 
             " and  nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and nPeriod = '17" +
             "' and nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " " + WhereString + " ");
-            nTotalTax = ClsCommon.val(sStr.ToString());
+            nTotal = ClsCommon.val(sStr.ToString());
             
-            return nTotalTax;
+            return nTotal;
         }
         /// <summary>
         /// Sum of nSalCon and nSalOth for period 17.
@@ -461,14 +461,14 @@ namespace CYLAVIK
             DbConnection ObjDB = new DbConnection();
             DataTable dtbl = new DataTable();
             string sStr = "";
-            double nTotalTax = 0;
+            double nTotal = 0;
 
             sStr = ObjDB.ExecuteResult("Select IFNULL(SUM(nSalCon + nSalOth),0)  from tbldetailspurreg  Where  nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo +
             " and  nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and nPeriod = '17" +
             "' and nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " " + WhereString + " ");
-            nTotalTax = ClsCommon.val(sStr.ToString());
+            nTotal = ClsCommon.val(sStr.ToString());
 
-            return nTotalTax;
+            return nTotal;
         }
 
         /// <summary>
@@ -478,7 +478,7 @@ namespace CYLAVIK
         {
             DbConnection ObjDB = new DbConnection();
             DataTable dtbl = new DataTable();
-            double nTotalTax = 0;
+            double nTotal = 0;
 
             dtbl = ObjDB.Execute("Select round(if(a.nWTIncluded=1,(a.nAmt*b.cRate/(100+b.cAddRate+b.cRate)),0)) 'Tax',round(if(a.nWTIncluded=1,(a.nAmt*b.cAddRate/(100+b.cRate+b.cAddRate)),0)) 'AddTax', nAmt " +
             " from tblpurunregister as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID Where" +
@@ -487,10 +487,10 @@ namespace CYLAVIK
             " " + WhereString + " order By a.nRecid ", "DATA");
             for (int i = 0; i < dtbl.Rows.Count; i++)
             {
-                nTotalTax += ClsCommon.val(Convert.ToString(dtbl.Rows[i]["nAmt"]).ToString()) - ((ClsCommon.val(Convert.ToString(dtbl.Rows[i]["Tax"]).ToString()) + ClsCommon.val(Convert.ToString(dtbl.Rows[i]["AddTax"]).ToString())));
+                nTotal += ClsCommon.val(Convert.ToString(dtbl.Rows[i]["nAmt"]).ToString()) - ((ClsCommon.val(Convert.ToString(dtbl.Rows[i]["Tax"]).ToString()) + ClsCommon.val(Convert.ToString(dtbl.Rows[i]["AddTax"]).ToString())));
             }
 
-            return nTotalTax;
+            return nTotal;
         }
     }
 }

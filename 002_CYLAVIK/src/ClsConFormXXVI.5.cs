@@ -9,7 +9,7 @@ namespace CYLAVIK
         void ANNEXUREX(int TbID, int Row, string RowID, DbConnection Con, KDKWord.KDKWord kd, string WhereString)
         {
             double nQry = 0;
-            TID = Con.ExecuteResult("Select cName from tblListFill where cType ='Opt_Annual'");
+            NilText = Con.ExecuteResult("Select cName from tblListFill where cType ='Opt_Annual'");
             DataTable dtA = Con.Execute("select concat('[',concat_ws('+',cRate,cAddRate),'] ')as cRate," +
                       "c.cName as cName,a.nRecID,nCommID,cType,cFieldType,SUM(nQTY) as nQTY from tblquantitative as `a` "
                    + "left join tblcommoditydetails as `b`  On a.nCommID=b.nRecId left join tblcommoditymaster as `c` "
@@ -39,7 +39,7 @@ namespace CYLAVIK
             {
                     for (int k = 2; k < 6; k++)
                     {
-                        kd.TableText(140, 3, k, TID);
+                        kd.TableText(140, 3, k, NilText);
                     }
             }
 
@@ -48,7 +48,7 @@ namespace CYLAVIK
         void ANNEXUREXI(int TbID, int Row, string RowID, DbConnection Con, KDKWord.KDKWord kd, string WhereString)
         {
             double nQry = 0;
-            TID = Con.ExecuteResult("Select cName from tblListFill where cType ='Opt_Annual'");
+            NilText = Con.ExecuteResult("Select cName from tblListFill where cType ='Opt_Annual'");
             DataTable dtA = Con.Execute("select concat('[',concat_ws('+',cRate,cAddRate),'] ')as cRate," +
                      "c.cName as cName,a.nRecID,nCommID,cType,cFieldType,SUM(nQTY) as nQTY from tblquantitative as `a` "
                   + "left join tblcommoditydetails as `b`  On a.nCommID=b.nRecId left join tblcommoditymaster as `c` "
@@ -79,7 +79,7 @@ namespace CYLAVIK
             else
                 for (int k = 2; k < 6; k++)
                 {
-                    kd.TableText(141, 3, k, TID);
+                    kd.TableText(141, 3, k, NilText);
                 }
 
         }
@@ -88,7 +88,7 @@ namespace CYLAVIK
         {
 
 
-            TID = Con.ExecuteResult("Select cName from tblListFill where cType ='Opt_Annual'");
+            NilText = Con.ExecuteResult("Select cName from tblListFill where cType ='Opt_Annual'");
             DataTable dtA = Con.Execute("Select cMonth, nGTOR, nGTOB, (nGTOR-nGTOB) , nNTOR, nNTOB,(nNTOR-nNTOB) ,nGPTOR, nGPTOB,(nGPTOR-nGPTOB) , nNPTOR, nNPTOB, (nNPTOR-nNPTOB) From tblcomparision " +
                  " where  nCodeNo= " + Forms.Program.nCodeNo + " " +
                  "and nFinYear = '" + Forms.Program.cFinYear + "' and nPeriod ='17' and nReturnID = '" + Forms.Program.nReturnID + "' " + WhereString + " order By nRecID", "ANNXIV");
@@ -320,7 +320,7 @@ namespace CYLAVIK
             {
                     for (int k = 2; k < 6; k++)
                     {
-                        kd.TableText(144, 3, k, TID);
+                        kd.TableText(144, 3, k, NilText);
                     }
             }
 
@@ -331,7 +331,7 @@ namespace CYLAVIK
         {
 
 
-            TID = Con.ExecuteResult("Select cName from tblListFill where cType ='Opt_Annual'");
+            NilText = Con.ExecuteResult("Select cName from tblListFill where cType ='Opt_Annual'");
             DataTable dtA = Con.Execute("Select concat_ws(', ',b.cName,cBldNo,cBldName,cStreet,cArea,cCity,cDistrict,cState) Address, cTin, C.cName, concat_ws(',',a.cNo,a.cDate) NoDate, " +
             "a.nQty, a.nAmount, a.nTaxAmt, a.cDateRec from tblsalesreturn as a " +
             "left join tblcustomer as b  On  a.nPurID=b.nRecID  and b.cType='CUST' " +
@@ -357,7 +357,7 @@ namespace CYLAVIK
             {
                     for (int k = 2; k < 10; k++)
                     {
-                        kd.TableText(145, 3, k, TID);
+                        kd.TableText(145, 3, k, NilText);
                     }
             }
         }

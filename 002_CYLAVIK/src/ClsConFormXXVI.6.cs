@@ -11,7 +11,7 @@ namespace CYLAVIK
         private void ANNEXUREXVI(int TbID, int Row, string RowID, DbConnection Con, KDKWord.KDKWord kd, string WhereString)
         {
 
-            TID = Con.ExecuteResult("Select cName from tblListFill where cType ='Opt_Annual'");
+            NilText = Con.ExecuteResult("Select cName from tblListFill where cType ='Opt_Annual'");
             // WhereString is appended after the fixed conditions and before ORDER BY, so it must
             // be empty or start with its own connective such as " and ...".
             System.Data.DataTable MItemTable = Con.Execute("Select concat_ws(', ',b.cName,cBldNo,cBldName,cStreet,cArea,cCity,cDistrict,cState) Address, cTin, concat_ws(',',nNo,cDate) NoDate, C.cName  , a.cDateInvoice , concat_ws(',',a.nExcAmtSale,a.nAmountTax) SaleTaxAmt, a.nAmountExTaxCr, a.nAmountTaxCr from tbllistcredit as a left join tblcustomer as b  On a.nPurID=b.nRecID  and b.cType='CUST' left join tblcommoditydetails as D  On a.nCommID=D.nRecID left join tblcommoditymaster as C On D.cCommID=C.nRecID Where a.nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + " and  a.nFinYear  ='" + CYLAVIK.Forms.Program.cFinYear + "' and a.nPeriod = '17' and a.nReturnID =" + CYLAVIK.Forms.Program.nReturnID + " " + WhereString + " order By a.nRecid ", "ANNXVI");
@@ -46,7 +46,7 @@ namespace CYLAVIK
                 // Column 1 (serial) is left blank; columns 2 to 9 each get the placeholder text.
                 for (int I = 2; I <= 9; I++)
                 {
-                    kd.TableText(146, 3, I, TID);
+                    kd.TableText(146, 3, I, NilText);
                 }
             }
         }
@@ -55,7 +55,7 @@ namespace CYLAVIK
         {
 
             //Rule No:7(8) Annexure XIX Details of taxable goods for which the tax has not been paid or claimed
-            TID = Con.ExecuteResult("Select cName from tblListFill where cType ='Opt_Annual'");
+            NilText = Con.ExecuteResult("Select cName from tblListFill where cType ='Opt_Annual'");
             // Column 6 is claimed minus admissible. For example, 500 claimed and 450 admissible
             // gives 50, and a negative value means less was claimed than admitted.
             System.Data.DataTable MItemTable = Con.Execute("Select MAS.cName, RITC.nQty, RITC.nPurValue, RITC.nRate, RITC.nAdmAmt, RITC.nClaAmt, (RITC.nClaAmt-RITC.nAdmAmt)  From tblritcdetails as RITC left join tblcommoditydetails as COM  On RITC.nCommID=COM.nRecID left join tblcommoditymaster as MAS On COM.cCommID=MAS.nRecID  where RITC.nCodeNo= " + CYLAVIK.Forms.Program.nCodeNo + " and RITC.nFinYear = '" + CYLAVIK.Forms.Program.cFinYear + "' and RITC.nPeriod = '17' and RITC.nReturnID = " + CYLAVIK.Forms.Program.nReturnID + " and RITC.cTableId = 'taskTaxableGoods' " + WhereString + " order By RITC.nRecID"  , "ANNXIX");
@@ -81,7 +81,7 @@ namespace CYLAVIK
             {
                 for (int I = 2; I <= 8; I++)
                 {
-                    kd.TableText(149, 4, I, TID);
+                    kd.TableText(149, 4, I, NilText);
                 }
             }
         }
@@ -95,7 +95,7 @@ namespace CYLAVIK
             // Total sums only column 7 (claimed minus admissible), which is the value written to
             // cell column 9.
             double Total = 0;
-            TID = Con.ExecuteResult("Select cName from tblListFill where cType ='Opt_Annual'");
+            NilText = Con.ExecuteResult("Select cName from tblListFill where cType ='Opt_Annual'");
             // MAS.cName is selected twice, so cell columns 2 and 3 both receive the commodity
             // name.
             System.Data.DataTable MItemTable = Con.Execute("Select MAS.cName, MAS.cName, RITC.nQty, RITC.nPurValue, RITC.nRate, RITC.nAdmAmt, RITC.nClaAmt, (RITC.nClaAmt-RITC.nAdmAmt)  From tblritcdetails as RITC left join tblcommoditydetails as COM  On RITC.nCommID=COM.nRecID left join tblcommoditymaster as MAS On COM.cCommID=MAS.nRecID where RITC.nCodeNo= " + CYLAVIK.Forms.Program.nCodeNo + " and RITC.nFinYear = '" + CYLAVIK.Forms.Program.cFinYear + "' and RITC.nPeriod ='17' and RITC.nReturnID = " + CYLAVIK.Forms.Program.nReturnID + " and RITC.cTableId = 'taskManufProPac' " + WhereString + " order By RITC.nRecID", "ANNXX");
@@ -127,7 +127,7 @@ namespace CYLAVIK
             {
                 for (int I = 2; I <= 9; I++)
                 {
-                    kd.TableText(150, 4, I, TID);
+                    kd.TableText(150, 4, I, NilText);
                 }
             }
         }
@@ -146,7 +146,7 @@ namespace CYLAVIK
             if (ClsCommon.val(Manufacturer ?? "") == 1)
             {
 
-                TID = Con.ExecuteResult("Select cName from tblListFill where cType ='Opt_Annual'");
+                NilText = Con.ExecuteResult("Select cName from tblListFill where cType ='Opt_Annual'");
                 // Columns RD, Tre, CapGoods and ITC are the same tax expression, and AmtInstall is
                 // that value divided by 3. When tax is included (nWTIncluded=1), nAmt 1000 at
                 // cRate 5 and cAddRate 1 gives round(1000*5/106)=47, so AmtInstall is 15.67. When
@@ -181,7 +181,7 @@ namespace CYLAVIK
                 {
                     for (int I = 2; I <= 9; I++)
                     {
-                        kd.TableText(151, 4, I, TID);
+                        kd.TableText(151, 4, I, NilText);
                     }
                 }
             }
@@ -202,7 +202,7 @@ namespace CYLAVIK
             Manufacturer = Con.ExecuteResult("Select nIsManufacturer from tbladdbusdetails where nCodeNo=" + CYLAVIK.Forms.Program.nCodeNo + "  ");
             if (ClsCommon.val(Manufacturer ?? "") == 1)
             {
-                TID = Con.ExecuteResult("Select cName from tblListFill where cType ='Opt_Annual'");
+                NilText = Con.ExecuteResult("Select cName from tblListFill where cType ='Opt_Annual'");
                 // Unlike XIX and XX, this reads tblritc with no cTableId filter, so every row for
                 // the code, year, period and return is listed.
                 System.Data.DataTable MItemTable = Con.Execute("Select cDescription, nQTY, nExcTax, nREgAmt, nTreaAmt, nDisQty, nDisValue, nIntupTax, nRITCAmt, nInsAmt From tblritc where nCodeNo= " + CYLAVIK.Forms.Program.nCodeNo + " and nFinYear = '" + CYLAVIK.Forms.Program.cFinYear + "' and nPeriod ='17' and nReturnID = " + CYLAVIK.Forms.Program.nReturnID + " " + WhereString + " order By nRecID", "ANNXXII");
@@ -243,7 +243,7 @@ namespace CYLAVIK
                     // table apart from the serial column.
                     for (int I = 2; I <= 11; I++)
                     {
-                        kd.TableText(152, 3, I, TID);
+                        kd.TableText(152, 3, I, NilText);
                     }
                 }
             }

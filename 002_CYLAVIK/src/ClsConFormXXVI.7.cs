@@ -16,12 +16,12 @@ namespace CYLAVIK {
 		private void ANNEXUREXVII(int TbID, int Row, string RowID, DbConnection Con, KDKWord.KDKWord kd, string WhereString)
 		{
 			int Rw = 3;
-			double SQTy = 0;
-			double SNAmt = 0;
-			double ST = 0;
+			double nTotalRegTax = 0;
+			double nTotalUnRegTax = 0;
+			double nTotalTax = 0;
 			// Filler text for the empty case comes from tblListFill under type Opt_Annual. It is
 			// fetched before the check, so it is available when no commodity rows exist.
-			TID = Con.ExecuteResult("Select cName from tblListFill where cType ='Opt_Annual'");
+			NilText = Con.ExecuteResult("Select cName from tblListFill where cType ='Opt_Annual'");
 			// UNION without ALL removes duplicates, so a commodity present in both purchase
 			// sources yields a single row. Capital goods are excluded from the unregister-table
 			// half.
@@ -179,29 +179,27 @@ namespace CYLAVIK {
 					// query strings. Those cells must therefore already hold the values written
 					// above.
 					kd.TableText(147, I + 3, 9, Convert.ToString(kd.GetSum(147, 5, I + 3, I + 3) + kd.GetSum(147, 8, I + 3, I + 3)));
-					// Despite its name, SQTy accumulates registered tax (column 5), and SNAmt
-					// accumulates unregistered tax (column 8).
-					SQTy = SQTy + kd.GetSum(147, 5, I + 3, I + 3);
-					SNAmt = SNAmt + kd.GetSum(147, 8, I + 3, I + 3);
-					// ST is recomputed from both running totals on every pass, so after the loop
+					nTotalRegTax = nTotalRegTax + kd.GetSum(147, 5, I + 3, I + 3);
+					nTotalUnRegTax = nTotalUnRegTax + kd.GetSum(147, 8, I + 3, I + 3);
+					// nTotalTax is recomputed from both running totals on every pass, so after the loop
 					// it equals the grand tax total.
-					ST = SQTy+SNAmt;
+					nTotalTax = nTotalRegTax+nTotalUnRegTax;
 					Rw = Rw + 1;
 					
 				}
 				// Rw ends at 3 plus the number of commodities, which is the row just after the
 				// last data row. With two commodities in rows 3 and 4, the total lands in row 5.
 				kd.TableText(147, Rw, 2, "Total");
-				kd.TableText(147, Rw, 5, Convert.ToString(SQTy));
-				kd.TableText(147, Rw, 8, Convert.ToString(SNAmt));
-				kd.TableText(147, Rw, 9, Convert.ToString(ST));
+				kd.TableText(147, Rw, 5, Convert.ToString(nTotalRegTax));
+				kd.TableText(147, Rw, 8, Convert.ToString(nTotalUnRegTax));
+				kd.TableText(147, Rw, 9, Convert.ToString(nTotalTax));
 			} else {
 				
 				// With no commodities, every cell from column 2 through 9 of the first data row
 				// gets the filler text. Column 1, the serial number, stays blank.
 				for(int x = 2; x < 10; x++) {
 					
-					kd.TableText(147, 3, x, TID);
+					kd.TableText(147, 3, x, NilText);
 					
 				}
 				

@@ -11,9 +11,9 @@ namespace CYLAVIK
 		{
 			//''''''''''''''''''ANNEXURE-XVIII''''''''''''''''''
 			
-			double f;
-			double h;
-			double i;
+			double nTotalRegTax;
+			double nTotalUnRegTax;
+			double nTotalTax;
 			string A;
 			string s;
 			string t;
@@ -26,10 +26,10 @@ namespace CYLAVIK
 			int R;
 			int rowcount = 3;
 			
-			f = 0;
-			h = 0;
-			i = 0;
-			TID = Con.ExecuteResult("Select cName from tblListFill where cType ='Opt_Annual'");
+			nTotalRegTax = 0;
+			nTotalUnRegTax = 0;
+			nTotalTax = 0;
+			NilText = Con.ExecuteResult("Select cName from tblListFill where cType ='Opt_Annual'");
 			// The list of commodities is the union of register purchases and commission-agent
 			// purchases used for manufacturing. UNION removes duplicates, so each commodity gets
 			// exactly one row even when it appears in both sources.
@@ -96,11 +96,11 @@ namespace CYLAVIK
 					kd.TableText(148, R + 3, 9, System.Convert.ToString(kd.GetSum(148, 5, R + 3, R + 3) + kd.GetSum(148, 8, R + 3, R + 3)));
 
 					// The totals also come from cell values, so the Total row matches the printed
-					// per-row figures. i is recomputed on every pass, and only its final value is
+					// per-row figures. nTotalTax is recomputed on every pass, and only its final value is
 					// used.
-					f += kd.GetSum(148, 5, R + 3, R + 3);
-					h += kd.GetSum(148, 8, R + 3, R + 3);
-					i = f + h;
+					nTotalRegTax += kd.GetSum(148, 5, R + 3, R + 3);
+					nTotalUnRegTax += kd.GetSum(148, 8, R + 3, R + 3);
+					nTotalTax = nTotalRegTax + nTotalUnRegTax;
 
 					// After the loop, rowcount points to the row just below the last data row.
 					// That row takes the totals and must already exist in the template.
@@ -110,16 +110,16 @@ namespace CYLAVIK
 				// Only columns 5, 8 and 9 are totalled. The quantity and amount columns have no
 				// total.
 				kd.TableText(148, rowcount, 2, "Total");
-				kd.TableText(148, rowcount, 5, f.ToString());
-				kd.TableText(148, rowcount, 8, h.ToString());
-				kd.TableText(148, rowcount, 9, i.ToString());
+				kd.TableText(148, rowcount, 5, nTotalRegTax.ToString());
+				kd.TableText(148, rowcount, 8, nTotalUnRegTax.ToString());
+				kd.TableText(148, rowcount, 9, nTotalTax.ToString());
 			}
 			else {
 				// With no commodities, columns 2 to 9 of the first data row are filled with the
 				// Opt_Annual placeholder text from tblListFill.
 				for (R = 2; R <= 9; R++) {
 
-					kd.TableText(148, 3, R, TID);
+					kd.TableText(148, 3, R, NilText);
 				}
 
 			}

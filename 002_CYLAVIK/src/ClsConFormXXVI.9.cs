@@ -17,7 +17,7 @@ namespace CYLAVIK
         DataTable DT = new DataTable();
         ClsCompTax ObCompTax = new ClsCompTax();
         ClsConFormXXIV Ob24 = new ClsConFormXXIV();
-        String TID = "";
+        String NilText = "";
         String Manufacturer = "";
         public double PurchaseRegisteredGVAT(string WhereString)
         {
