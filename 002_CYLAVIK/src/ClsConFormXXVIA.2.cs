@@ -142,7 +142,7 @@ namespace CYLAVIK
         {
             DbConnection Con = new DbConnection();
             DataTable DTSelect = new DataTable();
-            double nPurchaseValue = 0; double CommAgent = 0;
+            double nSaleValue = 0; double nTotal = 0;
             string nagentCommm;
 
             // The IFNULL makes this return 0 rather than null when there are no agent rows.
@@ -160,14 +160,14 @@ namespace CYLAVIK
                 " and a.cTableId ='SaleVatGoods' and a.cTraType ='Registered' " + WhereString, "DATA");
             for (int i = 0; i < DTSelect.Rows.Count; i++)
             {
-                nPurchaseValue = nPurchaseValue + (ClsCommon.val(DTSelect.Rows[i]["amt1"].ToString()) - (ClsCommon.val(DTSelect.Rows[i]["Tax"].ToString()) + (ClsCommon.val(DTSelect.Rows[i]["AddTax"].ToString())))) + (ClsCommon.val(DTSelect.Rows[i]["amt2"].ToString()));
+                nSaleValue = nSaleValue + (ClsCommon.val(DTSelect.Rows[i]["amt1"].ToString()) - (ClsCommon.val(DTSelect.Rows[i]["Tax"].ToString()) + (ClsCommon.val(DTSelect.Rows[i]["AddTax"].ToString())))) + (ClsCommon.val(DTSelect.Rows[i]["amt2"].ToString()));
 
             }
             // The agent figure is added after the loop, so it counts once in total and not once
             // per sale row.
-            CommAgent = nPurchaseValue + ClsCommon.val(nagentCommm ?? "");
+            nTotal = nSaleValue + ClsCommon.val(nagentCommm ?? "");
 
-            return CommAgent;
+            return nTotal;
         }
 
         /// <summary>
@@ -178,7 +178,7 @@ namespace CYLAVIK
         {
             DbConnection Con = new DbConnection();
             DataTable DTSelect = new DataTable();
-            double nPurchaseValue = 0;
+            double nSaleValue = 0;
             DTSelect = Con.Execute("Select if(nWTIncluded=1,nNetSale,0) as `amt1` , if(nWTIncluded=0,nNetSale,0) as `amt2`, " +
                 "round(if(a.nWTIncluded=1,(a.nNetSale*b.cRate/(100+b.cAddRate+b.cRate)),0)) as `Tax`, " +
                 "round(if(a.nWTIncluded=1,(a.nNetSale*b.cAddRate/(100+b.cRate+b.cAddRate)),0)) as `AddTax` " +
@@ -190,10 +190,10 @@ namespace CYLAVIK
                 " and a.cTableId ='SaleVatGoods' and a.cTraType ='UnRegistered' " + WhereString, "DATA");
             for (int i = 0; i < DTSelect.Rows.Count; i++)
             {
-                nPurchaseValue = nPurchaseValue + (ClsCommon.val(DTSelect.Rows[i]["amt1"].ToString()) - (ClsCommon.val(DTSelect.Rows[i]["Tax"].ToString()) + (ClsCommon.val(DTSelect.Rows[i]["AddTax"].ToString())))) + (ClsCommon.val(DTSelect.Rows[i]["amt2"].ToString()));
+                nSaleValue = nSaleValue + (ClsCommon.val(DTSelect.Rows[i]["amt1"].ToString()) - (ClsCommon.val(DTSelect.Rows[i]["Tax"].ToString()) + (ClsCommon.val(DTSelect.Rows[i]["AddTax"].ToString())))) + (ClsCommon.val(DTSelect.Rows[i]["amt2"].ToString()));
 
             }
-            return nPurchaseValue;
+            return nSaleValue;
         }
 
         /// <summary>
@@ -203,7 +203,7 @@ namespace CYLAVIK
         {
             DbConnection Con = new DbConnection();
             DataTable DTSelect = new DataTable();
-            double nPurchaseValue = 0;
+            double nSaleValue = 0;
             DTSelect = Con.Execute("Select if(nWTIncluded=1,nNetSale,0) as `amt1` , if(nWTIncluded=0,nNetSale,0) as `amt2`, " +
                 "round(if(a.nWTIncluded=1,(a.nNetSale*b.cRate/(100+b.cAddRate+b.cRate)),0)) as `Tax`, " +
                 "round(if(a.nWTIncluded=1,(a.nNetSale*b.cAddRate/(100+b.cRate+b.cAddRate)),0)) as `AddTax` " +
@@ -215,10 +215,10 @@ namespace CYLAVIK
                 " and a.cTableId ='SaleNonVatGoods' and a.cTraType ='Registered' " + WhereString, "DATA");
             for (int i = 0; i < DTSelect.Rows.Count; i++)
             {
-                nPurchaseValue = nPurchaseValue + (ClsCommon.val(DTSelect.Rows[i]["amt1"].ToString()) - (ClsCommon.val(DTSelect.Rows[i]["Tax"].ToString()) + (ClsCommon.val(DTSelect.Rows[i]["AddTax"].ToString())))) + (ClsCommon.val(DTSelect.Rows[i]["amt2"].ToString()));
+                nSaleValue = nSaleValue + (ClsCommon.val(DTSelect.Rows[i]["amt1"].ToString()) - (ClsCommon.val(DTSelect.Rows[i]["Tax"].ToString()) + (ClsCommon.val(DTSelect.Rows[i]["AddTax"].ToString())))) + (ClsCommon.val(DTSelect.Rows[i]["amt2"].ToString()));
 
             }
-            return nPurchaseValue;
+            return nSaleValue;
         }
 
         /// <summary>
@@ -228,7 +228,7 @@ namespace CYLAVIK
         {
             DbConnection Con = new DbConnection();
             DataTable DTSelect = new DataTable();
-            double nPurchaseValue = 0;
+            double nSaleValue = 0;
             DTSelect = Con.Execute("Select if(nWTIncluded=1,nNetSale,0) as `amt1` , if(nWTIncluded=0,nNetSale,0) as `amt2`, " +
                 "round(if(a.nWTIncluded=1,(a.nNetSale*b.cRate/(100+b.cAddRate+b.cRate)),0)) as `Tax`, " +
                 "round(if(a.nWTIncluded=1,(a.nNetSale*b.cAddRate/(100+b.cRate+b.cAddRate)),0)) as `AddTax` " +
@@ -240,10 +240,10 @@ namespace CYLAVIK
                 " and a.cTableId ='SaleNonVatGoods' and a.cTraType ='UnRegistered' " + WhereString, "DATA");
             for (int i = 0; i < DTSelect.Rows.Count; i++)
             {
-                nPurchaseValue = nPurchaseValue + (ClsCommon.val(DTSelect.Rows[i]["amt1"].ToString()) - (ClsCommon.val(DTSelect.Rows[i]["Tax"].ToString()) + (ClsCommon.val(DTSelect.Rows[i]["AddTax"].ToString())))) + (ClsCommon.val(DTSelect.Rows[i]["amt2"].ToString()));
+                nSaleValue = nSaleValue + (ClsCommon.val(DTSelect.Rows[i]["amt1"].ToString()) - (ClsCommon.val(DTSelect.Rows[i]["Tax"].ToString()) + (ClsCommon.val(DTSelect.Rows[i]["AddTax"].ToString())))) + (ClsCommon.val(DTSelect.Rows[i]["amt2"].ToString()));
 
             }
-            return nPurchaseValue;
+            return nSaleValue;
         }
 
         private double TaxableInterStateSale(string WhereString)

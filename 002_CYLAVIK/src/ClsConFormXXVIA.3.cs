@@ -12,14 +12,14 @@ namespace CYLAVIK
 		{
 			DbConnection MyConn = new DbConnection();
 			DataTable DsEntry = new DataTable();
-			double Net = 0;
+			double nTotalTax = 0;
 
 
 
 			DsEntry = MyConn.Execute("Select round(if(a.nWTIncluded=1,(a.nAmt*b.cRate/(100+b.cAddRate+b.cRate)),a.nAmt*b.cRate/100)) + round(if(a.nWTIncluded=1,(a.nAmt*b.cAddRate/(100+b.cRate+b.cAddRate)),a.nAmt*b.cAddRate/100)) 'TotalTax' " + " from tblpurunregister as a left join tblcommoditydetails as b ON a.nCommID=b.cCommID Where " + " a.nCodeNo=" + Program.nCodeNo + " and  a.nFinYear  ='" + Program.cFinYear + "' and a.nPeriod = '17' and a.nReturnID =" + Program.nReturnID + " " + WhereString + " and cTableId In ('PURUNREGVATGOODS','PURUNREGNVATGOODS') " + " order By a.nRecid ", "DATA");
 			for (int i = 0; i < DsEntry.Rows.Count; i++)
-				Net = Net + ClsCommon.val(DsEntry.Rows[i]["TotalTax"] + "");
-			return Net;
+				nTotalTax = nTotalTax + ClsCommon.val(DsEntry.Rows[i]["TotalTax"] + "");
+			return nTotalTax;
 		}
 
         double ITCEarned(string WhereString)
@@ -52,15 +52,15 @@ namespace CYLAVIK
 			DataTable DsEntry = new DataTable();
 			double Net = 0;
 			double Total = 0;
-			string CmdStr = "";
+			string sAgentPurchase = "";
 
-			CmdStr = MyConn.ExecuteResult("select IFNULL(sum(nNet),0) from tblcommagentsalepur Where nCodeNo = " + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and  nPeriod = '17' and nReturnID=" + Program.nReturnID + " " + WhereString + " and cDealerType = 'Registered' and cTblID = 'PUR' ");
+			sAgentPurchase = MyConn.ExecuteResult("select IFNULL(sum(nNet),0) from tblcommagentsalepur Where nCodeNo = " + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and  nPeriod = '17' and nReturnID=" + Program.nReturnID + " " + WhereString + " and cDealerType = 'Registered' and cTblID = 'PUR' ");
 
 
 			DsEntry = MyConn.Execute("Select round(if(a.nWTIncluded=1,(a.nAmt*b.cRate/(100+b.cAddRate+b.cRate)),0)) 'Tax'," + "round(if(a.nWTIncluded=1,(a.nAmt*b.cAddRate/(100+b.cRate+b.cAddRate)),0)) 'AddTax', nAmt " + " from tblpurunregister as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID Where " + " a.nCodeNo=" + Program.nCodeNo + " and  a.nFinYear  ='" + Program.cFinYear + "' and a.nPeriod = '17' and a.nReturnID =" + Program.nReturnID + " " + " and  a.cTableid ='PURREGVATGOODS' " + WhereString + "  order By a.nRecid ", "DATA");
 			for (int i = 0; i < DsEntry.Rows.Count; i++)
 				Net = Net + ClsCommon.val(DsEntry.Rows[i]["nAmt"] + "") - (ClsCommon.val(DsEntry.Rows[i]["Tax"] + "") + ClsCommon.val(DsEntry.Rows[i]["AddTax"] + ""));
-			Total = Net + ClsCommon.val(CmdStr + "");
+			Total = Net + ClsCommon.val(sAgentPurchase + "");
 			return Total;
 
 		}
@@ -107,15 +107,15 @@ namespace CYLAVIK
 			DataTable DsEntry = new DataTable();
 			double Net = 0;
 			double Total = 0;
-			string CmdStr = "";
+			string sAgentPurchase = "";
 
-			CmdStr = MyConn.ExecuteResult("select IFNULL(sum(nNet),0) from tblcommagentsalepur Where nCodeNo = " + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and  nPeriod = '17' and nReturnID=" + Program.nReturnID + " " + WhereString + " and cDealerType = 'Non Registered' and cTblID = 'PUR' ");
+			sAgentPurchase = MyConn.ExecuteResult("select IFNULL(sum(nNet),0) from tblcommagentsalepur Where nCodeNo = " + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and  nPeriod = '17' and nReturnID=" + Program.nReturnID + " " + WhereString + " and cDealerType = 'Non Registered' and cTblID = 'PUR' ");
 
 			DsEntry = MyConn.Execute("Select round(if(a.nWTIncluded=1,(a.nAmt*b.cRate/(100+b.cAddRate+b.cRate)),0)) 'Tax'," + "round(if(a.nWTIncluded=1,(a.nAmt*b.cAddRate/(100+b.cRate+b.cAddRate)),0)) 'AddTax', nAmt " + " from tblpurunregister as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID Where " +
 				" a.nCodeNo=" + Program.nCodeNo + " and  a.nFinYear  ='" + Program.cFinYear + "' and a.nPeriod = '17' and a.nReturnID =" + Program.nReturnID + " " + " and  a.cTableid ='PURUNREGVATGOODS' " + WhereString + "  order By a.nRecid ", "DATA");
 			for (int i = 0; i < DsEntry.Rows.Count; i++)
 				Net = Net + ClsCommon.val(DsEntry.Rows[i]["nAmt"] + "") - (ClsCommon.val(DsEntry.Rows[i]["Tax"] + "") + ClsCommon.val(DsEntry.Rows[i]["AddTax"] + ""));
-			Total = Net + ClsCommon.val(CmdStr + "");
+			Total = Net + ClsCommon.val(sAgentPurchase + "");
 			return Total;
 		}
 
@@ -123,17 +123,17 @@ namespace CYLAVIK
 		{
 			DbConnection MyConn = new DbConnection();
 			DataTable DsEntry = new DataTable();
-			string Store = "";
-			string Str = "";
+			string sRegister = "";
+			string sInterState = "";
 			double Total = 0;
 
 
-			Store = MyConn.ExecuteResult("Select IFNULL(SUM(nPurExe + nPurOth),0)  from tbldetailspurreg  Where  nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = '17' and nReturnID =" + Program.nReturnID + " " + WhereString + " ");
+			sRegister = MyConn.ExecuteResult("Select IFNULL(SUM(nPurExe + nPurOth),0)  from tbldetailspurreg  Where  nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = '17' and nReturnID =" + Program.nReturnID + " " + WhereString + " ");
 
-			Str = MyConn.ExecuteResult("Select IFNULL(SUM(nOther),0)  from tblpurinterstate  Where  nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = '17' and nReturnID =" + Program.nReturnID + " " + WhereString + " ");
+			sInterState = MyConn.ExecuteResult("Select IFNULL(SUM(nOther),0)  from tblpurinterstate  Where  nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = '17' and nReturnID =" + Program.nReturnID + " " + WhereString + " ");
 
 
-			Total = ClsCommon.val(Store + "") + ClsCommon.val(Str + "");
+			Total = ClsCommon.val(sRegister + "") + ClsCommon.val(sInterState + "");
 
 			return Total;
 		}
@@ -144,16 +144,16 @@ namespace CYLAVIK
 
 			DataTable DsEntry = new DataTable();
 			
-			string Store = "";
-			string Str = "";
+			string sRegister = "";
+			string sInterState = "";
 			double Total = 0;
 
-			Store = MyConn.ExecuteResult("Select IFNULL(SUM(nPurExeN + nPurOthN),0)  from tbldetailspurreg  Where  nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = '17' and nReturnID =" + Program.nReturnID + " " + WhereString + " ");
+			sRegister = MyConn.ExecuteResult("Select IFNULL(SUM(nPurExeN + nPurOthN),0)  from tbldetailspurreg  Where  nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = '17' and nReturnID =" + Program.nReturnID + " " + WhereString + " ");
 
-			Str = MyConn.ExecuteResult("Select IFNULL(SUM(nOtherN),0)  from tblpurinterstate  Where  nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = '17' and nReturnID =" + Program.nReturnID + " " + WhereString + " ");
+			sInterState = MyConn.ExecuteResult("Select IFNULL(SUM(nOtherN),0)  from tblpurinterstate  Where  nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = '17' and nReturnID =" + Program.nReturnID + " " + WhereString + " ");
 
 
-			Total = ClsCommon.val(Store + "") + ClsCommon.val(Str + "");
+			Total = ClsCommon.val(sRegister + "") + ClsCommon.val(sInterState + "");
 
 			return Total;
 		}
@@ -162,17 +162,17 @@ namespace CYLAVIK
 		{ DbConnection MyConn = new DbConnection();
 		  DataTable DsEntry = new DataTable();
 
-		 string Store="";
-		 string Str="";
+		 string sRegister="";
+		 string sInterState="";
 		  double Total=0;
 
 
-		  Store = MyConn.ExecuteResult("Select IFNULL(SUM(nSalExe + nSalOth),0)  from tbldetailspurreg  Where  nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = '17' and nReturnID =" + Program.nReturnID + " " + WhereString + " ");
+		  sRegister = MyConn.ExecuteResult("Select IFNULL(SUM(nSalExe + nSalOth),0)  from tbldetailspurreg  Where  nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = '17' and nReturnID =" + Program.nReturnID + " " + WhereString + " ");
 
-		  Str = MyConn.ExecuteResult("Select IFNULL(SUM(nOther),0)  from tblpurinterstate  Where  nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = '17' and nReturnID =" + Program.nReturnID + " " + WhereString + " ");
+		  sInterState = MyConn.ExecuteResult("Select IFNULL(SUM(nOther),0)  from tblpurinterstate  Where  nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = '17' and nReturnID =" + Program.nReturnID + " " + WhereString + " ");
 	      
 
-		  Total = ClsCommon.val(Store + "") + ClsCommon.val(Str + "");
+		  Total = ClsCommon.val(sRegister + "") + ClsCommon.val(sInterState + "");
 
 		  return Total;
 	   }
@@ -181,16 +181,16 @@ namespace CYLAVIK
         {DbConnection MyConn = new DbConnection();
 		  DataTable DsEntry = new DataTable();
 		 
-		 string Store="";
-		 string Str="";
+		 string sRegister="";
+		 string sInterState="";
 		  double Total=0;
 
-		  Store = MyConn.ExecuteResult("Select IFNULL(SUM(nSalExeN + nSalOthN),0)  from tbldetailspurreg  Where  nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = '17' and nReturnID =" + Program.nReturnID + " " + WhereString + " ");
+		  sRegister = MyConn.ExecuteResult("Select IFNULL(SUM(nSalExeN + nSalOthN),0)  from tbldetailspurreg  Where  nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = '17' and nReturnID =" + Program.nReturnID + " " + WhereString + " ");
 
-		  Str = MyConn.ExecuteResult("Select IFNULL(SUM(nOtherN),0)  from tblpurinterstate  Where  nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = '17' and nReturnID =" + Program.nReturnID + " " + WhereString + " ");
+		  sInterState = MyConn.ExecuteResult("Select IFNULL(SUM(nOtherN),0)  from tblpurinterstate  Where  nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = '17' and nReturnID =" + Program.nReturnID + " " + WhereString + " ");
 	      
 
-		  Total = ClsCommon.val(Store + "") + ClsCommon.val(Str + "");
+		  Total = ClsCommon.val(sRegister + "") + ClsCommon.val(sInterState + "");
 
 		  return Total;
 		}
@@ -217,10 +217,10 @@ namespace CYLAVIK
 		double TotalTax = 0;
 		double TotalTaxWithIn = 0;
 
-		double PreviousTax = 0;
+		double nTaxUnderCST = 0;
 		double TotalTaxTransferRight = 0;
 
-		double nTaxUnderCST = 0;
+		double nTaxAtSource = 0;
 		double nTaxXXVIB = 0;
 		double nOtherPM = 0;
 		double FinalTax = 0;
@@ -232,15 +232,15 @@ namespace CYLAVIK
 
 		TotalTaxTransferRight = Convert.ToDouble(clsTax.TotalTaxTransferRight(17));
 
-		nTaxUnderCST = Convert.ToDouble(MyConn.ExecuteResult("Select IFNULL(SUM(nPayTaxSourse),0) From tbltaxpaycredit Where nCodeno =" + Program.nCodeNo + " and nFinYear ='" + Program.cFinYear + "' and nPeriod ='17' and nReturnID = " + Program.nReturnID + " " + WhereString + " "));
+		nTaxAtSource = Convert.ToDouble(MyConn.ExecuteResult("Select IFNULL(SUM(nPayTaxSourse),0) From tbltaxpaycredit Where nCodeno =" + Program.nCodeNo + " and nFinYear ='" + Program.cFinYear + "' and nPeriod ='17' and nReturnID = " + Program.nReturnID + " " + WhereString + " "));
 
-		PreviousTax = Convert.ToDouble(clsTax.TotalTaxUnderCST(Program.nPeriod));
+		nTaxUnderCST = Convert.ToDouble(clsTax.TotalTaxUnderCST(Program.nPeriod));
 
 		nTaxXXVIB = Convert.ToDouble(MyConn.ExecuteResult("Select IFNULL(SUM(nPayXXVIB),0) From tbltaxpaycredit Where nCodeno =" + Program.nCodeNo + " and nFinYear ='" + Program.cFinYear + "' and nPeriod ='17' and nReturnID = " + Program.nReturnID + " " + WhereString + " "));
 
 		nOtherPM = Convert.ToDouble(MyConn.ExecuteResult("Select IFNULL(SUM(nPayOther),0) From tbltaxpaycredit Where nCodeno =" + Program.nCodeNo + " and nFinYear ='" + Program.cFinYear + "' and nPeriod ='17' and nReturnID = " + Program.nReturnID +" " + WhereString + " "));
 
-		FinalTax = TotalTax + TotalTaxWithIn + TotalTaxTransferRight + nTaxUnderCST + PreviousTax + nTaxXXVIB +  nOtherPM;
+		FinalTax = TotalTax + TotalTaxWithIn + TotalTaxTransferRight + nTaxAtSource + nTaxUnderCST + nTaxXXVIB +  nOtherPM;
 
 		return FinalTax;
 		}

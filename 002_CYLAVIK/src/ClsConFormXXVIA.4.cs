@@ -26,7 +26,7 @@ namespace CYLAVIK
             // Tracks the row after the last commodity written. It starts at the first data row and
             // gains one per commodity, so after the loop it points at the total row. For three
             // commodities the total lands on row 8.
-            int i = 5;
+            int nTotalRow = 5;
             double Qty3 = 0;
             double Value3 = 0;
             double Qty4 = 0;
@@ -44,7 +44,7 @@ namespace CYLAVIK
 
             // Filler text used when no commodity has data. It is stored in a field so the else
             // branch can write it into every cell.
-            TID = Con.ExecuteResult("Select cName from tblListFill where cType ='Opt_Annual'");
+            NilText = Con.ExecuteResult("Select cName from tblListFill where cType ='Opt_Annual'");
             // Lists each commodity once, grouped by nCommID, where it has any field type starting
             // with Q. Commodities with no Q rows get no row in the table, and the loop relies on
             // that set.
@@ -111,28 +111,28 @@ namespace CYLAVIK
                     Value8 = Value8 + kd.GetSum(124, 14, r + 5, r + 5);
                     Qty9 = Qty9 + kd.GetSum(124, 15, r + 5, r + 5);
                     Value9 = Value9 + kd.GetSum(124, 16, r + 5, r + 5);
-                    // Advances the total-row position in step with r, so i always equals r + 5 for
+                    // Advances the total-row position in step with r, so nTotalRow always equals r + 5 for
                     // the next row.
-                    i++;
+                    nTotalRow++;
                 }
 
                 // Writes the total into the row right after the last commodity. Column 1 is left
                 // empty here, unlike the numbered commodity rows.
-                kd.TableText(124, i, 2, "Total");
-                kd.TableText(124, i, 3, Qty3.ToString());
-                kd.TableText(124, i, 4, Value3.ToString());
-                kd.TableText(124, i, 5, Qty4.ToString());
-                kd.TableText(124, i, 6, Value4.ToString());
-                kd.TableText(124, i, 7, Qty5.ToString());
-                kd.TableText(124, i, 8, Value5.ToString());
-                kd.TableText(124, i, 9, Qty6.ToString());
-                kd.TableText(124, i, 10, Value6.ToString());
-                kd.TableText(124, i, 11, Qty7.ToString());
-                kd.TableText(124, i, 12, Value7.ToString());
-                kd.TableText(124, i, 13, Qty8.ToString());
-                kd.TableText(124, i, 14, Value8.ToString());
-                kd.TableText(124, i, 15, Qty9.ToString());
-                kd.TableText(124, i, 16, Value9.ToString());
+                kd.TableText(124, nTotalRow, 2, "Total");
+                kd.TableText(124, nTotalRow, 3, Qty3.ToString());
+                kd.TableText(124, nTotalRow, 4, Value3.ToString());
+                kd.TableText(124, nTotalRow, 5, Qty4.ToString());
+                kd.TableText(124, nTotalRow, 6, Value4.ToString());
+                kd.TableText(124, nTotalRow, 7, Qty5.ToString());
+                kd.TableText(124, nTotalRow, 8, Value5.ToString());
+                kd.TableText(124, nTotalRow, 9, Qty6.ToString());
+                kd.TableText(124, nTotalRow, 10, Value6.ToString());
+                kd.TableText(124, nTotalRow, 11, Qty7.ToString());
+                kd.TableText(124, nTotalRow, 12, Value7.ToString());
+                kd.TableText(124, nTotalRow, 13, Qty8.ToString());
+                kd.TableText(124, nTotalRow, 14, Value8.ToString());
+                kd.TableText(124, nTotalRow, 15, Qty9.ToString());
+                kd.TableText(124, nTotalRow, 16, Value9.ToString());
             }
             else
             {
@@ -140,7 +140,7 @@ namespace CYLAVIK
                 // and column 1 stays blank. No total row is written in this case.
                 for (int i1 = 2; i1 < 17; i1++)
                 {
-                    kd.TableText(124, 5, i1, TID);
+                    kd.TableText(124, 5, i1, NilText);
                 }
             }
         }

@@ -227,11 +227,11 @@ namespace CYLAVIK
             }
             else
             {
-                // When no comparison rows match, TID is written across columns 2 to 16 of row 5
+                // When no comparison rows match, NilText is written across columns 2 to 16 of row 5
                 // only, the May row. Other month rows are left as the template has them.
                 for (int Col = 2; Col < 17; Col++)
                 {
-                    kd.TableText(125, 5, Col, TID);
+                    kd.TableText(125, 5, Col, NilText);
                 }
             }
         }
@@ -277,11 +277,11 @@ namespace CYLAVIK
             }
             else
             {
-                // With no sales returns, only row 3, columns 2 to 9, gets TID. Column 1, the
+                // With no sales returns, only row 3, columns 2 to 9, gets NilText. Column 1, the
                 // serial number, stays blank.
                 for (int Col = 2; Col < 10; Col++)
                 {
-                    kd.TableText(129, 3, Col, TID);               
+                    kd.TableText(129, 3, Col, NilText);               
                 }
             }
         }
