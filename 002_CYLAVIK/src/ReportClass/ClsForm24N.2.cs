@@ -82,19 +82,19 @@ namespace CYLAVIK.ReportClass
         {
             DbConnection db = new DbConnection();
             ClsCompTax objComp = new ClsCompTax();
-            Double amt = 0; Double amt1 = 0; Double amt2 = 0; Double amt3 = 0; Double amt4 = 0; Double amt5 = 0; Double amt6 = 0;
-            amt = objComp.TotalTaxTurnPurchase(CYLAVIK.Forms.Program.nPeriod, WhereString);
-            amt1 = objComp.TotalTaxTurnSaleWithIn(CYLAVIK.Forms.Program.nPeriod, WhereString);
-            amt2 = objComp.TotalTaxTransferRight(CYLAVIK.Forms.Program.nPeriod, WhereString);
+            Double nPurchaseTax = 0; Double nSaleTax = 0; Double nTransferTax = 0; Double nGrossTax = 0; Double nTaxPayable = 0; Double nAvailableCredit = 0; Double nAdjustable = 0;
+            nPurchaseTax = objComp.TotalTaxTurnPurchase(CYLAVIK.Forms.Program.nPeriod, WhereString);
+            nSaleTax = objComp.TotalTaxTurnSaleWithIn(CYLAVIK.Forms.Program.nPeriod, WhereString);
+            nTransferTax = objComp.TotalTaxTransferRight(CYLAVIK.Forms.Program.nPeriod, WhereString);
             string amt3c = db.ExecuteResult("Select sum(nPayTaxSourse) From tbltaxpaycredit Where nCodeno =" + CYLAVIK.Forms.Program.nCodeNo + " and nFinYear ='" + CYLAVIK.Forms.Program.cFinYear + "' and nPeriod =" + CYLAVIK.Forms.Program.nPeriod + " and nReturnID = " + CYLAVIK.Forms.Program.nReturnID + "  " + WhereString + " ");
             string amt4c = db.ExecuteResult("Select sum(nPayXXVIB) From tbltaxpaycredit Where nCodeno =" + CYLAVIK.Forms.Program.nCodeNo + " and nFinYear ='" + CYLAVIK.Forms.Program.cFinYear + "' and nPeriod =" + CYLAVIK.Forms.Program.nPeriod + " and nReturnID = " + CYLAVIK.Forms.Program.nReturnID + " " + WhereString + " ");
             string amt5c = db.ExecuteResult("Select sum(nPayInsSch) From tbltaxpaycredit Where nCodeno =" + CYLAVIK.Forms.Program.nCodeNo + " and nFinYear ='" + CYLAVIK.Forms.Program.cFinYear + "' and nPeriod =" + CYLAVIK.Forms.Program.nPeriod + " and nReturnID = " + CYLAVIK.Forms.Program.nReturnID + " " + WhereString + " ");
             string amt5d = db.ExecuteResult("Select sum(nPayOther) From tbltaxpaycredit Where nCodeno =" + CYLAVIK.Forms.Program.nCodeNo + " and nFinYear ='" + CYLAVIK.Forms.Program.cFinYear + "' and nPeriod =" + CYLAVIK.Forms.Program.nPeriod + " and nReturnID = " + CYLAVIK.Forms.Program.nReturnID + "  " + WhereString + " ");
-            // Gross liability. It adds TotalCompTax here, and line 75 subtracts the same figure
-            // again, so amt4 ends up as the other components clamped by CheckNegative.
-            amt3 = amt + amt1 + amt2 + ClsCommon.val(amt3c) + ClsCommon.val(amt4c) + ClsCommon.val(amt5c) + ClsCommon.val(amt5d) + objComp.TotalCompTax(CYLAVIK.Forms.Program.nPeriod, WhereString);
+            // Gross liability. It adds TotalCompTax here, and the next line subtracts the same figure
+            // again, so nTaxPayable ends up as the other components clamped by CheckNegative.
+            nGrossTax = nPurchaseTax + nSaleTax + nTransferTax + ClsCommon.val(amt3c) + ClsCommon.val(amt4c) + ClsCommon.val(amt5c) + ClsCommon.val(amt5d) + objComp.TotalCompTax(CYLAVIK.Forms.Program.nPeriod, WhereString);
             
-            amt4 = ClsCommon.CheckNegative(amt3 - objComp.TotalCompTax(CYLAVIK.Forms.Program.nPeriod, WhereString));
+            nTaxPayable = ClsCommon.CheckNegative(nGrossTax - objComp.TotalCompTax(CYLAVIK.Forms.Program.nPeriod, WhereString));
             string amt5y = db.ExecuteResult("Select sum(nCrdPre) From tbltaxpaycredit Where nCodeno =" + CYLAVIK.Forms.Program.nCodeNo + " and nFinYear ='" + CYLAVIK.Forms.Program.cFinYear + "' and nPeriod =" + CYLAVIK.Forms.Program.nPeriod + " and nReturnID = " + CYLAVIK.Forms.Program.nReturnID + "  " + WhereString + " ");
             string amtc6 = System.Convert.ToString(objComp.ITCEarned(CYLAVIK.Forms.Program.nPeriod, WhereString));
             Double amt7 = objComp.TdsCalc(CYLAVIK.Forms.Program.nPeriod, WhereString);
@@ -102,21 +102,21 @@ namespace CYLAVIK.ReportClass
             Double amt9 = objComp.VatDetails(CYLAVIK.Forms.Program.nPeriod, WhereString);
             // Payable after TDS, tax-deposit adjustments and VatDetails, clamped so it never drops
             // below what CheckNegative allows.
-            Double amt11 = ClsCommon.CheckNegative(Convert.ToDouble(amt4) - (Convert.ToDouble(amt7) + Convert.ToDouble(amt8) + Convert.ToDouble(amt9)));
+            Double nNetPayable = ClsCommon.CheckNegative(Convert.ToDouble(nTaxPayable) - (Convert.ToDouble(amt7) + Convert.ToDouble(amt8) + Convert.ToDouble(amt9)));
 
             // Available credit is the previous-period credit plus ITC earned. A missing sum from
             // ExecuteResult goes through ClsCommon.val like the other sums.
-            amt5 = ClsCommon.CheckNegative(ClsCommon.val(amt5y) + ClsCommon.val(amtc6));
-            if (amt11 > amt5)
+            nAvailableCredit = ClsCommon.CheckNegative(ClsCommon.val(amt5y) + ClsCommon.val(amtc6));
+            if (nNetPayable > nAvailableCredit)
             {
-                amt6 = amt5;
+                nAdjustable = nAvailableCredit;
             }
             else
             {
-                amt6 = amt11;
+                nAdjustable = nNetPayable;
             }
 
-            return amt6;
+            return nAdjustable;
         }
         /// <summary>
         /// Sum of the exempt-goods sale figures from two tables. A missing or empty sum is handled
