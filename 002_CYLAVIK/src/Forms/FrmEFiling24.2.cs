@@ -83,8 +83,8 @@ namespace CYLAVIK.Forms
             objWs.Cells[12, 2] = Con.ExecuteResult("Select IFNULL(sum(nPurNPrinN),0)  From tblpurinterstate Where nCodeno =" + Program.nCodeNo + " and nFinYear ='" + Program.cFinYear + "' and nPeriod =" + Program.nPeriod + " and nReturnID = " + Program.nReturnID + " and nofficeid=" + Program.nOfficeID + " ");
             // This query has no IFNULL, so it can give null or empty when no rows match. The ?? ""
             // on the next line then hands an empty string to val.
-            string y = Con.ExecuteResult("Select SUM(nPurNImportN+nPurNExportN+nPurNTaxableN +nPurNAnyON) From tblpurinterstate Where nCodeno =" + Program.nCodeNo + " and nFinYear ='" + Program.cFinYear + "' and nPeriod =" + Program.nPeriod + " and nReturnID = " + Program.nReturnID + " and nofficeid=" + Program.nOfficeID + " ");
-            objWs.Cells[13, 2] = Convert.ToDouble(NETNonVATPURTOTAL("and nOfficeID = " + Program.nOfficeID)) + ClsCommon.val(y ?? "");
+            string sNonVatInterPurchase = Con.ExecuteResult("Select SUM(nPurNImportN+nPurNExportN+nPurNTaxableN +nPurNAnyON) From tblpurinterstate Where nCodeno =" + Program.nCodeNo + " and nFinYear ='" + Program.cFinYear + "' and nPeriod =" + Program.nPeriod + " and nReturnID = " + Program.nReturnID + " and nofficeid=" + Program.nOfficeID + " ");
+            objWs.Cells[13, 2] = Convert.ToDouble(NETNonVATPURTOTAL("and nOfficeID = " + Program.nOfficeID)) + ClsCommon.val(sNonVatInterPurchase ?? "");
 
             // dt is reused for several queries below, and each query replaces the previous result.
             dt = Con.Execute("Select * From tblinterstatesales Where nCodeno =" + Program.nCodeNo + " and nFinYear ='" + Program.cFinYear + "' and nPeriod =" + Program.nPeriod + " and nReturnID = " + Program.nReturnID + " and nOfficeID = " + Program.nOfficeID, "DATA");
@@ -127,7 +127,7 @@ namespace CYLAVIK.Forms
 
             var nTotInterState = 0.0;
             var nTotExpImpH = 0.0;
-            var nTotPurch = 0.0;
+            var nTotFormIAndTransit = 0.0;
 
 
             // There is no space before "and nofficeid" because the SQL relies on the closing quote
@@ -144,18 +144,18 @@ namespace CYLAVIK.Forms
                 objWs.Cells[26, 2] = ClsCommon.val(dt.Rows[0]["nUFormI"].ToString() ?? "");
                 objWs.Cells[25, 2] = ClsCommon.val(dt.Rows[0]["nS56CEI"].ToString() ?? "") + ClsCommon.val(dt.Rows[0]["nS56CEII"].ToString() ?? "");
                 nTotExpImpH = ClsCommon.val(dt.Rows[0]["nOutside"].ToString() ?? "") + ClsCommon.val(dt.Rows[0]["nExport"].ToString() ?? "") + ClsCommon.val(dt.Rows[0]["nImport"].ToString() ?? "") + ClsCommon.val(dt.Rows[0]["nUFormH"].ToString() ?? "") + ClsCommon.val(dt.Rows[0]["nUFormF"].ToString() ?? "");
-                nTotPurch = ClsCommon.val(dt.Rows[0]["nUFormI"].ToString() ?? "") + ClsCommon.val(dt.Rows[0]["nS56CEI"].ToString() ?? "") + ClsCommon.val(dt.Rows[0]["nS56CEII"].ToString() ?? "");
-                objWs.Cells[27, 2] = Convert.ToString(nTotPurch);
+                nTotFormIAndTransit = ClsCommon.val(dt.Rows[0]["nUFormI"].ToString() ?? "") + ClsCommon.val(dt.Rows[0]["nS56CEI"].ToString() ?? "") + ClsCommon.val(dt.Rows[0]["nS56CEII"].ToString() ?? "");
+                objWs.Cells[27, 2] = Convert.ToString(nTotFormIAndTransit);
             }
 
-            var nTot20 = 0.0;
-            // Only the VAT and non-VAT inter-state grids count. nTot20 feeds row 20 and also the
+            var nTotSaleReturn = 0.0;
+            // Only the VAT and non-VAT inter-state grids count. nTotSaleReturn feeds row 20 and also the
             // totals in rows 22 and 28.
             dt = Con.Execute("select IFNULL(SUM(nSaleReturn),0) as `nSaleReturn` from tbltaxinterstatesales where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "' and nofficeid = '" + Program.nOfficeID + "' and cTableID In ('GrdTaxInStatesaleVAT','GrdTaxInStatesaleNVAT') ", "TTIS");
 
             if (dt.Rows.Count > 0)
             {
-                nTot20 = ClsCommon.val(dt.Rows[0]["nSaleReturn"].ToString() ?? "");
+                nTotSaleReturn = ClsCommon.val(dt.Rows[0]["nSaleReturn"].ToString() ?? "");
                 objWs.Cells[20, 2] = dt.Rows[0]["nSaleReturn"].ToString();
             }
 
@@ -182,7 +182,7 @@ namespace CYLAVIK.Forms
             // subtracts those same deductions again, so it leaves mainly the taxable sales. For
             // example, with 1000 taxable, 200 + 50 + 300 + 100 in deductions: 1650 - 300 - 200 -
             // 50 - 100 = 1000.
-            var nTotalRev = Convert.ToDouble(TotalInterCompTax(Program.nPeriod, " and nOfficeID = " + Program.nOfficeID)) + nTotInterState + nTot20 + nTotSal;
+            var nTotalRev = Convert.ToDouble(TotalInterCompTax(Program.nPeriod, " and nOfficeID = " + Program.nOfficeID)) + nTotInterState + nTotSaleReturn + nTotSal;
             objWs.Cells[24, 2] = "0.00";
 
             // x is reused here for the nGEXUPAC total that joins row 22.
@@ -190,11 +190,11 @@ namespace CYLAVIK.Forms
 
             // Row 22 is the total deductions: export, import and H, plus returns, other sales and
             // nGEXUPAC.
-            objWs.Cells[22, 2] = ClsCommon.val(Convert.ToString(nTotExpImpH)) + ClsCommon.val(Convert.ToString(nTot20)) + ClsCommon.val(Convert.ToString(nTotSal)) + ClsCommon.val(x ?? "");
+            objWs.Cells[22, 2] = ClsCommon.val(Convert.ToString(nTotExpImpH)) + ClsCommon.val(Convert.ToString(nTotSaleReturn)) + ClsCommon.val(Convert.ToString(nTotSal)) + ClsCommon.val(x ?? "");
             // Row 23 = row 14 - row 22. Rows 14 and 22 must be written before this line; a cell
             // that is still empty reads as 0.
             objWs.Cells[23, 2] = (ClsCommon.val(Convert.ToString(((Microsoft.Office.Interop.Excel.Range)objWs.Cells[14, 2]).Value2)) - ClsCommon.val(Convert.ToString(((Microsoft.Office.Interop.Excel.Range)objWs.Cells[22, 2]).Value2)));
-            objWs.Cells[28, 2] = Convert.ToString(nTotalRev - nTotSal - nTotExpImpH - nTot20 - nTotPurch);
+            objWs.Cells[28, 2] = Convert.ToString(nTotalRev - nTotSal - nTotExpImpH - nTotSaleReturn - nTotFormIAndTransit);
 
             //Input Tax Credit Adjustment
             dt = Con.Execute("select IFNULL(sum(nCrdAdj),0) AS `nCrdAdj` from tbltaxpaycredit where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'and nOfficeID = " + Program.nOfficeID + "", "TTPC");

@@ -14,8 +14,8 @@ namespace CYLAVIK.Forms
         {
             DataTable Dtb = new DataTable();
             ClsPurchaseSale cls = new ClsPurchaseSale();
-            Microsoft.Office.Interop.Excel.Worksheet Sgb = new Microsoft.Office.Interop.Excel.WorksheetClass();
-            Sgb = (Microsoft.Office.Interop.Excel.Worksheet)Owb.Worksheets[3];
+            Microsoft.Office.Interop.Excel.Worksheet objWs = new Microsoft.Office.Interop.Excel.WorksheetClass();
+            objWs = (Microsoft.Office.Interop.Excel.Worksheet)Owb.Worksheets[3];
             // The Tax column depends on nWTIncluded. When it is 1 the net sale already includes
             // tax, so 1120 at 12% gives 1120*12/112 = 120. Otherwise tax is added on top, so 1000
             // at 12% gives 120. The 0.001 nudges values just under a half upward before rounding,
@@ -26,14 +26,14 @@ namespace CYLAVIK.Forms
             // the sheet untouched.
             for (count = 0; count < Dtb.Rows.Count; count++)
             {
-                FillStaticDetailNew(Sgb, count + 2);
+                FillStaticDetailNew(objWs, count + 2);
                 // The sheet takes "V" only for the VAT grid. Any other cTableID, which the query
                 // limits to the non-VAT grid, becomes "NV".
-                Sgb.Cells[count + 2, 6] = (Dtb.Rows[count]["cTableID"].ToString() == "GrdTaxInStatesaleVAT" ? "V" : "NV");
-                Sgb.Cells[count + 2, 7] = Dtb.Rows[count]["CommCode"];
-                Sgb.Cells[count + 2, 8] = Dtb.Rows[count]["nRate"];
-                Sgb.Cells[count + 2, 9] = Dtb.Rows[count]["Amt"];
-                Sgb.Cells[count + 2, 10] = Dtb.Rows[count]["Tax"];
+                objWs.Cells[count + 2, 6] = (Dtb.Rows[count]["cTableID"].ToString() == "GrdTaxInStatesaleVAT" ? "V" : "NV");
+                objWs.Cells[count + 2, 7] = Dtb.Rows[count]["CommCode"];
+                objWs.Cells[count + 2, 8] = Dtb.Rows[count]["nRate"];
+                objWs.Cells[count + 2, 9] = Dtb.Rows[count]["Amt"];
+                objWs.Cells[count + 2, 10] = Dtb.Rows[count]["Tax"];
             }
             return false;
         }
@@ -45,13 +45,13 @@ namespace CYLAVIK.Forms
         private bool FormCST_AnnexureA()
         {
             DataTable Dtb = new DataTable();
-            string Sgb;
+            string strSql;
             Microsoft.Office.Interop.Excel.Worksheet Owk = new Microsoft.Office.Interop.Excel.WorksheetClass();
             Owk = (Microsoft.Office.Interop.Excel.Worksheet)Owb.Worksheets[4];
             // TaxABleAMt adds a tax share to nTaxableAmt. When nWtincluded is 0, 1120 at 12% gives
             // 1120 + 120 = 1240. When it is 1, 1000 at 12% gives 1000 + 120 = 1120. TaxABleAMt1
             // carries the bare amount, but only TaxABleAMt is written to the sheet.
-            Sgb = " select CustM.cTINNO as `cTINNo`,Cust.cName as SName,Cust.cTIN as TIN,Cust.cState as cState,concat_ws(',',Cust.cBldNo,Cust.cBldName,Cust.cStreet,Cust.cArea,Cust.cCity) as `Address`, IPur.cInvoiceNo as `InvoiceNo`,IPur.cInvoiceDate as `InvoiceDate`,CommMaster.cName as `CNAME` ,IPur.nQty as nQty   ,IPur.cUnit as nUnit," +
+            strSql = " select CustM.cTINNO as `cTINNo`,Cust.cName as SName,Cust.cTIN as TIN,Cust.cState as cState,concat_ws(',',Cust.cBldNo,Cust.cBldName,Cust.cStreet,Cust.cArea,Cust.cCity) as `Address`, IPur.cInvoiceNo as `InvoiceNo`,IPur.cInvoiceDate as `InvoiceDate`,CommMaster.cName as `CNAME` ,IPur.nQty as nQty   ,IPur.cUnit as nUnit," +
             "(IPur.nTaxableAmt) as `TaxABleAMt1`," +
                "IPur.cTransDocuNo as `cTransDocuNo`,IPur.cTransDocuDate as `cTransDocuDate`,IPur.cGoodsDate as `cGoodsDate`," +
                "IPur.cNameAirport as `cNameAirport`,round(IPur.nTaxableAmt + if(IPur.nWtincluded=0,(IPur.nTaxableAmt*IPur.nRate/(100+IPur.nRate)),IPur.nTaxableAmt*IPur.nRate/100)) as 'TaxABleAMt'," +
@@ -59,7 +59,7 @@ namespace CYLAVIK.Forms
               "   from tblintpur IPur,tblcustomer Cust,tblcommoditydetails CommDetail,tblcommoditymaster CommMaster,tblClientmaster as CustM " +
               "  Where CustM.nCodeNo=Cust.nCodeNo and Cust.nRecID= IPur.nSuppID    and  CommDetail.cCommID=CommMaster.nRecID and CommDetail.nRecID=IPur.nCommID and IPur.nCodeNo=" + Program.nCodeNo + " and IPur.nFinYear=" + Program.cFinYear + " and IPur.nPeriod=" + Program.nPeriod + " and IPur.nReturnID=" + Program.nReturnID + " and cFormType='Form E1' and IPur.nOfficeID = " + Program.nOfficeID;
 
-            Dtb = Con.Execute(Sgb, "tblAnnA");
+            Dtb = Con.Execute(strSql, "tblAnnA");
             int count = 0;
             for (count = 0; count < Dtb.Rows.Count; count++)
             {
@@ -122,19 +122,19 @@ namespace CYLAVIK.Forms
         private bool FormCST_AnnexureB()
         {
             DataTable Dtb = new DataTable();
-            string Sgb;
+            string strSql;
             Microsoft.Office.Interop.Excel.Worksheet Owk = new Microsoft.Office.Interop.Excel.WorksheetClass();
             Owk = (Microsoft.Office.Interop.Excel.Worksheet)Owb.Worksheets[5];
             // This query matches the Annexure A query except for the form type filter. Keep the
             // two in step when columns change.
-            Sgb = " select CustM.cTINNO as `cTINNo`,Cust.cName as SName,Cust.cTIN as TIN,Cust.cState as cState,concat_ws(',',Cust.cBldNo,Cust.cBldName,Cust.cStreet,Cust.cArea,Cust.cCity) as `Address`, IPur.cInvoiceNo as `InvoiceNo`,IPur.cInvoiceDate as `InvoiceDate`,CommMaster.cName as `CNAME` ,IPur.nQty as nQty   ,IPur.cUnit as nUnit," +
+            strSql = " select CustM.cTINNO as `cTINNo`,Cust.cName as SName,Cust.cTIN as TIN,Cust.cState as cState,concat_ws(',',Cust.cBldNo,Cust.cBldName,Cust.cStreet,Cust.cArea,Cust.cCity) as `Address`, IPur.cInvoiceNo as `InvoiceNo`,IPur.cInvoiceDate as `InvoiceDate`,CommMaster.cName as `CNAME` ,IPur.nQty as nQty   ,IPur.cUnit as nUnit," +
             "(IPur.nTaxableAmt) as `TaxABleAMt1`," +
               "IPur.cTransDocuNo as `cTransDocuNo`,IPur.cTransDocuDate as `cTransDocuDate`,IPur.cGoodsDate as `cGoodsDate`," +
               "IPur.cNameAirport as `cNameAirport`,round(IPur.nTaxableAmt + if(IPur.nWtincluded=0,(IPur.nTaxableAmt*IPur.nRate/(100+IPur.nRate)),IPur.nTaxableAmt*IPur.nRate/100)) as 'TaxABleAMt'," +
               "IPur.cRecoIDFrom as `cRecoIDFrom`,IPur.cRecoIDTo as `cRecoIDTo`,IPur.cCertificateNo as `cCertificateNo`,IPur.cRecoIDC as `cRecoIDC`" +
               "   from tblintpur IPur,tblcustomer Cust,tblcommoditydetails CommDetail,tblcommoditymaster CommMaster,tblClientmaster as CustM " +
               "   Where CustM.nCodeNo=Cust.nCodeNo and Cust.nRecID= IPur.nSuppID   and  CommDetail.cCommID=CommMaster.nRecID and CommDetail.nRecID=IPur.nCommID and IPur.nCodeNo=" + Program.nCodeNo + " and IPur.nFinYear=" + Program.cFinYear + " and IPur.nPeriod=" + Program.nPeriod + " and IPur.nReturnID=" + Program.nReturnID + " and IPur.cFormType='Form E2' and IPur.nOfficeID = " + Program.nOfficeID;
-            Dtb = Con.Execute(Sgb, "tblAnnB");
+            Dtb = Con.Execute(strSql, "tblAnnB");
             int count = 0;
             for (count = 0; count < Dtb.Rows.Count; count++)
             {
@@ -191,20 +191,20 @@ namespace CYLAVIK.Forms
         private void AnnXInterSales()
         {
             DataTable Dtb = new DataTable();
-            string Sgb;
+            string strSql;
             Microsoft.Office.Interop.Excel.Worksheet Owk = new Microsoft.Office.Interop.Excel.WorksheetClass();
             Owk = (Microsoft.Office.Interop.Excel.Worksheet)Owb.Worksheets[6];
             // The net taxable amount is nGAmount less nNonTaxCharge. When nWtincluded is 0 the tax
             // is taken out of that amount, so 1120 at 12% gives 120. Otherwise it is added on top,
             // so 1000 at 12% gives 120. Rounding is to whole units, with .000001 to lift exact
             // halves that sit just below .5. A zero rate shows as '-'.
-            Sgb = " Select MAS.nRecID as `UnId`,Cust.cTin as `TIN No.`,concat_ws(',',Cust.cBldNo,Cust.cBldName,Cust.cStreet,Cust.cArea,Cust.cCity) as `Address`," +
+            strSql = " Select MAS.nRecID as `UnId`,Cust.cTin as `TIN No.`,concat_ws(',',Cust.cBldNo,Cust.cBldName,Cust.cStreet,Cust.cArea,Cust.cCity) as `Address`," +
             " Cust.cName as `Name of Purchaser`,MAS.cSnoC as `cSnoC`,MAS.cInvoiceNo as `Tax Invoice No`,MAS.cInvoiceDate as `Invoice Date`,MCOM.cName as `Name of Commodity`,MCOM.cCode as `HSNCODE` " +
             "  ,cGoodsType  as `Type of Goods`,cSaleType  as `Type of Sale`,if(nRate=0,'-',nRate)  as `Rate of Tax`, (nGAmount-nNonTaxCharge) as `Net Taxable Amount`  ,round(.000001+if(nWtincluded=0,((nGAmount-nNonTaxCharge)*nRate/(100+nRate)),(nGAmount-nNonTaxCharge)*nRate/100),0) 'Tax Amount' ,MAS.nCSTCollected as `CST Collected` from tblinterstatedetails as MAS Left join tblcommoditydetails as COM on nCommID=COM.nRecID Left join tblcommoditymaster as MCOM on MCOM.nRecID=COM.cCommID left join tblcustomer as `Cust` ON MAS.nSuppID=Cust.nRecID " +
             " where MAS.nCodeNo=" + Program.nCodeNo + "  and MAS.nFinYear=" + Program.cFinYear + " and MAS.nPeriod =" + Program.nPeriod + " and MAS.nReturnID=" + Program.nReturnID + " and MAS.nOfficeID = " + Program.nOfficeID + "";
             // The table name "tblAnnB" is shared with Annexure B, but each call assigns a fresh
             // result to Dtb.
-            Dtb = Con.Execute(Sgb, "tblAnnB");
+            Dtb = Con.Execute(strSql, "tblAnnB");
             int count = 0;
             for (count = 0; count < Dtb.Rows.Count; count++)
             {

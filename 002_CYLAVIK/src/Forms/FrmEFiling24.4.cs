@@ -15,11 +15,11 @@ namespace CYLAVIK.Forms
         {
             if (vFileName != "")
             {
-                DbConnection DbConnection = new DbConnection();
+                DbConnection objCon = new DbConnection();
                 DataSet DsReturnID = new DataSet();
-                ClsPurchaseSale ClsPurchaseSale = new ClsPurchaseSale();
-                ClsCompTax ClsCompTax = new ClsCompTax();
-                ClsFormXXIV ClsFormXXIV = new ClsFormXXIV();
+                ClsPurchaseSale objPurchaseSale = new ClsPurchaseSale();
+                ClsCompTax objCompTax = new ClsCompTax();
+                ClsFormXXIV objFormXXIV = new ClsFormXXIV();
                 try
                 {
                     // Copying with overwrite first makes a locked or unwritable target fail here,
@@ -47,98 +47,98 @@ namespace CYLAVIK.Forms
                 {
                     FillStaticDetail(oSheet, iRow + 2);
                 }
-                oSheet.Cells[2, 10] = Convert.ToString(ClsPurchaseSale.PurchaseRegisteredVAT());
+                oSheet.Cells[2, 10] = Convert.ToString(objPurchaseSale.PurchaseRegisteredVAT());
 
-                oSheet.Cells[3, 10] = Convert.ToString(ClsPurchaseSale.PurchaseUnRegisteredVAT());
+                oSheet.Cells[3, 10] = Convert.ToString(objPurchaseSale.PurchaseUnRegisteredVAT());
 
-                oSheet.Cells[4, 10] = Convert.ToString(ClsFormXXIV.PurchExmptGoods());
+                oSheet.Cells[4, 10] = Convert.ToString(objFormXXIV.PurchExmptGoods());
 
                 // ExecuteResult returns an empty string when no row matches. The cell then gets
                 // "0" so the template never holds a blank figure.
-                if (DbConnection.ExecuteResult("Select nPurEx From tblpurinterstate where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'") == "")
+                if (objCon.ExecuteResult("Select nPurEx From tblpurinterstate where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'") == "")
                     oSheet.Cells[5, 10] = "0";
                 else
                 {
-                    oSheet.Cells[5, 10] = DbConnection.ExecuteResult("Select nPurEx From tblpurinterstate where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'");
+                    oSheet.Cells[5, 10] = objCon.ExecuteResult("Select nPurEx From tblpurinterstate where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'");
                 }
-                if (DbConnection.ExecuteResult("Select nPurPri From tbldetailspurreg where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'") == "")
+                if (objCon.ExecuteResult("Select nPurPri From tbldetailspurreg where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'") == "")
                     oSheet.Cells[6, 10] = "0";
                 else
-                    oSheet.Cells[6, 10] = DbConnection.ExecuteResult("Select nPurPri From tbldetailspurreg where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'");
-                oSheet.Cells[7, 10] = Convert.ToString(ClsFormXXIV.OtherPurch());
+                    oSheet.Cells[6, 10] = objCon.ExecuteResult("Select nPurPri From tbldetailspurreg where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'");
+                oSheet.Cells[7, 10] = Convert.ToString(objFormXXIV.OtherPurch());
 
-                oSheet.Cells[8, 10] = Convert.ToString(ClsPurchaseSale.PurchaseRegisteredNonVAT());
+                oSheet.Cells[8, 10] = Convert.ToString(objPurchaseSale.PurchaseRegisteredNonVAT());
 
-                oSheet.Cells[9, 10] = Convert.ToString(ClsPurchaseSale.PurchaseUnRegisteredNonVAT());
+                oSheet.Cells[9, 10] = Convert.ToString(objPurchaseSale.PurchaseUnRegisteredNonVAT());
 
-                oSheet.Cells[10, 10] = Convert.ToString(ClsFormXXIV.PurchNonExmptGoods());
+                oSheet.Cells[10, 10] = Convert.ToString(objFormXXIV.PurchNonExmptGoods());
 
-                if (DbConnection.ExecuteResult("Select nPurExN From tblpurinterstate where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'") == "")
+                if (objCon.ExecuteResult("Select nPurExN From tblpurinterstate where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'") == "")
                     oSheet.Cells[11, 10] = "0";
                 else
                 {
-                    oSheet.Cells[11, 10] = DbConnection.ExecuteResult("Select nPurExN From tblpurinterstate where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'");
+                    oSheet.Cells[11, 10] = objCon.ExecuteResult("Select nPurExN From tblpurinterstate where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'");
                 }
-                if (DbConnection.ExecuteResult("Select nPurPriN From tbldetailspurreg where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'") == "")
+                if (objCon.ExecuteResult("Select nPurPriN From tbldetailspurreg where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'") == "")
                     oSheet.Cells[12, 10] = "0";
                 else
-                    oSheet.Cells[12, 10] = DbConnection.ExecuteResult("Select nPurPriN From tbldetailspurreg where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'");
-                oSheet.Cells[13, 10] = Convert.ToString(ClsFormXXIV.OtherNonPurch());
+                    oSheet.Cells[12, 10] = objCon.ExecuteResult("Select nPurPriN From tbldetailspurreg where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'");
+                oSheet.Cells[13, 10] = Convert.ToString(objFormXXIV.OtherNonPurch());
 
-                oSheet.Cells[14, 10] = Convert.ToString(ClsPurchaseSale.SalesAgTaxIncRegVAT());
+                oSheet.Cells[14, 10] = Convert.ToString(objPurchaseSale.SalesAgTaxIncRegVAT());
 
-                oSheet.Cells[15, 10] = Convert.ToString(ClsPurchaseSale.SalesAgTaxIncRegNonVAT());
+                oSheet.Cells[15, 10] = Convert.ToString(objPurchaseSale.SalesAgTaxIncRegNonVAT());
 
-                oSheet.Cells[16, 10] = Convert.ToString(ClsFormXXIV.TurnOverSaleExGoodsVAT());
+                oSheet.Cells[16, 10] = Convert.ToString(objFormXXIV.TurnOverSaleExGoodsVAT());
 
-                oSheet.Cells[17, 10] = Convert.ToString(ClsFormXXIV.InterStateSaleAgWithFormC());
+                oSheet.Cells[17, 10] = Convert.ToString(objFormXXIV.InterStateSaleAgWithFormC());
 
-                oSheet.Cells[18, 10] = Convert.ToString(ClsFormXXIV.InterStateSaleAgWithoutFormC());
+                oSheet.Cells[18, 10] = Convert.ToString(objFormXXIV.InterStateSaleAgWithoutFormC());
 
                 // This cell holds the sum of two columns, export plus Form H sales, not a single
                 // stored value.
-                if (DbConnection.ExecuteResult("Select nExport + nUFormH From tblinterstatesales where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'") == "")
+                if (objCon.ExecuteResult("Select nExport + nUFormH From tblinterstatesales where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'") == "")
                     oSheet.Cells[19, 10] = "0";
                 else
-                    oSheet.Cells[19, 10] = DbConnection.ExecuteResult("Select nExport + nUFormH From tblinterstatesales where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'");
+                    oSheet.Cells[19, 10] = objCon.ExecuteResult("Select nExport + nUFormH From tblinterstatesales where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'");
 
-                if (DbConnection.ExecuteResult("Select nImport From tblinterstatesales where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'") == "")
+                if (objCon.ExecuteResult("Select nImport From tblinterstatesales where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'") == "")
                     oSheet.Cells[20, 10] = "0";
                 else
-                    oSheet.Cells[20, 10] = DbConnection.ExecuteResult("Select nImport From tblinterstatesales where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'");
+                    oSheet.Cells[20, 10] = objCon.ExecuteResult("Select nImport From tblinterstatesales where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'");
 
-                if (DbConnection.ExecuteResult("Select nOutside From tblinterstatesales where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'") == "")
+                if (objCon.ExecuteResult("Select nOutside From tblinterstatesales where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'") == "")
                     oSheet.Cells[21, 10] = "0";
                 else
-                    oSheet.Cells[21, 10] = DbConnection.ExecuteResult("Select nOutside From tblinterstatesales where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'");
-                oSheet.Cells[22, 10] = Convert.ToString(ClsFormXXIV.ConsignmentSale());
+                    oSheet.Cells[21, 10] = objCon.ExecuteResult("Select nOutside From tblinterstatesales where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'");
+                oSheet.Cells[22, 10] = Convert.ToString(objFormXXIV.ConsignmentSale());
 
-                if (DbConnection.ExecuteResult("Select nSalOth  From tbldetailspurreg where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'") == "")
+                if (objCon.ExecuteResult("Select nSalOth  From tbldetailspurreg where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'") == "")
                     oSheet.Cells[23, 10] = "0";
                 else
-                    oSheet.Cells[23, 10] = DbConnection.ExecuteResult("Select nSalOth  From tbldetailspurreg where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'");
+                    oSheet.Cells[23, 10] = objCon.ExecuteResult("Select nSalOth  From tbldetailspurreg where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'");
 
                 // This cell holds the unregistered-dealer sales for non-VAT and VAT goods added
                 // together.
-                oSheet.Cells[24, 10] = Convert.ToString(ClsPurchaseSale.SalesAgTaxIncUnRegNonVAT() + ClsPurchaseSale.SalesAgTaxIncUnRegVAT());
+                oSheet.Cells[24, 10] = Convert.ToString(objPurchaseSale.SalesAgTaxIncUnRegNonVAT() + objPurchaseSale.SalesAgTaxIncUnRegVAT());
 
-                if (DbConnection.ExecuteResult("Select NSALEXEN  From tbldetailspurreg where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'") == "")
+                if (objCon.ExecuteResult("Select NSALEXEN  From tbldetailspurreg where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'") == "")
                     oSheet.Cells[25, 10] = "0";
                 else
-                    oSheet.Cells[25, 10] = DbConnection.ExecuteResult("Select NSALEXEN  From tbldetailspurreg where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'");
+                    oSheet.Cells[25, 10] = objCon.ExecuteResult("Select NSALEXEN  From tbldetailspurreg where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'");
 
-                if (DbConnection.ExecuteResult("Select nSalGoodsN  From tbldetailspurreg where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'") == "")
+                if (objCon.ExecuteResult("Select nSalGoodsN  From tbldetailspurreg where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'") == "")
                     oSheet.Cells[26, 10] = "0";
                 else
-                    oSheet.Cells[26, 10] = DbConnection.ExecuteResult("Select nSalGoodsN  From tbldetailspurreg where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'");
+                    oSheet.Cells[26, 10] = objCon.ExecuteResult("Select nSalGoodsN  From tbldetailspurreg where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'");
 
 
-                if (DbConnection.ExecuteResult("Select nSalPriN  From tbldetailspurreg where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'") == "")
+                if (objCon.ExecuteResult("Select nSalPriN  From tbldetailspurreg where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'") == "")
                     oSheet.Cells[27, 10] = "0";
                 else
-                    oSheet.Cells[27, 10] = DbConnection.ExecuteResult("Select nSalPriN  From tbldetailspurreg where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'");
+                    oSheet.Cells[27, 10] = objCon.ExecuteResult("Select nSalPriN  From tbldetailspurreg where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'");
 
-                oSheet.Cells[28, 10] = Convert.ToString(ClsFormXXIV.AnyOtherSaleAmountNonVAT());
+                oSheet.Cells[28, 10] = Convert.ToString(objFormXXIV.AnyOtherSaleAmountNonVAT());
 
                 // Doubled backslashes in the chosen path are collapsed to single ones before
                 // saving.
@@ -163,7 +163,7 @@ namespace CYLAVIK.Forms
         /// </summary>
         private bool Form24TaxDetail(string vFileName, string vExlTemplatePath)
         {
-            DbConnection DbConnection = new DbConnection();
+            DbConnection objCon = new DbConnection();
             DataTable DtExcel = new DataTable();
             if (vFileName != "")
             {
@@ -189,7 +189,7 @@ namespace CYLAVIK.Forms
                 // separately. When nWTIncluded is 1 the amount already contains tax. For example,
                 // 1050 at rate 4 plus 1 gives round(1050*4/105)=40 plus round(1050*1/105)=10, so
                 // 50. When nWTIncluded is not 1, 1000 at the same rates gives 40+10=50.
-                DtExcel = DbConnection.Execute("Select a.cTableID,c.cCode as `CommCode` ,b.cRate +b.cAddRate  as `Rate`,a.nAmt  as `PurAmt`,round(if(a.nWTIncluded=1,(a.nAmt*b.cRate/(100+b.cRate+b.cAddRate)),a.nAmt*b.cRate/100)) +round(if(a.nWTIncluded=1,(a.nAmt*b.cAddRate/(100+b.cRate+b.cAddRate)),a.nAmt*b.cAddRate/100)) 'AddTax' from tblpurunregister as a left join tblcommoditydetails as b ON a.nCommID=b.nRecId left join tblcommoditymaster as c ON b.cCommID=c.nRecId  Where  a.nCodeNo=" + Program.nCodeNo + " and  a.nFinYear  ='" + Program.cFinYear + "' and a.nPeriod = " + Program.nPeriod + " and a.nReturnID =" + Program.nReturnID + " and  (a.cTableid ='PURUNREGVATGOODS' or a.cTableid ='PURUNREGNVATGOODS')and a.nOfficeID="+Program.nOfficeID+" order By a.nRecid ", "DATA");
+                DtExcel = objCon.Execute("Select a.cTableID,c.cCode as `CommCode` ,b.cRate +b.cAddRate  as `Rate`,a.nAmt  as `PurAmt`,round(if(a.nWTIncluded=1,(a.nAmt*b.cRate/(100+b.cRate+b.cAddRate)),a.nAmt*b.cRate/100)) +round(if(a.nWTIncluded=1,(a.nAmt*b.cAddRate/(100+b.cRate+b.cAddRate)),a.nAmt*b.cAddRate/100)) 'AddTax' from tblpurunregister as a left join tblcommoditydetails as b ON a.nCommID=b.nRecId left join tblcommoditymaster as c ON b.cCommID=c.nRecId  Where  a.nCodeNo=" + Program.nCodeNo + " and  a.nFinYear  ='" + Program.cFinYear + "' and a.nPeriod = " + Program.nPeriod + " and a.nReturnID =" + Program.nReturnID + " and  (a.cTableid ='PURUNREGVATGOODS' or a.cTableid ='PURUNREGNVATGOODS')and a.nOfficeID="+Program.nOfficeID+" order By a.nRecid ", "DATA");
                 int iRow = 0;
                 for (iRow = 0; iRow < DtExcel.Rows.Count; iRow++)
                 {
@@ -210,7 +210,7 @@ namespace CYLAVIK.Forms
 
                 // Uses the same split, separately rounded tax formula as the purchase query,
                 // applied to nNetSale.
-                DtExcel = DbConnection.Execute("Select a.nWTIncluded,a.cTableID,c.cCode,b.cRate+b.cAddRate as `Rate`,a.nnetsale  as `nSaleAmt`,a.cTraType as `cTraType`,round(if(a.nWTIncluded=1,(a.nNetSale*b.cRate/(100+b.cRate+b.cAddRate)),a.nNetSale*b.cRate/100)) + round(if(a.nWTIncluded=1,(a.nNetSale*b.cAddRate/(100+b.cRate+b.cAddRate)),a.nNetSale*b.cAddRate/100)) 'AddTax'  from tbltaxinterstatesales  as a left join tblcommoditydetails as b ON a.nCommID=b.nRecId left join tblcommoditymaster as c ON b.cCommID=c.nRecId  Where  a.nCodeNo=" + Program.nCodeNo + " and  a.nFinYear  ='" + Program.cFinYear + "' and a.nPeriod = " + Program.nPeriod + " and a.nReturnID =" + Program.nReturnID + " and  (a.cTableid ='SaleVatGoods' or a.cTableid ='SaleNonVatGoods' ) and a.nOfficeID = " + Program.nOfficeID + " order By a.nRecid ", "DATA");
+                DtExcel = objCon.Execute("Select a.nWTIncluded,a.cTableID,c.cCode,b.cRate+b.cAddRate as `Rate`,a.nnetsale  as `nSaleAmt`,a.cTraType as `cTraType`,round(if(a.nWTIncluded=1,(a.nNetSale*b.cRate/(100+b.cRate+b.cAddRate)),a.nNetSale*b.cRate/100)) + round(if(a.nWTIncluded=1,(a.nNetSale*b.cAddRate/(100+b.cRate+b.cAddRate)),a.nNetSale*b.cAddRate/100)) 'AddTax'  from tbltaxinterstatesales  as a left join tblcommoditydetails as b ON a.nCommID=b.nRecId left join tblcommoditymaster as c ON b.cCommID=c.nRecId  Where  a.nCodeNo=" + Program.nCodeNo + " and  a.nFinYear  ='" + Program.cFinYear + "' and a.nPeriod = " + Program.nPeriod + " and a.nReturnID =" + Program.nReturnID + " and  (a.cTableid ='SaleVatGoods' or a.cTableid ='SaleNonVatGoods' ) and a.nOfficeID = " + Program.nOfficeID + " order By a.nRecid ", "DATA");
                 for (iRow = 0; iRow < DtExcel.Rows.Count; iRow++)
                 {
                     FillStaticDetail(oSheet, iRecRow);
@@ -255,7 +255,7 @@ namespace CYLAVIK.Forms
         /// </summary>
         private bool Form24BankDetail(string vFileName, string vExlTemplatePath)
         {
-            DbConnection DbConnection = new DbConnection();
+            DbConnection objCon = new DbConnection();
             DataTable DtExcel = new DataTable();
 
             if (vFileName != "")
@@ -279,7 +279,7 @@ namespace CYLAVIK.Forms
                 oSheet = (Microsoft.Office.Interop.Excel.Worksheet)oBook.Worksheets[1];
                 oApp.Visible = false;
                 // Only VAT payments are exported here. Rows with any other cType are left out.
-                DtExcel = DbConnection.Execute("Select cChallan,cBank, cBranch , cDatePay , nCSTVATAmt   from tblvatcstpay Where nCodeno =" + Program.nCodeNo + " and nfinYear ='" + Program.cFinYear + "' and nPeriod = " + Program.nPeriod + " and nReturnId = " + Program.nReturnID + " and cType ='VAT' and nOfficeID = " + Program.nOfficeID, "tblvatcstpay");
+                DtExcel = objCon.Execute("Select cChallan,cBank, cBranch , cDatePay , nCSTVATAmt   from tblvatcstpay Where nCodeno =" + Program.nCodeNo + " and nfinYear ='" + Program.cFinYear + "' and nPeriod = " + Program.nPeriod + " and nReturnId = " + Program.nReturnID + " and cType ='VAT' and nOfficeID = " + Program.nOfficeID, "tblvatcstpay");
                 int iRow = 0;
 
                 for (iRow = 0; iRow < DtExcel.Rows.Count; iRow++)
@@ -294,7 +294,7 @@ namespace CYLAVIK.Forms
                     oSheet.Cells[iRow + 2, 11] = DtExcel.Rows[iRow]["nCSTVATAmt"];
                     // The client master record is read once per challan row. Row 0 is used, so the
                     // client code is expected to exist.
-                    DataTable DtCLM = DbConnection.Execute("Select nCodeNo," + ClsSecurity.GFSFields(fReturnFields.fAll) + " from tblClientmaster where nCodeNo=" + Program.nCodeNo + "", "CM");
+                    DataTable DtCLM = objCon.Execute("Select nCodeNo," + ClsSecurity.GFSFields(fReturnFields.fAll) + " from tblClientmaster where nCodeNo=" + Program.nCodeNo + "", "CM");
                     // The district cell is written only when the trimmed value is non-empty.
                     // Otherwise the template's cell content stays as it is.
                     if (ClsCommon.Txt(DtCLM.Rows[0]["cDistrict"] + "") != "")

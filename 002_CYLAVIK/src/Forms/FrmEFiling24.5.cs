@@ -258,7 +258,7 @@ namespace CYLAVIK.Forms
         {
             DbConnection dbConn = new DbConnection();
             DataTable aDT = new DataTable();
-            double vCrd = 0, vITCEarn = 0, vIdit = 0, vClose = 0, vITC = 0;
+            double vCrd = 0, vITCEarn = 0, vAdjustValue = 0, vCrdAdj = 0, vITC = 0;
             ClsConFormXXIV objConXXIV = new ClsConFormXXIV();
             ClsCompTax objTax = new ClsCompTax();
 
@@ -269,10 +269,10 @@ namespace CYLAVIK.Forms
                 // "250" becomes "0250", which parses as 250.
                 vCrd = Convert.ToDouble("0" + aDT.Rows[0]["nCrdPre"].ToString());
                 vITCEarn = objTax.ITCEarned(Program.nPeriod);
-                vIdit = Convert.ToDouble(objConXXIV.AdjustValue(" and nofficeid=" + Program.nOfficeID));
-                vClose = Convert.ToDouble("0" + aDT.Rows[0]["nCrdAdj"].ToString());
+                vAdjustValue = Convert.ToDouble(objConXXIV.AdjustValue(" and nofficeid=" + Program.nOfficeID));
+                vCrdAdj = Convert.ToDouble("0" + aDT.Rows[0]["nCrdAdj"].ToString());
 
-                vITC = ((ClsCommon.val( vCrd.ToString()) + ClsCommon.val(vITCEarn.ToString())) - ((ClsCommon.val(vIdit.ToString()) + ClsCommon.val(vClose.ToString()))));
+                vITC = ((ClsCommon.val( vCrd.ToString()) + ClsCommon.val(vITCEarn.ToString())) - ((ClsCommon.val(vAdjustValue.ToString()) + ClsCommon.val(vCrdAdj.ToString()))));
             }
             return vITC;
         }

@@ -99,26 +99,26 @@ namespace CYLAVIK.Forms
                     ClsPurchaseSale PurchaseSale = new ClsPurchaseSale();
                     ClsCompTax CompTax = new ClsCompTax();
                     DataTable dtData = new DataTable();
-                    double nTIS = 0, nTIP = 0, nInterS = 0, nDeduts = 0, nATaxSale = 0, nATaxPur = 0, nVATPur = 0, nNonVATPur = 0;
+                    double nTIPNonVat = 0, nTIPVat = 0, nInterS = 0, nDeduts = 0, nSaleReturn = 0, nExemptSale = 0, nVATPur = 0, nNonVATPur = 0;
                     // Interstate Purc
                     ds.Merge(DB0.Execute("select * from tblpurinterstate where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'", "TPI"));
                     if (ds.Tables["TPI"].Rows.Count > 0)
                     {
-                        nTIP = (ClsCommon.val(ds.Tables["TPI"].Rows[0]["nPurImport"].ToString()) + ClsCommon.val(ds.Tables["TPI"].Rows[0]["nPurExport"].ToString()) + ClsCommon.val(ds.Tables["TPI"].Rows[0]["nTaxable"].ToString()) + ClsCommon.val(ds.Tables["TPI"].Rows[0]["nOther"].ToString()) + ClsCommon.val(ds.Tables["TPI"].Rows[0]["nPurEx"].ToString()));
-                        nTIS = (ClsCommon.val(ds.Tables["TPI"].Rows[0]["nPurImportN"].ToString()) + ClsCommon.val(ds.Tables["TPI"].Rows[0]["nPurExportN"].ToString()) + ClsCommon.val(ds.Tables["TPI"].Rows[0]["nTaxableN"].ToString()) + ClsCommon.val(ds.Tables["TPI"].Rows[0]["nOtherN"].ToString()) + ClsCommon.val(ds.Tables["TPI"].Rows[0]["nPurExN"].ToString()));
+                        nTIPVat = (ClsCommon.val(ds.Tables["TPI"].Rows[0]["nPurImport"].ToString()) + ClsCommon.val(ds.Tables["TPI"].Rows[0]["nPurExport"].ToString()) + ClsCommon.val(ds.Tables["TPI"].Rows[0]["nTaxable"].ToString()) + ClsCommon.val(ds.Tables["TPI"].Rows[0]["nOther"].ToString()) + ClsCommon.val(ds.Tables["TPI"].Rows[0]["nPurEx"].ToString()));
+                        nTIPNonVat = (ClsCommon.val(ds.Tables["TPI"].Rows[0]["nPurImportN"].ToString()) + ClsCommon.val(ds.Tables["TPI"].Rows[0]["nPurExportN"].ToString()) + ClsCommon.val(ds.Tables["TPI"].Rows[0]["nTaxableN"].ToString()) + ClsCommon.val(ds.Tables["TPI"].Rows[0]["nOtherN"].ToString()) + ClsCommon.val(ds.Tables["TPI"].Rows[0]["nPurExN"].ToString()));
 
                         doc.All["V_InterStatePurchase"].SetAttribute("value", ds.Tables["TPI"].Rows[0]["nPurByTr"].ToString());
                         doc.All["V_PurchaseInUP"].SetAttribute("value", ds.Tables["TPI"].Rows[0]["nPurPrin"].ToString());
-                        doc.All["V_AnyOtherPurchase"].SetAttribute("value", Convert.ToString(nTIP + nVATPur));
+                        doc.All["V_AnyOtherPurchase"].SetAttribute("value", Convert.ToString(nTIPVat + nVATPur));
 
-                        double nPur = ClsCommon.val(ds.Tables["TPI"].Rows[0]["nPurByTr"].ToString()) + ClsCommon.val(ds.Tables["TPI"].Rows[0]["nPurPrin"].ToString()) + ClsCommon.val(Convert.ToString(nTIP)) + ClsCommon.val(Convert.ToString(nVATPur));
+                        double nPur = ClsCommon.val(ds.Tables["TPI"].Rows[0]["nPurByTr"].ToString()) + ClsCommon.val(ds.Tables["TPI"].Rows[0]["nPurPrin"].ToString()) + ClsCommon.val(Convert.ToString(nTIPVat)) + ClsCommon.val(Convert.ToString(nVATPur));
                         doc.All["TextBox7"].SetAttribute("value", nPur.ToString());
 
                         doc.All["NV_InterStatePurchase"].SetAttribute("value", ds.Tables["TPI"].Rows[0]["nPurByTrN"].ToString());
                         doc.All["NV_PurchaseInUP"].SetAttribute("value", ds.Tables["TPI"].Rows[0]["nPurPrinN"].ToString());
-                        doc.All["NV_AnyOtherPurchase"].SetAttribute("value", Convert.ToString(nTIS + nNonVATPur));
+                        doc.All["NV_AnyOtherPurchase"].SetAttribute("value", Convert.ToString(nTIPNonVat + nNonVATPur));
 
-                        double nPurN = ClsCommon.val(ds.Tables["TPI"].Rows[0]["nPurByTrN"].ToString()) + ClsCommon.val(ds.Tables["TPI"].Rows[0]["nPurPrinN"].ToString()) + ClsCommon.val(Convert.ToString(nTIS)) + ClsCommon.val(Convert.ToString(nNonVATPur));
+                        double nPurN = ClsCommon.val(ds.Tables["TPI"].Rows[0]["nPurByTrN"].ToString()) + ClsCommon.val(ds.Tables["TPI"].Rows[0]["nPurPrinN"].ToString()) + ClsCommon.val(Convert.ToString(nTIPNonVat)) + ClsCommon.val(Convert.ToString(nNonVATPur));
                         doc.All["TextBox8"].SetAttribute("value", nPurN.ToString());
                     }
                     // Interstate Sales
@@ -134,7 +134,7 @@ namespace CYLAVIK.Forms
                         doc.All["SoldPurchaseByDocumentTransfer6_2"].SetAttribute("value", Convert.ToString(nDeduts));
                         doc.All["GoodsTurnover8_6"].SetAttribute("value", ds.Tables["TIS"].Rows[0]["nUFormI"].ToString());
 
-                        nInterS = ClsCommon.val(Convert.ToString(nATaxPur)) + ClsCommon.val(Convert.ToString(nDeduts)) + ClsCommon.val(ds.Tables["TIS"].Rows[0]["nUFormI"].ToString());
+                        nInterS = ClsCommon.val(Convert.ToString(nExemptSale)) + ClsCommon.val(Convert.ToString(nDeduts)) + ClsCommon.val(ds.Tables["TIS"].Rows[0]["nUFormI"].ToString());
                         doc.All["GISS_Total"].SetAttribute("value", nInterS.ToString());
                     }
                     double nSaletoPur = 0;
@@ -142,13 +142,13 @@ namespace CYLAVIK.Forms
                     if (ds.Tables["TIS"].Rows.Count > 0)
                     {
                         doc.All["GoodsReturnedToDealer8_A"].SetAttribute("value", ds.Tables["TTIS"].Rows[0]["nSaleReturn"].ToString());
-                        nATaxSale = ClsCommon.val(ds.Tables["TTIS"].Rows[0]["nSaleReturn"].ToString());
-                        nSaletoPur = ClsCommon.val(ds.Tables["TIS"].Rows[0]["nOutside"].ToString()) + ClsCommon.val(ds.Tables["TIS"].Rows[0]["nExport"].ToString()) + ClsCommon.val(ds.Tables["TIS"].Rows[0]["nImport"].ToString()) + ClsCommon.val(ds.Tables["TIS"].Rows[0]["nUFormH"].ToString()) + ClsCommon.val(ds.Tables["TIS"].Rows[0]["nUFormF"].ToString()) + ClsCommon.val(Convert.ToString(nATaxSale));
+                        nSaleReturn = ClsCommon.val(ds.Tables["TTIS"].Rows[0]["nSaleReturn"].ToString());
+                        nSaletoPur = ClsCommon.val(ds.Tables["TIS"].Rows[0]["nOutside"].ToString()) + ClsCommon.val(ds.Tables["TIS"].Rows[0]["nExport"].ToString()) + ClsCommon.val(ds.Tables["TIS"].Rows[0]["nImport"].ToString()) + ClsCommon.val(ds.Tables["TIS"].Rows[0]["nUFormH"].ToString()) + ClsCommon.val(ds.Tables["TIS"].Rows[0]["nUFormF"].ToString()) + ClsCommon.val(Convert.ToString(nSaleReturn));
                     }
                     ds.Merge(DB0.Execute("select * from tbldetailspurreg where nCodeNo=" + Program.nCodeNo + " and nReturnID =" + Program.nReturnID + " and nPeriod =" + Program.nPeriod + " and nFinYear ='" + Program.cFinYear + "'", "TDPR"));
                     if (ds.Tables["TDPR"].Rows.Count > 0)
                     {
-                        nATaxPur = ClsCommon.val(ds.Tables["TDPR"].Rows[0]["nSalExe"].ToString()) + ClsCommon.val(ds.Tables["TDPR"].Rows[0]["nSalExeN"].ToString());
+                        nExemptSale = ClsCommon.val(ds.Tables["TDPR"].Rows[0]["nSalExe"].ToString()) + ClsCommon.val(ds.Tables["TDPR"].Rows[0]["nSalExeN"].ToString());
                         nVATPur = Convert.ToDouble(PurchaseSale.PurchaseRegisteredVAT()) + Convert.ToDouble(PurchaseSale.PurchaseUnRegisteredVAT()) + ClsCommon.val(ds.Tables["TDPR"].Rows[0]["nPurExe"].ToString()) + ClsCommon.val(ds.Tables["TDPR"].Rows[0]["nPurPri"].ToString()) + ClsCommon.val(ds.Tables["TDPR"].Rows[0]["nPurOth"].ToString());
                         nNonVATPur = Convert.ToDouble(PurchaseSale.PurchaseRegisteredNonVAT()) + Convert.ToDouble(PurchaseSale.PurchaseUnRegisteredNonVAT()) + ClsCommon.val(ds.Tables["TDPR"].Rows[0]["nPurExeN"].ToString()) + ClsCommon.val(ds.Tables["TDPR"].Rows[0]["nPurPriN"].ToString()) + ClsCommon.val(ds.Tables["TDPR"].Rows[0]["nPurOthN"].ToString());
 
@@ -272,18 +272,18 @@ namespace CYLAVIK.Forms
         public double VATSaleTOTAL(string WhereString)
         {
             DbConnection DB = new DbConnection();
-            string vExp = "";
+            string sRegister = "";
 
-            double nExp = 0;
-            vExp = DB.ExecuteResult("Select IFNULL(SUM(nGSaleCon+nGSalExe+nGSalOth),0)  as `amt`  From tbldetailspurreg  Where  nCodeNo = " + Program.nCodeNo + " and  nFinYear  = '" + Program.cFinYear + "' and nPeriod = " + Program.nPeriod + " and nReturnID =" + Program.nReturnID + " " + WhereString + "");
-            nExp = ClsCommon.val((vExp ?? "").ToString()) + ClsCommon.val(Convert.ToString(SalesAgTaxIncGRegVAT(WhereString))) + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncRegGNonVAT(WhereString))) + ClsCommon.val(Convert.ToString(ObPurchSale.SalePrincipalGAC(WhereString))) + ClsCommon.val(Convert.ToString(ObPurchSale.SaleInterStateGVATGoods(WhereString)));
-            return nExp;
+            double nTotal = 0;
+            sRegister = DB.ExecuteResult("Select IFNULL(SUM(nGSaleCon+nGSalExe+nGSalOth),0)  as `amt`  From tbldetailspurreg  Where  nCodeNo = " + Program.nCodeNo + " and  nFinYear  = '" + Program.cFinYear + "' and nPeriod = " + Program.nPeriod + " and nReturnID =" + Program.nReturnID + " " + WhereString + "");
+            nTotal = ClsCommon.val((sRegister ?? "").ToString()) + ClsCommon.val(Convert.ToString(SalesAgTaxIncGRegVAT(WhereString))) + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncRegGNonVAT(WhereString))) + ClsCommon.val(Convert.ToString(ObPurchSale.SalePrincipalGAC(WhereString))) + ClsCommon.val(Convert.ToString(ObPurchSale.SaleInterStateGVATGoods(WhereString)));
+            return nTotal;
         }
         public double SalesAgTaxIncGRegVAT(string WhereString)     // Sales Agency commission
         {
             DbConnection DB = new DbConnection();
             DataTable dt = new DataTable();
-            double sTotDed = 0;
+            double nNetSale = 0;
             double nSaleAgTaxIncReg = 0;
             string vExp = DB.ExecuteResult("select IFNULL(sum(nNet),0) from tblcommagentsalepur Where nCodeNo = " + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nPeriod = " + Program.nPeriod + " and nReturnID=" + Program.nReturnID + "  and cTblID = 'SALE' " + WhereString);
             dt = DB.Execute("Select if(nWTIncluded=1,nSaleAmt,0) as `amt1` , if(nWTIncluded=0,nSaleAmt,0) as `amt2`, round(if(a.nWTIncluded=1,(a.nNetSale*b.cRate/(100+b.cAddRate+b.cRate)),0)) as `Tax`, round(if(a.nWTIncluded=1,(a.nNetSale*b.cAddRate/(100+b.cRate+b.cAddRate)),0)) as `AddTax`  From tbltaxinterstatesales as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID Where  a.nCodeNo=" + Program.nCodeNo + " and  a.nFinYear  ='" + Program.cFinYear + "' and a.nPeriod = " + Program.nPeriod + " and a.nReturnID =" + Program.nReturnID + " and a.cTableId ='SaleVatGoods' and a.cTraType ='Registered' " + WhereString, "DATA");
@@ -291,60 +291,60 @@ namespace CYLAVIK.Forms
 
             for (int i = 0; i < dt.Rows.Count; i++)
             {
-                sTotDed += (ClsCommon.val(Convert.ToString(dt.Rows[i]["amt1"])) - (ClsCommon.val(Convert.ToString(dt.Rows[i]["Tax"])) + ClsCommon.val(Convert.ToString(dt.Rows[i]["AddTax"])))) + ClsCommon.val(Convert.ToString(dt.Rows[i]["amt2"]));
+                nNetSale += (ClsCommon.val(Convert.ToString(dt.Rows[i]["amt1"])) - (ClsCommon.val(Convert.ToString(dt.Rows[i]["Tax"])) + ClsCommon.val(Convert.ToString(dt.Rows[i]["AddTax"])))) + ClsCommon.val(Convert.ToString(dt.Rows[i]["amt2"]));
             }
-            nSaleAgTaxIncReg = sTotDed + ClsCommon.val(vExp ?? "");
+            nSaleAgTaxIncReg = nNetSale + ClsCommon.val(vExp ?? "");
             return nSaleAgTaxIncReg;
         }
         public double NonVATSaleTOTAL(string WhereString)
         {
             DbConnection DB = new DbConnection();
-            string vExp = "";
+            string sRegister = "";
 
-            double nExp = 0;
-            vExp = DB.ExecuteResult("Select IFNULL(SUM(nGSalExeN+nGSalGoodsN+nGSalOthN),0)  as `amt`  From tbldetailspurreg  Where  nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = " + Program.nPeriod + " and nReturnID =" + Program.nReturnID + " " + WhereString + "");
-            nExp = ClsCommon.val((vExp ?? "").ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncUnGRegVAT(WhereString))) + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncUnGRegNonVAT(WhereString))) + ClsCommon.val(Convert.ToString(ObPurchSale.SalePrincipalGACNONVAT(WhereString))) + ClsCommon.val(Convert.ToString(ObPurchSale.SaleInterStateNonVATGoods(WhereString)));
-            return nExp;
+            double nTotal = 0;
+            sRegister = DB.ExecuteResult("Select IFNULL(SUM(nGSalExeN+nGSalGoodsN+nGSalOthN),0)  as `amt`  From tbldetailspurreg  Where  nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = " + Program.nPeriod + " and nReturnID =" + Program.nReturnID + " " + WhereString + "");
+            nTotal = ClsCommon.val((sRegister ?? "").ToString()) + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncUnGRegVAT(WhereString))) + ClsCommon.val(Convert.ToString(ObPurchSale.SalesAgTaxIncUnGRegNonVAT(WhereString))) + ClsCommon.val(Convert.ToString(ObPurchSale.SalePrincipalGACNONVAT(WhereString))) + ClsCommon.val(Convert.ToString(ObPurchSale.SaleInterStateNonVATGoods(WhereString)));
+            return nTotal;
         }
 
         public double NETVATPURTOTAL26(string WhereString)
         {
             DbConnection DB = new DbConnection();
-            string vExp = "";
+            string sRegister = "";
 
-            double nExp = 0;
-            vExp = DB.ExecuteResult("Select IFNULL(SUM(nPurExe+nPurOth+nPurPri),0)  as `amt`  From tbldetailspurreg  Where  nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "'and nPeriod = " + Program.nPeriod + " and nReturnID =" + Program.nReturnID + " " + WhereString + "");
-            nExp = ClsCommon.val(vExp ?? "") + ClsCommon.val(Convert.ToString(ObPurchSale.PurchaseRegisteredVAT(WhereString))) + ClsCommon.val(Convert.ToString(ObPurchSale.PurchaseUnRegisteredVAT(WhereString)));
-            return nExp;
+            double nTotal = 0;
+            sRegister = DB.ExecuteResult("Select IFNULL(SUM(nPurExe+nPurOth+nPurPri),0)  as `amt`  From tbldetailspurreg  Where  nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "'and nPeriod = " + Program.nPeriod + " and nReturnID =" + Program.nReturnID + " " + WhereString + "");
+            nTotal = ClsCommon.val(sRegister ?? "") + ClsCommon.val(Convert.ToString(ObPurchSale.PurchaseRegisteredVAT(WhereString))) + ClsCommon.val(Convert.ToString(ObPurchSale.PurchaseUnRegisteredVAT(WhereString)));
+            return nTotal;
         }
 
         public double PurchasePrincipalAC26(string WhereString)
         {
             DbConnection DB = new DbConnection();
             DataTable dt = new DataTable();
-            double ATotDed = 0, TotDed = 0;
+            double nNetRow = 0, nNetPurchase = 0;
 
             dt = DB.Execute("Select if(nWTIncluded=1,nAmt,0) as `amt1` , if(nWTIncluded=0,nAmt,0) as `amt2`, nTax, nATax  From tblpurunregister as a left join tblcommoditydetails as b ON a.nCommID=b.nRecID Where  a.nCodeNo=" + Program.nCodeNo + " and  a.nFinYear  ='" + Program.cFinYear + "'and a.nPeriod = " + Program.nPeriod + " and a.nReturnID =" + Program.nReturnID + " and a.cTableId ='PURPRINCIPALAC'  and a.cUsed = 'UnRegistered Dealer' " + WhereString, "DATA");
 
             for (int i = 0; i < dt.Rows.Count; i++)
             {
-                ATotDed = ClsCommon.val(Convert.ToString(dt.Rows[i]["amt1"])) - (ClsCommon.val(Convert.ToString(dt.Rows[i]["nTax"])) + ClsCommon.val(Convert.ToString(dt.Rows[i]["nATax"])));
-                if (ATotDed<0)
-                    ATotDed=0;
-                TotDed = TotDed + ATotDed + ClsCommon.val(Convert.ToString(dt.Rows[i]["amt2"]));
+                nNetRow = ClsCommon.val(Convert.ToString(dt.Rows[i]["amt1"])) - (ClsCommon.val(Convert.ToString(dt.Rows[i]["nTax"])) + ClsCommon.val(Convert.ToString(dt.Rows[i]["nATax"])));
+                if (nNetRow<0)
+                    nNetRow=0;
+                nNetPurchase = nNetPurchase + nNetRow + ClsCommon.val(Convert.ToString(dt.Rows[i]["amt2"]));
             }
-            return TotDed;
+            return nNetPurchase;
         }
 
         public double NETNonVATPURTOTAL(string WhereString)
         {
             DbConnection DB = new DbConnection();
-            string vExp = "";
+            string sRegister = "";
 
-            double nExp = 0;
-            vExp = DB.ExecuteResult("Select IFNULL(SUM(nPurExeN+nPurOthN+nPurPriN),0)  as `amt`  From tbldetailspurreg  Where  nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = " + Program.nPeriod + " and nReturnID =" + Program.nReturnID + " " + WhereString + "");
-            nExp = ClsCommon.val(vExp ?? "") + ClsCommon.val(Convert.ToString(ObPurchSale.PurchaseRegisteredNonVAT(WhereString))) + ClsCommon.val(Convert.ToString(ObPurchSale.PurchaseUnRegisteredNonVAT(WhereString)));
-            return nExp;
+            double nTotal = 0;
+            sRegister = DB.ExecuteResult("Select IFNULL(SUM(nPurExeN+nPurOthN+nPurPriN),0)  as `amt`  From tbldetailspurreg  Where  nCodeNo=" + Program.nCodeNo + " and  nFinYear  ='" + Program.cFinYear + "' and nPeriod = " + Program.nPeriod + " and nReturnID =" + Program.nReturnID + " " + WhereString + "");
+            nTotal = ClsCommon.val(sRegister ?? "") + ClsCommon.val(Convert.ToString(ObPurchSale.PurchaseRegisteredNonVAT(WhereString))) + ClsCommon.val(Convert.ToString(ObPurchSale.PurchaseUnRegisteredNonVAT(WhereString)));
+            return nTotal;
         }
 
         private void CmdOpenPath_Click(object sender, EventArgs e)

@@ -26,13 +26,13 @@ namespace CYLAVIK.Forms
             try
             {
 
-                DataTable dtcheck = new DataTable();
+                DataTable dtOwners = new DataTable();
                 // This count check runs before any XML is built, so a client with no registration
                 // record gets a message and an empty result instead of a half-built form. Later
                 // steps read ADDReg.Rows[0] outside any row-count check, and they depend on this
                 // guard.
-                string nnn = Con.ExecuteResult("select count(*) from tblregistration where nCodeNo=" + Program.nCodeNo + "");
-                if (nnn == "0")
+                string sRegCount = Con.ExecuteResult("select count(*) from tblregistration where nCodeNo=" + Program.nCodeNo + "");
+                if (sRegCount == "0")
                 {
                     MessageBox.Show("No data found for PDF"); return "";
                 }
@@ -41,7 +41,7 @@ namespace CYLAVIK.Forms
                 // This table is read only inside the commodity loop, and only its first row is
                 // used there, to fill the business-category flags of the first commodity row.
                 dtCatgSec16 = Con.Execute("Select * from tbladdbusdetails where nCodeNo=" + Program.nCodeNo + "", "Detail");
-                dtcheck = Con.Execute("Select cName as `Name`,cFromDate as `FromDate`, cToDate as `ToDate`,cFather as `Father`, cStatus as `Status`, cStatusCode as `StatusCode`, cPANNo" +
+                dtOwners = Con.Execute("Select cName as `Name`,cFromDate as `FromDate`, cToDate as `ToDate`,cFather as `Father`, cStatus as `Status`, cStatusCode as `StatusCode`, cPANNo" +
                   "  as  `PANNo`, nAge  as `Age`, nExtentInterest  as `ExtentInterest`, cNationality  as `Nationality`, nIsAuthBOD " +
                   " as `IsAuthBOD`, nIsAuthTI  as `IsAuthTI`, cBldNo  as `BldNo`, cBldName  as `BldName`,cStreet as `Street`, " +
                   "cArea as `Area`, cCity as `City`, cPIN as `PIN`, cDistrict as `District`, cState as `State`, cMobNo as `MobNo`, " +
@@ -83,34 +83,34 @@ namespace CYLAVIK.Forms
                 // The owner block is optional. With no owner rows the applicant name, both
                 // addresses and the father's name are left out, and the form keeps its own
                 // defaults for them.
-                if (dtcheck.Rows.Count > 0)
+                if (dtOwners.Rows.Count > 0)
                 {
                     // Only the first owner row fills the applicant fields. Every owner row is
                     // listed again later, in Annexure A.
-                    sXml.Append("<txt1ApplicantName>" + dtcheck.Rows[0]["Name"] + "</txt1ApplicantName>");
+                    sXml.Append("<txt1ApplicantName>" + dtOwners.Rows[0]["Name"] + "</txt1ApplicantName>");
                     // The home address is built from the columns that end in P, and the permanent
                     // address below is built from the columns without that suffix. Parts are
                     // joined with single spaces, so an empty part leaves a double space, for
                     // example "12  Main St".
-                    sXml.Append("<txt3HomeAddress>" + ClsCommon.SetXmlVal(Convert.ToString(dtcheck.Rows[0]["BldNoP"])) + " "
-                        + ClsCommon.SetXmlVal(Convert.ToString(dtcheck.Rows[0]["BldNameP"])) + " "
-                        + ClsCommon.SetXmlVal(Convert.ToString(dtcheck.Rows[0]["StreetP"])) + " "
-                        + ClsCommon.SetXmlVal(Convert.ToString(dtcheck.Rows[0]["AreaP"])) + " "
-                        + ClsCommon.SetXmlVal(Convert.ToString(dtcheck.Rows[0]["CityP"])) + " "
-                        + ClsCommon.SetXmlVal(Convert.ToString(dtcheck.Rows[0]["PINP"])) + " "
-                        + ClsCommon.SetXmlVal(Convert.ToString(dtcheck.Rows[0]["DistrictP"])) + " "
-                        + ClsCommon.SetXmlVal(Convert.ToString(dtcheck.Rows[0]["StateP"])) + "</txt3HomeAddress>");
+                    sXml.Append("<txt3HomeAddress>" + ClsCommon.SetXmlVal(Convert.ToString(dtOwners.Rows[0]["BldNoP"])) + " "
+                        + ClsCommon.SetXmlVal(Convert.ToString(dtOwners.Rows[0]["BldNameP"])) + " "
+                        + ClsCommon.SetXmlVal(Convert.ToString(dtOwners.Rows[0]["StreetP"])) + " "
+                        + ClsCommon.SetXmlVal(Convert.ToString(dtOwners.Rows[0]["AreaP"])) + " "
+                        + ClsCommon.SetXmlVal(Convert.ToString(dtOwners.Rows[0]["CityP"])) + " "
+                        + ClsCommon.SetXmlVal(Convert.ToString(dtOwners.Rows[0]["PINP"])) + " "
+                        + ClsCommon.SetXmlVal(Convert.ToString(dtOwners.Rows[0]["DistrictP"])) + " "
+                        + ClsCommon.SetXmlVal(Convert.ToString(dtOwners.Rows[0]["StateP"])) + "</txt3HomeAddress>");
 
-                    sXml.Append("<txt4PermanentAddress>" + ClsCommon.SetXmlVal(Convert.ToString(dtcheck.Rows[0]["BldNo"])) + " "
-                        + ClsCommon.SetXmlVal(Convert.ToString(dtcheck.Rows[0]["BldName"])) + " "
-                        + ClsCommon.SetXmlVal(Convert.ToString(dtcheck.Rows[0]["Street"])) + " "
-                        + ClsCommon.SetXmlVal(Convert.ToString(dtcheck.Rows[0]["Area"])) + " "
-                        + ClsCommon.SetXmlVal(Convert.ToString(dtcheck.Rows[0]["City"])) + " "
-                        + ClsCommon.SetXmlVal(Convert.ToString(dtcheck.Rows[0]["PIN"])) + " "
-                        + ClsCommon.SetXmlVal(Convert.ToString(dtcheck.Rows[0]["District"])) + " "
-                        + ClsCommon.SetXmlVal(Convert.ToString(dtcheck.Rows[0]["State"])) + "</txt4PermanentAddress>");
+                    sXml.Append("<txt4PermanentAddress>" + ClsCommon.SetXmlVal(Convert.ToString(dtOwners.Rows[0]["BldNo"])) + " "
+                        + ClsCommon.SetXmlVal(Convert.ToString(dtOwners.Rows[0]["BldName"])) + " "
+                        + ClsCommon.SetXmlVal(Convert.ToString(dtOwners.Rows[0]["Street"])) + " "
+                        + ClsCommon.SetXmlVal(Convert.ToString(dtOwners.Rows[0]["Area"])) + " "
+                        + ClsCommon.SetXmlVal(Convert.ToString(dtOwners.Rows[0]["City"])) + " "
+                        + ClsCommon.SetXmlVal(Convert.ToString(dtOwners.Rows[0]["PIN"])) + " "
+                        + ClsCommon.SetXmlVal(Convert.ToString(dtOwners.Rows[0]["District"])) + " "
+                        + ClsCommon.SetXmlVal(Convert.ToString(dtOwners.Rows[0]["State"])) + "</txt4PermanentAddress>");
 
-                    sXml.Append("<txt2FatherName>" + ClsCommon.SetXmlVal(Convert.ToString(dtcheck.Rows[0]["Father"])) + "</txt2FatherName>");
+                    sXml.Append("<txt2FatherName>" + ClsCommon.SetXmlVal(Convert.ToString(dtOwners.Rows[0]["Father"])) + "</txt2FatherName>");
                 }
                 sXml.Append("<txtDealerName>" + ClsCommon.SetXmlVal(DTCM.Rows[0]["cClientName"].ToString()) + "</txtDealerName>");
                 // The client status is turned into a two-digit form code. Several statuses share
