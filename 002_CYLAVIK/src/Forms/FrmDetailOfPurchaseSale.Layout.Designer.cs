@@ -1,4 +1,4 @@
-// The view of FrmDetailOfPurchaseSale (its InitializeComponent); the code is in FrmDetailOfPurchaseSale.cs, .2.cs and .Designer.cs.
+// The view of FrmDetailOfPurchaseSale (its InitializeComponent); the code is in FrmDetailOfPurchaseSale.cs, .PeriodicReturnsImport.cs and .Designer.cs.
 namespace CYLAVIK.Forms
 {
     partial class FrmDetailOfPurchaseSale

@@ -12,7 +12,7 @@ namespace CYLAVIK.Forms
     public partial class FrmClientInformation : Form
     {
 
-#if false // kept out of the build: FrmClientInformation.cs (002) declares these members in their newer form
+#if false // kept out of the build: FrmClientInformation.cs declares these members in their newer form
         private System.ComponentModel.IContainer components = null;
         private DbConnection Con = new DbConnection();
 
@@ -642,7 +642,7 @@ namespace CYLAVIK.Forms
             }
         }
 
-#if false // kept out of the build: FrmClientInformation.2.cs (002) holds the newer SetButton (also toggles grpboxExceptUP)
+#if false // kept out of the build: FrmClientInformation.ClientFields.cs holds the newer SetButton (also toggles grpboxExceptUP)
         /// <summary>
         /// cVal true means entering edit mode. ButtonNo 0 is the initial browse state, 1 is New or
         /// Save, and 2 is Edit or Update. On detail tasks only cVal matters, and the buttons always
