@@ -68,7 +68,7 @@ namespace CylaVik.Tests
     /// <summary>
     /// The test database every test uses: its name comes from CYLAVIK_TEST_DB (default
     /// UPVAT_TEST). Init() points Program.LenString and vDataPath at it and at the test output
-    /// folder (where 002_CYLAVIK/data is copied), and on the first call of a run drops the
+    /// folder (where CYLAVIK/data is copied), and on the first call of a run drops the
     /// database and builds it again with clsDataBase.CreatDB.
     /// </summary>
     public static class TestDb
