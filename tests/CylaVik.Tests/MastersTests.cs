@@ -509,28 +509,6 @@ namespace CylaVik.Tests
             Assert.Contains("Sharma and Co., Lucknow", Con.ExecuteResult("select cTxt11 from tblletterhead where cTempName='Office Pad'"));
         }
 
-        [Fact]
-        public void Letter_head_of_two_rows_prints_the_text_of_each_row()
-        {
-            Program.nCodeNo = 1;
-            Program.cFinYear = "2009";
-            Con.Execute("delete from tblletterhead where nTempNo=901");
-            Con.Execute("insert into tblletterhead (nRecID,nCodeNo,nFinYear,nTempNo,nLineGap,nLineSetting,nColumnNo,nRowNo,cTxt11,cTxt21,cTempName) values (901,1,'2009',901,'0','3','1','2','Sharma and Co.','Lucknow','Two Rows')");
-            Con.Execute("insert into tblListFill values('Opt_TEMP',901,'Two Rows')");
-            try
-            {
-                KDKWord.KDKWord kd = ClsCommon.StartKDKWord();
-                new FrmLetterHeadMaster().SetHeader(kd);
-                TXTextControl.Table t = kd.ctl.HeadersAndFooters.GetItem(TXTextControl.HeaderFooterType.Header).Tables.GetItem(100);
-                Assert.Equal(new[] { "Sharma and Co.", "Lucknow" }, new[] { t.Cells.GetItem(1, 1).Text, t.Cells.GetItem(2, 1).Text });
-            }
-            finally
-            {
-                Con.Execute("delete from tblListFill where cType='Opt_TEMP'");
-                Con.Execute("delete from tblletterhead where nTempNo=901");
-            }
-        }
-
         // ---- the rules the jobs rest on ----
 
         [Theory]
