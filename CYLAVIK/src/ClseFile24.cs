@@ -74,7 +74,7 @@ namespace CYLAVIK
                 Form24_AnneuxreF();
                 // Writes the filled book over the copied template. Doubled backslashes in the path
                 // are collapsed to single ones first, keeping a leading network-share prefix.
-                Owb.SaveCopyAs((vFileName.StartsWith(@"\\") ? @"\" : "") + vFileName.ToString().Replace(@"\\", @"\"));
+                Owb.SaveCopyAs(ClsCommon.SaveCopyPath(vFileName));
                 // Closes without saving, because the content has already been written by
                 // SaveCopyAs.
                 Owb.Close(false, vFileName, Type.Missing);

@@ -131,6 +131,12 @@ namespace CYLAVIK
             return AddOnly ? s + " Only" : s;
         }
 
+        /// <summary>The path a workbook copy is saved to: doubled backslashes made single, but for the two that open a network folder.</summary>
+        public static string SaveCopyPath(string vFileName)
+        {
+            return (vFileName.StartsWith(@"\\") ? @"\" : "") + vFileName.Replace(@"\\", @"\");
+        }
+
         #endregion
 
         #region Validators
@@ -534,6 +540,14 @@ namespace CYLAVIK
             Con.Execute("insert into tblcommoditydetails( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID , cRate , cTrType , cGdsType , cCommNature , cTradeMark , cISIMark,cAddRate ) values (?,?,?,?,?,?,?,?,?,?,?,?,?)",
                 new object[] { tmpID, Program.nCodeNo, Program.cFinYear, Program.nPeriod, Program.nReturnID, CM.Rows[0]["cCommID"], CM.Rows[0]["cRate"], CM.Rows[0]["cTrType"], CM.Rows[0]["cGdsType"], CM.Rows[0]["cCommNature"], CM.Rows[0]["cTradeMark"], CM.Rows[0]["cISIMark"], CM.Rows[0]["cAddRate"] });
             return tmpID;
+        }
+
+        /// <summary>Adds a commodity to the master under the next negative id, as the registers' Excel imports do; returns that id.</summary>
+        public static string AddCommodity(DbConnection Con, string cName)
+        {
+            string nRecID = Con.ExecuteResult("Select if(IFNULL(MIN(nRecID)-1,0)=0,-1,IFNULL(MIN(nRecID)-1,0)) From tblcommoditymaster");
+            Con.Execute("INSERT INTO tblcommoditymaster (nRecID,cName,cCode) values (?,?,'')", new object[] { nRecID, cName });
+            return nRecID;
         }
 
         #endregion

@@ -107,11 +107,7 @@ namespace CYLAVIK.Forms
                                 // that id and rate.
                                 cCommId = Con.ExecuteResult("Select nRecID From  tblcommoditymaster where cName='" + SqlText(dTable.Rows[i]["Name of Commodity"].ToString()) + "' ");
                                 if (string.IsNullOrEmpty(cCommId))
-                                {
-                                    // A commodity not yet in the master is added under the next negative id, as the Excel import does.
-                                    cCommId = Con.ExecuteResult("Select if(IFNULL(MIN(nRecID)-1,0)=0,-1,IFNULL(MIN(nRecID)-1,0)) From tblcommoditymaster");
-                                    Con.Execute("INSERT INTO tblcommoditymaster (nRecID,cName,cCode) values (?,?,'')", new object[] { cCommId, dTable.Rows[i]["Name of Commodity"].ToString() });
-                                }
+                                    cCommId = ClsCommon.AddCommodity(Con, dTable.Rows[i]["Name of Commodity"].ToString());
                                 // Each "Pur N%" column is handled on its own, so one spreadsheet
                                 // row becomes as many tblintpur entries as it has filled rate
                                 // columns. Only an empty cell is skipped: a cell holding "0" still

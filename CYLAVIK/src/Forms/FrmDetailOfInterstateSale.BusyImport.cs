@@ -79,11 +79,7 @@ namespace CYLAVIK.Forms
 
 									cCommID=Con.ExecuteResult("Select nRecID From  tblcommoditymaster where cName='" + SqlText(dtImport.Rows[i]["Name of Commodity"].ToString()) +"'");
 									if (string.IsNullOrEmpty(cCommID))
-									{
-										// A commodity not yet in the master is added under the next negative id, as the Excel import does.
-										cCommID = Con.ExecuteResult("Select if(IFNULL(MIN(nRecID)-1,0)=0,-1,IFNULL(MIN(nRecID)-1,0)) From tblcommoditymaster");
-										Con.Execute("INSERT INTO tblcommoditymaster (nRecID,cName,cCode) values (?,?,'')", new object[] { cCommID, dtImport.Rows[i]["Name of Commodity"].ToString() });
-									}
+										cCommID = ClsCommon.AddCommodity(Con, dtImport.Rows[i]["Name of Commodity"].ToString());
 									#region 1%
 
 									if (dr["sale 1%"].ToString() !="")

@@ -68,11 +68,7 @@ namespace CYLAVIK.Forms
                                 DataRow obRow = dt.Rows[i];
                                 cCommID = Con.ExecuteResult("Select nRecID From  tblcommoditymaster where cName='" + SqlText(dt.Rows[i]["Name of Commodity"].ToString()) + "'");
                                 if (string.IsNullOrEmpty(cCommID))
-                                {
-                                    // A commodity not yet in the master is added under the next negative id, as the Excel import does.
-                                    cCommID = Con.ExecuteResult("Select if(IFNULL(MIN(nRecID)-1,0)=0,-1,IFNULL(MIN(nRecID)-1,0)) From tblcommoditymaster");
-                                    Con.Execute("INSERT INTO tblcommoditymaster (nRecID,cName,cCode) values (?,?,'')", new object[] { cCommID, dt.Rows[i]["Name of Commodity"].ToString() });
-                                }
+                                    cCommID = ClsCommon.AddCommodity(Con, dt.Rows[i]["Name of Commodity"].ToString());
 
 
                                 if (obRow["Gross Sales(1%) Amount"].ToString() != "")

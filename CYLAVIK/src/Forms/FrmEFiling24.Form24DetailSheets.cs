@@ -142,7 +142,7 @@ namespace CYLAVIK.Forms
 
                 // Doubled backslashes in the chosen path are collapsed to single ones before
                 // saving.
-                oBook.SaveCopyAs((vFileName.StartsWith(@"\\") ? @"\" : "") + vFileName.ToString().Replace(@"\\", @"\"));
+                oBook.SaveCopyAs(ClsCommon.SaveCopyPath(vFileName));
                 // The workbook is closed without saving because SaveCopyAs has already written the
                 // output. Saving here would go to the template-based copy instead.
                 oBook.Close(false, vFileName, System.Reflection.Missing.Value);
@@ -238,7 +238,7 @@ namespace CYLAVIK.Forms
                     iRecRow++;
                 }
 
-                oBook.SaveCopyAs((vFileName.StartsWith(@"\\") ? @"\" : "") + vFileName.ToString().Replace(@"\\", @"\"));
+                oBook.SaveCopyAs(ClsCommon.SaveCopyPath(vFileName));
                 oBook.Close(false, vFileName, System.Reflection.Missing.Value);
                 oBook = null;
                 oApp.Workbooks.Close();
@@ -306,7 +306,7 @@ namespace CYLAVIK.Forms
                 {
                     // A save failure is shown to the user, but the workbook and Excel are still
                     // closed below, so no hidden instance is left behind.
-                    oBook.SaveCopyAs((vFileName.StartsWith(@"\\") ? @"\" : "") + vFileName.ToString().Replace(@"\\", @"\"));
+                    oBook.SaveCopyAs(ClsCommon.SaveCopyPath(vFileName));
                 }
                 catch (Exception ex)
                 {

@@ -125,7 +125,7 @@ namespace CYLAVIK.Forms
                 // SaveCopyAs from overwriting it.
                 File.SetAttributes(vFileName, FileAttributes.Normal); 
                 // Doubled backslashes in the path are collapsed to single ones before saving.
-                oWb.SaveCopyAs((vFileName.StartsWith("\\\\") ? @"\" : "") + vFileName.ToString().Replace("\\\\",@"\"));
+                oWb.SaveCopyAs(ClsCommon.SaveCopyPath(vFileName));
                 // The in-memory workbook was opened from the template, not from vFileName. It is
                 // closed without saving, so only the copy written by SaveCopyAs holds the data.
                 oWb.Close(false, vFileName);
@@ -234,7 +234,7 @@ namespace CYLAVIK.Forms
                 {
                     // A failed save is reported but does not stop the code. The workbook and Excel
                     // are still closed below, and the method still returns false.
-                    oWb.SaveCopyAs((vFileName.StartsWith("\\\\") ? @"\" : "") + vFileName.ToString().Replace("\\\\", @"\"));
+                    oWb.SaveCopyAs(ClsCommon.SaveCopyPath(vFileName));
                 }
                 catch (Exception eGen)
                 {

@@ -258,7 +258,7 @@ namespace CYLAVIK.Forms
                 AnnXInterSales();
 				
 				//Saving and cleaning memory
-				Owb.SaveCopyAs((vFileName.StartsWith(@"\\") ? @"\" : "") + vFileName.ToString().Replace (@"\\",@"\"));
+				Owb.SaveCopyAs(ClsCommon.SaveCopyPath(vFileName));
 				// Closed without saving, since the copy has already been written and the template
 				// must stay unchanged.
 				Owb.Close(false, vFileName, Type.Missing);

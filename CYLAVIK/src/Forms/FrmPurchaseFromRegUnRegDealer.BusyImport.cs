@@ -70,11 +70,7 @@ namespace CYLAVIK.Forms
 								System.Data.DataRow Row=DtExcel.Rows[i];
 								CommID=Con.ExecuteResult("Select nRecID From  tblcommoditymaster where cName='"+DtExcel.Rows[i]["Name of Commodity"].ToString()+"'");
 								if(string.IsNullOrEmpty(CommID))
-								{
-									// A commodity not yet in the master is added under the next negative id, as the Excel import does.
-									CommID=Con.ExecuteResult("Select if(IFNULL(MIN(nRecID)-1,0)=0,-1,IFNULL(MIN(nRecID)-1,0)) From tblcommoditymaster");
-									Con.Execute("INSERT INTO tblcommoditymaster (nRecID,cName,cCode) values (?,?,'')",new object[]{CommID,DtExcel.Rows[i]["Name of Commodity"].ToString()});
-								}
+									CommID = ClsCommon.AddCommodity(Con, DtExcel.Rows[i]["Name of Commodity"].ToString());
 								if(Row["Pur 1%"].ToString()!="")
 								{
 									
