@@ -490,6 +490,26 @@ namespace CylaVik.Tests
             finally { CloseAll(); SetPeriod(4); }
         }
 
+        // Deductions, Import From Purchase in a return other than the first: the annual commodity row it makes is
+        // the current return's, so a repeated import finds it and updates the same deductions row.
+        [Fact]
+        public void EntryTaxDeductions_ImportFromPurchase_OfALaterReturn_RepeatedKeepsOneRow()
+        {
+            foreach (string t in new[] { "tblcopmtaxordeduction", "tblpurunregister", "tblcommoditydetails" })
+                Con.Execute("Delete from " + t + " where nCodeNo = ?", V(Client));
+            Con.Execute("Insert into tblcommoditydetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cAddRate) values (7915,?,'2012',4,1,1,4,1)", V(Client));
+            Con.Execute("Insert into tblpurunregister (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTableID,nCommID,nAmt,nWTIncluded) values (7916,?,'2012',4,1,0,'PURUNREGVATGOODS',7915,100000,0)", V(Client));
+            FrmCompTaxAndDeductions frm = OpenEntryTax("DEDUCTION");
+            try
+            {
+                for (int i = 0; i < 2; i++)
+                    TestDb.AnswerMessageBoxes(() => Ctl<Button>(frm, "CmdImportPur").PerformClick());
+                Assert.Equal("100000|5000", Con.ExecuteResult("Select group_concat(concat(nTotPur,'|',nPurValuePS)) from tblcopmtaxordeduction where nCodeNo = ?", V(Client)));
+                Assert.Equal("1", Con.ExecuteResult("Select count(*) from tblcommoditydetails where nCodeNo = ? and nPeriod = 17", V(Client)));
+            }
+            finally { CloseAll(); }
+        }
+
         // Deductions, Import From Sales: the period's sales and commission-agent sales of a commodity, summed
         // into its row's sales-side value and VAT (grid columns 6 and 7); a repeated import gives the same.
         [Fact]

@@ -798,7 +798,7 @@ namespace CYLAVIK.Forms
                 int tmpID = Convert.ToInt32(Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcommoditydetails"));
 
                 Con.Execute("insert into tblcommoditydetails( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, cCommID , cRate , cTrType , cGdsType , cCommNature , cTradeMark , cISIMark,cAddRate ) values ( '" +
-                tmpID + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','17','0','" + SqlText(CM.Rows[0]["cCommID"]) + "','" + SqlText(CM.Rows[0]["cRate"]) + "','" + SqlText(CM.Rows[0]["cTrType"]) + "','" + SqlText(CM.Rows[0]["cGdsType"]) + "','" + SqlText(CM.Rows[0]["cCommNature"]) + "','" + SqlText(CM.Rows[0]["cTradeMark"]) + "','" + SqlText(CM.Rows[0]["cISIMark"]) + "','" + SqlText(CM.Rows[0]["cAddRate"]) + "')");
+                tmpID + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','17','" + Program.nReturnID + "','" + SqlText(CM.Rows[0]["cCommID"]) + "','" + SqlText(CM.Rows[0]["cRate"]) + "','" + SqlText(CM.Rows[0]["cTrType"]) + "','" + SqlText(CM.Rows[0]["cGdsType"]) + "','" + SqlText(CM.Rows[0]["cCommNature"]) + "','" + SqlText(CM.Rows[0]["cTradeMark"]) + "','" + SqlText(CM.Rows[0]["cISIMark"]) + "','" + SqlText(CM.Rows[0]["cAddRate"]) + "')");
 
                 return tmpID;
             }
