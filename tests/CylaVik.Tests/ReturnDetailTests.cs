@@ -490,15 +490,16 @@ namespace CylaVik.Tests
             finally { CloseAll(); SetPeriod(4); }
         }
 
-        // Deductions, Import From Purchase in a return other than the first: the annual commodity row it makes is
-        // the current return's, so a repeated import finds it and updates the same deductions row.
+        // Deductions, Import From Purchase in a return other than the first, of a commodity whose record id passes
+        // 32767: the annual commodity row it makes is the current return's, so a repeated import finds it and
+        // updates the same deductions row.
         [Fact]
         public void EntryTaxDeductions_ImportFromPurchase_OfALaterReturn_RepeatedKeepsOneRow()
         {
             foreach (string t in new[] { "tblcopmtaxordeduction", "tblpurunregister", "tblcommoditydetails" })
                 Con.Execute("Delete from " + t + " where nCodeNo = ?", V(Client));
-            Con.Execute("Insert into tblcommoditydetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cAddRate) values (7915,?,'2012',4,1,1,4,1)", V(Client));
-            Con.Execute("Insert into tblpurunregister (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTableID,nCommID,nAmt,nWTIncluded) values (7916,?,'2012',4,1,0,'PURUNREGVATGOODS',7915,100000,0)", V(Client));
+            Con.Execute("Insert into tblcommoditydetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cAddRate) values (40915,?,'2012',4,1,1,4,1)", V(Client));
+            Con.Execute("Insert into tblpurunregister (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTableID,nCommID,nAmt,nWTIncluded) values (40916,?,'2012',4,1,0,'PURUNREGVATGOODS',40915,100000,0)", V(Client));
             FrmCompTaxAndDeductions frm = OpenEntryTax("DEDUCTION");
             try
             {

@@ -569,7 +569,7 @@ namespace CYLAVIK.Forms
                 {
                     // Sales commodities are mapped to their annual row the same way purchases are,
                     // so the existence check below matches grid rows.
-                    int ncom = CheckComm(Convert.ToInt16(dt.Rows[i]["CommId"]), Convert.ToInt16(dt.Rows[i]["nPeriod"]), Convert.ToInt16(dt.Rows[i]["nReturnID"]), Con);
+                    int ncom = CheckComm(Convert.ToInt32(dt.Rows[i]["CommId"]), Convert.ToInt16(dt.Rows[i]["nPeriod"]), Convert.ToInt16(dt.Rows[i]["nReturnID"]), Con);
                     if (Convert.ToInt16(Con.ExecuteResult("select count(*) from tblcopmtaxordeduction where  nCodeNo = '" + Program.nCodeNo + "' and nFinYear = " + Program.cFinYear + " and nPeriod = '" + Program.EReturnID + "'  and nOfficeID = '" + Program.nOfficeID + "'  and nCommID = '" + ClsCommon.val(Convert.ToString(ncom)) + "' " +
                     " and cGrdType = 'GrdDeductions'  ")) == 0)
                     {
@@ -742,7 +742,7 @@ namespace CYLAVIK.Forms
             {
                 // Each purchase line's commodity is translated to its annual row first. Lookups
                 // and inserts below use that id, not the raw CommId.
-                int ncom = CheckComm(Convert.ToInt16(DT.Rows[i]["CommId"]), Convert.ToInt16(DT.Rows[i]["nPeriod"]), Convert.ToInt16(DT.Rows[i]["nReturnID"]), Con);
+                int ncom = CheckComm(Convert.ToInt32(DT.Rows[i]["CommId"]), Convert.ToInt16(DT.Rows[i]["nPeriod"]), Convert.ToInt16(DT.Rows[i]["nReturnID"]), Con);
                 // When no deductions row exists yet for this commodity, one is inserted; otherwise
                 // the existing row is updated. Column 6 is PurAmt and column 5 is Tax in the
                 // select above.
@@ -787,9 +787,7 @@ namespace CYLAVIK.Forms
 
             if (tmpCommDtls.Rows.Count > 0)
             {
-                // Convert.ToInt16 limits the returned id to 32767. A larger nRecID throws
-                // OverflowException.
-                return Convert.ToInt16(Convert.ToString(tmpCommDtls.Rows[0]["nRecID"]));
+                return Convert.ToInt32(Convert.ToString(tmpCommDtls.Rows[0]["nRecID"]));
             }
             else
             {
