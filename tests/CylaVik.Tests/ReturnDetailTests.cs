@@ -431,6 +431,43 @@ namespace CylaVik.Tests
             finally { CloseAll(); SetPeriod(4); }
         }
 
+        /// <summary>Saves 2008 records of ITC on goods as on 1.1.2008 for the periods given, with the earned amounts given.</summary>
+        private static void ItcAsOn2008(int nCodeNo, int nInsPeriod, int[] periods, int[] earned)
+        {
+            for (int i = 0; i < periods.Length; i++)
+                Con.Execute("Insert into tblitccgason (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTFinYear,nNoIns,nErnCap,nClaUp,nClaDur,nInsPeriod) values (?,?,'2008',?,1,0,'2008',1,?,0,1000,?)",
+                    V(7900 + nCodeNo * 10 + periods[i], nCodeNo, periods[i], earned[i], nInsPeriod));
+        }
+
+        private static DataGridView OpenItcAsOn2008(short nPeriod, params int[] returnPeriods)
+        {
+            Con.Execute("Delete from tblreturnperiod where nCodeNo = ?", V(Client));
+            foreach (int p in returnPeriods)
+                Con.Execute("Insert into tblreturnperiod (nCodeNo,nFinYear,nPeriod,nReturnID) values (?,'2008',?,1)", V(Client, p));
+            SetPeriod(nPeriod);
+            Program.cFinYear = "2008";
+            FrmComputationOfTax comp = new FrmComputationOfTax();
+            comp.MdiParent = Program.Fm;
+            comp.Show();
+            TestDb.AnswerMessageBoxes(() => Ctl<Button>(comp, "CmdITCCapAsOn").PerformClick());
+            return Ctl<DataGridView>(Program.Fm.MdiChildren.Single(f => f is FrmITConCapGoodsAsOn), "DGVITC");
+        }
+
+        [Fact]
+        public void ItcOnGoodsAsOn2008_TwoReturnPeriods_CountsOnlyThisClientsInstalments()
+        {
+            Con.Execute("Delete from tblitccgason where nCodeNo in (?,?)", V(Client, Client + 1));
+            ItcAsOn2008(Client, 0, new[] { 1, 2 }, new[] { 6000, 6000 });
+            ItcAsOn2008(Client + 1, 0, new[] { 1 }, new[] { 6000 });
+            try
+            {
+                DataGridView grd = OpenItcAsOn2008(2, 1, 2);
+                Assert.Equal(2, ClsCommon.val(grd[1, 0].Value + ""));
+                Assert.Equal(4, ClsCommon.val(grd[1, 1].Value + ""));
+            }
+            finally { CloseAll(); SetPeriod(4); Con.Execute("Delete from tblitccgason where nCodeNo = ?", V(Client + 1)); }
+        }
+
         [Fact]
         public void Tds_FormNumberSavedAsText_AndComputationOfTaxTotalsItWhenTheFormCloses()
         {

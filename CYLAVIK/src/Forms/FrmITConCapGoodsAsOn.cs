@@ -543,8 +543,9 @@ namespace CYLAVIK.Forms
                                GetLastReturnID(strFYear, Convert.ToInt32(dtchk.Rows[i][0])) + ") OR";
                 }
             }
+            // Bracketed, so the conditions the callers add with And apply to every period.
             if (!string.IsNullOrEmpty(strQry))
-                strQry = strQry.Remove(strQry.LastIndexOf("OR"));
+                strQry = "(" + strQry.Remove(strQry.LastIndexOf("OR")) + ")";
             return strQry;
         }
         private int GetLastReturnID(string strFYear)
