@@ -469,6 +469,19 @@ namespace CylaVik.Tests
         }
 
         [Fact]
+        public void ItcOnGoodsAsOn2008_QuarterlyClient_OpensWithFourInstalmentsLessThoseClaimed()
+        {
+            Con.Execute("Delete from tblitccgason where nCodeNo = ?", V(Client));
+            ItcAsOn2008(Client, 1, new[] { 13 }, new[] { 6000 });
+            try
+            {
+                DataGridView grd = OpenItcAsOn2008(13, 13);
+                Assert.Equal(3, ClsCommon.val(grd[1, 1].Value + ""));
+            }
+            finally { CloseAll(); SetPeriod(4); }
+        }
+
+        [Fact]
         public void Tds_FormNumberSavedAsText_AndComputationOfTaxTotalsItWhenTheFormCloses()
         {
             Con.Execute("Delete from tbltdsdetail where nCodeNo = ?", V(Client));

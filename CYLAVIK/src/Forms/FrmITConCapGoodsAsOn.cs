@@ -31,6 +31,9 @@ namespace CYLAVIK.Forms
         {
             this.BackColor = SystemColors.GradientInactiveCaption;
             SetGrid();
+            // The stored periodicity is read first, as Cancel does, so the balances are computed
+            // with its number of instalments.
+            SetPeriodCity();
             FillRecords();
             // In 2008 the 2009 column is locked and hidden. In 2009 the 2008 column is read-only
             // because its figures are derived from saved 2008 records.
@@ -38,9 +41,6 @@ namespace CYLAVIK.Forms
                 LockField(2, true);
             if (Program.cFinYear == "2009")
                 LockField(1);
-            // This runs after FillRecords, so the balances above were computed with the default 6
-            // instalments, not the stored periodicity.
-            SetPeriodCity();
            
         }
         private void SetPeriodCity()
