@@ -482,6 +482,19 @@ namespace CylaVik.Tests
         }
 
         [Fact]
+        public void ItcOnGoodsAsOn2008_PeriodNotYetSaved_OpensWithTheLatestEarlierPeriodsEarnedAmount()
+        {
+            Con.Execute("Delete from tblitccgason where nCodeNo = ?", V(Client));
+            ItcAsOn2008(Client, 0, new[] { 1, 2 }, new[] { 5000, 6000 });
+            try
+            {
+                DataGridView grd = OpenItcAsOn2008(3, 1, 2, 3);
+                Assert.Equal(6000, ClsCommon.val(grd[1, 2].Value + ""));
+            }
+            finally { CloseAll(); SetPeriod(4); }
+        }
+
+        [Fact]
         public void Tds_FormNumberSavedAsText_AndComputationOfTaxTotalsItWhenTheFormCloses()
         {
             Con.Execute("Delete from tbltdsdetail where nCodeNo = ?", V(Client));

@@ -484,8 +484,7 @@ namespace CYLAVIK.Forms
                 strSql = strSql + " And nPeriod <" + Program.nPeriod;
             }
             // Sorting is by nFinYear, then Last, both descending, so row 0 is the latest period.
-            // With blnCurYear the code takes row 1, the one before the latest earlier period, when
-            // there are two or more rows.
+            // With blnCurYear that is the latest period before the current one.
             strSql = strSql + " order by 2 desc,1 desc";
 
             dtTmp = Con.Execute(strSql, "Data");
@@ -495,7 +494,7 @@ namespace CYLAVIK.Forms
                    intPer = Convert.ToInt32(dtTmp.Rows[0]["nPeriod"]);
                 else if (dtTmp.Rows.Count > 1)
                 {
-                    intPer = Convert.ToInt32(dtTmp.Rows[1]["nPeriod"]);
+                    intPer = Convert.ToInt32(dtTmp.Rows[0]["nPeriod"]);
                 }
                 else
                 {
