@@ -495,6 +495,31 @@ namespace CylaVik.Tests
         }
 
         [Fact]
+        public void ItcOnCapitalGoods_DeleteAnsweredNo_KeepsTheEditForSave()
+        {
+            Con.Execute("Delete from tblreturnperiod where nCodeNo = ?", V(Client));
+            Con.Execute("Delete from tblitccgaft where nCodeNo = ?", V(Client));
+            Con.Execute("Insert into tblitccgaft (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTFinYear,nPurAmt,nITCErnCG,nITCClmLP,nITCClmDy) values (7920,?,'2012',4,1,0,'2012-2013',1000,40,0,0)", V(Client));
+            FrmComputationOfTax comp = new FrmComputationOfTax();
+            comp.MdiParent = Program.Fm;
+            comp.Show();
+            try
+            {
+                Ctl<Button>(comp, "CmdITCCapAft").PerformClick();
+                Form frm = Program.Fm.MdiChildren.Single(f => f is FrmITConCapGoodAft);
+                DataGridView grd = Ctl<DataGridView>(frm, "DGvITCG");
+                grd.CurrentCell = grd[3, 0];
+                grd.BeginEdit(true);
+                grd.EditingControl.Text = "5000";
+                grd.EndEdit();
+                TestDb.AnswerMessageBoxes(() => Call(frm, "DGvITCG_CellClick", grd, new DataGridViewCellEventArgs(10, 0)), DialogResult.No);
+                TestDb.AnswerMessageBoxes(() => Ctl<Button>(frm, "CmdSave").PerformClick());
+                Assert.Equal("5000", Con.ExecuteResult("Select nPurAmt from tblitccgaft where nCodeNo = ?", V(Client)));
+            }
+            finally { CloseAll(); }
+        }
+
+        [Fact]
         public void Tds_FormNumberSavedAsText_AndComputationOfTaxTotalsItWhenTheFormCloses()
         {
             Con.Execute("Delete from tbltdsdetail where nCodeNo = ?", V(Client));

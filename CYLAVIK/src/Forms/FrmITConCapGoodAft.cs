@@ -564,13 +564,13 @@ namespace CYLAVIK.Forms
                                 DGvITCG[enumFYear, DGvITCG.Rows.Count - 1].Value = Convert.ToInt32(Program.cFinYear) + "-" + (Convert.ToInt32(Program.cFinYear) + 1);
                             }
                             ClsCommon.SetReIndex(DGvITCG, enumSNO);
+                            FillRecords();
                         }
                     }
                     else
                     {
                         MessageBox.Show("You Can not delete, It is locked", "ZenUp Vat", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
-                    FillRecords();
                 }
 
             }
