@@ -435,6 +435,18 @@ namespace CylaVik.Tests
         }
 
         [Fact]
+        public void TDSDeposited_InterestClearedToZero_TotalFollows()
+        {
+            using (FrmWCTDSDetail fm = Ui.Open(new FrmWCTDSDetail()))
+            {
+                Ui.Click(fm, "CmdNew");
+                Ui.Type(fm, "TxtInterest", "5");
+                Ui.Type(fm, "TxtInterest", "0");
+                Assert.Equal("0", Ui.Get<Control>(fm, "TxtTotal").Text);
+            }
+        }
+
+        [Fact]
         public void EntryTaxRegistration_NamesAndReturnPeriodsSavedAndShownAgain()
         {
             FrmDetailOfEntrytax.vType = "ETax";

@@ -280,12 +280,9 @@ namespace CYLAVIK.Forms
 
         private void TxtInterest_Change(object sender, EventArgs e)
         {
-            // The total is recalculated only when the TDS amount or interest box holds a
-            // non-zero value; when both are zero the old total is left as it was.
-            if (ClsCommon.val(TxtTDSAmt.Text + "") != 0 || ClsCommon.val(TxtInterest.Text + "") != 0)
-            {
-                TxtTotal.Text = System.Convert.ToString(ClsCommon.val(TxtTDSAmt.Text + "") + ClsCommon.val(TxtInterest.Text + ""));
-            }
+            // The total is recalculated on every change of the interest, also when it becomes
+            // zero, so it never keeps an old interest.
+            TxtTotal.Text = System.Convert.ToString(ClsCommon.val(TxtTDSAmt.Text + "") + ClsCommon.val(TxtInterest.Text + ""));
         }
     }
 }
