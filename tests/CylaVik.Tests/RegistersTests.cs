@@ -446,6 +446,20 @@ namespace CylaVik.Tests
             }
         }
 
+        // Overwriting with a sheet whose row can't be stored (here: no Interest column) keeps the old challans.
+        [Fact]
+        public void TDSDeposited_ImportThatFails_KeepsTheExistingChallans()
+        {
+            RegistersDb.Result("delete from tbltdsdeposited where nCodeNo=1");
+            RegistersDb.Result("insert into tbltdsdeposited (nRecID,nCodeno,nFinYear,nPeriod,nReturnID,nMonthId,cDueDate,nTDSAmt,nIntAmt,cPayDate,cChallanNo,cDepBank,cChequeNo,cDrwnBank,cBranchName) values (951,1,2009,0,0,1,'',100,0,'07/05/2009','T-OLD','',0,'','')");
+            string file = Path.Combine(Path.GetTempPath(), "registers-tds-deposited.xls");
+            Ui.WriteSheet(file, "TDS Deposited(Challan Details)", new[] { "Month*", "TDS Amount", "Date of payment", "Challan Number*", "Deposit bank Name", "Cheque No", "Bank Name(Drawn On)", "Branch" },
+                new[] { "May", "200", "07/06/2009", "T-NEW", "", "", "", "" });
+            using (FrmWCTDSDetail fm = Ui.Open(new FrmWCTDSDetail()))
+                TestDb.AnswerMessageBoxes(() => Ui.ChoosingFile(Ui.Field<OpenFileDialog>(fm, "openFileDialog1"), file, () => Ui.Click(fm, "CmdImportExcel")));
+            Assert.Equal("T-OLD", RegistersDb.Result("select group_concat(cChallanNo) from tbltdsdeposited where nCodeNo=1"));
+        }
+
         [Fact]
         public void EntryTaxRegistration_NamesAndReturnPeriodsSavedAndShownAgain()
         {

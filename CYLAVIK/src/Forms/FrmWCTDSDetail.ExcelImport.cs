@@ -43,10 +43,11 @@ namespace CYLAVIK.Forms
                     {
                         cOverwriteAnswer = MessageBox.Show("Data already exists, Do You want to Overwrite Existing  Data...? ", "CYLAVIK", MessageBoxButtons.YesNo, MessageBoxIcon.Question).ToString();
                         // Existing rows for this client, year and return are deleted before any
-                        // row is read from the sheet. If an insert then fails, the loop stops and
-                        // the deleted data is not restored.
+                        // row is read from the sheet, in a transaction: if an insert then fails,
+                        // the loop stops and the deleted data is restored.
                         if (cOverwriteAnswer == "Yes")
                         {
+                            Con.Execute("START TRANSACTION");
                             Con.Execute("delete from tbltdsdeposited where nCodeno = " + Program.nCodeNo + " and nFinYear = " + Program.cFinYear + "  and nReturnID = " + Program.nReturnID, "DATA");
                         }
                         else if (cOverwriteAnswer == "No")
@@ -73,13 +74,16 @@ namespace CYLAVIK.Forms
                         }
                         catch (Exception p)
                         {
-                            // The first failing row ends the import. Rows already inserted stay in
-                            // the table, and the success count is not shown.
+                            // The first failing row ends the import. When overwriting, the rows
+                            // already inserted are undone and the old rows restored; otherwise they
+                            // stay in the table. The success count is not shown.
+                            Con.Execute("ROLLBACK");
                             MessageBox.Show(p.Message.ToString(), "Error !!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
                         }
                         j++;
                     }
+                    Con.Execute("COMMIT");
                     if (n1 > 0)
                         MessageBox.Show(n1.ToString() + " Record Import Successfully", "CylaVik", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     else
@@ -106,6 +110,7 @@ namespace CYLAVIK.Forms
                         cOverwriteAnswer = MessageBox.Show("Data already exists, Do You want to Overwrite Existing  Data...? ", "ZEN MVAT", MessageBoxButtons.YesNo, MessageBoxIcon.Question).ToString();
                         if (cOverwriteAnswer == "Yes")
                         {
+                            Con.Execute("START TRANSACTION");
                             Con.Execute("delete from tblannexa where nCodeNo = " + Program.nCodeNo + " and nFinYear = " + Program.cFinYear + " and nReturnID = " + Program.nReturnID + " " + "", "DATA");
                         }
                         else if (cOverwriteAnswer == "No")
@@ -172,11 +177,13 @@ namespace CYLAVIK.Forms
                         }
                         catch (Exception p)
                         {
+                            Con.Execute("ROLLBACK");
                             MessageBox.Show(p.Message.ToString(), "Error !!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
                         }
                         j++;
                     }
+                    Con.Execute("COMMIT");
                     if (vRowno > 0)
                         MessageBox.Show(vRowno.ToString() + " Record Import Successfully", "CylaVik", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     else
