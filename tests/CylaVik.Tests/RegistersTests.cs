@@ -461,6 +461,25 @@ namespace CylaVik.Tests
         }
 
         [Fact]
+        public void AnnexureA_ImportOfTwoContractsOfOneContractor_LinksEachRowToItsContract()
+        {
+            RegistersDb.Result("delete from tblannexa where nCodeNo=1");
+            RegistersDb.Result("delete from tblworkscontaward where nCodeNo=1 and cContCode='GB1'");
+            RegistersDb.Result("delete from tblcontractormaster where nCodeNo=1 and cConCode='GB1'");
+            string file = Path.Combine(Path.GetTempPath(), "registers-annexure-a.xls");
+            string[] cols = { "Contractor ID*", "Name Of Contractor*", "Works Contract Ref No*", "Month*", "Contractor Bill no", "Bill date", "Amount Paid", "Rate", "TDS Deducted", "Date of Deduction" };
+            Ui.WriteSheet(file, "TDS details", cols,
+                new[] { "GB1", "Gupta Builders", "WC-1", "April", "B-1", "10/04/2009", "1000", "4", "40", "10/04/2009" },
+                new[] { "GB1", "Gupta Builders", "WC-2", "April", "B-2", "12/04/2009", "2000", "4", "80", "12/04/2009" });
+            using (FrmWCTDSDetail fm = Ui.Open(new FrmWCTDSDetail()))
+            {
+                Ui.Field<Xceed.SmartUI.Controls.ExplorerTaskPane.Task>(fm, "TaskAnnA").PerformClick();
+                TestDb.AnswerMessageBoxes(() => Ui.ChoosingFile(Ui.Field<OpenFileDialog>(fm, "openFileDialog1"), file, () => Ui.Click(fm, "CmdImportExcel")));
+            }
+            Assert.Equal("B-1 WC-1,B-2 WC-2", RegistersDb.Result("select group_concat(a.cBillNo, ' ', w.cContRefNo order by a.cBillNo) from tblannexa a join tblworkscontaward w on w.nRecID = a.nRefId where a.nCodeNo=1"));
+        }
+
+        [Fact]
         public void EntryTaxRegistration_NamesAndReturnPeriodsSavedAndShownAgain()
         {
             FrmDetailOfEntrytax.vType = "ETax";

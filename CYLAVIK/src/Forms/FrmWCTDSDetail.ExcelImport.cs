@@ -141,11 +141,11 @@ namespace CYLAVIK.Forms
                                 Con.Execute(("INSERT INTO  tblcontractormaster ( nRecID ,nCodeNo,cConCode,cConName ,cTIN ,cBldName, cBldNo ,cStreet ,cArea ,cCity , cPIN ,cDistrict ,cState ) values ( '" + nNewID + "','" + Program.nCodeNo + "','" + SqlText(Dt.Rows[j]["Contractor ID*"]) + "','" + SqlText(Dt.Rows[j]["Name Of Contractor*"]) + "','','','','','','','','','')"));
                                 nContractorID = nNewID;
                             }
-                            // The contract lookup matches on contractor name and code only, not on
-                            // the contract reference number. Any existing contract of that
-                            // contractor is reused for every row, and its contractor id replaces
-                            // the one found above.
-                            DataTable DtQ = Con.Execute("select a.nRecID,a.cContCode as `Contractor Code`,a.nContId as `nContid`,a.cContRefNo as `cContRefNo`  from tblworkscontaward as a left join  tblcontractormaster as b On b.nRecID =a.nContid  Where   a.nCodeNo = " + Program.nCodeNo + "  and b.cConName = '" + SqlText(Dt.Rows[j]["Name Of Contractor*"]) + "' and b.cConCode = '" + SqlText(Dt.Rows[j]["Contractor ID*"]) + "' ", "DATAW");
+                            // The contract lookup matches on contractor name and code and on the
+                            // contract reference number. An existing contract of that contractor
+                            // with that reference is reused, and its contractor id replaces the one
+                            // found above.
+                            DataTable DtQ = Con.Execute("select a.nRecID,a.cContCode as `Contractor Code`,a.nContId as `nContid`,a.cContRefNo as `cContRefNo`  from tblworkscontaward as a left join  tblcontractormaster as b On b.nRecID =a.nContid  Where   a.nCodeNo = " + Program.nCodeNo + "  and b.cConName = '" + SqlText(Dt.Rows[j]["Name Of Contractor*"]) + "' and b.cConCode = '" + SqlText(Dt.Rows[j]["Contractor ID*"]) + "' and a.cContRefNo = ? ", "DATAW", new object[] { Convert.ToString(Dt.Rows[j]["Works Contract Ref No*"]) });
                             if (DtQ.Rows.Count > 0)
                             {
                                 nContractorID = Convert.ToInt32(DtQ.Rows[0]["nContId"].ToString());
@@ -154,9 +154,9 @@ namespace CYLAVIK.Forms
                             }
                             else
                             {
-                                // A contract is created only when the contractor has none yet. It
-                                // gets the sheet's reference number, a zero amount and the
-                                // contractor id resolved above.
+                                // A contract is created only when the contractor has none with this
+                                // reference number yet. It gets the sheet's reference number, a zero
+                                // amount and the contractor id resolved above.
                                 nNewID = Convert.ToInt32(Con.ExecuteResult("Select IFNULL(MAX(nRecID)+1,1) as  Maxid from tblWorksContAward"));
                                 Con.Execute(("INSERT INTO  tblworkscontaward ( nRecID ,nCodeNo,cContCode ,nContId  ,cNatContract ,cContRefNo, cContDate ,nAmount ,nWhether ,cCompDate)" + "values(" + nNewID + "," + Program.nCodeNo + ",'" + SqlText(Dt.Rows[j]["Contractor ID*"]) + "','" + nContractorID + "','','" + SqlText(Dt.Rows[j]["Works Contract Ref No*"]) + "','','0','','')"));
                                 nContractID = nNewID;
