@@ -257,6 +257,7 @@ namespace CYLAVIK.Forms
             }
             catch (Exception ex)
             {
+                Con.Execute("ROLLBACK");
                 MessageBox.Show(ex.Message);
             }
 
@@ -264,6 +265,7 @@ namespace CYLAVIK.Forms
         private void SaveData(string cType)
         {
             DataTable Dt = new DataTable();
+            Con.Execute("START TRANSACTION");
             if (cType == "SP")
             {
                 Con.Execute("delete from tblAnnxCSOP where nCodeNo=" + Program.nCodeNo + " and cFinYear='" + Program.cFinYear + "'");
@@ -308,6 +310,7 @@ namespace CYLAVIK.Forms
                     }
                 }
             }
+            Con.Execute("COMMIT");
 
             FilldataFrom(cType);
         
