@@ -711,6 +711,33 @@ namespace CylaVik.Tests
         }
 
         [Theory]
+        [InlineData(40000, 0)]   // a commodity row whose id is above 32767
+        [InlineData(901, 2)]     // a dealer working under an office
+        public void LocalSaleRegister_AnnualReturnImportsTheInvoiceUnderItsCommodityAndOffice(int commID, int officeID)
+        {
+            RegistersDb.Result("delete from tblsalestatedetails where nCodeNo=1");
+            RegistersDb.Result("delete from tblreturnperiod where nCodeNo=1 and nPeriod=17");
+            RegistersDb.Result("insert into tblreturnperiod (nCodeNo,nReturnID,nReturnPeriod,nPeriod,nFinYear,nDealerType,nReturnType,nIsReseller,nIsCivil,nIsElectrical,nIsOther,cOther,cAuthDesig,nAuthSignID) values (1,0,0,17,'2009',0,0,1,0,0,0,'','',0)");
+            RegistersDb.Result("delete from tblcommoditydetails where nRecID=40000");
+            RegistersDb.Result("insert into tblcommoditydetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cTrType,cGdsType,cCommNature,cTradeMark,cISIMark,cAddRate) select 40000,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cTrType,cGdsType,cCommNature,cTradeMark,cISIMark,cAddRate from tblcommoditydetails where nRecID=901");
+            RegistersDb.Result("insert into tblsalestatedetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCommID,cGoodsType,cDealerType,nCustomerID,cInvoiceNo,cInvoiceDate,nQty,nGAmount,nTaxableAmt,nTaxCollected,nRate,nWTIncluded,nAnyOtherRed,cUnit,cSaleType,cCertificateNo) values (971,1,'2009',1,0,?,?,'VAT','Registered',?,'AP-2','07/04/2009','1',700,700,0,12.5,2,0,'','Sales Own A/C','')", officeID, commID, Db.CustID);
+            try
+            {
+                Program.nPeriod = 17;
+                Program.nOfficeID = officeID;
+                using (FrmDetailOfSaleWithinState fm = Ui.Open(new FrmDetailOfSaleWithinState()))
+                    TestDb.AnswerMessageBoxes(() => Ui.Click(fm, "CmdImportP"), DialogResult.Yes);
+                Assert.Equal("AP-2|" + officeID, RegistersDb.Result("select group_concat(concat(cInvoiceNo,'|',nOfficeID)) from tblsalestatedetails where nCodeNo=1 and nPeriod=17"));
+            }
+            finally
+            {
+                RegistersDb.UseDemoReturn();
+                RegistersDb.Result("delete from tblsalestatedetails where nCodeNo=1 and nPeriod=17");
+                RegistersDb.Result("delete from tblcommoditydetails where nRecID=40000");
+            }
+        }
+
+        [Theory]
         [InlineData("FrmDetailOfInterstateSale", "cmdImport", "Interstate Sale", "tblinterstatedetails", "Name of Commodity|HSN Code|Type of Goods|Type of Dealer|Type of Sale|Name of Purchaser|TIN of Purchaser|Building Name|Building No|Street|Area|City|PINCode|District|Tax Invoice Number|Invoice Date|Measure/Quantity/Weight|Units|Print No of Form|Gross Amount|Non Taxable Charges|Rate of Tax|Tax Amount|Certificate Number of Form 21|S NO C Form")]
         [InlineData("FrmPurchaseFromRegUnRegDealer", "cmdimport", "Purchase Within State", "tblpurreg", "Name of Commodity|HSN Code|Type of Goods|Type of Dealer|Type of Purchase|VAT Goods Used|Name of Seller|TIN of Selling Dealer|Building Name|Building No|Street|Area|City|PINCode|District|Tax Invoice Number|Invoice Date|Date of Purchase of Capital Goods|Measure/Quantity/Weight|Units|Taxable Amount|Rate of Tax|Additional Rate of Tax|Tax Paid|Certificate Number of From V|Purchase Order Number|Purchase Order Date")]
         [InlineData("FrmDetailOfInterstatePurchase", "cmdimport", "Interstate Purchase", "tblintpur", "Name of Commodity|HSN Code|Type of Goods|Type of Purchase|Name of Seller|TIN of Selling Dealer|Building Name|Building No|Street|Area|City|PINCode|District|Tax Invoice No|Invoice Date|Measure/Quantity/Weight|Units|Taxable Amount|Rate of Tax|Form Name|Certificate Number|Serial Number of Form 38|Purpose|Purchase Order Number|Purchase Order Date|Order No of Foreign Buyer|Order Date of Foreign Buyer|Name of The Airport,Seaport,Land Custom|Name of Airline/Ship/Railway|Transportation Document No|Transportation Document Date|Date of Goods Received if Purchase Ag# F Form")]
