@@ -856,6 +856,17 @@ namespace CylaVik.Tests
         }
 
         [Fact]
+        public void LocalSaleRegister_AToDateThatIsNotADateIsLeftAsTheFromDateIs()
+        {
+            using (FrmDetailOfSaleWithinState fm = Ui.Open(new FrmDetailOfSaleWithinState()))
+            {
+                Ui.Type(fm, "TxtFrom", "01/04/2009");
+                List<string> shown = TestDb.AnswerMessageBoxes(() => Ui.Type(fm, "TxtTo", "31/04/2009"));
+                Assert.Empty(shown);
+            }
+        }
+
+        [Fact]
         public void PurchaseReturnRegister_APurchaseFoundTwiceIsListedAndSavedOnce()
         {
             RegistersDb.Result("delete from tblpurreg where nCodeNo=1");

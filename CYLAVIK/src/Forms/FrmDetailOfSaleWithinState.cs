@@ -290,8 +290,9 @@ namespace CYLAVIK.Forms
     {
         if (TxtTo.Text != "" && TxtFrom.Text != "")
         {
-            // Convert.ToDateTime throws on text that is not a date.
-            if (Convert.ToDateTime(TxtTo.Text) < Convert.ToDateTime(TxtFrom.Text))
+            // Only two dates are compared; other text is let be, as in the From box.
+            DateTime dTo, dFrom;
+            if (DateTime.TryParse(TxtTo.Text, out dTo) && DateTime.TryParse(TxtFrom.Text, out dFrom) && dTo < dFrom)
             {
                 System.Windows.Forms.MessageBox.Show("From Date can not be greater To Date", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 TxtTo.Focus();
