@@ -380,6 +380,51 @@ namespace CylaVik.Tests
             Assert.Equal(2000.0, Convert.ToDouble(dt.Rows[0]["nTaxableAmt"]));
         }
 
+        [Fact]
+        public void LocalSaleRegister_OverwritingFromAnExcelSheetKeepsTheOldInvoicesWhenALaterRowFails()
+        {
+            RegistersDb.Result("delete from tblsalestatedetails where nCodeNo=1");
+            RegistersDb.Result("delete from tblcustomer where nCodeNo=1 and cName='Hari Stores'");
+            RegistersDb.Result("insert into tblsalestatedetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCommID,cInvoiceNo,cInvoiceDate) values (990,1,'2009',1,0,0,?,'OLD-1','05/04/2009')", Db.CommID);
+            // A sheet without the purchasers' addresses: the known purchaser's row is taken, the new one's fails.
+            string file = Path.Combine(Path.GetTempPath(), "registers-sale-overwrite.xls");
+            string[] cols = { "Name of Commodity", "HSN Code", "Type of Goods", "Type of Dealer", "Name of Purchaser", "TIN of Purchaser", "Tax Invoice Number", "Invoice Date", "Measure/Quantity/Weight", "Units", "Gross Amount", "Any Other Reduction", "Taxable Amount", "Rate of Tax", "Additional Rate of Tax", "Total Tax", "Type of Sale", "Certificate Number" };
+            Ui.WriteSheet(file, "Sale Within state", cols,
+                new[] { "Bricks", "", "VAT", "Registered", "Ram Traders", "09123456789", "N-1", "25/04/2009", "1", "", "2000", "0", "2000", "5", "0", "100", "Sales Own A/C", "" },
+                new[] { "Bricks", "", "VAT", "Registered", "Hari Stores", "09333333333", "N-2", "25/04/2009", "1", "", "2000", "0", "2000", "5", "0", "100", "Sales Own A/C", "" });
+            using (FrmDetailOfSaleWithinState fm = Ui.Open(new FrmDetailOfSaleWithinState()))
+            {
+                List<string> shown = TestDb.AnswerMessageBoxes(() => Ui.ChoosingFile(Ui.Field<OpenFileDialog>(fm, "openFileDialog1"), file, () => Ui.Click(fm, "cmdImport")));
+                Assert.Contains(shown, m => m.Contains("Building Name"));
+            }
+            Assert.Equal("OLD-1", RegistersDb.Result("select group_concat(cInvoiceNo) from tblsalestatedetails where nCodeNo=1"));
+        }
+
+        [Theory]
+        [InlineData("FrmDetailOfSaleWithinState", "Local sales(Busy).xls", "tblsalestatedetails", "Gross Sales(1%) Amount", "Sale (4+1)", "Tax 4%1")]
+        [InlineData("FrmDetailOfInterstateSale", "interstate sales(Busy).xls", "tblinterstatedetails", "sale 1%", "sale 4%", "Tax 4%")]
+        public void SaleRegisterBusyImport_OverwritingKeepsTheOldInvoicesWhenALaterRowFails(string form, string template, string table, string firstSale, string laterSale, string missing)
+        {
+            RegistersDb.Result("delete from " + table + " where nCodeNo=1");
+            RegistersDb.Result("insert into " + table + " (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCommID,cInvoiceNo,cInvoiceDate) values (990,1,'2009',1,0,0,?,'OLD-1','05/04/2009')", Db.CommID);
+            // Busy's own sheet, less a column that only the later row's rate reads.
+            NPOI.SS.UserModel.ISheet busy;
+            using (FileStream fs = File.OpenRead(Path.Combine(TestDb.DataPath, "Excel", template)))
+                busy = new NPOI.HSSF.UserModel.HSSFWorkbook(fs).GetSheetAt(0);
+            string[] cols = busy.GetRow(0).Cells.Select(c => c.StringCellValue.Trim()).Where(c => c != missing).ToArray();
+            Func<string, string, string[]> row = (sale, invoice) => cols.Select(c => new Dictionary<string, string> {
+                { "Name of Commodity", "Tiles" }, { "Type of Goods", "VAT" }, { "Name of Purchaser", "Gopal Stores" }, { "Tax Invoice Number", invoice },
+                { "Invoice Date", "26/04/2009" }, { sale, "1000" } }.TryGetValue(c, out string v) ? v : "").ToArray();
+            string file = Path.Combine(Path.GetTempPath(), "registers-busy-" + table + ".xls");
+            Ui.WriteSheet(file, busy.SheetName, cols, row(firstSale, "N-1"), row(laterSale, "N-2"));
+            using (Form fm = Ui.Open((Form)Activator.CreateInstance(typeof(FrmDetailOfSaleWithinState).Assembly.GetType("CYLAVIK.Forms." + form))))
+            {
+                List<string> shown = TestDb.AnswerMessageBoxes(() => Ui.ChoosingFile(Ui.Field<OpenFileDialog>(fm, "openFileDialog1"), file, () => Ui.Click(fm, "CmdBusyImport")));
+                Assert.Contains(shown, m => m.Contains(missing));
+            }
+            Assert.Equal("OLD-1", RegistersDb.Result("select group_concat(cInvoiceNo) from " + table + " where nCodeNo=1"));
+        }
+
         [Theory]
         [InlineData("VAT")]
         [InlineData("CST")]

@@ -52,6 +52,7 @@ namespace CYLAVIK.Forms
 							cMessage=(MessageBox.Show("Data already exists, Do You want to Overwrite Existing  Data...? \nClick 'Yes' to Overwrite, Click 'No' for Append or Click Cancel to Abort the Process.", "UP VAT", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question)).ToString();
 							if (cMessage=="Yes")
 							{
+								Con.Execute("START TRANSACTION");
 								Con.Execute("delete from tblinterstatedetails where nCodeNo=" + Program.nCodeNo +" and nFinYear=" + Program.cFinYear +" and nReturnID=" + Program.nReturnID +" and nOfficeID=" + Program.nOfficeID +" and nPeriod=" + Program.nPeriod,"Data");
 							}
 							else if (cMessage=="Cancel")
@@ -481,11 +482,13 @@ namespace CYLAVIK.Forms
 						}
 						catch (Exception e1)
 						{
+							Con.Execute("ROLLBACK");
 						    MessageBox.Show(e1.Message.ToString(),"Error !!",MessageBoxButtons.OK,MessageBoxIcon.Error);
 							Program.Fm.tsClientName.Text= cClient;
 							return;
 						}
 					}
+					Con.Execute("COMMIT");
 					FillCmbFromDatabase();
 					Calculation();
 					FillGrid(TxtFrom.Text,TxtTo.Text);

@@ -42,6 +42,7 @@ namespace CYLAVIK.Forms
                     Overwrite = MessageBox.Show("Data already exists, Do You want to Overwrite Existing  Data...? \nClick 'Yes' to Overwrite, Click 'No' for Append or Click Cancel to Abort the Process.", "UP VAT", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question).ToString();
                     if (Overwrite == "Yes")
                     {
+                        Con.Execute("START TRANSACTION");
                         Con.Execute("delete from tblsalestatedetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nReturnID=" + Program.nReturnID + " and nOfficeID=" + Program.nOfficeID + " and nPeriod=" + Program.nPeriod, "Data");
 
                     }
@@ -1232,11 +1233,13 @@ namespace CYLAVIK.Forms
                     }
                     catch (Exception ex)
                     {
+                        Con.Execute("ROLLBACK");
                         MessageBox.Show(ex.Message.ToString(), "Error !!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
 
                 }
+                Con.Execute("COMMIT");
 
                 FillCmbFromDatabase();
                 Calculation();

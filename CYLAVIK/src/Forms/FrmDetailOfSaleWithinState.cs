@@ -66,6 +66,7 @@ namespace CYLAVIK.Forms
                     m_Msg = System.Windows.Forms.MessageBox.Show("Data already exists, Do You want to Overwrite Existing  Data...? \nClick 'Yes' to Overwrite, Click 'No' for Append or Click Cancel to Abort the Process.", "UP VAT", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question).ToString();
                     if (m_Msg == "Yes")
                     {
+                        Con.Execute("START TRANSACTION");
                         Con.Execute("delete from tblsalestatedetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nReturnID=" + Program.nReturnID + " and nOfficeID=" + Program.nOfficeID + " and nPeriod=" + Program.nPeriod, "Data");
                     }
                     else if (m_Msg == "Cancel")
@@ -182,14 +183,17 @@ namespace CYLAVIK.Forms
                     }
                     catch (Exception ex)
                     {
-                        // The first failing row stops the import. Rows already inserted stay in
-                        // the table, the grid is not refreshed, and the status bar text is left at
-                        // the progress message.
+                        // The first failing row stops the import. After an overwrite the old rows
+                        // come back and the rows inserted go; on an append the rows inserted stay.
+                        // The grid is not refreshed, and the status bar text is left at the
+                        // progress message.
+                        Con.Execute("ROLLBACK");
                         System.Windows.Forms.MessageBox.Show(ex.Message.ToString(), "Error !!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
 
                 }
+                Con.Execute("COMMIT");
                 FillCmbFromDatabase();
                 Calculation();
                 FillGrid(TxtFrom.Text, TxtTo.Text);
