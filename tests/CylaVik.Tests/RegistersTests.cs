@@ -381,6 +381,19 @@ namespace CylaVik.Tests
         }
 
         [Fact]
+        public void LocalSaleRegister_ABackslashInTheExcelSheetIsKept()
+        {
+            RegistersDb.Result("delete from tblsalestatedetails where nCodeNo=1");
+            string file = Path.Combine(Path.GetTempPath(), "registers-sale-backslash.xls");
+            string[] cols = { "Name of Commodity", "HSN Code", "Type of Goods", "Type of Dealer", "Name of Purchaser", "TIN of Purchaser", "Building Name", "Building No", "Street", "Area", "City", "PINCode", "District", "Tax Invoice Number", "Invoice Date", "Measure/Quantity/Weight", "Units", "Gross Amount", "Any Other Reduction", "Taxable Amount", "Rate of Tax", "Additional Rate of Tax", "Total Tax", "Type of Sale", "Certificate Number" };
+            Ui.WriteSheet(file, "Sale Within state", cols,
+                new[] { "Bricks", "6901", "VAT", "Registered", "Gopal Stores", "09111111111", "", "", "", "", "Agra", "", "", @"B\12", "25/04/2009", "10", "Nos.", "2000", "0", "2000", "5", "0", "100", "Sales Own A/C", "" });
+            using (FrmDetailOfSaleWithinState fm = Ui.Open(new FrmDetailOfSaleWithinState()))
+                TestDb.AnswerMessageBoxes(() => Ui.ChoosingFile(Ui.Field<OpenFileDialog>(fm, "openFileDialog1"), file, () => Ui.Click(fm, "cmdImport")));
+            Assert.Equal(@"B\12", RegistersDb.Result("select group_concat(cInvoiceNo) from tblsalestatedetails where nCodeNo=1"));
+        }
+
+        [Fact]
         public void LocalSaleRegister_OverwritingFromAnExcelSheetKeepsTheOldInvoicesWhenALaterRowFails()
         {
             RegistersDb.Result("delete from tblsalestatedetails where nCodeNo=1");

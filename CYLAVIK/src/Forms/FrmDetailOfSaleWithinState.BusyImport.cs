@@ -1252,7 +1252,7 @@ namespace CYLAVIK.Forms
 
         private static string SqlText(string value)
         {
-            return value.Replace("'", "''");
+            return value.Replace("\\", "\\\\").Replace("'", "''");
         }
 
         #endregion
