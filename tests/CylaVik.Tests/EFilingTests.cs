@@ -286,6 +286,31 @@ namespace CylaVik.Tests
             finally { f.Close(); }
         }
 
+        // Tally settings: Update under one version keeps the tags saved under the other.
+        [Fact]
+        public void TallySettings_UpdateUnderOneVersionKeepsTheOtherVersionsTags()
+        {
+            Action<bool, int, string> save = (ver7, row, tag) =>
+            {
+                var set = new FrmTAGSeeting();
+                set.Show();
+                Application.DoEvents();
+                if (ver7)
+                    Field<RadioButton>(set, "RptTally7").Checked = true;
+                string grid = ver7 ? "GRdTally9" : "GrdSeeting";
+                DataGridView tags = Field<DataGridView>(set, grid);
+                tags.Rows[row].Cells[5].Value = tag;
+                Call(set, grid + "_CellEndEdit", tags, new DataGridViewCellEventArgs(5, row));
+                Call(set, "CmdUpdate_Click", set, EventArgs.Empty);
+            };
+            save(true, 1, "VCHNO7");
+            save(false, 1, "VCHNO9");
+            Assert.Equal("VCHNO7", EFilingDb.Result("select cDefaultTag from tblTAGSeeting where nRecID=? and cTallyVer=?", 2, "VER7"));
+            save(true, 2, "INVDATE7");
+            Assert.Equal("VCHNO9", EFilingDb.Result("select cDefaultTag from tblTAGSeeting where nRecID=? and cTallyVer=?", 2, "VER9"));
+            Assert.Equal("VCHNO7", EFilingDb.Result("select cDefaultTag from tblTAGSeeting where nRecID=? and cTallyVer=?", 2, "VER7"));
+        }
+
         // How a master ledger is classified from its group and its tax classification.
         [Theory]
         [InlineData("Sales 12.5%", "SALE", "LOCAL", "REG", "VAT")]

@@ -246,9 +246,9 @@ namespace CYLAVIK.Forms
         {
             if (RptTally9.Checked == true)
             {
-                // Clears the table before inserting, so only rows whose edit flag is "1" (edited
-                // here, or loaded by FILLDATA) get a row written by this save.
-                Con.Execute("Delete From tblTAGSeeting ");
+                // Clears this version's rows before inserting, so only rows whose edit flag is "1"
+                // (edited here, or loaded by FILLDATA) get a row written by this save.
+                Con.Execute("Delete From tblTAGSeeting where cTallyVer='VER9'");
                 for (int I = 0; I < GrdSeeting.Rows.Count; I++)
                 {
                     // The blank new-row line never has its flag set by an edit, so it is skipped
@@ -265,7 +265,7 @@ namespace CYLAVIK.Forms
             else
                 if (RptTally7.Checked == true)
                 {
-                    Con.Execute("Delete From tblTAGSeeting");
+                    Con.Execute("Delete From tblTAGSeeting where cTallyVer='VER7'");
                     for (int I = 0; I < GRdTally9.Rows.Count; I++)
                     {
                         if (GRdTally9.Rows[I].Cells[6].Value + "" == "1")
