@@ -142,6 +142,23 @@ namespace CylaVik.Tests
         }
 
         [Fact]
+        public void An_additional_rate_is_kept_to_two_decimals_and_checked_against_the_rate()
+        {
+            Con.Execute("delete from tblcommoditydetails where nCodeNo=?", new object[] { 1 });
+            using (FrmCommodityDetail fm = Ui.Open(new FrmCommodityDetail()))
+            {
+                DataGridView g = Ui.Get<DataGridView>(fm, "GrdDtlCommodity");
+                g.Rows.Add();
+                Ui.EditCell(fm, "GrdDtlCommodity", 0, 2, 1);
+                Ui.EditCell(fm, "GrdDtlCommodity", 0, 4, "5");
+                Assert.Single(TestDb.AnswerMessageBoxes(() => Ui.EditCell(fm, "GrdDtlCommodity", 0, 5, "1"), DialogResult.No));
+                Assert.Equal("", g[5, 0].Value + "");
+                Ui.EditCell(fm, "GrdDtlCommodity", 0, 5, "0");
+                Assert.Equal("0.00", g[5, 0].Value + "");
+            }
+        }
+
+        [Fact]
         public void Surety_amount_in_words_is_stored_and_printed_on_Form_XIII()
         {
             using (FrmUndertakingSuretyForm fm = Ui.Open(new FrmUndertakingSuretyForm()))

@@ -536,11 +536,13 @@ namespace CYLAVIK.Forms
                         return;
                 }
             }
-            else if (e.ColumnIndex == 5 || e.ColumnIndex == 4)
+            if (e.ColumnIndex == 5 || e.ColumnIndex == 4)
             {
-                // Rates are normalised to two decimals, so 12.5 becomes "12.50". The string
-                // comparisons below depend on this format.
-                GrdDtlCommodity[e.ColumnIndex, e.RowIndex].Value = ClsCommon.val(GrdDtlCommodity[e.ColumnIndex, e.RowIndex].Value + "").ToString("0.00");
+                // Both rates are normalised to two decimals, so 12.5 becomes "12.50", also the one
+                // not edited, which a saved row holds as read back (12.5). The string comparisons
+                // below depend on this format.
+                GrdDtlCommodity[4, e.RowIndex].Value = ClsCommon.val(GrdDtlCommodity[4, e.RowIndex].Value + "").ToString("0.00");
+                GrdDtlCommodity[5, e.RowIndex].Value = ClsCommon.val(GrdDtlCommodity[5, e.RowIndex].Value + "").ToString("0.00");
                 if (GrdDtlCommodity[4, e.RowIndex].Value == null) GrdDtlCommodity[4, e.RowIndex].Value = "0";
                 if (GrdDtlCommodity[5, e.RowIndex].Value == null) GrdDtlCommodity[5, e.RowIndex].Value = "0";
 
