@@ -159,6 +159,18 @@ namespace CylaVik.Tests
         }
 
         [Fact]
+        public void A_saved_commodity_row_left_with_its_own_rates_is_no_duplicate()
+        {
+            Con.Execute("delete from tblcommoditydetails where nCodeNo=?", new object[] { 1 });
+            Con.Execute("insert into tblcommoditydetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cTrType,cGdsType,cCommNature,cTradeMark,cISIMark,cAddRate) values (?,1,'2009',1,0,1,12.5,'Sale','VAT','','','',1)", new object[] { 41000 });
+            using (FrmCommodityDetail fm = Ui.Open(new FrmCommodityDetail()))
+            {
+                Assert.Empty(TestDb.AnswerMessageBoxes(() => Ui.EditCell(fm, "GrdDtlCommodity", 0, 5, "1")));
+                Assert.Equal(12.5, ClsCommon.val(Ui.Get<DataGridView>(fm, "GrdDtlCommodity")[4, 0].Value + ""));
+            }
+        }
+
+        [Fact]
         public void Surety_amount_in_words_is_stored_and_printed_on_Form_XIII()
         {
             using (FrmUndertakingSuretyForm fm = Ui.Open(new FrmUndertakingSuretyForm()))

@@ -523,12 +523,12 @@ namespace CYLAVIK.Forms
 
                 }
             }
-            // After the additional rate is edited, a saved row in this return with the same
+            // After the additional rate is edited, another saved row in this return with the same
             // commodity, rate and additional rate counts as a duplicate. Both rate cells are then
             // cleared.
             if (e.ColumnIndex == 5)
             {
-                if (Convert.ToInt16(Conn.ExecuteResult("Select count(*) from tblcommoditydetails where  nCodeNo = " + Program.nCodeNo + " and nFinYear = '" + Program.cFinYear + "' and nPeriod = " + Program.nPeriod + " and nReturnID = " + Program.nReturnID + " and cCommID ='" + SqlText(GrdDtlCommodity[2, e.RowIndex].Value) + "' and cRate = '" + SqlText(GrdDtlCommodity[4, e.RowIndex].Value) + "' and cAddRate = '" + SqlText(GrdDtlCommodity[5, e.RowIndex].Value) + "'")) > 0)
+                if (Convert.ToInt16(Conn.ExecuteResult("Select count(*) from tblcommoditydetails where  nCodeNo = " + Program.nCodeNo + " and nFinYear = '" + Program.cFinYear + "' and nPeriod = " + Program.nPeriod + " and nReturnID = " + Program.nReturnID + " and cCommID ='" + SqlText(GrdDtlCommodity[2, e.RowIndex].Value) + "' and cRate = '" + SqlText(GrdDtlCommodity[4, e.RowIndex].Value) + "' and cAddRate = '" + SqlText(GrdDtlCommodity[5, e.RowIndex].Value) + "' and nRecID <> ?", new object[] { ClsCommon.val(GrdDtlCommodity[0, e.RowIndex].Value + "") })) > 0)
                 {
                   MessageBox.Show("Duplicate entry, Please check and try again!!!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         GrdDtlCommodity[4, e.RowIndex].Value = "";
