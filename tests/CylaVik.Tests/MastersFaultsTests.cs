@@ -171,6 +171,17 @@ namespace CylaVik.Tests
         }
 
         [Fact]
+        public void A_commodity_row_with_an_id_above_32767_can_be_deleted()
+        {
+            Con.Execute("delete from tblcommoditydetails where nCodeNo=?", new object[] { 1 });
+            Con.Execute("insert into tblcommoditydetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cTrType,cGdsType,cCommNature,cTradeMark,cISIMark,cAddRate) values (?,1,'2009',1,0,1,5,'Sale','VAT','','','',0)", new object[] { 40000 });
+            using (FrmCommodityDetail fm = Ui.Open(new FrmCommodityDetail()))
+                TestDb.AnswerMessageBoxes(() => fm.GetType().GetMethod("GrdDtlCommodity_CellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(fm, new object[] { Ui.Get<DataGridView>(fm, "GrdDtlCommodity"), new DataGridViewCellEventArgs(11, 0) }));
+            Assert.Equal("0", Con.ExecuteResult("select count(*) from tblcommoditydetails where nRecID=?", new object[] { 40000 }));
+        }
+
+        [Fact]
         public void Surety_amount_in_words_is_stored_and_printed_on_Form_XIII()
         {
             using (FrmUndertakingSuretyForm fm = Ui.Open(new FrmUndertakingSuretyForm()))

@@ -432,7 +432,7 @@ namespace CYLAVIK.Forms
                 {
                     // Prefixing "0" turns an empty id into 0, and "057" parses as 57. Deletion
                     // goes ahead only when CheckCommID finds no other form using the id.
-                    if (CheckCommID(Con, Convert.ToInt16("0" + GrdDtlCommodity[0, e.RowIndex].Value)))
+                    if (CheckCommID(Con, Convert.ToInt32("0" + GrdDtlCommodity[0, e.RowIndex].Value)))
                     {
                         if (GrdDtlCommodity[0, e.RowIndex].Value + "" != "")
                         {
@@ -462,7 +462,7 @@ namespace CYLAVIK.Forms
         /// Returns false at the first table that references the id for the current dealer, year,
         /// period, return and office. It returns true only when all of them return a count of zero.
         /// </summary>
-        private bool CheckCommID(DbConnection Con, short nCommID)
+        private bool CheckCommID(DbConnection Con, int nCommID)
         {
 
             if (Convert.ToInt16(Con.ExecuteResult("Select count(*) From tblCompTax where nCommID=" + nCommID + " and nCodeNo =" + Program.nCodeNo + " and nFinYear = '" + Program.cFinYear + "' and nPeriod = " + Program.nPeriod + " and nReturnID= " + Program.nReturnID + " and nOfficeID = " + Program.nOfficeID)) > 0)
