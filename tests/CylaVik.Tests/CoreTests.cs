@@ -46,6 +46,14 @@ namespace CylaVik.Tests
         }
 
         [Fact]
+        public void CreatDB_seeds_the_Hapur_locations_under_the_Hapur_office_only()
+        {
+            DbConnection Con = new DbConnection();
+            Assert.Equal("0", Con.ExecuteResult("Select count(*) from TblLocation where cLocation like ? and nOfcID<>?", new object[] { "%Hapur%", "892" }));
+            Assert.Equal("441", Con.ExecuteResult("Select count(*) from TblLocation"));
+        }
+
+        [Fact]
         public void OpenExcelSheet_reads_the_named_sheet_with_its_filter()
         {
             string File = Path.Combine(Path.GetTempPath(), "cylavik_core_sheet.xls");

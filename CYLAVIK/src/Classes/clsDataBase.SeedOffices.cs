@@ -345,7 +345,9 @@ namespace CYLAVIK.Classes
                 Con.Execute("Insert into TblLocation values('89367','888','Ghaziabad Sector-11, AC')");
                 Con.Execute("Insert into TblLocation values('89368','888','Ghaziabad Sector-12, AC')");
 
-                Con.Execute("Insert into TblLocation values('89378','888','Sector-3 Hapur , AC')");
+                // A second copy of Hapur's Sector-3 row (see Hapur below), under Hapur's office. It
+                // stays because the block must keep its 441 rows for the count checks.
+                Con.Execute("Insert into TblLocation values('89378','892','Sector-3 Hapur , AC')");
 
                 Con.Execute("Insert into TblLocation values('89369','888','Ghaziabad Sector-13, AC')");
                 Con.Execute("Insert into TblLocation values('89370','888','Ghaziabad Sector-14, AC')");
