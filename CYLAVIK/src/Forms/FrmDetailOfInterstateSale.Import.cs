@@ -321,8 +321,8 @@ namespace CYLAVIK.Forms
                 // Each copied row gets a fresh ID of max plus 1, taken again on every pass.
                 int max = Convert.ToInt32(Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblinterstatedetails"));
                 // The commodity ID is resolved through CheckComm for the source period and return.
-                // Convert.ToInt16 throws for values outside the short range.
-                int Ncomm = ClsCommon.CheckComm(Convert.ToInt16(dt.Rows[i]["nCommID"]), Convert.ToInt16(dt.Rows[i]["nPeriod"]), Convert.ToInt16(dt.Rows[i]["nReturnID"]), Con);
+                // Convert.ToInt16 throws for a period or return id outside the short range.
+                int Ncomm = ClsCommon.CheckComm(Convert.ToInt32(dt.Rows[i]["nCommID"]), Convert.ToInt16(dt.Rows[i]["nPeriod"]), Convert.ToInt16(dt.Rows[i]["nReturnID"]), Con);
                 Con.Execute("insert into  tblinterstatedetails  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, nCommID , cSaleType , cGoodsType , cDealerType , nSuppID , cInvoiceNo ,cInvoiceDate, cQty,nPrintdForm,nGAmount,nNonTaxCharge,nRate ,nWTIncluded,nCSTCollected,cCertificateNo,cUnit,cSnoC) values ( '" + max + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + Ncomm + "','" + SqlText(dt.Rows[i]["cSaleType"]) + "','" + SqlText(dt.Rows[i]["cGoodsType"]) + "','" + SqlText(dt.Rows[i]["cDealerType"]) + "','" + SqlText(dt.Rows[i]["nSuppID"]) + "','" + SqlText(dt.Rows[i]["cInvoiceNo"]) + "','" + SqlText(dt.Rows[i]["cInvoiceDate"]) + "','" + SqlText(dt.Rows[i]["cQty"]) + "','" + SqlText(dt.Rows[i]["nPrintdForm"]) + "','" + SqlText(dt.Rows[i]["nGAmount"]) + "','" + SqlText(dt.Rows[i]["nNonTaxCharge"]) + "','" + SqlText(dt.Rows[i]["nRate"]) + "','" + SqlText(dt.Rows[i]["nWTIncluded"]) + "','" + SqlText(dt.Rows[i]["nCSTCollected"]) + "','" + SqlText(dt.Rows[i]["cCertificateNo"]) + "','" + SqlText(dt.Rows[i]["cUnit"]) + "','" + SqlText(dt.Rows[i]["cSnoC"]) + "')");
             }
             FillCmbFromDatabase();

@@ -71,7 +71,7 @@ namespace CYLAVIK.Forms
                             for (int i = 0; i < dt.Rows.Count; i++)
                             {
                                 nRecID1 = Convert.ToInt32(cn.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblpurunregister"));
-                                nCommID = ClsCommon.CheckComm(Convert.ToInt16(dt.Rows[i]["nCommID"]), Convert.ToInt16(dt.Rows[i]["nPeriod"]), Convert.ToInt16(dt.Rows[i]["nReturnID"]), cn);
+                                nCommID = ClsCommon.CheckComm(Convert.ToInt32(dt.Rows[i]["nCommID"]), Convert.ToInt16(dt.Rows[i]["nPeriod"]), Convert.ToInt16(dt.Rows[i]["nReturnID"]), cn);
                                 cn.Execute("INSERT INTO tblpurunregister(nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTableID,cType,cUsed,nRate,nCommID,nQty,nAmt,nWTIncluded,nTax,nATax,nGPurchase,nRPurchase,nTaxPaid,cGType,cTraType) values ( '" + nRecID1 + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + Program.nOfficeID + "','" + dt.Rows[i]["cTableID"] + "','" + dt.Rows[i]["cType"] + "','" + dt.Rows[i]["cUsed"] + "','" + dt.Rows[i]["nRate"] + "','" + nCommID + "','" + dt.Rows[i]["nQty"] + "','" + dt.Rows[i]["nAmt"] + "','" + dt.Rows[i]["nWTIncluded"] + "','" + dt.Rows[i]["nTax"] + "','" + dt.Rows[i]["nATax"] + "','" + dt.Rows[i]["nGPurchase"] + "','" + dt.Rows[i]["nRPurchase"] + "','" + dt.Rows[i]["nTaxPaid"] + "','" + dt.Rows[i]["cGType"] + "','" + dt.Rows[i]["cTraType"] + "')");
                             }
                         }
@@ -91,7 +91,7 @@ namespace CYLAVIK.Forms
                             for (int i = 0; i < dt.Rows.Count; i++)
                             {
                                 nRecID1 = Convert.ToInt32(cn.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblpurunregister"));
-                                nCommID = ClsCommon.CheckComm(Convert.ToInt16(dt.Rows[i]["nCommID"]), Convert.ToInt16(dt.Rows[i]["nPeriod"]), Convert.ToInt16(dt.Rows[i]["nReturnID"]), cn);
+                                nCommID = ClsCommon.CheckComm(Convert.ToInt32(dt.Rows[i]["nCommID"]), Convert.ToInt16(dt.Rows[i]["nPeriod"]), Convert.ToInt16(dt.Rows[i]["nReturnID"]), cn);
                                 cn.Execute("INSERT INTO tblpurunregister(nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTableID,cType,cUsed,nRate,nCommID,nQty,nAmt,nWTIncluded,nTax,nATax,nGPurchase,nRPurchase,nTaxPaid,cGType,cTraType) values ( '" + nRecID1 + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + Program.nOfficeID + "','" + dt.Rows[i]["cTableID"] + "','" + dt.Rows[i]["cType"] + "','" + dt.Rows[i]["cUsed"] + "','" + dt.Rows[i]["nRate"] + "','" + nCommID + "','" + dt.Rows[i]["nQty"] + "','" + dt.Rows[i]["nAmt"] + "','" + dt.Rows[i]["nWTIncluded"] + "','" + dt.Rows[i]["nTax"] + "','" + dt.Rows[i]["nATax"] + "','" + dt.Rows[i]["nGPurchase"] + "','" + dt.Rows[i]["nRPurchase"] + "','" + dt.Rows[i]["nTaxPaid"] + "','" + dt.Rows[i]["cGType"] + "','" + dt.Rows[i]["cTraType"] + "')");
                             }
                         }
@@ -135,7 +135,7 @@ namespace CYLAVIK.Forms
                             for (int i = 0; i < dt.Rows.Count; i++)
                             {
                                 nRecID1 = Convert.ToInt32(cn.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tbltaxinterstatesales"));
-                                nCommID = ClsCommon.CheckComm(Convert.ToInt16(dt.Rows[i]["nCommID"]), Convert.ToInt16(dt.Rows[i]["nPeriod"]), Convert.ToInt16(dt.Rows[i]["nReturnID"]), cn);
+                                nCommID = ClsCommon.CheckComm(Convert.ToInt32(dt.Rows[i]["nCommID"]), Convert.ToInt16(dt.Rows[i]["nPeriod"]), Convert.ToInt16(dt.Rows[i]["nReturnID"]), cn);
                                 cn.Execute("insert into tbltaxinterstatesales (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTableID,cTraType,nCommID,nRate,nSaleAmt,nSaleReturn,nNetSale,nWTIncluded,nTax,nTaxCollected,cDealerType) values ( '" + nRecID1 + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + Program.nOfficeID + "','" + dt.Rows[i]["cTableID"] + "','" + dt.Rows[i]["cTraType"] + "','" + nCommID + "','" + dt.Rows[i]["nRate"] + "','" + dt.Rows[i]["nSaleAmt"] + "','" + ClsCommon.val(dt.Rows[i]["nSaleReturn"].ToString()) + "','" + ClsCommon.val(dt.Rows[i]["nNetSale"].ToString()) + "','" + ClsCommon.val(dt.Rows[i]["nWTIncluded"].ToString()) + "','" + ClsCommon.val(dt.Rows[i]["nTax"].ToString()) + "','" + ClsCommon.val(dt.Rows[i]["nTaxCollected"].ToString()) + "','" + ClsCommon.Txt(dt.Rows[i]["cDealerType"].ToString()) + "')");
                             }
                         }
@@ -167,7 +167,7 @@ namespace CYLAVIK.Forms
                             for (int i = 0; i < dt.Rows.Count; i++)
                             {
                                 nRecID1 = Convert.ToInt32(cn.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tbltaxinterstatesales"));
-                                nCommID = ClsCommon.CheckComm(Convert.ToInt16(dt.Rows[i]["nCommID"]), Convert.ToInt16(dt.Rows[i]["nPeriod"]), Convert.ToInt16(dt.Rows[i]["nReturnID"]), cn);
+                                nCommID = ClsCommon.CheckComm(Convert.ToInt32(dt.Rows[i]["nCommID"]), Convert.ToInt16(dt.Rows[i]["nPeriod"]), Convert.ToInt16(dt.Rows[i]["nReturnID"]), cn);
                                 cn.Execute("insert into tbltaxinterstatesales (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTableID,cTraType,nCommID,nRate,nSaleAmt,nSaleReturn,nNetSale,nWTIncluded,nTax ,nTaxCollected,cDealerType) values ( '" + nRecID1 + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + Program.nOfficeID + "','" + dt.Rows[i]["cTableID"] + "','" + dt.Rows[i]["cTraType"] + "','" + nCommID + "','" + dt.Rows[i]["nRate"] + "','" + dt.Rows[i]["nSaleAmt"] + "','" + ClsCommon.val(dt.Rows[i]["nSaleReturn"].ToString()) + "'," + ClsCommon.val(dt.Rows[i]["nNetSale"].ToString()) + "," + ClsCommon.val(dt.Rows[i]["nWTIncluded"].ToString()) + "," + ClsCommon.val(dt.Rows[i]["nTax"].ToString()) + "," + ClsCommon.val(dt.Rows[i]["nTaxCollected"].ToString()) + ",'" + ClsCommon.Txt(dt.Rows[i]["cDealerType"].ToString()) + "')");
                             }
                         }
@@ -229,7 +229,7 @@ namespace CYLAVIK.Forms
                             for (int i = 0; i < dt.Rows.Count; i++)
                             {
                                 nRecID1 = Convert.ToInt32(cn.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblritcdetails"));
-                                nCommID = ClsCommon.CheckComm(Convert.ToInt16(dt.Rows[i]["nCommID"]), Convert.ToInt16(dt.Rows[i]["nPeriod"]), Convert.ToInt16(dt.Rows[i]["nReturnID"]), cn);
+                                nCommID = ClsCommon.CheckComm(Convert.ToInt32(dt.Rows[i]["nCommID"]), Convert.ToInt16(dt.Rows[i]["nPeriod"]), Convert.ToInt16(dt.Rows[i]["nReturnID"]), cn);
                                 cn.Execute("insert into  tblritcdetails  ( nRecID , nCodeNo , nFinYear , nPeriod , nReturnID ,nOfficeID, cTableId , nCommID , nQty , nPurValue , nRate , nAdmAmt , nClaAmt ) values ( '" + nRecID1 + "','" + Program.nCodeNo + "','" + Program.cFinYear + "'," + Program.nPeriod + "," +
                                         " " + Program.nReturnID + ",'" + Program.nOfficeID + "','" + dt.Rows[i][6].ToString() + "','" + nCommID + "','" + dt.Rows[i][8].ToString() + "'," + ClsCommon.val(dt.Rows[i][9].ToString()) + "" +
                                         "," + ClsCommon.val(dt.Rows[i][10].ToString()) + "," + ClsCommon.val(dt.Rows[i][11].ToString()) + ", " + ClsCommon.val(dt.Rows[i][12].ToString()) + ")");
@@ -308,7 +308,7 @@ namespace CYLAVIK.Forms
                             for (int i = 0; i < dt.Rows.Count; i++)
                             {
                                 nRecID1 = Convert.ToInt32(cn.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblsaleprincipal"));
-                                nCommID = ClsCommon.CheckComm(Convert.ToInt16(dt.Rows[i]["nCommID"]), Convert.ToInt16(dt.Rows[i]["nPeriod"]), Convert.ToInt16(dt.Rows[i]["nReturnID"]), cn);
+                                nCommID = ClsCommon.CheckComm(Convert.ToInt32(dt.Rows[i]["nCommID"]), Convert.ToInt16(dt.Rows[i]["nPeriod"]), Convert.ToInt16(dt.Rows[i]["nReturnID"]), cn);
                                 cn.Execute("INSERT into tblsaleprincipal (nRecID,nCodeNo, nFinYear,nPeriod,nReturnID, nOfficeID,cGoodsType, cDealerType,nCommID,nQty,nGross,nReturn,nNet,cTaxIncluded,nTaxAmt,nAddTaxAmt,cTranType) values ( '" + nRecID1 + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + Program.nOfficeID + "','" + dt.Rows[i]["cGoodsType"] + "','" + dt.Rows[i]["cDealerType"] + "','" + nCommID + "','" + dt.Rows[i]["nQty"] + "','" + dt.Rows[i]["nGross"] + "','" + ClsCommon.val(dt.Rows[i]["nReturn"].ToString()) + "'," + ClsCommon.val(dt.Rows[i]["nNet"].ToString()) + ",'" + dt.Rows[i]["cTaxIncluded"] + "'," + ClsCommon.val(dt.Rows[i]["nTaxAmt"].ToString()) + "," + ClsCommon.val(dt.Rows[i]["nAddTaxAmt"].ToString()) + ",'" + dt.Rows[i]["cTranType"] + "')");
                             }
                         }
@@ -327,7 +327,7 @@ namespace CYLAVIK.Forms
                             for (int i = 0; i < dt.Rows.Count; i++)
                             {
                                 nRecID1 = Convert.ToInt32(cn.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcommagentsalepur"));
-                                nCommID = ClsCommon.CheckComm(Convert.ToInt16(dt.Rows[i]["nCommID"]), Convert.ToInt16(dt.Rows[i]["nPeriod"]), Convert.ToInt16(dt.Rows[i]["nReturnID"]), cn);
+                                nCommID = ClsCommon.CheckComm(Convert.ToInt32(dt.Rows[i]["nCommID"]), Convert.ToInt16(dt.Rows[i]["nPeriod"]), Convert.ToInt16(dt.Rows[i]["nReturnID"]), cn);
                                 cn.Execute("INSERT into tblcommagentsalepur (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTblID, cDealerType,cCRNo,cDate,nCommID,nQty,nGross,nReturn,nNet,nAmtTax,nAmtPaid,cTCNO,cTCDAte,cUsedType) values ( '" + nRecID1 + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + Program.nOfficeID + "','SALE','" + dt.Rows[i]["cDealerType"] + "','" + dt.Rows[i]["cCRNo"] + "','" + dt.Rows[i]["cDate"] + "','" + nCommID + "','" + dt.Rows[i]["nQty"] + "','" + dt.Rows[i]["nGross"] + "','" + ClsCommon.val(dt.Rows[i]["nReturn"].ToString()) + "'," + ClsCommon.val(dt.Rows[i]["nNet"].ToString()) + "," + ClsCommon.val(dt.Rows[i]["nAmtTax"].ToString()) + "," + ClsCommon.val(dt.Rows[i]["nAmtPaid"].ToString()) + ",'" + dt.Rows[i]["cTCNO"] + "','" + dt.Rows[i]["cTCDAte"] + "','" + dt.Rows[i]["cUsedType"] + "')");
                             }
                         }
@@ -346,7 +346,7 @@ namespace CYLAVIK.Forms
                             for (int i = 0; i < dt.Rows.Count; i++)
                             {
                                 nRecID1 = Convert.ToInt32(cn.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblcommagentsalepur"));
-                                nCommID = ClsCommon.CheckComm(Convert.ToInt16(dt.Rows[i]["nCommID"]), Convert.ToInt16(dt.Rows[i]["nPeriod"]), Convert.ToInt16(dt.Rows[i]["nReturnID"]), cn);
+                                nCommID = ClsCommon.CheckComm(Convert.ToInt32(dt.Rows[i]["nCommID"]), Convert.ToInt16(dt.Rows[i]["nPeriod"]), Convert.ToInt16(dt.Rows[i]["nReturnID"]), cn);
                                 cn.Execute("INSERT into tblcommagentsalepur (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTblID, cDealerType,cCRNo,cDate,nCommID,nQty,nGross,nReturn,nNet,nAmtTax,nAmtPaid,cTCNO,cTCDAte,cUsedType) values ( '" + nRecID1 + "','" + Program.nCodeNo + "','" + Program.cFinYear + "','" + Program.nPeriod + "','" + Program.nReturnID + "','" + Program.nOfficeID + "','PUR','" + dt.Rows[i]["cDealerType"] + "','" + dt.Rows[i]["cCRNo"] + "','" + dt.Rows[i]["cDate"] + "','" + nCommID + "','" + dt.Rows[i]["nQty"] + "','" + dt.Rows[i]["nGross"] + "','" + ClsCommon.val(dt.Rows[i]["nReturn"].ToString()) + "'," + ClsCommon.val(dt.Rows[i]["nNet"].ToString()) + "," + ClsCommon.val(dt.Rows[i]["nAmtTax"].ToString()) + "," + ClsCommon.val(dt.Rows[i]["nAmtPaid"].ToString()) + ",'" + dt.Rows[i]["cTCNO"] + "','" + dt.Rows[i]["cTCDAte"] + "','" + dt.Rows[i]["cUsedType"] + "')");
                             }
                         }

@@ -303,7 +303,7 @@ namespace CYLAVIK.Forms
                 int nId = Convert.ToInt32(Con.ExecuteResult("Select ifnull(Max(nRecID),0)+1 from tblpurreg"));
                 // The commodity id is passed through CheckComm with the source period and return
                 // before it is saved against the current return.
-                int nComm = ClsCommon.CheckComm((int)Convert.ToInt16(DT.Rows[i]["nCommID"]), (int)Convert.ToInt16(DT.Rows[i]["nPeriod"]),
+                int nComm = ClsCommon.CheckComm((int)Convert.ToInt32(DT.Rows[i]["nCommID"]), (int)Convert.ToInt16(DT.Rows[i]["nPeriod"]),
                     (int)Convert.ToInt16(DT.Rows[i]["nReturnID"]), Con);
                 Con.Execute("insert into  tblpurreg  ( nRecID , nCodeNo ,nFinYear,nPeriod,nReturnID, nCommID , cGoodsType , cDealerType , cSName ,cVGUsed,cDatePur,cSTIN, cInvoiceNo , cInvoiceDate , nQty,nRate,nTaxableAmt ,nWTIncluded,cSaleType,cCertificateNo,nTaxPaid,cUnit,cPOrderNo ,cPOrderDate ) values ( " +
                             "'" + nId + "','" + Program.nCodeNo + "','" + Program.cFinYear +

@@ -1700,7 +1700,7 @@ namespace CYLAVIK.Forms
 
                     for (i = 0; i < nDT.Rows.Count; i++)
                     {
-                        TVAT = ClsCommon.CheckComm((int)Convert.ToInt16(nDT.Rows[i]["nCommID"]), (int)Convert.ToInt16(nDT.Rows[i]["nPeriod"]), (int)Convert.ToInt16(nDT.Rows[i]["nReturnID"]), Con, nDT.Rows[i]["nFinYear"].ToString());
+                        TVAT = ClsCommon.CheckComm((int)Convert.ToInt32(nDT.Rows[i]["nCommID"]), (int)Convert.ToInt16(nDT.Rows[i]["nPeriod"]), (int)Convert.ToInt16(nDT.Rows[i]["nReturnID"]), Con, nDT.Rows[i]["nFinYear"].ToString());
                         
                         nCN = Con.ExecuteResult("Select nValue from tblquantitative where nCodeNo= " + Program.nCodeNo + " " + Lcrt
                             + " and nOfficeID = " + Program.nOfficeID + " and cFieldType='QCS' and nCommID=" + nDT.Rows[i]["nCommID"] + " and cType='" + nDT.Rows[i]["cType"] + "'");
@@ -1731,7 +1731,7 @@ namespace CYLAVIK.Forms
                             , "tblquantitative");
                         for (i = 0; i < nDT.Rows.Count; i++)
                         {
-                            TVAT = ClsCommon.CheckComm((int)Convert.ToInt16(nDT.Rows[i]["nCommID"]), (int)Convert.ToInt16(nDT.Rows[i]["nPeriod"]), (int)Convert.ToInt16(nDT.Rows[i]["nReturnID"]), Con);
+                            TVAT = ClsCommon.CheckComm((int)Convert.ToInt32(nDT.Rows[i]["nCommID"]), (int)Convert.ToInt16(nDT.Rows[i]["nPeriod"]), (int)Convert.ToInt16(nDT.Rows[i]["nReturnID"]), Con);
                             nDT.Rows[i]["nCommID"] = TVAT;
                         }
                         Con.Execute("Delete From tblquantitative where cFieldType='" + GrdType + "' and nCodeNo =" + Program.nCodeNo + " and nFinYear='" + Program.cFinYear +
