@@ -795,6 +795,35 @@ namespace CylaVik.Tests
             }
         }
 
+        // The other registers' Import from Returns, of an invoice whose commodity row id passes 32767.
+        [Theory]
+        [InlineData("FrmDetailOfInterstateSale", "tblinterstatedetails")]
+        [InlineData("FrmDetailOfInterstatePurchase", "tblintpur")]
+        [InlineData("FrmPurchaseFromRegUnRegDealer", "tblpurreg")]
+        public void Register_AnnualReturnImportsTheInvoiceOfACommodityRowAbove32767(string form, string table)
+        {
+            RegistersDb.Result("delete from " + table + " where nCodeNo=1");
+            RegistersDb.Result("delete from tblreturnperiod where nCodeNo=1 and nPeriod=17");
+            RegistersDb.Result("insert into tblreturnperiod (nCodeNo,nReturnID,nPeriod,nFinYear) values (1,0,17,'2009')");
+            RegistersDb.Result("delete from tblcommoditydetails where nRecID=40000");
+            RegistersDb.Result("insert into tblcommoditydetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cTrType,cGdsType,cCommNature,cTradeMark,cISIMark,cAddRate) select 40000,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cTrType,cGdsType,cCommNature,cTradeMark,cISIMark,cAddRate from tblcommoditydetails where nRecID=901");
+            RegistersDb.Result("insert into " + table + " (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nCommID,cInvoiceNo) values (971,1,'2009',1,0,40000,'AP-3')");
+            try
+            {
+                Program.nPeriod = 17;
+                using (Form fm = Ui.Open((Form)Activator.CreateInstance(typeof(FrmDetailOfSaleWithinState).Assembly.GetType("CYLAVIK.Forms." + form))))
+                    TestDb.AnswerMessageBoxes(() => Ui.Click(fm, "CmdImportP"), DialogResult.Yes);
+                Assert.Equal("AP-3|17", RegistersDb.Result("select group_concat(concat(A.cInvoiceNo,'|',B.nPeriod)) from " + table + " A join tblcommoditydetails B on B.nRecID=A.nCommID where A.nCodeNo=1 and A.nPeriod=17"));
+            }
+            finally
+            {
+                RegistersDb.UseDemoReturn();
+                RegistersDb.Result("delete from " + table + " where nCodeNo=1");
+                RegistersDb.Result("delete from tblreturnperiod where nCodeNo=1 and nPeriod=17");
+                RegistersDb.Result("delete from tblcommoditydetails where nCodeNo=1 and (nRecID=40000 or nPeriod=17)");
+            }
+        }
+
         [Theory]
         [InlineData("FrmDetailOfInterstateSale", "cmdImport", "Interstate Sale", "tblinterstatedetails", "Name of Commodity|HSN Code|Type of Goods|Type of Dealer|Type of Sale|Name of Purchaser|TIN of Purchaser|Building Name|Building No|Street|Area|City|PINCode|District|Tax Invoice Number|Invoice Date|Measure/Quantity/Weight|Units|Print No of Form|Gross Amount|Non Taxable Charges|Rate of Tax|Tax Amount|Certificate Number of Form 21|S NO C Form")]
         [InlineData("FrmPurchaseFromRegUnRegDealer", "cmdimport", "Purchase Within State", "tblpurreg", "Name of Commodity|HSN Code|Type of Goods|Type of Dealer|Type of Purchase|VAT Goods Used|Name of Seller|TIN of Selling Dealer|Building Name|Building No|Street|Area|City|PINCode|District|Tax Invoice Number|Invoice Date|Date of Purchase of Capital Goods|Measure/Quantity/Weight|Units|Taxable Amount|Rate of Tax|Additional Rate of Tax|Tax Paid|Certificate Number of From V|Purchase Order Number|Purchase Order Date")]
@@ -885,6 +914,35 @@ namespace CylaVik.Tests
             {
                 DataGridView grd = Ui.Get<DataGridView>(fm, "GrdQuantitativeTallyInTrading");
                 Assert.Equal(5000.0, ClsCommon.val(Convert.ToString(grd[5, 0].Value)));
+            }
+        }
+
+        // Opening stock, Import, of a commodity whose row id passes 32767: from the last return of the year
+        // before, or from the first return of this year when there is none.
+        [Theory]
+        [InlineData("2008", 12)]
+        [InlineData("2009", 1)]
+        public void QuantitativeTally_OpeningStockImportedOfACommodityRowAbove32767(string year, int period)
+        {
+            RegistersDb.Result("delete from tblquantitative where nCodeNo=1");
+            RegistersDb.Result("delete from tblreturnperiod where nCodeNo=1 and (nFinYear<'2009' or nPeriod=17)");
+            RegistersDb.Result("insert into tblreturnperiod (nCodeNo,nReturnID,nPeriod,nFinYear) select 1,0,?,? from dual where ?<'2009'", period, year, year);
+            RegistersDb.Result("delete from tblcommoditydetails where nRecID=40000");
+            RegistersDb.Result("insert into tblcommoditydetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cTrType,cGdsType,cCommNature,cTradeMark,cISIMark,cAddRate) select 40000,nCodeNo,?,?,nReturnID,cCommID,cRate,cTrType,cGdsType,cCommNature,cTradeMark,cISIMark,cAddRate from tblcommoditydetails where nRecID=901", year, period);
+            RegistersDb.Result("insert into tblquantitative (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cFieldType,nCommID,cType,nQty,nValue) values (971,1,?,?,0,0,'QOP',40000,'Same Form',10,5000)", year, period);
+            try
+            {
+                Program.nPeriod = 17;
+                using (FrmQuantitativeTallyOfGoods fm = Ui.Open(new FrmQuantitativeTallyOfGoods()))
+                    TestDb.AnswerMessageBoxes(() => Ui.Click(fm, "CmdImport"), DialogResult.Yes);
+                Assert.Equal("10|17", RegistersDb.Result("select group_concat(concat(A.nQty,'|',B.nPeriod)) from tblquantitative A join tblcommoditydetails B on B.nRecID=A.nCommID where A.nCodeNo=1 and A.nPeriod=17"));
+            }
+            finally
+            {
+                RegistersDb.UseDemoReturn();
+                RegistersDb.Result("delete from tblquantitative where nCodeNo=1");
+                RegistersDb.Result("delete from tblreturnperiod where nCodeNo=1 and nFinYear<'2009'");
+                RegistersDb.Result("delete from tblcommoditydetails where nCodeNo=1 and (nRecID=40000 or nPeriod=17)");
             }
         }
 

@@ -260,6 +260,32 @@ namespace CylaVik.Tests
             finally { CloseAll(); SetPeriod(4); }
         }
 
+        // The purchase summary of a commodity whose record id passes 32767 comes over under the annual commodity row.
+        [Fact]
+        public void AnnualReturn_ImportsThePurchaseSummaryOfACommodityRowAbove32767()
+        {
+            foreach (string t in new[] { "tblreturnperiod", "tblpurunregister", "tblcommoditydetails" })
+                Con.Execute("Delete from " + t + " where nCodeNo = ?", V(Client));
+            Con.Execute("Insert into tblreturnperiod (nCodeNo,nFinYear,nPeriod,nReturnID) values (?,'2012',4,1)", V(Client));
+            Con.Execute("Insert into tblcommoditydetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cAddRate) values (40000,?,'2012',4,1,1,5,0)", V(Client));
+            Con.Execute("Insert into tblpurunregister (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTableID,nCommID,nAmt) values (7931,?,'2012',4,1,0,'PURREGVATGOODS',40000,500)", V(Client));
+            SetPeriod(17);
+            FrmDetailOfPurchaseSale frm = OpenReturnDetail();
+            try
+            {
+                Ctl<Button>(frm, "cmdImport").PerformClick();
+                Ctl<CheckBox>(frm, "checkBox2").Checked = true;
+                TestDb.AnswerMessageBoxes(() => Ctl<Button>(frm, "cmdOk").PerformClick());
+                Assert.Equal("500|17", Con.ExecuteResult("Select group_concat(concat(A.nAmt,'|',B.nPeriod)) from tblpurunregister A join tblcommoditydetails B on B.nRecID = A.nCommID where A.nCodeNo = ? and A.nPeriod = 17", V(Client)));
+            }
+            finally
+            {
+                CloseAll(); SetPeriod(4);
+                foreach (string t in new[] { "tblpurunregister", "tblcommoditydetails" })
+                    Con.Execute("Delete from " + t + " where nCodeNo = ?", V(Client));
+            }
+        }
+
         // Sales within the State: Import from the local sales register takes the tax out of a sale
         // entered with the tax included, and Save writes back the tax collected the row was shown with.
         [Fact]
