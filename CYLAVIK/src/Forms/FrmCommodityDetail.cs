@@ -543,8 +543,6 @@ namespace CYLAVIK.Forms
                 // below depend on this format.
                 GrdDtlCommodity[4, e.RowIndex].Value = ClsCommon.val(GrdDtlCommodity[4, e.RowIndex].Value + "").ToString("0.00");
                 GrdDtlCommodity[5, e.RowIndex].Value = ClsCommon.val(GrdDtlCommodity[5, e.RowIndex].Value + "").ToString("0.00");
-                if (GrdDtlCommodity[4, e.RowIndex].Value == null) GrdDtlCommodity[4, e.RowIndex].Value = "0";
-                if (GrdDtlCommodity[5, e.RowIndex].Value == null) GrdDtlCommodity[5, e.RowIndex].Value = "0";
 
                 // An additional rate is expected only with a rate of 4.00 or 12.50. Anything else
                 // asks for confirmation, and answering No clears it.

@@ -489,18 +489,7 @@ namespace CYLAVIK.Forms
 
             dtTmp = Con.Execute(strSql, "Data");
             if (dtTmp.Rows.Count > 0)
-            {
-                if (!blnCurYear)
-                   intPer = Convert.ToInt32(dtTmp.Rows[0]["nPeriod"]);
-                else if (dtTmp.Rows.Count > 1)
-                {
-                    intPer = Convert.ToInt32(dtTmp.Rows[0]["nPeriod"]);
-                }
-                else
-                {
-                    intPer = Convert.ToInt32(dtTmp.Rows[0]["nPeriod"]);
-                }
-            }
+                intPer = Convert.ToInt32(dtTmp.Rows[0]["nPeriod"]);
             return intPer;
         }
         private long GetLastid(int clientCode)
