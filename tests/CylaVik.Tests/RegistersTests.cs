@@ -790,7 +790,7 @@ namespace CylaVik.Tests
             finally
             {
                 RegistersDb.UseDemoReturn();
-                RegistersDb.Result("delete from tblsalestatedetails where nCodeNo=1 and nPeriod=17");
+                RegistersDb.Result("delete from tblsalestatedetails where nCodeNo=1");
                 RegistersDb.Result("delete from tblcommoditydetails where nRecID=40000");
             }
         }
