@@ -135,6 +135,12 @@ namespace CylaVik.Tests
             return f;
         }
 
+        /// <summary>Opens the form of CYLAVIK.Forms with that class name.</summary>
+        public static Form Open(string form)
+        {
+            return Open((Form)Activator.CreateInstance(typeof(FrmDetailOfSaleWithinState).Assembly.GetType("CYLAVIK.Forms." + form)));
+        }
+
         public static Control Find(Control root, string name)
         {
             return root.Controls.Find(name, true).Single();
@@ -430,7 +436,7 @@ namespace CylaVik.Tests
                 { "Invoice Date", "26/04/2009" }, { sale, "1000" } }.TryGetValue(c, out string v) ? v : "").ToArray();
             string file = Path.Combine(Path.GetTempPath(), "registers-busy-" + table + ".xls");
             Ui.WriteSheet(file, busy.SheetName, cols, row(firstSale, "N-1"), row(laterSale, "N-2"));
-            using (Form fm = Ui.Open((Form)Activator.CreateInstance(typeof(FrmDetailOfSaleWithinState).Assembly.GetType("CYLAVIK.Forms." + form))))
+            using (Form fm = Ui.Open(form))
             {
                 List<string> shown = TestDb.AnswerMessageBoxes(() => Ui.ChoosingFile(Ui.Field<OpenFileDialog>(fm, "openFileDialog1"), file, () => Ui.Click(fm, "CmdBusyImport")));
                 Assert.Contains(shown, m => m.Contains(missing));
@@ -811,7 +817,7 @@ namespace CylaVik.Tests
             try
             {
                 Program.nPeriod = 17;
-                using (Form fm = Ui.Open((Form)Activator.CreateInstance(typeof(FrmDetailOfSaleWithinState).Assembly.GetType("CYLAVIK.Forms." + form))))
+                using (Form fm = Ui.Open(form))
                     TestDb.AnswerMessageBoxes(() => Ui.Click(fm, "CmdImportP"), DialogResult.Yes);
                 Assert.Equal("AP-3|17", RegistersDb.Result("select group_concat(concat(A.cInvoiceNo,'|',B.nPeriod)) from " + table + " A join tblcommoditydetails B on B.nRecID=A.nCommID where A.nCodeNo=1 and A.nPeriod=17"));
             }
@@ -839,7 +845,7 @@ namespace CylaVik.Tests
             string[] cols = columns.Split('|');
             string file = Path.Combine(Path.GetTempPath(), "registers-" + table + ".xls");
             Ui.WriteSheet(file, sheet, cols, cols.Select(c => values.ContainsKey(c) ? values[c] : "").ToArray());
-            using (Form fm = Ui.Open((Form)Activator.CreateInstance(typeof(FrmDetailOfSaleWithinState).Assembly.GetType("CYLAVIK.Forms." + form))))
+            using (Form fm = Ui.Open(form))
             {
                 List<string> shown = TestDb.AnswerMessageBoxes(() => Ui.ChoosingFile(Ui.Field<OpenFileDialog>(fm, "openFileDialog1"), file, () => Ui.Click(fm, button)));
                 Assert.Contains(shown, m => m.Contains("1 Record"));
@@ -1036,7 +1042,7 @@ namespace CylaVik.Tests
             string[] vals = { "Tiles", "", "VAT", "Registered", "Sales Own A/C", "Mohan Stores", "09222222222", "Shanti Bhawan", "12", "", "", "Agra", "", "", "BN-1", "26/04/2009", "3", "", "2000", "0", "2000", "5", "0", "100", "", "", "0", "100", "", "" };
             string file = Path.Combine(Path.GetTempPath(), "registers-building-" + table + ".xls");
             Ui.WriteSheet(file, sheet, cols, vals);
-            using (Form fm = Ui.Open((Form)Activator.CreateInstance(typeof(FrmDetailOfSaleWithinState).Assembly.GetType("CYLAVIK.Forms." + form))))
+            using (Form fm = Ui.Open(form))
                 TestDb.AnswerMessageBoxes(() => Ui.ChoosingFile(Ui.Field<OpenFileDialog>(fm, "openFileDialog1"), file, () => Ui.Click(fm, button)));
             Assert.Equal("12|Shanti Bhawan", RegistersDb.Result("select concat(cBldNo,'|',cBldName) from tblcustomer where nCodeNo=1 and cType='CUST' and cName='Mohan Stores'"));
         }

@@ -76,6 +76,14 @@ namespace CylaVik.Tests
             return frm;
         }
 
+        private static FrmComputationOfTax OpenComputationOfTax()
+        {
+            FrmComputationOfTax comp = new FrmComputationOfTax();
+            comp.MdiParent = Program.Fm;
+            comp.Show();
+            return comp;
+        }
+
         private static void Activate(FrmDetailOfPurchaseSale frm)
         {
             Call(frm, "FrmDetailOfPurchaseSale_Activated", frm, EventArgs.Empty);
@@ -443,9 +451,7 @@ namespace CylaVik.Tests
             Con.Execute("Insert into tblitccgason (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTFinYear,nNoIns,nErnCap,nClaUp,nClaDur,nInsPeriod) values (7901,?,'2009',17,1,0,'2009',0,6000,0,1000,0)", V(Client));
             SetPeriod(17);
             Program.cFinYear = "2009";
-            FrmComputationOfTax comp = new FrmComputationOfTax();
-            comp.MdiParent = Program.Fm;
-            comp.Show();
+            FrmComputationOfTax comp = OpenComputationOfTax();
             try
             {
                 List<string> boxes = TestDb.AnswerMessageBoxes(() => Ctl<Button>(comp, "CmdITCCapAsOn").PerformClick());
@@ -472,9 +478,7 @@ namespace CylaVik.Tests
                 Con.Execute("Insert into tblreturnperiod (nCodeNo,nFinYear,nPeriod,nReturnID) values (?,'2008',?,1)", V(Client, p));
             SetPeriod(nPeriod);
             Program.cFinYear = "2008";
-            FrmComputationOfTax comp = new FrmComputationOfTax();
-            comp.MdiParent = Program.Fm;
-            comp.Show();
+            FrmComputationOfTax comp = OpenComputationOfTax();
             TestDb.AnswerMessageBoxes(() => Ctl<Button>(comp, "CmdITCCapAsOn").PerformClick());
             return Ctl<DataGridView>(Program.Fm.MdiChildren.Single(f => f is FrmITConCapGoodsAsOn), "DGVITC");
         }
@@ -526,9 +530,7 @@ namespace CylaVik.Tests
             Con.Execute("Delete from tblreturnperiod where nCodeNo = ?", V(Client));
             Con.Execute("Delete from tblitccgaft where nCodeNo = ?", V(Client));
             Con.Execute("Insert into tblitccgaft (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTFinYear,nPurAmt,nITCErnCG,nITCClmLP,nITCClmDy) values (7920,?,'2012',4,1,0,'2012-2013',1000,40,0,0)", V(Client));
-            FrmComputationOfTax comp = new FrmComputationOfTax();
-            comp.MdiParent = Program.Fm;
-            comp.Show();
+            FrmComputationOfTax comp = OpenComputationOfTax();
             try
             {
                 Ctl<Button>(comp, "CmdITCCapAft").PerformClick();
@@ -549,9 +551,7 @@ namespace CylaVik.Tests
         public void Tds_FormNumberSavedAsText_AndComputationOfTaxTotalsItWhenTheFormCloses()
         {
             Con.Execute("Delete from tbltdsdetail where nCodeNo = ?", V(Client));
-            FrmComputationOfTax comp = new FrmComputationOfTax();
-            comp.MdiParent = Program.Fm;
-            comp.Show();
+            FrmComputationOfTax comp = OpenComputationOfTax();
             try
             {
                 Ctl<Button>(comp, "CmdTDS").PerformClick();
