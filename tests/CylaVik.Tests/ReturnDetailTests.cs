@@ -636,16 +636,21 @@ namespace CylaVik.Tests
             Con.Execute("Insert into tblcommoditydetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cAddRate) values (7912,?,'2012',4,0,1,4,1)", V(Client));
             Con.Execute("Insert into tbltaxinterstatesales (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTableID,nCommID,nNetSale,nTaxCollected) values (7913,?,'2012',4,0,0,'SaleVatGoods',7912,30000,1200)", V(Client));
             Con.Execute("Insert into tblcommagentsalepur (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,cTblID,nCommID,nNet,nAmtPaid) values (7914,?,'2012',4,0,0,'SALE',7912,10000,400)", V(Client));
+            // A row left in a staging table temp1 by an import that stopped, or by another user, is not summed in.
+            Con.Execute("create table if not exists temp1(nperiod int(11),commid int(11),nNetSale double,Taxcollected double,nReturnID int(11))");
+            Con.Execute("insert into temp1 values (4,7912,5000,200,0)");
             FrmCompTaxAndDeductions frm = OpenEntryTax("DEDUCTION");
             try
             {
                 for (int i = 0; i < 2; i++)
+                {
                     TestDb.AnswerMessageBoxes(() => Ctl<Button>(frm, "CmdImportSale").PerformClick());
-                Assert.Equal("40000|1600", Con.ExecuteResult("Select group_concat(concat(nAmtOfTax,'|',nValueofGoods)) from tblcopmtaxordeduction where nCodeNo = ?", V(Client)));
+                    Assert.Equal("40000|1600", Con.ExecuteResult("Select group_concat(concat(nAmtOfTax,'|',nValueofGoods)) from tblcopmtaxordeduction where nCodeNo = ?", V(Client)));
+                }
                 DataGridView grd = Ctl<DataGridView>(frm, "GrdDeductions");
                 Assert.Equal("40000|1600", grd[6, 0].Value + "|" + grd[7, 0].Value);
             }
-            finally { CloseAll(); SetPeriod(4); }
+            finally { CloseAll(); SetPeriod(4); Con.Execute("drop table if exists temp1"); }
         }
 
         // Sales through commission agent, Import from the local sales register: the invoices of one

@@ -555,8 +555,11 @@ namespace CYLAVIK.Forms
 
                 // temp1 is a staging table. It collects sales totals from two sources (interstate
                 // sales and commission-agent sales) so they can be summed per commodity in one
-                // grouping below. It is dropped at the end of this method.
-                Con.Execute("create table if not exists  temp1(nperiod int(11),commid int(11),nNetSale double,Taxcollected double,nReturnID int(11))");
+                // grouping below. It is this session's own and starts empty, so rows left by an
+                // import that stopped, or staged by another user, are not summed in. It is
+                // dropped at the end of this method.
+                Con.Execute("drop temporary table if exists temp1");
+                Con.Execute("create temporary table temp1(nperiod int(11),commid int(11),nNetSale double,Taxcollected double,nReturnID int(11))");
                 dtPre = Con.Execute(" insert into temp1 Select a.nPeriod,COM.nRecId as `CommId` ,SUM(a.nNetSale)  as `nNetSale`,SUM(nTaxCollected) as 'TaxCollected',a.nReturnID from tbltaxinterstatesales  as `a` left join tblcommoditydetails as `COM` ON a.nCommID=COM.nRecId   Where a.nCodeNo ="
                             + Program.nCodeNo + " and a.nFinYear = '" + Program.cFinYear + "' and a.nPeriod = '" + Program.EReturnID + "'   and a.nOfficeID = " + Program.nOfficeID + " and  a.cTableid IN('SaleNonVatGoods','SaleVatGoods') Group by COM.nRecId union select TCA.nPeriod,COM.nRecId as `CommId` ,SUM(nNet) as `nNetSale`,SUM(nAmtPaid) as `TaxCollected`,TCA.nReturnID from tblcommagentsalepur as `TCA` left join tblcommoditydetails as `COM` on TCA.nCommID=COM.nRecID left join tblcommoditymaster as `c` ON COM.cCommId=c.nRecId  Where TCA.nCodeNo = " + Program.nCodeNo +
                                     " and TCA.nFinYear=" + Program.cFinYear + " and TCA.nPeriod =" + Program.EReturnID + "   and TCA.nOfficeID = " + Program.nOfficeID + "  and TCA.cTblID = 'SALE' Group by COM.nRecId order by CommId ", "tblpurreg");
