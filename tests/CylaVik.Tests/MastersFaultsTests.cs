@@ -182,6 +182,24 @@ namespace CylaVik.Tests
         }
 
         [Fact]
+        public void Import_from_last_period_copies_nothing_into_a_return_a_revised_one_has_locked()
+        {
+            Program.nCodeNo = 78;
+            Con.Execute("delete from tblreturnperiod where nCodeNo=78");
+            Con.Execute("delete from tblcommoditydetails where nCodeNo=78");
+            foreach (object[] p in new[] { new object[] { 0, 12, "2008" }, new object[] { 0, 1, "2009" }, new object[] { 1, 1, "2009" } })
+                Con.Execute("insert into tblreturnperiod (nCodeNo,nReturnID,nReturnPeriod,nPeriod,nFinYear,nDealerType) values (78,?,0,?,?,0)", p);
+            Con.Execute("insert into tblcommoditydetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,cCommID,cRate,cTrType,cGdsType,cCommNature,cTradeMark,cISIMark,cAddRate) values (?,78,'2008',12,0,1,5,'Sale','VAT','','','',0)", new object[] { 40078 });
+            using (FrmCommodityDetail fm = Ui.Open(new FrmCommodityDetail()))
+                Assert.Contains("not Editable", string.Join("|", TestDb.AnswerMessageBoxes(() => Ui.Click(fm, "CmdImport"))));
+            Assert.Equal("0", Con.ExecuteResult("select count(*) from tblcommoditydetails where nCodeNo=78 and nFinYear='2009'"));
+            Con.Execute("delete from tblreturnperiod where nCodeNo=78 and nReturnID=1");
+            using (FrmCommodityDetail fm = Ui.Open(new FrmCommodityDetail()))
+                Ui.Click(fm, "CmdImport");
+            Assert.Equal("1", Con.ExecuteResult("select count(*) from tblcommoditydetails where nCodeNo=78 and nFinYear='2009'"));
+        }
+
+        [Fact]
         public void Surety_amount_in_words_is_stored_and_printed_on_Form_XIII()
         {
             using (FrmUndertakingSuretyForm fm = Ui.Open(new FrmUndertakingSuretyForm()))

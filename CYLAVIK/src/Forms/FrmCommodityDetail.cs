@@ -609,6 +609,7 @@ namespace CYLAVIK.Forms
         }
         private void CmdImport_Click(object sender, EventArgs e)
         {
+            if (!Program.CheckLock()) return;
             DataTable dt = new DataTable();
             // Builds a sort key so the latest earlier period comes first. Periods 1-12 map to
             // nPeriod*10 (3 gives 30), 13-16 to (nPeriod-12)*30+1 (13 gives 31, 16 gives 121), and
