@@ -411,12 +411,14 @@ namespace CylaVik.Tests
             Ui.WriteSheet(file, "Sale Within state", cols,
                 new[] { "Bricks", "", "VAT", "Registered", "Ram Traders", "09123456789", "N-1", "25/04/2009", "1", "", "2000", "0", "2000", "5", "0", "100", "Sales Own A/C", "" },
                 new[] { "Bricks", "", "VAT", "Registered", "Hari Stores", "09333333333", "N-2", "25/04/2009", "1", "", "2000", "0", "2000", "5", "0", "100", "Sales Own A/C", "" });
+            Program.Fm.tsClientName.Text = "Client 1";
             using (FrmDetailOfSaleWithinState fm = Ui.Open(new FrmDetailOfSaleWithinState()))
             {
                 List<string> shown = TestDb.AnswerMessageBoxes(() => Ui.ChoosingFile(Ui.Field<OpenFileDialog>(fm, "openFileDialog1"), file, () => Ui.Click(fm, "cmdImport")));
                 Assert.Contains(shown, m => m.Contains("Building Name"));
             }
             Assert.Equal("OLD-1", RegistersDb.Result("select group_concat(cInvoiceNo) from tblsalestatedetails where nCodeNo=1"));
+            Assert.Equal("Client 1", Program.Fm.tsClientName.Text);
         }
 
         [Theory]

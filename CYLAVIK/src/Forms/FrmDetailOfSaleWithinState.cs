@@ -185,10 +185,10 @@ namespace CYLAVIK.Forms
                     {
                         // The first failing row stops the import. After an overwrite the old rows
                         // come back and the rows inserted go; on an append the rows inserted stay.
-                        // The grid is not refreshed, and the status bar text is left at the
-                        // progress message.
+                        // The grid is not refreshed, and the status bar text is restored.
                         Con.Execute("ROLLBACK");
                         System.Windows.Forms.MessageBox.Show(ex.Message.ToString(), "Error !!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        Program.Fm.tsClientName.Text = BarMsg;
                         return;
                     }
 
