@@ -369,7 +369,7 @@ namespace CylaVik.Tests
             string[] cols = { "Name of Commodity", "HSN Code", "Type of Goods", "Type of Dealer", "Name of Purchaser", "TIN of Purchaser", "Building Name", "Building No", "Street", "Area", "City", "PINCode", "District", "Tax Invoice Number", "Invoice Date", "Measure/Quantity/Weight", "Units", "Gross Amount", "Any Other Reduction", "Taxable Amount", "Rate of Tax", "Additional Rate of Tax", "Total Tax", "Type of Sale", "Certificate Number" };
             Ui.WriteSheet(file, "Sale Within state",
                 cols,
-                new[] { "Bricks", "6901", "VAT", "Registered", "Gopal Stores", "09111111111", "", "", "", "", "Agra", "", "", "B-1", "25/04/2009", "10", "Nos.", "2000", "0", "2000", "5", "0", "100", "Sales Own A/C", "" },
+                new[] { "Bricks", "6901", "VAT", "Registered", "Gopal Stores", "09111111111", "", "", "", "", "Agra", "", "", "B-1", "25/04/2009", "10", "Nos.", "2000", "0", "2000", "5", "0", "100", "Sales Own A/C", "UP/C-0123" },
                 new[] { "Bricks", "6901", "VAT", "Registered", "Gopal Stores", "09111111111", "", "", "", "", "Agra", "", "", "B-2", "25/06/2009", "10", "Nos.", "3000", "0", "3000", "5", "0", "150", "Sales Own A/C", "" },
                 new[] { "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "" });
 
@@ -384,6 +384,7 @@ namespace CylaVik.Tests
             Assert.Equal("B-1", dt.Rows[0]["cInvoiceNo"]);
             Assert.Equal("Gopal Stores", dt.Rows[0]["cName"]);
             Assert.Equal(2000.0, Convert.ToDouble(dt.Rows[0]["nTaxableAmt"]));
+            Assert.Equal("UP/C-0123", dt.Rows[0]["cCertificateNo"]);
         }
 
         [Fact]

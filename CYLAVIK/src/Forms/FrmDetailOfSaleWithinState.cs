@@ -172,7 +172,7 @@ namespace CYLAVIK.Forms
                                                         " ," + nCommID + ",'" + SqlText(Dt.Rows[i]["Type of Goods"].ToString()) + "','" + SqlText(Dt.Rows[i]["Type of Dealer"].ToString()) + "'," + nCustID + ",'" + SqlText(Dt.Rows[i]["Tax Invoice Number"].ToString()) +
                                                         "','" + SqlText(ClsCommon.GetDate(Dt.Rows[i]["Invoice Date"].ToString())) + "','" + SqlText(Dt.Rows[i]["Measure/Quantity/Weight"].ToString()) + "'," + System.Math.Round(ClsCommon.val(Dt.Rows[i]["Gross Amount"].ToString()), 2)
                                                         + "," + System.Math.Round(ClsCommon.val(Dt.Rows[i]["Taxable Amount"].ToString()), 2) + "," + ClsCommon.val(Dt.Rows[i]["Rate of Tax"].ToString()) * 100 + ",2," + ClsCommon.val(Dt.Rows[i]["Any Other Reduction"].ToString())
-                                                        + ",'" + SqlText(Dt.Rows[i]["Type of Sale"].ToString()) + "'," + ClsCommon.val(Dt.Rows[i]["Certificate Number"].ToString()) + ",'" + SqlText(Dt.Rows[i]["Units"].ToString()) + "','"
+                                                        + ",'" + SqlText(Dt.Rows[i]["Type of Sale"].ToString()) + "','" + SqlText(Dt.Rows[i]["Certificate Number"].ToString()) + "','" + SqlText(Dt.Rows[i]["Units"].ToString()) + "','"
                                                         + SqlText(Dt.Rows[i]["Total Tax"].ToString()) +
                                                         "')");
                                 
