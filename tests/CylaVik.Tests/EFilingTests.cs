@@ -219,6 +219,28 @@ namespace CylaVik.Tests
             Assert.Equal("09876543210", dt.Rows[0]["cTIN"].ToString());
         }
 
+        // Tally local sales: after a voucher with two item lines, the next voucher's grid row shows
+        // its own item and quantity.
+        [Fact]
+        public void TallyExport_EachSaleShowsItsOwnItemAfterAVoucherWithTwoItems()
+        {
+            EFilingDb.Period("2010", 1);
+            int from = TallySales.IndexOf("<TALLYMESSAGE>"), to = TallySales.IndexOf("</REQUESTDATA>");
+            string second = TallySales.Substring(from, to - from).Replace("INV-1", "INV-2").Replace("Steel Almirah", "Office Chair").Replace(" 10 Nos", " 4 Nos");
+            var f = OpenTally(TallyMaster, TallySales.Replace("</ALLINVENTORYENTRIES.LIST>", "</ALLINVENTORYENTRIES.LIST><ALLINVENTORYENTRIES.LIST><STOCKITEMNAME>Steel Rack</STOCKITEMNAME><ACTUALQTY> 5 Nos</ACTUALQTY></ALLINVENTORYENTRIES.LIST>")
+                .Replace("</REQUESTDATA>", second + "</REQUESTDATA>"));
+            try
+            {
+                Run(() => Call(f, "CmdOk_Click", f, EventArgs.Empty));
+                DataGridView grid = Field<DataGridView>(f, "GrdTallyImport");
+                Assert.Equal("INV-2", grid[2, 1].Value);
+                Assert.Equal("Office Chair", grid[1, 1].Value);
+                Assert.Equal("4", grid[10, 1].Value);
+                Assert.Equal("Nos", grid[19, 1].Value);
+            }
+            finally { f.Close(); }
+        }
+
         // Tally 9 purchases with item lines: a voucher without a supplier's invoice number (REFERENCE),
         // after one with it, keeps its own party and date on each of its lines.
         static string TallyPurchase(string reference, string party, string date, params string[] items)

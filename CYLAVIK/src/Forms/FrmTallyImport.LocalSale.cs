@@ -444,6 +444,20 @@ namespace CYLAVIK.Forms
                 int SrNo = 0;
                 DS.ReadXml(vPath);
 
+                // The first row of the named table nested, at any depth, under the given row
+                // (ACCOUNTINGALLOCATIONS.LIST sits under ALLINVENTORYENTRIES.LIST), or null when
+                // there is none, so a voucher's lines are never taken from another voucher.
+                DataRow RowOf(DataRow parent, string table)
+                {
+                    foreach (DataRelation rel in parent.Table.ChildRelations)
+                        foreach (DataRow child in parent.GetChildRows(rel))
+                        {
+                            DataRow row = child.Table == DS.Tables[table] ? child : RowOf(child, table);
+                            if (row != null) return row;
+                        }
+                    return null;
+                }
+
                 // The return period bounds are normalised to dd/MM/yyyy text and parsed again
                 // below with the current culture, like the voucher dates.
                 string sDocDate1 = oDataCommon.GetDatePeriodFrom().ToString();
@@ -489,11 +503,9 @@ namespace CYLAVIK.Forms
 
                                 if (DS.Tables[TableTaxClass] != null) //ACCOUNTINGALLOCATIONS.LIST
                                 {
-                                    // The tax classification is read from the row with the same
-                                    // index as the voucher. This assumes the allocation table has
-                                    // one row per voucher in the same order. The item, quantity
-                                    // and TIN lookups below use ix the same way.
-                                    if (GetTypeOfSale(DS.Tables[TableTaxClass].Rows[ix][TAGTAxClassName].ToString() ?? "") == eSaleClass.enumLocal)
+                                    // The tax classification is read from the voucher's own first
+                                    // allocation row, like the item, quantity and TIN below.
+                                    if (GetTypeOfSale(Convert.ToString(RowOf(DS.Tables[TableVoucher].Rows[ix], TableTaxClass)?[TAGTAxClassName])) == eSaleClass.enumLocal)
                                     {
                                         if (RptTally9.Checked)
                                         {
@@ -518,7 +530,7 @@ namespace CYLAVIK.Forms
                                         {
                                             if (DS.Tables[TableGridDown].Columns.Contains(TAGItemsEntry))
                                             {
-                                                GrdTallyImport[1, SrNo].Value = DS.Tables[TableGridDown].Rows[ix][TAGItemsEntry].ToString() ?? "";
+                                                GrdTallyImport[1, SrNo].Value = Convert.ToString(RowOf(DS.Tables[TableVoucher].Rows[ix], TableGridDown)?[TAGItemsEntry]);
                                             }
                                         }
                                         if (DS.Tables[TableVoucher].Columns.Contains(TAGReference))
@@ -568,7 +580,7 @@ namespace CYLAVIK.Forms
                                             {
                                                 if (DS.Tables[TAGTaxRefNoMst].Columns.Contains(TAGTINNoMst))
                                                 {
-                                                    GrdTallyImport[8, SrNo].Value = DS.Tables[TAGTaxRefNoMst].Rows[ix][TAGTINNoMst].ToString() ?? "";
+                                                    GrdTallyImport[8, SrNo].Value = Convert.ToString(RowOf(DS.Tables[TableVoucher].Rows[ix], TAGTaxRefNoMst)?[TAGTINNoMst]);
                                                 }
                                             }
                                         }
@@ -584,7 +596,7 @@ namespace CYLAVIK.Forms
                                             GrdTallyImport[5, SrNo].Value = "Non Registered";
                                         }
 
-                                        this.GetLocalSaleInformation(DS.Tables[TableTaxClass].Rows[ix][TAGTAxClassName].ToString() ?? "", out cGroupName, out cLedgerName, out cGoodsType, out nTaxRate, out nAdditionalRate);
+                                        this.GetLocalSaleInformation(Convert.ToString(RowOf(DS.Tables[TableVoucher].Rows[ix], TableTaxClass)?[TAGTAxClassName]), out cGroupName, out cLedgerName, out cGoodsType, out nTaxRate, out nAdditionalRate);
 
                                         GrdTallyImport[9, SrNo].Value = cGoodsType;
 
@@ -604,12 +616,12 @@ namespace CYLAVIK.Forms
                                                 // Both columns are filled from the same ACTUALQTY
                                                 // text: column 10 gets the FindUnitsNum result and
                                                 // column 19 the FindUnitsLett result.
-                                                GrdTallyImport[10, SrNo].Value = FindUnitsNum(DS.Tables[TableTaxRate].Rows[ix][TAGActualQty].ToString() ?? "");
+                                                GrdTallyImport[10, SrNo].Value = FindUnitsNum(Convert.ToString(RowOf(DS.Tables[TableVoucher].Rows[ix], TableTaxRate)?[TAGActualQty]));
                                             }
 
                                             if (DS.Tables[TableTaxRate].Columns.Contains(TAGActualQty))
                                             {
-                                                GrdTallyImport[19, SrNo].Value = FindUnitsLett(DS.Tables[TableTaxRate].Rows[ix][TAGActualQty].ToString() ?? "");
+                                                GrdTallyImport[19, SrNo].Value = FindUnitsLett(Convert.ToString(RowOf(DS.Tables[TableVoucher].Rows[ix], TableTaxRate)?[TAGActualQty]));
                                             }
                                         }
 
@@ -643,7 +655,7 @@ namespace CYLAVIK.Forms
                                 }
                                 else if (DS.Tables[TableLedger] != null) // LEDGERENTRIES.LIST
                                 {
-                                    if (GetTypeOfSale(DS.Tables[TableLedger].Rows[ix][TAGTAxClassName].ToString() ?? "") == eSaleClass.enumLocal)
+                                    if (GetTypeOfSale(DRRow[0][TAGTAxClassName].ToString() ?? "") == eSaleClass.enumLocal)
                                     {
                                         if (RptTally9.Checked)
                                         {
@@ -666,7 +678,7 @@ namespace CYLAVIK.Forms
                                         {
                                             if (DS.Tables[TableGridDown].Columns.Contains(TAGItemsEntry))
                                             {
-                                                GrdTallyImport[1, SrNo].Value = DS.Tables[TableGridDown].Rows[ix][TAGItemsEntry].ToString() ?? "";
+                                                GrdTallyImport[1, SrNo].Value = Convert.ToString(RowOf(DS.Tables[TableVoucher].Rows[ix], TableGridDown)?[TAGItemsEntry]);
                                             }
                                         }
                                         if (DS.Tables[TableVoucher].Columns.Contains(TAGReference))
@@ -709,7 +721,7 @@ namespace CYLAVIK.Forms
                                             {
                                                 if (DS.Tables[TAGTaxRefNoMst].Columns.Contains(TAGTINNoMst))
                                                 {
-                                                    GrdTallyImport[8, SrNo].Value = DS.Tables[TAGTaxRefNoMst].Rows[ix][TAGTINNoMst].ToString() ?? "";
+                                                    GrdTallyImport[8, SrNo].Value = Convert.ToString(RowOf(DS.Tables[TableVoucher].Rows[ix], TAGTaxRefNoMst)?[TAGTINNoMst]);
                                                 }
                                             }
                                         }
@@ -723,7 +735,7 @@ namespace CYLAVIK.Forms
                                             GrdTallyImport[5, SrNo].Value = "Non Registered";
                                         }
 
-                                        this.GetLocalSaleInformation(DS.Tables[TableLedger].Rows[ix][TAGTAxClassName].ToString() ?? "", out cGroupName, out cLedgerName, out cGoodsType, out nTaxRate, out nAdditionalRate);
+                                        this.GetLocalSaleInformation(DRRow[0][TAGTAxClassName].ToString() ?? "", out cGroupName, out cLedgerName, out cGoodsType, out nTaxRate, out nAdditionalRate);
                                         GrdTallyImport[9, SrNo].Value = cGoodsType;
                                         GrdTallyImport[14, SrNo].Value = nTaxRate.ToString();
                                         if (nAdditionalRate == -1.00) nAdditionalRate = 0.00;
@@ -735,12 +747,12 @@ namespace CYLAVIK.Forms
                                         {
                                             if (DS.Tables[TableTaxRate].Columns.Contains(TAGActualQty))
                                             {
-                                                GrdTallyImport[10, SrNo].Value = FindUnitsNum(DS.Tables[TableTaxRate].Rows[ix][TAGActualQty].ToString() ?? "");
+                                                GrdTallyImport[10, SrNo].Value = FindUnitsNum(Convert.ToString(RowOf(DS.Tables[TableVoucher].Rows[ix], TableTaxRate)?[TAGActualQty]));
                                             }
 
                                             if (DS.Tables[TableTaxRate].Columns.Contains(TAGActualQty))
                                             {
-                                                GrdTallyImport[19, SrNo].Value = FindUnitsLett(DS.Tables[TableTaxRate].Rows[ix][TAGActualQty].ToString() ?? "");
+                                                GrdTallyImport[19, SrNo].Value = FindUnitsLett(Convert.ToString(RowOf(DS.Tables[TableVoucher].Rows[ix], TableTaxRate)?[TAGActualQty]));
                                             }
                                         }
 
@@ -787,9 +799,8 @@ namespace CYLAVIK.Forms
                 }
                 else
                 {
-                    // An index out of range, for example when a child table has fewer rows than
-                    // vouchers, ends the import with no message. Rows filled before it stay in the
-                    // grid.
+                    // An index out of range ends the import with no message. Rows filled before it
+                    // stay in the grid.
                     if (e.Message == "Index was outside the bounds of the array.")
                     {
 
