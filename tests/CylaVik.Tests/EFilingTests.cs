@@ -205,14 +205,16 @@ namespace CylaVik.Tests
                 Assert.Equal("INV-1", grid[2, 0].Value);
                 Assert.Equal("15/04/2010", grid[3, 0].Value);
                 Assert.Equal("Ram Traders", grid[6, 0].Value);
+                grid[7, 0].Value = "UP/C-0123";
                 Run(() => Call(f, "CmdImport_Click", f, EventArgs.Empty));
             }
             finally { f.Close(); }
 
             Assert.Contains(boxes, b => b.Contains("1 Record Import Successfully"));
-            DataTable dt = new DbConnection().Execute("select s.cInvoiceNo, s.cInvoiceDate, s.nGAmount, s.nQty, c.cName, c.cTIN from tblsalestatedetails s join tblcustomer c on c.nRecID = s.nCustomerID where s.nCodeNo=? and s.nFinYear=? and s.nPeriod=?", "S", new object[] { 1, "2010", 1 });
+            DataTable dt = new DbConnection().Execute("select s.cInvoiceNo, s.cCertificateNo, s.cInvoiceDate, s.nGAmount, s.nQty, c.cName, c.cTIN from tblsalestatedetails s join tblcustomer c on c.nRecID = s.nCustomerID where s.nCodeNo=? and s.nFinYear=? and s.nPeriod=?", "S", new object[] { 1, "2010", 1 });
             Assert.Equal(1, dt.Rows.Count);
             Assert.Equal("INV-1", dt.Rows[0]["cInvoiceNo"].ToString());
+            Assert.Equal("UP/C-0123", dt.Rows[0]["cCertificateNo"].ToString());
             Assert.Equal(10000, ClsCommon.val(dt.Rows[0]["nGAmount"].ToString()));
             Assert.Equal(10, ClsCommon.val(dt.Rows[0]["nQty"].ToString()));
             Assert.Equal("Ram Traders", dt.Rows[0]["cName"].ToString());

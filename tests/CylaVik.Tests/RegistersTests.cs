@@ -349,7 +349,7 @@ namespace CylaVik.Tests
             // A purchase at 1% + 1% whose 1% tax cell is left blank.
             Func<string, string, string[]> row = (commodity, invoice) => cols.Select(c => new Dictionary<string, string> {
                 { "Name of Commodity", commodity }, { "Type of Goods", "VAT" }, { "Name of Seller", "Gopal Stores" }, { "Tax Invoice Number", invoice },
-                { "Invoice Date", "26/04/2009" }, { "Pur (1 + 1)", "1000" }, { "Additional Tax 1%", "10" } }.TryGetValue(c, out string v) ? v : "").ToArray();
+                { "Invoice Date", "26/04/2009" }, { "Pur (1 + 1)", "1000" }, { "Additional Tax 1%", "10" }, { "Certificate Number of From V", "UP/C-0123" } }.TryGetValue(c, out string v) ? v : "").ToArray();
             string file = Path.Combine(Path.GetTempPath(), "registers-busy-purchase.xls");
             Ui.WriteSheet(file, "Purchase Within State", cols, row("No Such Goods", "B-0"), row("Cement", "B-1"), row("Sugar", "B-2"));
             using (FrmPurchaseFromRegUnRegDealer fm = Ui.Open(new FrmPurchaseFromRegUnRegDealer()))
@@ -359,6 +359,7 @@ namespace CylaVik.Tests
             }
             Assert.Equal("B-0|1000|10|No Such Goods,B-1|1000|10|Cement,B-2|1000|10|Sugar", RegistersDb.Result("select group_concat(concat(cInvoiceNo,'|',nTaxableAmt,'|',nTaxPaid,'|',m.cName) order by cInvoiceNo) from tblpurreg p " +
                 "join tblcommoditydetails d on d.nRecID=p.nCommID join tblcommoditymaster m on m.nRecID=d.cCommID where p.nCodeNo=1"));
+            Assert.Equal("UP/C-0123", RegistersDb.Result("select group_concat(distinct cCertificateNo) from tblpurreg where nCodeNo=1"));
         }
 
         [Fact]
@@ -436,7 +437,7 @@ namespace CylaVik.Tests
             string[] cols = busy.GetRow(0).Cells.Select(c => c.StringCellValue.Trim()).Where(c => c != missing).ToArray();
             Func<string, string, string[]> row = (sale, invoice) => cols.Select(c => new Dictionary<string, string> {
                 { "Name of Commodity", "Tiles" }, { "Type of Goods", "VAT" }, { "Name of Purchaser", "Gopal Stores" }, { "Tax Invoice Number", invoice },
-                { "Invoice Date", "26/04/2009" }, { sale, "1000" } }.TryGetValue(c, out string v) ? v : "").ToArray();
+                { "Invoice Date", "26/04/2009" }, { sale, "1000" }, { "Certificate Number", "UP/C-0123" }, { "Certificate Number of Form 21", "UP/C-0123" } }.TryGetValue(c, out string v) ? v : "").ToArray();
             string file = Path.Combine(Path.GetTempPath(), "registers-busy-" + table + ".xls");
             Ui.WriteSheet(file, busy.SheetName, cols, row(firstSale, "N-1"), row(laterSale, "N-2"));
             using (Form fm = Ui.Open(form))
@@ -445,6 +446,11 @@ namespace CylaVik.Tests
                 Assert.Contains(shown, m => m.Contains(missing));
             }
             Assert.Equal("OLD-1", RegistersDb.Result("select group_concat(cInvoiceNo) from " + table + " where nCodeNo=1"));
+            // The first row alone imports, with its certificate number as written.
+            Ui.WriteSheet(file, busy.SheetName, cols, row(firstSale, "N-1"));
+            using (Form fm = Ui.Open(form))
+                TestDb.AnswerMessageBoxes(() => Ui.ChoosingFile(Ui.Field<OpenFileDialog>(fm, "openFileDialog1"), file, () => Ui.Click(fm, "CmdBusyImport")));
+            Assert.Equal("N-1|UP/C-0123", RegistersDb.Result("select group_concat(concat(cInvoiceNo,'|',cCertificateNo)) from " + table + " where nCodeNo=1"));
         }
 
         [Theory]
@@ -844,7 +850,8 @@ namespace CylaVik.Tests
                 { "Name of Commodity", "Tiles" }, { "Type of Goods", "VAT" }, { "Type of Dealer", "Registered" }, { "Type of Sale", "Sales Against C Form" },
                 { "Type of Purchase", "In The Course Of Interstate Trade Or Commerce" }, { "Name of Purchaser", "Gopal Stores" }, { "Name of Seller", "Gopal Stores" },
                 { "Tax Invoice Number", "X-1" }, { "Tax Invoice No", "X-1" }, { "Invoice Date", "26/04/2009" }, { "Gross Amount", "2000" }, { "Taxable Amount", "2000" },
-                { "Rate of Tax", "5" }, { "Measure/Quantity/Weight", "3" } };
+                { "Rate of Tax", "5" }, { "Measure/Quantity/Weight", "3" },
+                { "Certificate Number of Form 21", "UP/C-0123" }, { "Certificate Number of From V", "UP/C-0123" }, { "Certificate Number", "UP/C-0123" } };
             string[] cols = columns.Split('|');
             string file = Path.Combine(Path.GetTempPath(), "registers-" + table + ".xls");
             Ui.WriteSheet(file, sheet, cols, cols.Select(c => values.ContainsKey(c) ? values[c] : "").ToArray());
@@ -854,6 +861,7 @@ namespace CylaVik.Tests
                 Assert.Contains(shown, m => m.Contains("1 Record"));
             }
             Assert.Equal("X-1", RegistersDb.Result("select group_concat(cInvoiceNo) from " + table + " where nCodeNo=1"));
+            Assert.Equal("UP/C-0123", RegistersDb.Result("select group_concat(cCertificateNo) from " + table + " where nCodeNo=1"));
         }
 
         [Fact]

@@ -133,8 +133,8 @@ namespace CYLAVIK.Forms
                                         ClsCommon.val(dt.Rows[i]["Taxable Amount"].ToString()) + "," +
                                         1 + ",2," +
                                         ClsCommon.val(dt.Rows[i]["Any Other Reduction"].ToString()) + ",'" +
-                                        SqlText(dt.Rows[i]["Type of Sale"].ToString()) + "'," +
-                                        ClsCommon.val(dt.Rows[i]["Certificate Number"].ToString()) + ",'" +
+                                        SqlText(dt.Rows[i]["Type of Sale"].ToString()) + "','" +
+                                        SqlText(dt.Rows[i]["Certificate Number"].ToString()) + "','" +
                                         ClsCommon.Txt(dt.Rows[i]["Units"].ToString()) + "','" +
                                         ClsCommon.val(dt.Rows[i]["Tax 1%"] + "") + "')");
 
@@ -204,8 +204,8 @@ namespace CYLAVIK.Forms
                                         ClsCommon.val(dt.Rows[i]["Taxable Amount1"].ToString()) + "," +
                                         1 + ",2," +
                                         ClsCommon.val(dt.Rows[i]["Any Other Reduction1"].ToString()) + ",'" +
-                                        SqlText(dt.Rows[i]["Type of Sale"].ToString()) + "'," +
-                                        ClsCommon.val(dt.Rows[i]["Certificate Number"].ToString()) + ",'" +
+                                        SqlText(dt.Rows[i]["Type of Sale"].ToString()) + "','" +
+                                        SqlText(dt.Rows[i]["Certificate Number"].ToString()) + "','" +
                                         ClsCommon.Txt(dt.Rows[i]["Units"].ToString()) + "'," +
                                         Tax + ")");
 
@@ -274,8 +274,8 @@ namespace CYLAVIK.Forms
                                         ClsCommon.val(dt.Rows[i]["Taxable Amount2"].ToString()) + "," +
                                         1 + ",2," +
                                         ClsCommon.val(dt.Rows[i]["Any Other Reduction2"].ToString()) + ",'" +
-                                        SqlText(dt.Rows[i]["Type of Sale"].ToString()) + "'," +
-                                        ClsCommon.val(dt.Rows[i]["Certificate Number"].ToString()) + ",'" +
+                                        SqlText(dt.Rows[i]["Type of Sale"].ToString()) + "','" +
+                                        SqlText(dt.Rows[i]["Certificate Number"].ToString()) + "','" +
                                         ClsCommon.Txt(dt.Rows[i]["Units"].ToString()) + "'," +
                                         Tax + ")");
 
@@ -343,8 +343,8 @@ namespace CYLAVIK.Forms
                                     Math.Round(ClsCommon.val(dt.Rows[i]["Taxable Amount4"].ToString()), 2) + "," +
                                     4 + ",2," +
                                     ClsCommon.val(dt.Rows[i]["Any Other Reduction4"].ToString()) + ",'" +
-                                    SqlText(dt.Rows[i]["Type of Sale"].ToString()) + "'," +
-                                    ClsCommon.val(dt.Rows[i]["Certificate Number"].ToString()) + ",'" +
+                                    SqlText(dt.Rows[i]["Type of Sale"].ToString()) + "','" +
+                                    SqlText(dt.Rows[i]["Certificate Number"].ToString()) + "','" +
                                     ClsCommon.Txt(dt.Rows[i]["Units"].ToString()) + "','" +
                                     Tax + "')");
                                     importCount += 1;
@@ -411,8 +411,8 @@ namespace CYLAVIK.Forms
                                     Math.Ceiling(ClsCommon.val(dt.Rows[i]["Taxable Amount3"].ToString())) + "," +
                                     4 + ",2," +
                                     ClsCommon.val(dt.Rows[i]["Any Other Reduction3"].ToString()) + ",'" +
-                                    SqlText(dt.Rows[i]["Type of Sale"].ToString()) + "'," +
-                                    ClsCommon.val(dt.Rows[i]["Certificate Number"].ToString()) + ",'" +
+                                    SqlText(dt.Rows[i]["Type of Sale"].ToString()) + "','" +
+                                    SqlText(dt.Rows[i]["Certificate Number"].ToString()) + "','" +
                                     ClsCommon.Txt(dt.Rows[i]["Units"].ToString()) + "','" +
                                     Tax + "')");
                                     importCount += 1;
@@ -479,8 +479,8 @@ namespace CYLAVIK.Forms
                                         Math.Ceiling(ClsCommon.val(dt.Rows[i]["Taxable Amount5"].ToString())) + "," +
                                         12.5 + ",2," +
                                         ClsCommon.val(dt.Rows[i]["Any Other Reduction5"].ToString()) + ",'" +
-                                        SqlText(dt.Rows[i]["Type of Sale"].ToString()) + "'," +
-                                        ClsCommon.val(dt.Rows[i]["Certificate Number"].ToString()) + ",'" +
+                                        SqlText(dt.Rows[i]["Type of Sale"].ToString()) + "','" +
+                                        SqlText(dt.Rows[i]["Certificate Number"].ToString()) + "','" +
                                         ClsCommon.Txt(dt.Rows[i]["Units"].ToString()) + "','" +
                                         ClsCommon.val(dt.Rows[i]["Tax 12#50%"] + "") + "')");
 
@@ -548,8 +548,8 @@ namespace CYLAVIK.Forms
                                     Math.Ceiling(ClsCommon.val(dt.Rows[i]["Taxable Amount6"].ToString())) + "," +
                                     12.5 + ",2," +
                                     ClsCommon.val(dt.Rows[i]["Any Other Reduction6"].ToString()) + ",'" +
-                                    SqlText(dt.Rows[i]["Type of Sale"].ToString()) + "'," +
-                                    ClsCommon.val(dt.Rows[i]["Certificate Number"].ToString()) + ",'" +
+                                    SqlText(dt.Rows[i]["Type of Sale"].ToString()) + "','" +
+                                    SqlText(dt.Rows[i]["Certificate Number"].ToString()) + "','" +
                                     ClsCommon.Txt(dt.Rows[i]["Units"].ToString()) + "'," +
                                     Tax + ")");
                                     importCount += 1;
@@ -616,8 +616,8 @@ namespace CYLAVIK.Forms
                                     Math.Round(ClsCommon.val(dt.Rows[i]["Taxable Amount7"].ToString()), 2) + "," +
                                     12.5 + ",2," +
                                     ClsCommon.val(dt.Rows[i]["Any Other Reduction7"].ToString()) + ",'" +
-                                    SqlText(dt.Rows[i]["Type of Sale"].ToString()) + "'," +
-                                    ClsCommon.val(dt.Rows[i]["Certificate Number"].ToString()) + ",'" +
+                                    SqlText(dt.Rows[i]["Type of Sale"].ToString()) + "','" +
+                                    SqlText(dt.Rows[i]["Certificate Number"].ToString()) + "','" +
                                     ClsCommon.Txt(dt.Rows[i]["Units"].ToString()) + "'," +
                                     Tax + ")");
 
@@ -684,8 +684,8 @@ namespace CYLAVIK.Forms
                                            Math.Round(ClsCommon.val(dt.Rows[i]["Taxable Amount8"].ToString()), 2) + "," +
                                            20 + ",2," +
                                            ClsCommon.val(dt.Rows[i]["Any Other Reduction8"].ToString()) + ",'" +
-                                           SqlText(dt.Rows[i]["Type of Sale"].ToString()) + "'," +
-                                           ClsCommon.val(dt.Rows[i]["Certificate Number"].ToString()) + ",'" +
+                                           SqlText(dt.Rows[i]["Type of Sale"].ToString()) + "','" +
+                                           SqlText(dt.Rows[i]["Certificate Number"].ToString()) + "','" +
                                            ClsCommon.Txt(dt.Rows[i]["Units"].ToString()) + "','" +
                                            ClsCommon.val(dt.Rows[i]["Tax 20%"] + "") + "')");
 
@@ -752,8 +752,8 @@ namespace CYLAVIK.Forms
                                     Math.Round(ClsCommon.val(dt.Rows[i]["Taxable Amount9"].ToString()), 2) + "," +
                                     20 + ",2," +
                                     ClsCommon.val(dt.Rows[i]["Any Other Reduction9"].ToString()) + ",'" +
-                                    SqlText(dt.Rows[i]["Type of Sale"].ToString()) + "'," +
-                                    ClsCommon.val(dt.Rows[i]["Certificate Number"].ToString()) + ",'" +
+                                    SqlText(dt.Rows[i]["Type of Sale"].ToString()) + "','" +
+                                    SqlText(dt.Rows[i]["Certificate Number"].ToString()) + "','" +
                                     ClsCommon.Txt(dt.Rows[i]["Units"].ToString()) + "'," +
                                     Tax + ")");
                                     importCount += 1;
@@ -818,8 +818,8 @@ namespace CYLAVIK.Forms
                                     Math.Round(ClsCommon.val(dt.Rows[i]["Taxable Amount10"].ToString()), 2) + "," +
                                     20 + ",2," +
                                     ClsCommon.val(dt.Rows[i]["Any Other Reduction10"].ToString()) + ",'" +
-                                    SqlText(dt.Rows[i]["Type of Sale"].ToString()) + "'," +
-                                    ClsCommon.val(dt.Rows[i]["Certificate Number"].ToString()) + ",'" +
+                                    SqlText(dt.Rows[i]["Type of Sale"].ToString()) + "','" +
+                                    SqlText(dt.Rows[i]["Certificate Number"].ToString()) + "','" +
                                     ClsCommon.Txt(dt.Rows[i]["Units"].ToString()) + "','" +
                                     Tax + "')");
                                     importCount += 1;
@@ -885,8 +885,8 @@ namespace CYLAVIK.Forms
                                     Math.Round(ClsCommon.val(dt.Rows[i]["Taxable Amount11"].ToString()), 2) + "," +
                                     21 + ",2," +
                                     ClsCommon.val(dt.Rows[i]["Any Other Reduction11"].ToString()) + ",'" +
-                                    SqlText(dt.Rows[i]["Type of Sale"].ToString()) + "'," +
-                                    ClsCommon.val(dt.Rows[i]["Certificate Number"].ToString()) + ",'" +
+                                    SqlText(dt.Rows[i]["Type of Sale"].ToString()) + "','" +
+                                    SqlText(dt.Rows[i]["Certificate Number"].ToString()) + "','" +
                                     ClsCommon.Txt(dt.Rows[i]["Units"].ToString()) + "','" +
                                     ClsCommon.val(dt.Rows[i]["Tax 21%"] + "") + "')");
 
@@ -952,8 +952,8 @@ namespace CYLAVIK.Forms
                                     Math.Ceiling(ClsCommon.val(dt.Rows[i]["Taxable Amount12"].ToString())) + "," +
                                     21 + ",2," +
                                     ClsCommon.val(dt.Rows[i]["Any Other Reduction12"].ToString()) + ",'" +
-                                    SqlText(dt.Rows[i]["Type of Sale"].ToString()) + "'," +
-                                    ClsCommon.val(dt.Rows[i]["Certificate Number"].ToString()) + ",'" +
+                                    SqlText(dt.Rows[i]["Type of Sale"].ToString()) + "','" +
+                                    SqlText(dt.Rows[i]["Certificate Number"].ToString()) + "','" +
                                     ClsCommon.Txt(dt.Rows[i]["Units"].ToString()) + "','" +
                                     Tax + "')");
                                     importCount += 1;
@@ -1019,8 +1019,8 @@ namespace CYLAVIK.Forms
                                     Math.Round(ClsCommon.val(dt.Rows[i]["Taxable Amount13"].ToString()), 2) + "," +
                                     21 + ",2," +
                                     ClsCommon.val(dt.Rows[i]["Any Other Reduction13"].ToString()) + ",'" +
-                                    SqlText(dt.Rows[i]["Type of Sale"].ToString()) + "'," +
-                                    ClsCommon.val(dt.Rows[i]["Certificate Number"].ToString()) + ",'" +
+                                    SqlText(dt.Rows[i]["Type of Sale"].ToString()) + "','" +
+                                    SqlText(dt.Rows[i]["Certificate Number"].ToString()) + "','" +
                                     ClsCommon.Txt(dt.Rows[i]["Units"].ToString()) + "','" +
                                     Tax + "')");
 
@@ -1087,8 +1087,8 @@ namespace CYLAVIK.Forms
                                            Math.Round(ClsCommon.val(dt.Rows[i]["Taxable Amount14"].ToString()), 2) + "," +
                                            32.5 + ",2," +
                                            ClsCommon.val(dt.Rows[i]["Any Other Reduction14"].ToString()) + ",'" +
-                                           SqlText(dt.Rows[i]["Type of Sale"].ToString()) + "'," +
-                                           ClsCommon.val(dt.Rows[i]["Certificate Number"].ToString()) + ",'" +
+                                           SqlText(dt.Rows[i]["Type of Sale"].ToString()) + "','" +
+                                           SqlText(dt.Rows[i]["Certificate Number"].ToString()) + "','" +
                                            ClsCommon.Txt(dt.Rows[i]["Units"].ToString()) + "','" +
                                            ClsCommon.val(dt.Rows[i]["Tax 32#50%"] + "") + "')");
 
@@ -1155,8 +1155,8 @@ namespace CYLAVIK.Forms
                                     Math.Ceiling(ClsCommon.val(dt.Rows[i]["Taxable Amount15"].ToString())) + "," +
                                     32.5 + ",2," +
                                     ClsCommon.val(dt.Rows[i]["Any Other Reduction15"].ToString()) + ",'" +
-                                    SqlText(dt.Rows[i]["Type of Sale"].ToString()) + "'," +
-                                    ClsCommon.val(dt.Rows[i]["Certificate Number"].ToString()) + ",'" +
+                                    SqlText(dt.Rows[i]["Type of Sale"].ToString()) + "','" +
+                                    SqlText(dt.Rows[i]["Certificate Number"].ToString()) + "','" +
                                     ClsCommon.Txt(dt.Rows[i]["Units"].ToString()) + "','" +
                                     Tax + "')");
                                     importCount += 1;
@@ -1222,8 +1222,8 @@ namespace CYLAVIK.Forms
                                     Math.Round(ClsCommon.val(dt.Rows[i]["Taxable Amount16"].ToString()), 2) + "," +
                                     32.5 + ",2," +
                                     ClsCommon.val(dt.Rows[i]["Any Other Reduction16"].ToString()) + ",'" +
-                                    SqlText(dt.Rows[i]["Type of Sale"].ToString()) + "'," +
-                                    ClsCommon.val(dt.Rows[i]["Certificate Number"].ToString()) + ",'" +
+                                    SqlText(dt.Rows[i]["Type of Sale"].ToString()) + "','" +
+                                    SqlText(dt.Rows[i]["Certificate Number"].ToString()) + "','" +
                                     ClsCommon.Txt(dt.Rows[i]["Units"].ToString()) + "','" +
                                     Tax + "')");
                                     importCount += 1;
