@@ -243,6 +243,28 @@ namespace CylaVik.Tests
             finally { f.Close(); }
         }
 
+        // Tally local sales: overwriting the period keeps the old invoices when a later voucher's row
+        // can't be stored (a total tax that is not a number), and puts the status bar text back.
+        [Fact]
+        public void TallyExport_OverwritingKeepsTheOldInvoicesWhenALaterRowFails()
+        {
+            EFilingDb.Period("2010", 1);
+            EFilingDb.Exec("insert into tblsalestatedetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCommID,cInvoiceNo,cInvoiceDate) values (?,?,?,?,?,?,?,?,?)", 9001, 1, "2010", 1, 0, 0, 0, "OLD-1", "05/04/2010");
+            int from = TallySales.IndexOf("<TALLYMESSAGE>"), to = TallySales.IndexOf("</REQUESTDATA>");
+            var f = OpenTally(TallyMaster, TallySales.Replace("</REQUESTDATA>", TallySales.Substring(from, to - from).Replace("INV-1", "INV-2") + "</REQUESTDATA>"));
+            try
+            {
+                Run(() => Call(f, "CmdOk_Click", f, EventArgs.Empty));
+                Field<DataGridView>(f, "GrdTallyImport")[18, 1].Value = "NaN";
+                Program.Fm.tsClientName.Text = "Client 1";
+                Run(() => Call(f, "CmdImport_Click", f, EventArgs.Empty));
+            }
+            finally { f.Close(); }
+
+            Assert.Equal("OLD-1", EFilingDb.Result("select group_concat(cInvoiceNo) from tblsalestatedetails where nCodeNo=? and nFinYear=?", 1, "2010"));
+            Assert.Equal("Client 1", Program.Fm.tsClientName.Text);
+        }
+
         // Tally 9 purchases with item lines: a voucher without a supplier's invoice number (REFERENCE),
         // after one with it, keeps its own party and date on each of its lines.
         static string TallyPurchase(string reference, string party, string date, params string[] items)

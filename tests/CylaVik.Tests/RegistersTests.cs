@@ -426,7 +426,8 @@ namespace CylaVik.Tests
         [Theory]
         [InlineData("FrmDetailOfSaleWithinState", "Local sales(Busy).xls", "tblsalestatedetails", "Gross Sales(1%) Amount", "Sale (4+1)", "Tax 4%1")]
         [InlineData("FrmDetailOfInterstateSale", "interstate sales(Busy).xls", "tblinterstatedetails", "sale 1%", "sale 4%", "Tax 4%")]
-        public void SaleRegisterBusyImport_OverwritingKeepsTheOldInvoicesWhenALaterRowFails(string form, string template, string table, string firstSale, string laterSale, string missing)
+        [InlineData("FrmPurchaseFromRegUnRegDealer", "Local Purchase(Busy).xls", "tblpurreg", "Pur 4%", "Pur 1%", "Tax 1%")]
+        public void RegisterBusyImport_OverwritingKeepsTheOldInvoicesWhenALaterRowFails(string form, string template, string table, string firstSale, string laterSale, string missing)
         {
             RegistersDb.Result("delete from " + table + " where nCodeNo=1");
             RegistersDb.Result("insert into " + table + " (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCommID,cInvoiceNo,cInvoiceDate) values (990,1,'2009',1,0,0,?,'OLD-1','05/04/2009')", Db.CommID);
@@ -436,8 +437,8 @@ namespace CylaVik.Tests
                 busy = new NPOI.HSSF.UserModel.HSSFWorkbook(fs).GetSheetAt(0);
             string[] cols = busy.GetRow(0).Cells.Select(c => c.StringCellValue.Trim()).Where(c => c != missing).ToArray();
             Func<string, string, string[]> row = (sale, invoice) => cols.Select(c => new Dictionary<string, string> {
-                { "Name of Commodity", "Tiles" }, { "Type of Goods", "VAT" }, { "Name of Purchaser", "Gopal Stores" }, { "Tax Invoice Number", invoice },
-                { "Invoice Date", "26/04/2009" }, { sale, "1000" }, { "Certificate Number", "UP/C-0123" }, { "Certificate Number of Form 21", "UP/C-0123" } }.TryGetValue(c, out string v) ? v : "").ToArray();
+                { "Name of Commodity", "Tiles" }, { "Type of Goods", "VAT" }, { "Name of Purchaser", "Gopal Stores" }, { "Name of Seller", "Gopal Stores" }, { "Tax Invoice Number", invoice },
+                { "Invoice Date", "26/04/2009" }, { sale, "1000" }, { "Certificate Number", "UP/C-0123" }, { "Certificate Number of Form 21", "UP/C-0123" }, { "Certificate Number of From V", "UP/C-0123" } }.TryGetValue(c, out string v) ? v : "").ToArray();
             string file = Path.Combine(Path.GetTempPath(), "registers-busy-" + table + ".xls");
             Ui.WriteSheet(file, busy.SheetName, cols, row(firstSale, "N-1"), row(laterSale, "N-2"));
             using (Form fm = Ui.Open(form))
@@ -451,6 +452,32 @@ namespace CylaVik.Tests
             using (Form fm = Ui.Open(form))
                 TestDb.AnswerMessageBoxes(() => Ui.ChoosingFile(Ui.Field<OpenFileDialog>(fm, "openFileDialog1"), file, () => Ui.Click(fm, "CmdBusyImport")));
             Assert.Equal("N-1|UP/C-0123", RegistersDb.Result("select group_concat(concat(cInvoiceNo,'|',cCertificateNo)) from " + table + " where nCodeNo=1"));
+        }
+
+        // Overwriting from a sheet without the parties' addresses: the known party's row is taken, the new one's fails.
+        [Theory]
+        [InlineData("FrmDetailOfInterstateSale", "cmdImport", "Interstate Sale", "tblinterstatedetails", "Ram Traders", "09123456789", "Name of Commodity|HSN Code|Type of Goods|Type of Dealer|Type of Sale|Name of Purchaser|TIN of Purchaser|Tax Invoice Number|Invoice Date|Measure/Quantity/Weight|Units|Print No of Form|Gross Amount|Non Taxable Charges|Rate of Tax|Tax Amount|Certificate Number of Form 21|S NO C Form")]
+        [InlineData("FrmPurchaseFromRegUnRegDealer", "cmdimport", "Purchase Within State", "tblpurreg", "Shyam Suppliers", "09987654321", "Name of Commodity|HSN Code|Type of Goods|Type of Dealer|Type of Purchase|VAT Goods Used|Name of Seller|TIN of Selling Dealer|Tax Invoice Number|Invoice Date|Date of Purchase of Capital Goods|Measure/Quantity/Weight|Units|Taxable Amount|Rate of Tax|Additional Rate of Tax|Tax Paid|Certificate Number of From V|Purchase Order Number|Purchase Order Date")]
+        [InlineData("FrmDetailOfInterstatePurchase", "cmdimport", "Interstate Purchase", "tblintpur", "Shyam Suppliers", "09987654321", "Name of Commodity|HSN Code|Type of Goods|Type of Purchase|Name of Seller|TIN of Selling Dealer|Tax Invoice No|Invoice Date|Measure/Quantity/Weight|Units|Taxable Amount|Rate of Tax|Form Name|Certificate Number|Serial Number of Form 38|Purpose|Purchase Order Number|Purchase Order Date|Order No of Foreign Buyer|Order Date of Foreign Buyer|Name of The Airport,Seaport,Land Custom|Name of Airline/Ship/Railway|Transportation Document No|Transportation Document Date|Date of Goods Received if Purchase Ag# F Form")]
+        public void Register_OverwritingFromItsExcelSheetKeepsTheOldInvoicesWhenALaterRowFails(string form, string button, string sheet, string table, string party, string tin, string columns)
+        {
+            RegistersDb.Result("delete from " + table + " where nCodeNo=1");
+            RegistersDb.Result("delete from tblcustomer where nCodeNo=1 and cName='Hari Stores'");
+            RegistersDb.Result("insert into " + table + " (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCommID,cInvoiceNo,cInvoiceDate) values (990,1,'2009',1,0,0,?,'OLD-1','05/04/2009')", Db.CommID);
+            string[] cols = columns.Split('|');
+            Func<string, string, string, string[]> row = (name, number, invoice) => cols.Select(c => new Dictionary<string, string> {
+                { "Name of Commodity", "Tiles" }, { "Type of Goods", "VAT" }, { "Name of Purchaser", name }, { "Name of Seller", name }, { "TIN of Purchaser", number }, { "TIN of Selling Dealer", number },
+                { "Tax Invoice Number", invoice }, { "Tax Invoice No", invoice }, { "Invoice Date", "26/04/2009" }, { "Gross Amount", "2000" }, { "Taxable Amount", "2000" }, { "Rate of Tax", "5" } }.TryGetValue(c, out string v) ? v : "").ToArray();
+            string file = Path.Combine(Path.GetTempPath(), "registers-overwrite-" + table + ".xls");
+            Ui.WriteSheet(file, sheet, cols, row(party, tin, "N-1"), row("Hari Stores", "09333333333", "N-2"));
+            Program.Fm.tsClientName.Text = "Client 1";
+            using (Form fm = Ui.Open(form))
+            {
+                List<string> shown = TestDb.AnswerMessageBoxes(() => Ui.ChoosingFile(Ui.Field<OpenFileDialog>(fm, "openFileDialog1"), file, () => Ui.Click(fm, button)));
+                Assert.Contains(shown, m => m.Contains("Building Name"));
+            }
+            Assert.Equal("OLD-1", RegistersDb.Result("select group_concat(cInvoiceNo) from " + table + " where nCodeNo=1"));
+            Assert.Equal("Client 1", Program.Fm.tsClientName.Text);
         }
 
         [Theory]

@@ -60,7 +60,8 @@ namespace CYLAVIK.Forms
                     {
                         // Overwrite removes only the current period's entries, using the same
                         // five-part key as the check above. The delete runs before any row is
-                        // read, so it stays in effect even if the import later stops on an error.
+                        // read, in a transaction that an error later in the import rolls back.
+                        Con.Execute("START TRANSACTION");
                         Con.Execute("delete from tblintpur where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nReturnID=" + Program.nReturnID + " and nOfficeID=" + Program.nOfficeID + " and nPeriod=" + Program.nPeriod, "Data");
                     }
                     else if (cAnswer == "Cancel")
@@ -74,14 +75,15 @@ namespace CYLAVIK.Forms
                 // columns both filled adds 2.
                 int ok = 0;
 
-                // Rows are handled in sheet order. Each accepted row commits its entries
-                // immediately, with no enclosing transaction.
+                // Rows are handled in sheet order. On an append each accepted row commits its
+                // entries immediately; after an overwrite they are committed after the last row.
                 for (int i = 0; i <= dTable.Rows.Count - 1; i++)
                 {
                     // The try covers a whole spreadsheet row. The first exception shows its
-                    // message and returns. Entries already inserted, including earlier columns of
-                    // the failing row, stay in the database. The grid refresh and the summary
-                    // message are skipped.
+                    // message and returns. After an overwrite the old entries come back and the
+                    // entries inserted go; on an append the entries already inserted, including
+                    // earlier columns of the failing row, stay in the database. The grid refresh
+                    // and the summary message are skipped.
                     try
                     {
                         // Rows where GetDate gives an empty string are skipped without a message
@@ -587,13 +589,15 @@ namespace CYLAVIK.Forms
                     catch (Exception ex)
                     {
                         // Only the exception's message text is shown. The row index is not
-                        // included, so the failing spreadsheet row has to be found by checking
-                        // which entries were already saved.
+                        // included, so on an append the failing spreadsheet row has to be found by
+                        // checking which entries were already saved.
+                        Con.Execute("ROLLBACK");
                         System.Windows.Forms.MessageBox.Show(ex.Message.ToString(), "Error !!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                         Program.Fm.statusStrip1.Refresh();
                         return;
                     }
                 }
+                Con.Execute("COMMIT");
                 // Reached only when every row finished without an exception. It reloads the combo
                 // and the grid for the From/To range currently typed on the form.
                 FillCmbFromDatabase();

@@ -42,6 +42,7 @@ namespace CYLAVIK.Forms
 					Msg	=	System.Windows.Forms.MessageBox.Show("Data already exists, Do You want to Overwrite Existing  Data...? \nClick 'Yes' to Overwrite, Click 'No' for Append or Click Cancel to Abort the Process.", "UP VAT", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question).ToString();
 					if (Msg	==	"Yes")
 					{
+						Con.Execute("START TRANSACTION");
 						Con.Execute("delete from tblintpur where nCodeNo="+Program.nCodeNo+" and nFinYear="+Program.cFinYear+" and nReturnID="+Program.nReturnID +" and nOfficeID="+Program.nOfficeID+" and nPeriod="+Program.nPeriod ,"Data");
 					}
 					else if (Msg	==	"Cancel")
@@ -139,13 +140,17 @@ namespace CYLAVIK.Forms
 					}
 					catch(Exception Exp)
 					{
-						// The first failing row stops the import. Rows inserted before it stay in
-						// the tables, and the grid is not refreshed.
+						// The first failing row stops the import. After an overwrite the old rows
+						// come back and the rows inserted go; on an append the rows inserted stay.
+						// The grid is not refreshed, and the status bar text is restored.
+						Con.Execute("ROLLBACK");
 						System.Windows.Forms.MessageBox.Show(Exp.Message.ToString(), "Error !!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+						Program.Fm.tsClientName.Text = cStatusText;
 						Program.Fm.statusStrip1.Refresh();
 						return;
 					}
 				}
+				Con.Execute("COMMIT");
 
 				FillCmbFromDatabase();
 				FillGrid(TxtFrom.Text,TxtTo.Text);

@@ -110,6 +110,7 @@ namespace CYLAVIK.Forms
                     cAns = MessageBox.Show("Data already exists, Do You want to Overwrite Existing  Data...? \nClick 'Yes' to Overwrite, Click 'No' for Append or Click Cancel to Abort the Process.", "UP VAT", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question).ToString();
                     if (cAns == "Yes")
                     {
+                        Con.Execute("START TRANSACTION");
                         Con.Execute("delete from tblinterstatedetails where nCodeNo=" + Program.nCodeNo + " and nFinYear=" + Program.cFinYear + " and nReturnID=" + Program.nReturnID + " and nOfficeID=" + Program.nOfficeID + " and nPeriod=" + Program.nPeriod, "Data");
                     }
                     else if (cAns == "Cancel")
@@ -122,8 +123,9 @@ namespace CYLAVIK.Forms
                 for (i = 0; i < dt.Rows.Count; i++)
                 {
 
-                    // Any invalid date or exception stops the whole import at that row. Rows
-                    // inserted before it stay saved, and the grid is not refreshed.
+                    // Any invalid date or exception stops the whole import at that row. After an
+                    // overwrite the old rows come back and the rows inserted go; on an append the
+                    // rows inserted stay. The grid is not refreshed.
                     try
                     {
                         // The date must parse and must fall inside the current period; one bad
@@ -133,7 +135,7 @@ namespace CYLAVIK.Forms
                             if (cls.IsValidPeriodDate(dt.Rows[i]["Invoice Date"].ToString(), false))
                             {
                                 // The row number shown is zero-based. The client name is put back
-                                // at the end of a run that completes.
+                                // at the end of a run that completes, and when a row throws.
                                 Program.Fm.tsClientName.Text = "Reading Row No. : " + i.ToString();
                                 Program.Fm.statusStrip1.Refresh();
                                 // Nam holds the commodity master ID here, and after the detail
@@ -205,22 +207,27 @@ namespace CYLAVIK.Forms
                             }
                             else
                             {
+                                Con.Execute("ROLLBACK");
                                 MessageBox.Show("Invalid Date!! Do Not Match The Current Selected Period ", "UP VAT", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 return;
                             }
                         }
                         else
                         {
+                            Con.Execute("ROLLBACK");
                             MessageBox.Show("Invalid Date/Blank Date. please check data in excel sheet.");
                             return;
                         }
                     }
                     catch (Exception ex)
                     {
+                        Con.Execute("ROLLBACK");
                         MessageBox.Show(ex.Message.ToString(), "Error !!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        Program.Fm.tsClientName.Text = cStatusText;
                         return;
                     }
                 }
+                Con.Execute("COMMIT");
                 FillCmbFromDatabase();
                 FillGrid(TxtFrom.Text, TxtTo.Text);
                 SetButton(false, 0);

@@ -48,6 +48,7 @@ namespace CYLAVIK.Forms
 					cResult=MessageBox.Show("Data already exists, Do You want to Overwrite Existing  Data...? \nClick 'Yes' to Overwrite, Click 'No' for Append or Click Cancel to Abort the Process."   ,"UP VAT",MessageBoxButtons.YesNoCancel,MessageBoxIcon.Question  ).ToString ();
 					if(cResult=="Yes")
 					{
+						Con.Execute("START TRANSACTION");
 						Con.Execute("delete from tblpurreg where nCodeNo="+Program.nCodeNo+" and nFinYear="+Program.cFinYear+" and nReturnID="+Program.nReturnID+" and nOfficeID="+Program.nOfficeID+" and nPeriod="+Program.nPeriod +"","Data");
 					}
 					else if(cResult=="Cancel")
@@ -867,11 +868,13 @@ namespace CYLAVIK.Forms
 					}
 					catch(Exception Ex)
 					{
+						Con.Execute("ROLLBACK");
 						System.Windows.Forms.MessageBox .Show (Ex.Message.ToString (),"Error !!",MessageBoxButtons.OK   ,MessageBoxIcon.Error   );
 						Program.Fm.tsClientName.Text =cSavedStatusText;
 						return;
 					}
 				}
+				Con.Execute("COMMIT");
 				FillCmbFromDatabase();
 				PurchaseFrom(TxtFrom.Text,TxtTo.Text);
 				SetButton(false,0);

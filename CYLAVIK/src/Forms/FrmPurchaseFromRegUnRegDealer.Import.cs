@@ -72,9 +72,12 @@ namespace CYLAVIK.Forms
                     cOverwriteAnswer = MessageBox.Show("Data already exists, Do You want to Overwrite Existing  Data...? \nClick 'Yes' to Overwrite, Click 'No' for Append or Click Cancel to Abort the Process.",
                     "UP VAT", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question).ToString();
                     if (cOverwriteAnswer == "Yes")
+                    {
+                        Con.Execute("START TRANSACTION");
                         Con.Execute("delete from tblpurreg where nCodeNo=" + Program.nCodeNo +
                                                        " and nFinYear=" + Program.cFinYear + " and nReturnID=" + Program.nReturnID +
                                                        " and nOfficeID=" + Program.nOfficeID + " and nPeriod=" + Program.nPeriod + "", "Data");
+                    }
 
                     else
                         if (cOverwriteAnswer == "Cancel") return;
@@ -190,6 +193,7 @@ namespace CYLAVIK.Forms
                     }
                     catch (Exception ep)
                     {
+                        Con.Execute("ROLLBACK");
                         MessageBox.Show(ep.Message.ToString(), "Error !!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         // The status bar is used for progress, so its earlier text is put back on
                         // every way out.
@@ -197,6 +201,7 @@ namespace CYLAVIK.Forms
                         return;
                     }
                 }
+                Con.Execute("COMMIT");
                 // The combo lists and the grid are reloaded so that new commodities, suppliers and
                 // rows show up.
                 FillCmbFromDatabase();

@@ -75,8 +75,9 @@ namespace CYLAVIK.Forms
                         if (cOverwrite == "Yes")
                         {
                             // The delete runs before any source row is checked. If the import then
-                            // finds nothing valid or stops on an error, the deleted rows are not
-                            // put back by this method.
+                            // finds nothing valid, the deleted rows are not put back by this
+                            // method; if it stops on an error, they are rolled back.
+                            Con.Execute("START TRANSACTION");
                             Con.Execute("delete from tblsalestatedetails where nCodeNo=" + Program.nCodeNo.ToString() + " and nFinYear=" + Program.cFinYear + " and nReturnID=" + Program.nReturnID.ToString() + " and nOfficeID=" + Program.nOfficeID.ToString() + " and nPeriod=" + Program.nPeriod.ToString(), "Data");
                         }
                         else if (cOverwrite == "Cancel")
@@ -89,7 +90,8 @@ namespace CYLAVIK.Forms
                     while (nRow < dtImport.Rows.Count)
                     {
                         // Any exception shows its message and ends the whole import at that row.
-                        // Rows written before it stay in the database.
+                        // After an overwrite the old rows come back and the rows written go; on an
+                        // append the rows written before it stay in the database.
                         try
                         {
                             // A row is imported only if it has a parseable invoice date and values
@@ -180,12 +182,15 @@ namespace CYLAVIK.Forms
                         }
                         catch (Exception ex)
                         {
+                            Con.Execute("ROLLBACK");
                             exception = ex;
                             MessageBox.Show(exception.Message.ToString(), "Error !!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            Program.Fm.tsClientName.Text = cStatusText;
                             return;
                         }
                         nRow++;
                     }
+                    Con.Execute("COMMIT");
                     // Zero means every row was skipped by the field or period checks.
                     if (nImported > 0)
                     {
@@ -196,8 +201,8 @@ namespace CYLAVIK.Forms
                         MessageBox.Show("No Record found for import", "UP VAT", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                 }
-                // Restores the status bar text saved before the loop. The early return and error
-                // paths above leave the progress text showing.
+                // Restores the status bar text saved before the loop, as the error path above
+                // does.
                 Program.Fm.tsClientName.Text = cStatusText;
             }
             else if (this.TbLocalSale.SelectedTab.Name == "TbLPurchase")
@@ -232,6 +237,7 @@ namespace CYLAVIK.Forms
                         cOverwrite = MessageBox.Show("Data already exists, Do You want to Overwrite Existing  Data...? \nClick 'Yes' to Overwrite, Click 'No' for Append or Click Cancel to Abort the Process.", "UP VAT", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question).ToString();
                         if (cOverwrite == "Yes")
                         {
+                            Con.Execute("START TRANSACTION");
                             Con.Execute("delete from tblpurreg where nCodeNo=" + Program.nCodeNo.ToString() + " and nFinYear=" + Program.cFinYear + " and nReturnID=" + Program.nReturnID.ToString() + " and nOfficeID=" + Program.nOfficeID.ToString() + " and nPeriod=" + Program.nPeriod.ToString(), "Data");
                         }
                         else if (cOverwrite == "Cancel")
@@ -309,12 +315,15 @@ namespace CYLAVIK.Forms
                         }
                         catch (Exception ex)
                         {
+                            Con.Execute("ROLLBACK");
                             exception = ex;
                             MessageBox.Show(exception.Message.ToString(), "Error !!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            Program.Fm.tsClientName.Text = cStatusText;
                             return;
                         }
                         nRow++;
                     }
+                    Con.Execute("COMMIT");
                     if (nImported > 0)
                     {
                         MessageBox.Show(nImported.ToString() + " Record Import Successfully", "UP VAT", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -358,6 +367,7 @@ namespace CYLAVIK.Forms
                         cOverwrite = MessageBox.Show("Data already exists, Do You want to Overwrite Existing  Data...? \nClick 'Yes' to Overwrite, Click 'No' for Append or Click Cancel to Abort the Process.", "UP VAT", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question).ToString();
                         if (cOverwrite == "Yes")
                         {
+                            Con.Execute("START TRANSACTION");
                             Con.Execute("delete from tblintpur where nCodeNo=" + Program.nCodeNo.ToString() + " and nFinYear=" + Program.cFinYear + " and nReturnID=" + Program.nReturnID.ToString() + " and nOfficeID=" + Program.nOfficeID.ToString() + " and nPeriod=" + Program.nPeriod.ToString(), "Data");
                         }
                         else if (cOverwrite == "Cancel")
@@ -427,12 +437,15 @@ namespace CYLAVIK.Forms
                         }
                         catch (Exception ex)
                         {
+                            Con.Execute("ROLLBACK");
                             exception = ex;
                             MessageBox.Show(exception.Message.ToString(), "Error !!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            Program.Fm.tsClientName.Text = cStatusText;
                             return;
                         }
                         nRow++;
                     }
+                    Con.Execute("COMMIT");
                     if (nImported > 0)
                     {
                         MessageBox.Show(nImported.ToString() + " Record Import Successfully", "UP VAT", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -476,6 +489,7 @@ namespace CYLAVIK.Forms
                         cOverwrite = MessageBox.Show("Data already exists, Do You want to Overwrite Existing  Data...? \nClick 'Yes' to Overwrite, Click 'No' for Append or Click Cancel to Abort the Process.", "UP VAT", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question).ToString();
                         if (cOverwrite == "Yes")
                         {
+                            Con.Execute("START TRANSACTION");
                             Con.Execute("delete from tblinterstatedetails where nCodeNo=" + Program.nCodeNo.ToString() + " and nFinYear=" + Program.cFinYear + " and nReturnID=" + Program.nReturnID.ToString() + " and nOfficeID=" + Program.nOfficeID.ToString() + " and nPeriod=" + Program.nPeriod.ToString(), "Data");
                         }
                         else if (cOverwrite == "Cancel")
@@ -544,12 +558,15 @@ namespace CYLAVIK.Forms
                         }
                         catch (Exception ex)
                         {
+                            Con.Execute("ROLLBACK");
                             exception = ex;
                             MessageBox.Show(exception.Message.ToString(), "Error !!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            Program.Fm.tsClientName.Text = cStatusText;
                             return;
                         }
                         nRow++;
                     }
+                    Con.Execute("COMMIT");
                     if (nImported > 0)
                     {
                         MessageBox.Show(nImported.ToString() + " Record Import Successfully", "UP VAT", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
