@@ -401,28 +401,6 @@ namespace CylaVik.Tests
             Assert.Equal(@"B\12", RegistersDb.Result("select group_concat(cInvoiceNo) from tblsalestatedetails where nCodeNo=1"));
         }
 
-        [Fact]
-        public void LocalSaleRegister_OverwritingFromAnExcelSheetKeepsTheOldInvoicesWhenALaterRowFails()
-        {
-            RegistersDb.Result("delete from tblsalestatedetails where nCodeNo=1");
-            RegistersDb.Result("delete from tblcustomer where nCodeNo=1 and cName='Hari Stores'");
-            RegistersDb.Result("insert into tblsalestatedetails (nRecID,nCodeNo,nFinYear,nPeriod,nReturnID,nOfficeID,nCommID,cInvoiceNo,cInvoiceDate) values (990,1,'2009',1,0,0,?,'OLD-1','05/04/2009')", Db.CommID);
-            // A sheet without the purchasers' addresses: the known purchaser's row is taken, the new one's fails.
-            string file = Path.Combine(Path.GetTempPath(), "registers-sale-overwrite.xls");
-            string[] cols = { "Name of Commodity", "HSN Code", "Type of Goods", "Type of Dealer", "Name of Purchaser", "TIN of Purchaser", "Tax Invoice Number", "Invoice Date", "Measure/Quantity/Weight", "Units", "Gross Amount", "Any Other Reduction", "Taxable Amount", "Rate of Tax", "Additional Rate of Tax", "Total Tax", "Type of Sale", "Certificate Number" };
-            Ui.WriteSheet(file, "Sale Within state", cols,
-                new[] { "Bricks", "", "VAT", "Registered", "Ram Traders", "09123456789", "N-1", "25/04/2009", "1", "", "2000", "0", "2000", "5", "0", "100", "Sales Own A/C", "" },
-                new[] { "Bricks", "", "VAT", "Registered", "Hari Stores", "09333333333", "N-2", "25/04/2009", "1", "", "2000", "0", "2000", "5", "0", "100", "Sales Own A/C", "" });
-            Program.Fm.tsClientName.Text = "Client 1";
-            using (FrmDetailOfSaleWithinState fm = Ui.Open(new FrmDetailOfSaleWithinState()))
-            {
-                List<string> shown = TestDb.AnswerMessageBoxes(() => Ui.ChoosingFile(Ui.Field<OpenFileDialog>(fm, "openFileDialog1"), file, () => Ui.Click(fm, "cmdImport")));
-                Assert.Contains(shown, m => m.Contains("Building Name"));
-            }
-            Assert.Equal("OLD-1", RegistersDb.Result("select group_concat(cInvoiceNo) from tblsalestatedetails where nCodeNo=1"));
-            Assert.Equal("Client 1", Program.Fm.tsClientName.Text);
-        }
-
         [Theory]
         [InlineData("FrmDetailOfSaleWithinState", "Local sales(Busy).xls", "tblsalestatedetails", "Gross Sales(1%) Amount", "Sale (4+1)", "Tax 4%1")]
         [InlineData("FrmDetailOfInterstateSale", "interstate sales(Busy).xls", "tblinterstatedetails", "sale 1%", "sale 4%", "Tax 4%")]
@@ -456,6 +434,7 @@ namespace CylaVik.Tests
 
         // Overwriting from a sheet without the parties' addresses: the known party's row is taken, the new one's fails.
         [Theory]
+        [InlineData("FrmDetailOfSaleWithinState", "cmdImport", "Sale Within state", "tblsalestatedetails", "Ram Traders", "09123456789", "Name of Commodity|HSN Code|Type of Goods|Type of Dealer|Name of Purchaser|TIN of Purchaser|Tax Invoice Number|Invoice Date|Measure/Quantity/Weight|Units|Gross Amount|Any Other Reduction|Taxable Amount|Rate of Tax|Additional Rate of Tax|Total Tax|Type of Sale|Certificate Number")]
         [InlineData("FrmDetailOfInterstateSale", "cmdImport", "Interstate Sale", "tblinterstatedetails", "Ram Traders", "09123456789", "Name of Commodity|HSN Code|Type of Goods|Type of Dealer|Type of Sale|Name of Purchaser|TIN of Purchaser|Tax Invoice Number|Invoice Date|Measure/Quantity/Weight|Units|Print No of Form|Gross Amount|Non Taxable Charges|Rate of Tax|Tax Amount|Certificate Number of Form 21|S NO C Form")]
         [InlineData("FrmPurchaseFromRegUnRegDealer", "cmdimport", "Purchase Within State", "tblpurreg", "Shyam Suppliers", "09987654321", "Name of Commodity|HSN Code|Type of Goods|Type of Dealer|Type of Purchase|VAT Goods Used|Name of Seller|TIN of Selling Dealer|Tax Invoice Number|Invoice Date|Date of Purchase of Capital Goods|Measure/Quantity/Weight|Units|Taxable Amount|Rate of Tax|Additional Rate of Tax|Tax Paid|Certificate Number of From V|Purchase Order Number|Purchase Order Date")]
         [InlineData("FrmDetailOfInterstatePurchase", "cmdimport", "Interstate Purchase", "tblintpur", "Shyam Suppliers", "09987654321", "Name of Commodity|HSN Code|Type of Goods|Type of Purchase|Name of Seller|TIN of Selling Dealer|Tax Invoice No|Invoice Date|Measure/Quantity/Weight|Units|Taxable Amount|Rate of Tax|Form Name|Certificate Number|Serial Number of Form 38|Purpose|Purchase Order Number|Purchase Order Date|Order No of Foreign Buyer|Order Date of Foreign Buyer|Name of The Airport,Seaport,Land Custom|Name of Airline/Ship/Railway|Transportation Document No|Transportation Document Date|Date of Goods Received if Purchase Ag# F Form")]
